@@ -1,11 +1,8 @@
 using System.Windows.Forms;
 using SpreadsheetGear;
 using SpreadsheetGear.Windows.Forms;
-using GaltaRio.Lib.DI_LibDAL.ExcelImport;
 using GaltaRio.Lib.DI_LibBAL.UI;
-using GaltaRio.Lib.DI_LibBAL.UI.WorldWindNavigator;
 using GaltaRio.Lib.DI_LibDAL.Connection;
-using GaltaRio.Lib.DI_LibDAL.SelfExecutable;
 using GaltaRio.UC.DI_UCToolbarControl;
 
 namespace GaltaRio.UC.DI_UCExcelSprdGearControl

@@ -1,12 +1,9 @@
 using System.Windows.Forms;
-using GaltaRio.Lib.DI_LibBAL.UI.GalleryViewControl;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using System.Data.Common;
 using GaltaRio.Lib.DI_LibBAL.UI;
-using GaltaRio.Lib.DI_LibBAL.UI.GalleryObjectPreview;
 using GaltaRio.UC.DI_UCToolbarControl;
 using GaltaRio.Lib.DI_LibBAL.Utility;
-using GaltaRio.Lib.DI_LibDAL.Structure;
 
 namespace GaltaRio.UC.DI_UCGalleryObjectPreviewControl
 {

@@ -1,10 +1,8 @@
-using GaltaRio.Lib.DI_LibBAL.UI.GalleryViewControl;
 using System.Data.Common;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL;
 using GaltaRio.Lib.DI_LibBAL.UI;
 using GaltaRio.UC.DI_UCToolbarControl;
-using GaltaRio.Lib.DI_LibBAL.UI.GalleryObjectPreview;
 using System.Windows.Forms;
 
 namespace GaltaRio.UC.DI_UCGalleryPreviewControl

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using GaltaRio.Lib.DI_LibBAL.UI.Grid;
 using GaltaRio.Lib.DI_LibDAL;
 using GaltaRio.Lib.DI_LibBAL.Utility;
-using GaltaRio.Lib.DI_LibDAL.Structure;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
 

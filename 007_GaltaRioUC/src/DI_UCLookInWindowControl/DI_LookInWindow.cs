@@ -1,11 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GaltaRio.Lib.DI_LibDAL.Interface;
 using GaltaRio.Lib.DI_LibDAL.Connection;
-using GaltaRio.Lib.DI_LibBAL.UI.Grid;
 using GaltaRio.Lib.DI_LibBAL.Utility;
-using GaltaRio.Lib.DI_LibDAL.Utility;
-using GaltaRio.Lib.DI_LibBAL.UI.PreviewViews;
 
 namespace GaltaRio.UC.DI_UCLookInWindowControl
 {
