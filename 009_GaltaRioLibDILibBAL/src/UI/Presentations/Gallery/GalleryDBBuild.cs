@@ -9,7 +9,7 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations.Gallery.Search.DBBuild
 {
     /// <summary>
     /// Adds saved presentations to the gallery database, the Access file that the gallery search reads. It
-    /// holds Presentation (Pres_NId counter, Pres_FileName, Pres_Type, Pres_Title) and Keyword (Pres_NId,
+    /// holds Presentation (Pres_NId counter, Pres_FileName, Pres_Type, Pres_Title, Pres_Folder: the file's folder) and Keyword (Pres_NId,
     /// Keyword_Text): one keyword row per indicator, unit, subgroup, area and time period of the data.
     /// </summary>
     public class GalleryDBBuild
@@ -47,9 +47,9 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations.Gallery.Search.DBBuild
             using (DIConnection Connection = new DIConnection(DIServerType.MsAccess, string.Empty, string.Empty, this.GalleryDatabaseFileNameWPath, string.Empty, string.Empty))
             {
                 DbConnection Db = Connection.GetConnection();
-                Execute(Db, "INSERT INTO Presentation (Pres_FileName, Pres_Type, Pres_Title) VALUES (?, ?, ?)",
-                    Path.GetFileName(presentationFileNameWPath), (int)presentationType, string.IsNullOrEmpty(title) ? Path.GetFileNameWithoutExtension(presentationFileNameWPath) : title);
-                int PresNId = Convert.ToInt32(Connection.ExecuteScalarSqlQuery("SELECT @@IDENTITY"));
+                Execute(Db, "INSERT INTO Presentation (Pres_FileName, Pres_Type, Pres_Title, Pres_Folder) VALUES (?, ?, ?, ?)",
+                    Path.GetFileName(presentationFileNameWPath), (int)presentationType, string.IsNullOrEmpty(title) ? Path.GetFileNameWithoutExtension(presentationFileNameWPath) : title, Path.GetDirectoryName(presentationFileNameWPath));
+                int PresNId = Connection.GetNewId();
                 foreach (string Keyword in Keywords)
                 {
                     Execute(Db, "INSERT INTO Keyword (Pres_NId, Keyword_Text) VALUES (?, ?)", PresNId, Keyword.Trim());
