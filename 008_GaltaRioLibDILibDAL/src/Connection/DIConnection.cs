@@ -32,6 +32,18 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
 
         #endregion
 
+        #region " -- Settings -- "
+
+        /// <summary>
+        /// The ADO.NET provider (invariant name) that opens Access database files instead of OLE DB (JET/ACE),
+        /// which Mono lacks: an SQLite provider, the file then being an SQLite database with the same tables.
+        /// Empty: OLE DB. Taken from the environment variable GALTARIO_ACCESS_PROVIDER; under Mono it is Mono's
+        /// own Mono.Data.Sqlite when that is not set.
+        /// </summary>
+        public static string AccessFileProvider = Environment.GetEnvironmentVariable("GALTARIO_ACCESS_PROVIDER") ?? (Type.GetType("Mono.Runtime") != null ? "Mono.Data.Sqlite" : string.Empty);
+
+        #endregion
+
         #region " -- Variables -- "
 
         private DIConnectionDetails _ConnectionStringParameters;
@@ -161,7 +173,7 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
         /// <summary>The auto-number given to the row most recently inserted on this connection.</summary>
         public int GetNewId()
         {
-            string sqlQuery = this._ConnectionStringParameters.ServerType == DIServerType.MySql ? "SELECT LAST_INSERT_ID()" : "SELECT @@IDENTITY";
+            string sqlQuery = this._ConnectionStringParameters.ServerType == DIServerType.MySql ? "SELECT LAST_INSERT_ID()" : IsAccessFileThroughProvider(this._ConnectionStringParameters.ServerType) ? "SELECT last_insert_rowid()" : "SELECT @@IDENTITY";
             return Convert.ToInt32(this.ExecuteScalarSqlQuery(sqlQuery));
         }
 
@@ -288,7 +300,7 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
             {
                 case DIServerType.MsAccess:
                 case DIServerType.Excel:
-                    return "?";
+                    return IsAccessFileThroughProvider(this._ConnectionStringParameters.ServerType) ? "@" + parameterName : "?";
                 case DIServerType.Oracle:
                     return ":" + parameterName;
                 default:
@@ -307,6 +319,8 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
                     return SqlClientFactory.Instance;
                 case DIServerType.Oracle:
                     return OracleClientFactory.Instance;
+                case DIServerType.MsAccess:
+                    return IsAccessFileThroughProvider(serverType) ? DbProviderFactories.GetFactory(AccessFileProvider) : OleDbFactory.Instance;
                 default:
                     return OleDbFactory.Instance;
             }
@@ -366,6 +380,14 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
                         return builder.ConnectionString;
                     }
                 default:
+                    if (IsAccessFileThroughProvider(details.ServerType))
+                    {
+                        // Like JET, the provider is not to make a new empty file for a missing one.
+                        DbConnectionStringBuilder fileBuilder = new DbConnectionStringBuilder();
+                        fileBuilder["Data Source"] = details.DbName;
+                        fileBuilder["FailIfMissing"] = "True";
+                        return fileBuilder.ConnectionString;
+                    }
                     {
                         OleDbConnectionStringBuilder builder = new OleDbConnectionStringBuilder();
                         builder.Provider = IsOpenXmlFile(details.DbName, ".accdb") ? "Microsoft.ACE.OLEDB.12.0" : "Microsoft.Jet.OLEDB.4.0";
@@ -377,6 +399,11 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
                         return builder.ConnectionString;
                     }
             }
+        }
+
+        private static bool IsAccessFileThroughProvider(DIServerType serverType)
+        {
+            return serverType == DIServerType.MsAccess && !string.IsNullOrEmpty(AccessFileProvider);
         }
 
         private static bool IsOpenXmlFile(string fileName, params string[] extensions)
