@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 
@@ -9,7 +7,7 @@ namespace GaltaRio.Tests.UC5Gallery
 {
     /// <summary>
     /// What the gallery tests share: a new gallery database made from the BAL's Schema/Gallery_Schema.sql in a
-    /// fresh folder, the rows a presentation shows, and the thumbnail a saved presentation has beside it.
+    /// fresh folder and the rows a presentation shows.
     /// </summary>
     static class GalleryDatabase
     {
@@ -47,15 +45,6 @@ namespace GaltaRio.Tests.UC5Gallery
             data.Columns.Add("Area_Name");
             data.Rows.Add(indicator, area);
             return data;
-        }
-
-        /// <summary>The .jpg beside a saved workbook, of the given width.</summary>
-        public static void Thumbnail(string workbook, int width)
-        {
-            using (Bitmap picture = new Bitmap(width, 20))
-            {
-                picture.Save(Path.ChangeExtension(workbook, ".jpg"), ImageFormat.Jpeg);
-            }
         }
     }
 }

@@ -23,8 +23,11 @@ namespace GaltaRio.Tests.UC5Gallery
             string gallery = GalleryDatabase.Create(folder);
             string population = Path.Combine(folder, "Population - Table.xls");
             string literacy = Path.Combine(folder, "Literacy - Graph.xls");
-            GalleryDatabase.Thumbnail(population, 30);
-            GalleryDatabase.Thumbnail(literacy, 40);
+            // The workbooks as the previews save them: the .jpg beside each is what the gallery preview shows.
+            foreach (string workbook in new[] { population, literacy })
+            {
+                File.Copy(Path.Combine("Data", "UC5Gallery", Path.GetFileNameWithoutExtension(workbook) + ".jpg"), Path.ChangeExtension(workbook, ".jpg"));
+            }
             GalleryDBBuild build = new GalleryDBBuild(gallery);
             int[] ids =
             {
@@ -52,18 +55,18 @@ namespace GaltaRio.Tests.UC5Gallery
                 Control open = form.Controls.Find("cmdOpen", true)[0];
                 Application.DoEvents();
                 Assert.True(form.Visible);
-                Assert.Equal(30, picture.Image.Width);
+                Assert.Equal(200, picture.Image.Width);
                 Assert.False(back.Enabled);
                 Assert.True(next.Enabled);
 
                 OnClick.Invoke(next, new object[] { EventArgs.Empty });
-                Assert.Equal(40, picture.Image.Width);
+                Assert.Equal(240, picture.Image.Width);
                 Assert.True(back.Enabled);
                 Assert.False(next.Enabled);
                 OnClick.Invoke(open, new object[] { EventArgs.Empty });
 
                 OnClick.Invoke(back, new object[] { EventArgs.Empty });
-                Assert.Equal(30, picture.Image.Width);
+                Assert.Equal(200, picture.Image.Width);
                 OnClick.Invoke(open, new object[] { EventArgs.Empty });
                 Assert.Equal(new[] { ButtonTypes.TLB_OPEN + " " + literacy, ButtonTypes.TLB_OPEN + " " + population }, opened);
             }
