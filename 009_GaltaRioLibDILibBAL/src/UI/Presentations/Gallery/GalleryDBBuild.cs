@@ -8,9 +8,11 @@ using GaltaRio.Lib.DI_LibDAL.Connection;
 namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations.Gallery.Search.DBBuild
 {
     /// <summary>
-    /// Adds saved presentations to the gallery database, the Access file that the gallery search reads. It
-    /// holds Presentation (Pres_NId counter, Pres_FileName, Pres_Type, Pres_Title, Pres_Folder: the file's folder) and Keyword (Pres_NId,
-    /// Keyword_Text): one keyword row per indicator, unit, subgroup, area and time period of the data.
+    /// Adds saved presentations to the gallery database, the Access file that the gallery search reads (under
+    /// Mono an SQLite file: DIConnection.AccessFileProvider; schema in Schema/Gallery_Schema.sql). It holds
+    /// Presentation (Pres_NId counter, Pres_FileName, Pres_Type, Pres_Title, Pres_Folder: the file's folder) and
+    /// Keyword (Pres_NId, Keyword_Text): one keyword row per indicator, unit, subgroup, area and time period of
+    /// the data.
     /// </summary>
     public class GalleryDBBuild
     {
