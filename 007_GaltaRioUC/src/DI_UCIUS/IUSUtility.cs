@@ -2,7 +2,8 @@ using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
 using GaltaRio.Lib.DI_LibBAL.Utility;
-using GaltaRio.Lib.DI_LibBAL.Controls;
+using GaltaRio.UC.Common;
+using LookInWindowBAL = GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL;
 
 namespace GaltaRio.UC.DI_UCIUS
 {
@@ -55,7 +56,7 @@ namespace GaltaRio.UC.DI_UCIUS
             lookInWindowForm.TempFolderPath = tempFolder;
             lookInWindowForm.DIElementImportType = elementType;
             lookInWindowForm.IsTabControlVisible = isTabControlVisible;
-            lookInWindowForm.GlobalColor = DataAdmin.GlobalColor;
+            lookInWindowForm.GlobalColor = CommonUtility.GlobalColor;
             lookInWindowForm.IsRTL = DILanguage.IsRTL;
 
             // The registry setting wins: when it is on, the source file path is ignored; when off,
@@ -109,7 +110,7 @@ namespace GaltaRio.UC.DI_UCIUS
             lookInWindowForm.TempFolderPath = tempFolder;
             lookInWindowForm.DIElementImportType = elementType;
             lookInWindowForm.IsTabControlVisible = isTabControlVisible;
-            lookInWindowForm.GlobalColor = DataAdmin.GlobalColor;
+            lookInWindowForm.GlobalColor = CommonUtility.GlobalColor;
             lookInWindowForm.IsRTL = DILanguage.IsRTL;
 
             // Same precedence as the other overload: registry first, otherwise a non-empty source

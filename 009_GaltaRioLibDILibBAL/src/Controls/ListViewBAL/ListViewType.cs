@@ -22,6 +22,8 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.ListViewBAL
         Ascending,
         Descending,
         /// <summary>The checked items apart from the others.</summary>
-        CheckedUnChecked
+        CheckedUnChecked,
+        /// <summary>The order the rows come in from the database.</summary>
+        DisplayOrder
     }
 }
