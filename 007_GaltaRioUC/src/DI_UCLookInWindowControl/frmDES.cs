@@ -4,7 +4,6 @@ using System.Drawing;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibBAL.Utility;
-using GaltaRio.Lib.DI_LibDAL.WMisc;
 using System.IO;
 
 namespace GaltaRio.UC.DI_UCLookInWindowControl

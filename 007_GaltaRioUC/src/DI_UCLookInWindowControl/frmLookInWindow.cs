@@ -19,7 +19,6 @@ using GaltaRio.UC.DI_UCMessageBoxControl;
 using GaltaRio.UC.DI_UCRTLControl;
 using GaltaRio.UC.DI_UCTreeControl;
 using GaltaRio.UC.DI_UCXPControl;
-using GaltaRio.Lib.DI_LibBAL.Gallery;
 using GaltaRio.UC.Common;
 
 namespace GaltaRio.UC.DI_UCLookInWindowControl

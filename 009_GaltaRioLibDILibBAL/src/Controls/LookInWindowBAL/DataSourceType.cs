@@ -1,0 +1,16 @@
+namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
+{
+    /// <summary>
+    /// The kind of file the look-in window (and its file selection dialog) imports from.
+    /// </summary>
+    public enum DataSourceType
+    {
+        Database,
+        Template,
+        XLS,
+        Excel,
+        XML,
+        RTF,
+        Reports
+    }
+}
