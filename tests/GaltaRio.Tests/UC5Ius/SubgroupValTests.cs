@@ -3,6 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
+using GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL;
+using GaltaRio.Lib.DI_LibBAL.Utility;
+using GaltaRio.UC.DI_UCLookInWindowControl;
 using GaltaRio.Tests.Dal;
 using GaltaRio.Tests.UC2;
 using GaltaRio.UC.DI_UCIUS;
@@ -118,6 +121,38 @@ namespace GaltaRio.Tests.UC5Ius
             Assert.Equal(1, dialogs.Messages);
             Assert.Equal(before, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_Vals_en")));
             Assert.Equal("Total", db.ExecuteScalarSqlQuery("SELECT Subgroup_Val FROM UT_Subgroup_Vals_en WHERE Subgroup_Val_NId=1"));
+        }
+    
+        [Fact]
+        public void ImportOpensTheLookInWindowForSubgroupsIntoThisDatabase()
+        {
+            string language = DICommon.LangaugeFileNameWithPath;
+            // A host has its language file open; the look-in window reads it.
+            DICommon.LangaugeFileNameWithPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SubgroupValTests).Assembly.Location), "Data", "Bal", "Language", "DI_English [en].xml");
+            frmLookInWindow lookIn = null;
+            try
+            {
+                using (SubgroupVal form = new SubgroupVal())
+                {
+                    form.Shown += delegate
+                    {
+                        ModalDialogs.Find<Button>(form, "btnImport").PerformClick();
+                        form.Close();
+                    };
+                    new ModalDialogs().Answer(() => form.ShowDialog(db, queries, string.Empty, string.Empty, string.Empty, string.Empty, false), window =>
+                    {
+                        lookIn = window as frmLookInWindow;
+                        window.Close();
+                    });
+                }
+            }
+            finally
+            {
+                DICommon.LangaugeFileNameWithPath = language;
+            }
+            Assert.NotNull(lookIn);
+            Assert.Equal(ElementImportType.SubgroupVal, lookIn.DIElementImportType);
+            Assert.Same(queries, lookIn.TargetDBQueries);
         }
     }
 }
