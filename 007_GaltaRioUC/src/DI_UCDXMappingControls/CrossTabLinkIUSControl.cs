@@ -8,7 +8,6 @@ using GaltaRio.Lib.DI_LibBAL.Controls.MappingControlsBAL;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibBAL.DA;
 using GaltaRio.Lib.DI_LibBAL.DA.DML;
-using GaltaRio.Lib.DI_LibDAL.Data;
 using GaltaRio.Lib.DI_LibDAL.Queries;
 
 namespace GaltaRio.UC.DI_UCDXMappingControls

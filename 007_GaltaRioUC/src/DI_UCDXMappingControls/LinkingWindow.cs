@@ -6,11 +6,8 @@ using GaltaRio.Lib.DI_LibBAL.Controls.MappingControlsBAL;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.UC.DI_UCIUS;
 using GaltaRio.UC.DI_UCMessageBoxControl;
-using GaltaRio.Lib.DI_LibBAL.Master;
 using GaltaRio.Lib.DI_LibDAL.Queries;
 using GaltaRio.UC.Common;
-using GaltaRio.Lib.DI_LibBAL.UA;
-using GaltaRio.Lib.DI_LibBAL.ImportExport;
 using GaltaRio.Lib.DI_LibDAL;
 using System.Drawing;
 

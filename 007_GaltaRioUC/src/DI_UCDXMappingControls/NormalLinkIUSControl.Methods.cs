@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Queries;
 using GaltaRio.UC.DI_UCIUS;
-using GaltaRio.Lib.DI_LibBAL.Resource;
 using WinForms = System.Windows.Forms;
 using System.Drawing;
 
