@@ -249,6 +249,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             this.lstDimensionValues.TabIndex = 1;
             this.lstDimensionValues.UseCompatibleStateImageBehavior = false;
             this.lstDimensionValues.View = System.Windows.Forms.View.Details;
+            this.lstDimensionValues.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(this.lstDimensionValues_ItemChecked);
             // 
             // Dimensions
             // 

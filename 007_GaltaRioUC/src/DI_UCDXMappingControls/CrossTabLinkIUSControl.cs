@@ -401,6 +401,8 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
         /// </summary>
         private void lstDimensionValues_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
+            if (!e.Item.Checked)
+                return;
             foreach (ListViewItem li in lstDimensionValues.CheckedItems)
             {
                 // Items are told apart by display text, so two values with the same name and type

@@ -19,8 +19,9 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.MappingControlsBAL
     public enum LinkingWindowType
     {
         Normal,
+        /// <summary>A cross-tab table: the linking window shows the cross-tab IUS control.</summary>
         Pivot,
-        CrossTabTable,
+        CrossTabTable = Pivot,
         Summary,
         MAPVALUE
     }
