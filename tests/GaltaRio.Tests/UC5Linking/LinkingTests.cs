@@ -8,6 +8,7 @@ using GaltaRio.Lib.DI_LibBAL.SerializeClasses;
 using GaltaRio.Tests.Dal;
 using GaltaRio.Tests.UC2;
 using GaltaRio.UC.DI_UCDXMappingControls;
+using GaltaRio.UC.DI_UCListViewControl;
 using Xunit;
 
 namespace GaltaRio.Tests.UC5Linking
@@ -145,10 +146,23 @@ namespace GaltaRio.Tests.UC5Linking
                     Find<CheckBox>(control, "ckboxUnit").Checked = true;
                     Assert.True(Find<CheckBox>(control, "ckboxIndicator").Checked && Find<CheckBox>(control, "ckboxSubgroup").Checked);
                     control.SetCellMappedValue();
+                    Mapping map = control.CurrentCellMapping.CellMap;
+                    Assert.Equal(new[] { "Population", "POP", "Number", "NUM", "Female", "F" }, new[] { map.IndicatorName, map.IndicatorGID, map.UnitName, map.UnitGID, map.SubgroupVal, map.SubgroupValGID });
+                    Assert.Equal(new[] { "POP", "NUM", "F" }, new[] { defaults.IndicatorGID, defaults.UnitGID, defaults.SubgroupValGID });
+
+                    // The link button makes an IUS in the IUS master (Literacy rate, Number, Male) and shows it.
+                    Find<Button>(control, "btnLinkUnit").PerformClick();
+                    control.SetCellMappedValue();
+                    Assert.Equal(new[] { "Literacy rate", "LIT", "Number", "NUM", "Male", "M" }, new[] { map.IndicatorName, map.IndicatorGID, map.UnitName, map.UnitGID, map.SubgroupVal, map.SubgroupValGID });
+                },
+                form =>
+                {
+                    int index = 0;
+                    foreach (string nid in new[] { "2", "1", "3" })
+                        foreach (ListViewItem item in Find<ListViewControl>(form, new[] { "IndicatorList", "UnitList", "SubGroupList" }[index++]).ControlListView.Items)
+                            item.Checked = item.Tag.ToString() == nid;
+                    Find<Button>(form, "btnOK").PerformClick();
                 });
-                Mapping map = control.CurrentCellMapping.CellMap;
-                Assert.Equal(new[] { "Population", "POP", "Number", "NUM", "Female", "F" }, new[] { map.IndicatorName, map.IndicatorGID, map.UnitName, map.UnitGID, map.SubgroupVal, map.SubgroupValGID });
-                Assert.Equal(new[] { "POP", "NUM", "F" }, new[] { defaults.IndicatorGID, defaults.UnitGID, defaults.SubgroupValGID });
             }
             Assert.Equal(0, dialogs.Messages);
         }
