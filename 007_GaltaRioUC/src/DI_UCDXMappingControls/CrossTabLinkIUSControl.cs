@@ -8,7 +8,6 @@ using GaltaRio.Lib.DI_LibBAL.Controls.MappingControlsBAL;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibBAL.DA;
 using GaltaRio.Lib.DI_LibBAL.DA.DML;
-using GaltaRio.Lib.DI_LibDAL.Data;
 using GaltaRio.Lib.DI_LibDAL.Queries;
 
 namespace GaltaRio.UC.DI_UCDXMappingControls
@@ -402,6 +401,8 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
         /// </summary>
         private void lstDimensionValues_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
+            if (!e.Item.Checked)
+                return;
             foreach (ListViewItem li in lstDimensionValues.CheckedItems)
             {
                 // Items are told apart by display text, so two values with the same name and type
