@@ -743,6 +743,7 @@ namespace GaltaRio.UC.DI_UCLookInWindowControl
             if (ListViewSource.TargetDBQueries == null)
             {
                 ListViewSource.TargetDBQueries = TargetDBQueries;
+                ListViewSource.TargetDBConnection = _TargetDBConnection;
             }
 
             if (_DIElementImportType == ElementImportType.ICArea)
@@ -1340,6 +1341,7 @@ namespace GaltaRio.UC.DI_UCLookInWindowControl
             if (ListViewSource.TargetDBQueries == null)
             {
                 ListViewSource.TargetDBQueries = TargetDBQueries;
+                ListViewSource.TargetDBConnection = _TargetDBConnection;
             }
 
             //for Tree Control bring it to front
