@@ -134,6 +134,22 @@ namespace GaltaRio.Tests.UC5LookIn
         }
 
         [Fact]
+        public void AnotherTabListsItsElementsAndADimensionComesUnderItsType()
+        {
+            using (frmLookInWindow form = Open(ElementImportType.Indicator))
+            {
+                TabControl tabs = Find<TabControl>(form, "rtlTabControl1");
+                tabs.SelectedTab = tabs.TabPages["tbSubgroupDimension"];
+                Assert.Equal(new[] { "Female", "Male", "Rural", "Urban" },
+                    Find<ListView>(form, "rtllvwImportIUS").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+                Check(form, "Rural");
+                Find<Button>(form, "btnApply").PerformClick();
+            }
+            Assert.Equal(1, Count("UT_Subgroup_en S INNER JOIN UT_Subgroup_Type_en T ON T.Subgroup_Type_NId = S.Subgroup_Type WHERE S.Subgroup_GId = 'R' AND T.Subgroup_Type_GID = 'LOCATION'"));
+            Assert.Equal(0, Count("UT_Subgroup_Vals_en WHERE Subgroup_Val_GId = 'R'"));
+        }
+
+        [Fact]
         public void ACheckedAreaComesWithItsParentAndItsMap()
         {
             using (frmLookInWindow form = Open(ElementImportType.ICArea))
