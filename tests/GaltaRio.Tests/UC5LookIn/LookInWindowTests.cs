@@ -150,6 +150,18 @@ namespace GaltaRio.Tests.UC5LookIn
         }
 
         [Fact]
+        public void AnElementWithoutGIdIsMatchedByName()
+        {
+            db.ExecuteNonQuery("INSERT INTO UT_Unit_en (Unit_Name, Unit_Global) VALUES ('Rate', 0)");
+            using (frmLookInWindow form = Open(ElementImportType.Unit))
+            {
+                Check(form, "Rate");
+                Find<Button>(form, "btnApply").PerformClick();
+            }
+            Assert.Equal(1, Count("UT_Unit_en WHERE Unit_Name = 'Rate'"));
+        }
+
+        [Fact]
         public void ACheckedAreaComesWithItsParentAndItsMap()
         {
             using (frmLookInWindow form = Open(ElementImportType.ICArea))

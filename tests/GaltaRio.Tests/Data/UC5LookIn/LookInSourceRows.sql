@@ -1,6 +1,6 @@
 -- The look-in source: the test rows plus what the target lacks: the indicator Mortality rate in Percent for the
 -- new subgroup value Rural (a Location subgroup) under the new sector Health (in Social), and the province
--- Eastfield with its district Eastbay and a map layer of Eastfield.
+-- Eastfield with its district Eastbay and a map layer of Eastfield; the unit Rate has no GId.
 INSERT INTO UT_Indicator_en (Indicator_NId, Indicator_Name, Indicator_GId, Indicator_Global) VALUES (3, 'Mortality rate', 'MORT', 0);
 INSERT INTO UT_Subgroup_en (Subgroup_NId, Subgroup_Name, Subgroup_GId, Subgroup_Type, Subgroup_Order) VALUES (4, 'Rural', 'R', 2, 2);
 INSERT INTO UT_Subgroup_Vals_en (Subgroup_Val_NId, Subgroup_Val, Subgroup_Val_GId, Subgroup_Val_Order) VALUES (4, 'Rural', 'R', 4);
@@ -14,3 +14,4 @@ INSERT INTO UT_Area_en (Area_NId, Area_Parent_NId, Area_ID, Area_Name, Area_GId,
 INSERT INTO UT_Area_Map_Layer (Layer_NId, Layer_Type, Start_Date, End_Date, Update_Timestamp) VALUES (3, 3, '2010-01-01', '2020-12-31', '2021-01-01');
 INSERT INTO UT_Area_Map (Area_NId, Layer_NId) VALUES (7, 3);
 INSERT INTO UT_Area_Map_Metadata_en (Layer_NId, Layer_Name) VALUES (3, 'TST_EAST_2010');
+INSERT INTO UT_Unit_en (Unit_NId, Unit_Name, Unit_GId, Unit_Global) VALUES (3, 'Rate', NULL, 0);
