@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL;
 using GaltaRio.Lib.DI_LibBAL.Utility;
@@ -159,6 +160,29 @@ namespace GaltaRio.Tests.UC5LookIn
                 Find<Button>(form, "btnApply").PerformClick();
             }
             Assert.Equal(1, Count("UT_Unit_en WHERE Unit_Name = 'Rate'"));
+        }
+
+        [Fact]
+        public void TheSpreadsheetDialogStaysOpenWhenOKIsPressedWithNoFileSelected()
+        {
+            using (frmLookInWindow form = Open(ElementImportType.Indicator))
+            {
+                bool openAfterOK = false;
+                string shown = null;
+                Control button = Find<Control>(form, "cmdImportDES");
+                UC2.ModalDialogs dialogs = new UC2.ModalDialogs().Answer(
+                    () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty }),
+                    des =>
+                    {
+                        shown = des.GetType().Name;
+                        Find<Button>(des, "cmdOK").PerformClick();
+                        openAfterOK = des.Visible;
+                        Find<Button>(des, "cmdCancel").PerformClick();
+                    });
+                Assert.Equal(1, dialogs.Answered);
+                Assert.Equal("frmDES", shown);
+                Assert.True(openAfterOK);
+            }
         }
 
         [Fact]
