@@ -64,9 +64,7 @@ namespace GaltaRio.Tests.UC4
             return files;
         }
 
-        // frmLiveUpdate's worker thread reads the grid and sets the progress labels directly; under Mono this
-        // now and then ends the download early (about one full run in four), so the test is kept but not run.
-        [Fact(Skip = "flaky under Mono: frmLiveUpdate's worker thread touches the grid and labels directly")]
+        [Fact]
         public void LiveUpdateListsTheHostsFilesAndDownloadsOnlyWhatIsNewerAndNotYetDownloaded()
         {
             // No language file open (another test may have left one), as on a first start.
