@@ -65,6 +65,18 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.MappingControlsBAL
             return this.DBConnection.ExecuteDataTable(this.DBQueries.Area.GetArea(FilterFieldType.Name, "'" + DIQueries.RemoveQuotesForSqlQuery(areaName) + "'"));
         }
 
+        /// <summary>The time periods (TimePeriod_NId, TimePeriod, ...) by time period; names as in GetAllIndicators.</summary>
+        public DataTable GetAllTimePeriods(string names)
+        {
+            return this.DBConnection.ExecuteDataTable(this.DBQueries.Timeperiod.GetTimePeriod(FilterFieldType.Name, names));
+        }
+
+        /// <summary>The sources (IC_NId, IC_Name, IC_GId, IC_Global) by name, without their publishers; names as in GetAllIndicators.</summary>
+        public DataTable GetAllSources(string names)
+        {
+            return this.DBConnection.ExecuteDataTable(this.DBQueries.Source.GetSource(FilterFieldType.Name, names, FieldSelection.Light, false));
+        }
+
         /// <summary>The distinct columns of the IUSs of an indicator whose rows pass the filter, sorted by the second column.</summary>
         private DataTable GetIUSColumns(int indicatorNId, string rowFilter, params string[] columns)
         {
