@@ -236,7 +236,9 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!layoutPending)
                 {
                     layoutPending = true;
-                    BeginInvoke(new MethodInvoker(() => { layoutPending = false; ApplyLayout(); }));
+                    // Still inside the event when a modal window opened from it runs this: applied
+                    // then, not deferred again (that would post itself without end).
+                    BeginInvoke(new MethodInvoker(() => { layoutPending = false; int depth = viewEventDepth; viewEventDepth = 0; try { ApplyLayout(); } finally { viewEventDepth = depth; } }));
                 }
                 return true;
             }

@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GaltaRio.Lib.DI_LibBAL.Controls.DXCrossTabMappingBAL;
+using GaltaRio.Lib.DI_LibBAL.Controls.MappingControlsBAL;
+using GaltaRio.Lib.DI_LibDAL.Connection;
+using GaltaRio.Tests.Dal;
+using GaltaRio.UC.DI_UCDXCrossTabMappingControl;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace GaltaRio.Tests.UC5CrossTab
+{
+    /// <summary>
+    /// The cross-tab mapping control on Data/UC5CrossTab/PopulationBySex.xls (caption, one header
+    /// row Area | Total | Female | Male, rows North, South (Female missing: "."), Lakeside) and the
+    /// test database, hosted in a child window of an MDI window as its host does.
+    /// </summary>
+    public class CrossTabMappingControlTests : IClassFixture<DIDatabaseFixture>
+    {
+        readonly DIConnection db;
+        readonly Database database;
+
+        public CrossTabMappingControlTests(DIDatabaseFixture fixture)
+        {
+            GaltaRio.Lib.DI_LibBAL.Utility.DILanguage.Open(string.Empty);
+            db = fixture.Connection;
+            database = new Database { DBConnection = fixture.Connection, DBQueries = fixture.Queries };
+        }
+
+        static void InMdiChild(DXCrossTabMappingControl control, Action<Form> test)
+        {
+            using (Form main = new Form { IsMdiContainer = true, Width = 900, Height = 650 })
+            {
+                Form child = new Form { MdiParent = main };
+                control.Dock = DockStyle.Fill;
+                child.Controls.Add(control);
+                main.Show();
+                child.Show();
+                control.LoadCrossTabControl();
+                test(child);
+            }
+        }
+
+        DXCrossTabMappingControl NewControl(params string[] files)
+        {
+            return new DXCrossTabMappingControl
+            {
+                DBDatabase = database,
+                InputFiles = files.Select(f => new CrossTabInputFileInfo(f)).ToList()
+            };
+        }
+
+        /// <summary>Selects a cell of the grid and double-clicks it (row -1: the column's header), as the user does.</summary>
+        internal static void DoubleClick(UltraGrid grid, int column, int row)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            if (row >= 0)
+            {
+                view.ClearSelection();
+                view[column, row].Selected = true;
+            }
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        static string[] Values(string sql, DIConnection db, params object[] values)
+        {
+            return db.ExecuteDataTable(sql, values).Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+        }
+
+        [Fact]
+        public void TheWorkbooksTableIsShownWithItsHeadersAndTheDatabasesLists()
+        {
+            InMdiChild(NewControl(CrossTabBALTests.Workbook), child =>
+            {
+                Assert.Equal("Population by sex, 2012", child.Controls.Find("lblTblCaption", true).Single().Text);
+                UltraGrid table = (UltraGrid)child.Controls.Find("dgSPO", true).Single();
+                Assert.Equal(4, table.Rows.Count);
+                Assert.Equal(new[] { "Area", "Total", "Female", "Male" }, Enumerable.Range(0, 4).Select(c => table.Rows[0].Cells[c].Text).ToArray());
+                // Nothing is mapped yet: the data cells are marked, the row labels are not.
+                Assert.Equal(System.Drawing.Color.Wheat, table.Rows[1].Cells[1].Appearance.BackColor);
+                Assert.Equal(3, ((UltraGrid)child.Controls.Find("dgCol1", true).Single()).DisplayLayout.Bands[0].Columns.Count);
+                Assert.Equal(3, ((UltraGrid)child.Controls.Find("dgRow1", true).Single()).Rows.Count);
+                ComboBox indicators = (ComboBox)child.Controls.Find("cmbIndicator", true).Single();
+                Assert.Contains("Literacy rate", indicators.Items.Cast<System.Data.DataRowView>().Select(r => r["Indicator_Name"].ToString()));
+            });
+        }
+
+        [Fact]
+        public void AMappingMadeInCodeWritesTheMappedValuesAndReplacesThemOnASecondImport()
+        {
+            DXCrossTabMappingControl control = NewControl(CrossTabBALTests.Workbook);
+            CrossTabBALTests.MapTable(control.InputFiles[0].Tables[0], "2013");
+            InMdiChild(control, child =>
+            {
+                UltraGrid table = (UltraGrid)child.Controls.Find("dgSPO", true).Single();
+                Assert.Equal(System.Drawing.Color.White, table.Rows[1].Cells[1].Appearance.BackColor);
+
+                // A double-click on a data cell (Lakeside, Female) shows what it is mapped to.
+                string[] shown = null;
+                new UC2.ModalDialogs().Answer(() => DoubleClick(table, 2, 3), f =>
+                {
+                    shown = UC2.ModalDialogs.Find<ListView>(f, "lvwInfo").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+                    f.Close();
+                });
+                Assert.Equal(new[] { "70", "Population", "Number", "F", "TST001002", "Lakeside", "2013", "Census Office_Census_2010", "", "" }, shown);
+
+                Assert.Equal(string.Empty, control.ImportFilesIntoDB());
+                control.InputFiles[0].Tables[0].DataValueTable.Rows[0][0] = "601";
+                Assert.Equal(string.Empty, control.ImportFilesIntoDB());
+            });
+            // Areas by the row labels; the missing value is left out; a new IUS for Male.
+            Assert.Equal(new[] { "TST001|T|601", "TST001|F|290", "TST001|M|310", "TST002|T|400", "TST002|M|210", "TST001002|T|150", "TST001002|F|70", "TST001002|M|80" },
+                Values("SELECT a.Area_ID, s.Subgroup_Val_GId, d.Data_Value FROM UT_Data d JOIN UT_Area_en a ON a.Area_NId = d.Area_NId JOIN UT_Subgroup_Vals_en s ON s.Subgroup_Val_NId = d.Subgroup_Val_NId"
+                    + " JOIN UT_TimePeriod t ON t.TimePeriod_NId = d.TimePeriod_NId WHERE t.TimePeriod = {0} ORDER BY d.Data_NId", db, "2013"));
+            Assert.Single(Values("SELECT IUSNId FROM UT_Indicator_Unit_Subgroup WHERE Indicator_NId = 1 AND Unit_NId = 1 AND Subgroup_Val_NId = 3", db));
+        }
+
+        [Fact]
+        public void AFileWhoseMappingNamesWhatTheDatabaseLacksFailsAndTheOthersAreWritten()
+        {
+            DXCrossTabMappingControl control = NewControl(CrossTabBALTests.Workbook, CrossTabBALTests.Workbook);
+            CrossTabBALTests.MapTable(control.InputFiles[0].Tables[0], "2014");
+            CrossTabBALTests.MapTable(control.InputFiles[1].Tables[0], "2015");
+            control.InputFiles[1].Tables[0].DefaultMapping.UnitGID = "NOSUCHUNIT";
+            InMdiChild(control, child =>
+            {
+                Assert.Equal("PopulationBySex.xls", control.ImportFilesIntoDB());
+            });
+            Assert.Equal(8, Values("SELECT d.Data_NId FROM UT_Data d JOIN UT_TimePeriod t ON t.TimePeriod_NId = d.TimePeriod_NId WHERE t.TimePeriod = {0}", db, "2014").Length);
+            Assert.Empty(Values("SELECT TimePeriod_NId FROM UT_TimePeriod WHERE TimePeriod = {0}", db, "2015"));
+        }
+
+        [Fact]
+        public void TheDenominatorFormSetsAColumnAsTheDenominatorOfTheTickedColumns()
+        {
+            CrossTabTableInfo table = new CrossTabInputFileInfo(CrossTabBALTests.Workbook).Tables[0];
+            table.DenominatorTable.Rows.Add(2, 1);
+            frmDenomiator form = new frmDenomiator { SelectedColumnIndex = 0 };
+            new UC2.ModalDialogs().Answer(() => form.ShowDialog(System.Drawing.Color.Yellow, table), f =>
+            {
+                CheckedListBox columns = UC2.ModalDialogs.Find<CheckedListBox>(f, "lstColumns");
+                Assert.Equal(new[] { "Female", "Male" }, columns.Items.Cast<object>().Select(i => i.ToString()).ToArray());
+                columns.SetItemChecked(0, true);
+                UC2.ModalDialogs.Find<Button>(f, "btnOk").PerformClick();
+            });
+            // Female moves from Male's denominator to Total's.
+            Assert.Equal(new[] { "0|1" }, table.DenominatorTable.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
+            Assert.Equal(System.Drawing.Color.Yellow, form.DenominatorColumnColor);
+        }
+    }
+}
