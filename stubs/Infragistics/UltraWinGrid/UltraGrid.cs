@@ -50,7 +50,9 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellPainting += (s, e) => PaintCell(e);
             view.CellToolTipTextNeeded += (s, e) => CellToolTip(e);
             view.DataError += (s, e) => e.ThrowException = false;
-            view.CellDoubleClick += (s, e) => InViewEvent(() => CellDoubleClicked(e));
+            // A header's double-click is taken from the mouse (Mono's grid raises no cell event for it).
+            view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) InViewEvent(() => CellDoubleClicked(e)); };
+            view.MouseDoubleClick += (s, e) => { DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y); if (hit.Type == DataGridViewHitTestType.ColumnHeader) InViewEvent(() => CellDoubleClicked(new DataGridViewCellEventArgs(hit.ColumnIndex, -1))); };
             view.CellContentClick += (s, e) => InViewEvent(() => CellContentClicked(e));
             view.SelectionChanged += (s, e) => InViewEvent(() => { if (AfterSelectChange != null) AfterSelectChange(this, new AfterSelectChangeEventArgs()); });
             view.CellEnter += (s, e) => InViewEvent(() => CellEntered(e));

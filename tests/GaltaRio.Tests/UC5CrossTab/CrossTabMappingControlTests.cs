@@ -53,15 +53,19 @@ namespace GaltaRio.Tests.UC5CrossTab
             };
         }
 
-        /// <summary>Selects a cell of the grid and double-clicks it (row -1: the column's header), as the user does.</summary>
+        /// <summary>Selects a cell of the grid and double-clicks it, or (row -1) double-clicks the column's header, as the user does.</summary>
         internal static void DoubleClick(UltraGrid grid, int column, int row)
         {
             DataGridView view = grid.Controls.OfType<DataGridView>().Single();
-            if (row >= 0)
+            if (row < 0)
             {
-                view.ClearSelection();
-                view[column, row].Selected = true;
+                System.Drawing.Rectangle header = view.GetCellDisplayRectangle(column, -1, false);
+                typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 2, header.X + header.Width / 2, header.Y + header.Height / 2, 0) });
+                return;
             }
+            view.ClearSelection();
+            view[column, row].Selected = true;
             typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
@@ -74,7 +78,8 @@ namespace GaltaRio.Tests.UC5CrossTab
         [Fact]
         public void TheWorkbooksTableIsShownWithItsHeadersAndTheDatabasesLists()
         {
-            InMdiChild(NewControl(CrossTabBALTests.Workbook), child =>
+            DXCrossTabMappingControl control = NewControl(CrossTabBALTests.Workbook);
+            InMdiChild(control, child =>
             {
                 Assert.Equal("Population by sex, 2012", child.Controls.Find("lblTblCaption", true).Single().Text);
                 UltraGrid table = (UltraGrid)child.Controls.Find("dgSPO", true).Single();
@@ -86,6 +91,23 @@ namespace GaltaRio.Tests.UC5CrossTab
                 Assert.Equal(3, ((UltraGrid)child.Controls.Find("dgRow1", true).Single()).Rows.Count);
                 ComboBox indicators = (ComboBox)child.Controls.Find("cmbIndicator", true).Single();
                 Assert.Contains("Literacy rate", indicators.Items.Cast<System.Data.DataRowView>().Select(r => r["Indicator_Name"].ToString()));
+
+                // A double-click on a column's header opens the linking window: the column's area is linked through the area form.
+                UltraGrid mapped = (UltraGrid)child.Controls.Find("dgCol2", true).Single();
+                UC2.ModalDialogs dialogs = new UC2.ModalDialogs().Answer(() => DoubleClick((UltraGrid)child.Controls.Find("dgCol1", true).Single(), 1, -1),
+                    window =>
+                    {
+                        UC2.ModalDialogs.Find<Button>(window, "btnLinkAreaName").PerformClick();
+                        UC2.ModalDialogs.Find<Button>(window, "btnOK").PerformClick();
+                    },
+                    area =>
+                    {
+                        UC2.ModalDialogs.Find<ListView>(area, "lvwArea").Items.Cast<ListViewItem>().Single(i => i.Text == "TST002").Selected = true;
+                        UC2.ModalDialogs.Find<Button>(area, "btnOk").PerformClick();
+                    });
+                Assert.Equal(0, dialogs.Messages);
+                Assert.Equal("TST002", control.InputFiles[0].Tables[0].ColumnsMapping[1].Mappings.CellMap.AreaID);
+                Assert.Equal("South", mapped.Rows[0].Cells[1].Text);
             });
         }
 
