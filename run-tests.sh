@@ -7,6 +7,7 @@ export MONO_IOMAP=all
 dotnet build GaltaRio.sln -nologo -v:q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 status=0
+rm -f tests/GaltaRio.Tests/bin/results.xml
 xvfb-run -a mono "$runner" tests/GaltaRio.Tests/bin/Debug/GaltaRio.Tests.dll -parallel none -noappdomain \
   -xml tests/GaltaRio.Tests/bin/results.xml || status=$?
 python3 - <<'PY'

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using GaltaRio.UC.DI_UCColorPickerControl;
+using GaltaRio.UC.DI_UCNameDescriptionControl;
 using GaltaRio.UC.DI_UCSourceControl;
 using GaltaRio.UC.DI_UCWaitControl;
 
@@ -10,6 +11,20 @@ namespace GaltaRio.Example.Jobs
 {
     public static class UcBasicJobs
     {
+        [Job("name-description", "NameDescriptionControl: items as ID|GROUP|NAME|DESCRIPTION (empty GROUP: under OTHERS); prints the selected and double-clicked IDs")]
+        public static void NameDescription(string[] args)
+        {
+            NameDescriptionControl list = new NameDescriptionControl();
+            foreach (string item in args)
+            {
+                string[] parts = (item + "|||").Split('|');
+                list.AddItem(parts[0], parts[1], parts[2], parts[3]);
+            }
+            list.ItemSelected += delegate(string id) { Console.WriteLine("selected: " + id); };
+            list.ItemClicked += delegate(string id) { Console.WriteLine("double-clicked: " + id); };
+            Program.Show(list, "Name and description");
+        }
+
         [Job("color-picker", "ToolStripColorPicker on a tool strip; a preview label takes each picked colour ([COLOR] to start with, e.g. Red)")]
         public static void ColorPicker(string[] args)
         {

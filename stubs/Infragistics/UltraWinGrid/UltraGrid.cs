@@ -54,7 +54,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) InViewEvent(() => CellDoubleClicked(e)); };
             view.MouseDoubleClick += (s, e) => { DataGridView.HitTestInfo hit = view.HitTest(e.X, e.Y); if (hit.Type == DataGridViewHitTestType.ColumnHeader) InViewEvent(() => CellDoubleClicked(new DataGridViewCellEventArgs(hit.ColumnIndex, -1))); };
             view.CellContentClick += (s, e) => InViewEvent(() => CellContentClicked(e));
-            view.SelectionChanged += (s, e) => InViewEvent(() => { if (AfterSelectChange != null) AfterSelectChange(this, new AfterSelectChangeEventArgs()); });
+            view.SelectionChanged += (s, e) => { if (!settingCurrentCell) InViewEvent(RaiseAfterSelectChange); };
             view.CellEnter += (s, e) => InViewEvent(() => CellEntered(e));
             view.CellBeginEdit += (s, e) => InViewEvent(() => CellBeginningEdit(e));
             view.CellValueChanged += (s, e) => CellValueChanged(e);
@@ -565,8 +565,12 @@ namespace Infragistics.Win.UltraWinGrid
                 && SetCurrentCell(viewRow.Cells[column.Index]);
         }
 
+        /// <summary>Activating a row or cell is not a change of selection: the view's clearing and re-selecting while
+        /// it moves its current cell raises AfterSelectChange once, and only when the selected rows differ after it.</summary>
         private bool SetCurrentCell(DataGridViewCell cell)
         {
+            string selectedBefore = SelectedRowIndexes();
+            settingCurrentCell = true;
             try
             {
                 view.CurrentCell = cell;
@@ -575,6 +579,33 @@ namespace Infragistics.Win.UltraWinGrid
             catch (InvalidOperationException)
             {
                 return false;
+            }
+            finally
+            {
+                settingCurrentCell = false;
+                if (SelectedRowIndexes() != selectedBefore)
+                {
+                    InViewEvent(RaiseAfterSelectChange);
+                }
+            }
+        }
+
+        private string SelectedRowIndexes()
+        {
+            List<int> indexes = new List<int>();
+            foreach (DataGridViewRow row in view.SelectedRows)
+            {
+                indexes.Add(row.Index);
+            }
+            indexes.Sort();
+            return string.Join(",", indexes);
+        }
+
+        private void RaiseAfterSelectChange()
+        {
+            if (AfterSelectChange != null)
+            {
+                AfterSelectChange(this, new AfterSelectChangeEventArgs());
             }
         }
 
@@ -719,6 +750,8 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         // ---- view events ----
+
+        private bool settingCurrentCell;
 
         private void InViewEvent(Action action)
         {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GaltaRio.UC.DI_UCColorPickerControl;
+using GaltaRio.UC.DI_UCNameDescriptionControl;
 using GaltaRio.UC.DI_UCSourceControl;
 using GaltaRio.UC.DI_UCWaitControl;
 using Xunit;
@@ -13,6 +14,40 @@ namespace GaltaRio.Tests.UC
 {
     public class UcBasicControlTests
     {
+        [Fact]
+        public void NameDescriptionGroupsItemsNumbersThemDownTheScreenAndSelectsById()
+        {
+            GaltaRio.Lib.DI_LibBAL.Utility.DILanguage.Open(string.Empty);
+            using (Form form = new Form())
+            {
+                NameDescriptionControl list = new NameDescriptionControl { Dock = DockStyle.Fill };
+                form.Controls.Add(list);
+                form.Show();
+                list.AddItem("1", "", "Alone", "no group");
+                list.AddItem("", "Sector", "", "no name: ignored");
+                list.AddItem("2", "Sector", "Health", "");
+                list.AddItem("3", "Goal", "Water", "");
+                Infragistics.Win.UltraWinGrid.UltraGrid grid = (Infragistics.Win.UltraWinGrid.UltraGrid)list.Controls.Find("uGrid1", true).Single();
+                Assert.False(grid.DisplayLayout.Bands[0].Columns[1].Hidden);
+                List<string> shown = new List<string>();
+                foreach (Infragistics.Win.UltraWinGrid.UltraGridGroupByRow group in grid.Rows.All)
+                    foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in group.Rows)
+                        shown.Add(row.Cells[grid.DisplayLayout.Bands[0].Columns[0]].Value + " " + row.Cells[grid.DisplayLayout.Bands[0].Columns[2]].Value);
+                Assert.Equal(new[] { "1 Alone", "2 Water", "3 Health" }, shown); // groups in order: "#OTHERS" (no language file), Goal, Sector
+
+                List<string> selected = new List<string>();
+                list.ItemSelected += delegate(string id) { selected.Add(id); };
+                list.SelectItem("2");
+                Assert.Equal(new[] { "2" }, selected);
+                Assert.Equal("2", list.SelectedID);
+
+                list.Clear();
+                Assert.Equal(string.Empty, list.SelectedID);
+                list.AddItem("4", "", "Only", "");
+                Assert.True(grid.DisplayLayout.Bands[0].Columns[1].Hidden);
+            }
+        }
+
         [Fact]
         public void ColorPickerRaisesSelectedColorChangedOnlyWhenTheUserPicks()
         {
