@@ -1829,6 +1829,7 @@ namespace GaltaRio.UC.DI_UCListViewControl
             switch (ListType)
             {
                 case ListViewType.IndicatorDefault:
+                case ListViewType.Indicator:
                     _DIUserPreference.UserSelection.IndicatorNIds = nids;
                     _DIUserPreference.UserSelection.ShowIUS = false;
                     break;

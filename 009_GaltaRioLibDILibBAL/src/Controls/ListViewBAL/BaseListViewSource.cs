@@ -123,6 +123,7 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.ListViewBAL
                 case ListViewType.DataSource:
                     return selection.SourceNIds;
                 case ListViewType.IndicatorDefault:
+                case ListViewType.Indicator:
                     return selection.ShowIUS ? string.Empty : selection.IndicatorNIds;
                 default:
                     return string.Empty;

@@ -10,10 +10,16 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.ListViewBAL
         TimePeriod,
         /// <summary>The sources (below their publishers).</summary>
         DataSource,
-        /// <summary>Indicators, units and subgroups (subgroup values) to build IUSs from.</summary>
+        /// <summary>Indicators (the wizards' indicator list), units and subgroups (subgroup values) to build IUSs from.</summary>
         Indicator,
         Unit,
-        Subgroup
+        Subgroup,
+        /// <summary>The wizards' names of the lists above.</summary>
+        Area = AreaDefault,
+        AreaList = AreaDefault,
+        Source = DataSource,
+        TimeperiodList = TimePeriod,
+        IndicatorList = Indicator
     }
 
     /// <summary>How the items of a list view are sorted.</summary>
@@ -22,6 +28,11 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.ListViewBAL
         Ascending,
         Descending,
         /// <summary>The checked items apart from the others.</summary>
-        CheckedUnChecked
+        CheckedUnChecked,
+        /// <summary>In the order the source gives (no sorting of its own).</summary>
+        NoSorting,
+        Sequencial = NoSorting,
+        SortAscending = Ascending,
+        Alternate
     }
 }

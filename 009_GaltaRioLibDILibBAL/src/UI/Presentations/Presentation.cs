@@ -4,6 +4,7 @@ using System.Text;
 using System.Xml.Serialization;
 using GaltaRio.Lib.DI_LibBAL.UI.Presentations.Graph;
 using GaltaRio.Lib.DI_LibBAL.UI.Presentations.Table;
+using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.UserSelection;
 using SpreadsheetGear;
 
@@ -189,6 +190,24 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations
             {
                 Workbook.Close();
             }
+        }
+
+        /// <summary>
+        /// True when the open connection is the one the details name (same server type, server, port,
+        /// database and user); false for no connection or no details.
+        /// </summary>
+        public static bool ValidateConnection(DIConnection dbConnection, DIConnectionDetails connectionDetails)
+        {
+            if (dbConnection == null || dbConnection.ConnectionStringParameters == null || connectionDetails == null)
+            {
+                return false;
+            }
+            DIConnectionDetails Open = dbConnection.ConnectionStringParameters;
+            return Open.ServerType == connectionDetails.ServerType
+                && string.Equals(Open.ServerName, connectionDetails.ServerName, StringComparison.OrdinalIgnoreCase)
+                && string.Equals(Open.PortNo ?? string.Empty, connectionDetails.PortNo ?? string.Empty)
+                && string.Equals(Open.DbName, connectionDetails.DbName, StringComparison.OrdinalIgnoreCase)
+                && string.Equals(Open.UserName ?? string.Empty, connectionDetails.UserName ?? string.Empty);
         }
 
         internal static string Serialize(object presentation)
