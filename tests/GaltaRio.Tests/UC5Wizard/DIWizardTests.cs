@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using GaltaRio.Lib.DI_LibBAL.UI.UserPreference;
+using GaltaRio.Lib.DI_LibBAL.Utility;
+using GaltaRio.Tests.Dal;
+using GaltaRio.UC.DI_UCDIWizardControl;
+using Xunit;
+
+namespace GaltaRio.Tests.UC5Wizard
+{
+    /// <summary>The data wizard (DIWizard) on the test database, walked as a user clicks it.</summary>
+    public class DIWizardTests : IClassFixture<DIDatabaseFixture>
+    {
+        readonly DIDatabaseFixture fixture;
+
+        public DIWizardTests(DIDatabaseFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        internal static string DataFolder
+        {
+            get { return Path.Combine(Path.GetDirectoryName(typeof(DIWizardTests).Assembly.Location), Path.Combine("Data", "UC5Wizard")); }
+        }
+
+        internal static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        internal static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        internal static void MouseClick(Control control)
+        {
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        internal static ListView Items(Control parent, string list)
+        {
+            return Find<ListView>(Find<Control>(parent, list), "lstView");
+        }
+
+        internal static string[] Texts(Control parent, string list)
+        {
+            return Items(parent, list).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+        }
+
+        internal static void Check(Control parent, string list, string text)
+        {
+            Items(parent, list).Items.Cast<ListViewItem>().First(i => i.SubItems[1].Text == text).Checked = true;
+        }
+
+        /// <summary>Opens a tile of the option page: 0 indicator, 1 area, 2 time period, 3 source, 4 database.</summary>
+        static void Open(DIWizard wizard, int tile)
+        {
+            DIWizardPanel[] tiles = Find<Control>(wizard, "pnlWizard").Controls.OfType<DIWizardPanel>().ToArray();
+            Assert.Equal(5, tiles.Length);
+            Click(Find<Control>(tiles[tile], "lblCaption"));
+        }
+
+        static void ViewData(DIWizard wizard)
+        {
+            MouseClick(Find<Control>(Find<Control>(wizard, "pnlWizard").Controls.OfType<DIWizardPanel>().Last(), "picLinkIcon"));
+        }
+
+        static string Selection(UserPreference preference)
+        {
+            return preference.UserSelection.IndicatorNIds + "|" + preference.UserSelection.AreaNIds + "|" + preference.UserSelection.TimePeriodNIds + "|" + preference.UserSelection.SourceNIds;
+        }
+
+        DIWizard Show(Form form, UserPreference preference)
+        {
+            DIWizard wizard = new DIWizard { Dock = DockStyle.Fill };
+            form.Controls.Add(wizard);
+            form.Show();
+            wizard.ImageFolderPath = Path.Combine(DataFolder, "Images");
+            wizard.StockFolderPath = Path.GetTempPath();
+            wizard.LoadDIWizard(fixture.Connection, fixture.Queries, ref preference, string.Empty);
+            wizard.CreatePanels();
+            return wizard;
+        }
+
+        [Fact]
+        public void WizardWalksItsListsAndTheDataViewEventCarriesTheSelection()
+        {
+            DILanguage.Open(string.Empty);
+            UserPreference preference = new UserPreference();
+            List<string> raised = new List<string>();
+            using (Form form = new Form { Width = 800, Height = 700 })
+            {
+                DIWizard wizard = Show(form, preference);
+                wizard.GenerateDataviewEvent += delegate { raised.Add(Selection(preference)); };
+
+                Open(wizard, 0);
+                Assert.False(Find<Control>(wizard, "pnlWizard").Visible);
+                Assert.Equal(new[] { "Literacy rate", "Population" }, Texts(wizard, "lvwIndicator"));
+                Check(wizard, "lvwIndicator", "Population");
+                MouseClick(Find<Control>(wizard, "picNext"));
+                Assert.True(Find<Control>(wizard, "pnlWizard").Visible);
+
+                // The lists after it show only what has data for the indicator chosen.
+                Open(wizard, 1);
+                Assert.Equal(new[] { "Testland" }, Texts(wizard, "lvwArea"));
+                MouseClick(Find<Control>(wizard, "picNext"));
+                Open(wizard, 2);
+                Check(wizard, "lvwTimePeriod", "2010");
+                MouseClick(Find<Control>(wizard, "picNext"));
+                Open(wizard, 3);
+                Assert.Equal(new[] { "Census Office_Census_2010" }, Texts(wizard, "lvwSource"));
+                MouseClick(Find<Control>(wizard, "picNext"));
+
+                ViewData(wizard);
+                Assert.Equal(new[] { "1|1|1|5" }, raised);
+            }
+        }
+    }
+}
