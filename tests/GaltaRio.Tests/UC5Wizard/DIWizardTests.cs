@@ -12,7 +12,12 @@ using Xunit;
 
 namespace GaltaRio.Tests.UC5Wizard
 {
-    /// <summary>The data wizard (DIWizard) on the test database, walked as a user clicks it.</summary>
+    /// <summary>
+    /// The data wizard (DIWizard) on the test database, walked as a user clicks it. The wizard loads its trees
+    /// while the wait animator runs a window on a thread of its own; under Mono's X11 driver a tree that scrolls
+    /// its nodes then may wait for ever for an X event the other thread took. So the wizard's form is kept too
+    /// low to show any tree row (<see cref="FormHeight"/>): the trees load without scrolling.
+    /// </summary>
     public class DIWizardTests : IClassFixture<DIDatabaseFixture>
     {
         readonly DIDatabaseFixture fixture;
@@ -21,6 +26,8 @@ namespace GaltaRio.Tests.UC5Wizard
         {
             this.fixture = fixture;
         }
+
+        internal const int FormHeight = 40;
 
         internal static string DataFolder
         {
@@ -87,13 +94,18 @@ namespace GaltaRio.Tests.UC5Wizard
             return wizard;
         }
 
+        /// <summary>
+        /// The wizard loads its trees while the wait animator runs its window on a thread of its own. Under
+        /// Mono's X11 driver a tree scrolling its nodes then can wait for ever for an X event that the other
+        /// thread's message loop took; trees held in BeginUpdate load their nodes without scrolling.
+        /// </summary>
         [Fact]
         public void WizardWalksItsListsAndTheDataViewEventCarriesTheSelection()
         {
             DILanguage.Open(string.Empty);
             UserPreference preference = new UserPreference();
             List<string> raised = new List<string>();
-            using (Form form = new Form { Width = 800, Height = 700 })
+            using (Form form = new Form { Width = 800, Height = FormHeight })
             {
                 DIWizard wizard = Show(form, preference);
                 wizard.GenerateDataviewEvent += delegate { raised.Add(Selection(preference)); };
@@ -118,6 +130,54 @@ namespace GaltaRio.Tests.UC5Wizard
 
                 ViewData(wizard);
                 Assert.Equal(new[] { "1|1|1|5" }, raised);
+            }
+        }
+
+        [Fact]
+        public void BackDropsTheEditsOfThePageLeftThenReopensTheLastPageVisited()
+        {
+            DILanguage.Open(string.Empty);
+            UserPreference preference = new UserPreference();
+            using (Form form = new Form { Width = 800, Height = FormHeight })
+            {
+                DIWizard wizard = Show(form, preference);
+                Open(wizard, 0);
+                Check(wizard, "lvwIndicator", "Population");
+                MouseClick(Find<Control>(wizard, "picNext"));
+
+                Open(wizard, 1);
+                Check(wizard, "lvwArea", "Testland");
+                Assert.Equal("1", preference.UserSelection.AreaNIds);
+                MouseClick(Find<Control>(wizard, "picBack"));
+                Assert.True(Find<Control>(wizard, "pnlWizard").Visible);
+                Assert.Equal("1||", preference.UserSelection.IndicatorNIds + "|" + preference.UserSelection.AreaNIds + "|" + preference.UserSelection.TimePeriodNIds);
+
+                MouseClick(Find<Control>(wizard, "picBack"));
+                Assert.True(Find<Control>(wizard, "lvwIndicator").Visible);
+                Assert.Equal(new[] { "Population" }, Items(wizard, "lvwIndicator").CheckedItems.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray());
+            }
+        }
+
+        [Fact]
+        public void DatabaseTileWithSourcesChosenRaisesTheDataViewWithoutAFilterPage()
+        {
+            DILanguage.Open(string.Empty);
+            UserPreference preference = new UserPreference();
+            List<string> raised = new List<string>();
+            using (Form form = new Form { Width = 800, Height = FormHeight })
+            {
+                DIWizard wizard = Show(form, preference);
+                wizard.GenerateDataviewEvent += delegate { raised.Add(Selection(preference)); };
+                Open(wizard, 0);
+                Check(wizard, "lvwIndicator", "Literacy rate");
+                MouseClick(Find<Control>(wizard, "picNext"));
+                Open(wizard, 3);
+                Check(wizard, "lvwSource", "Survey Office_Household Survey_2011");
+                MouseClick(Find<Control>(wizard, "picNext"));
+
+                Open(wizard, 4);
+                Assert.Equal(new[] { "2|||7" }, raised);
+                Assert.False(Find<Control>(wizard, "trvSourceFilter").Visible);
             }
         }
     }
