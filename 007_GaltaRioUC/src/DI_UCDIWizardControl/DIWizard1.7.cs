@@ -31,9 +31,9 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             // The area and indicator tabs swap places (see SwapTabOrder), so Tag records which
             // panel this tab slot currently stands for. The normal image is only restored when
             // that panel is not the selected page.
-            if (pnlSelectArea.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.AreaPanel.ToString())
+            if (pnlSelectArea.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.Area.ToString())
             {
-                if (DIDataWizard.SelectedPage != DIWizardBAL.DIWizardPanel.PanelType.AreaPanel)
+                if (DIDataWizard.SelectedPage != DIWizardBAL.DIWizardPanel.PanelType.Area)
                 {
                     // When the image file is missing, the tab keeps whatever image it already has.
                     if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.AREA_NORMAL_TAB)))
@@ -44,7 +44,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             }
             else
             {
-                if (DIDataWizard.SelectedPage != DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel)
+                if (DIDataWizard.SelectedPage != DIWizardBAL.DIWizardPanel.PanelType.Indicator)
                 {
                     if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.INDICATOR_NORMAL_TAB_2)))
                     {
@@ -97,7 +97,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             // The Tag tells whether this tab slot currently holds the indicator panel or, after a
             // swap, the area panel.
-            if (pnlIndicatorTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel.ToString())
+            if (pnlIndicatorTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.Indicator.ToString())
             {
                 if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.INDICATOR_TOOLBAR)))
                 {
@@ -105,15 +105,15 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 }
 
                 //Defect#321: This call is required when determining the navigation order when switching of tabs by clicking on the tab without useing the Prev/Next button call
-                this.DIDataWizard.RemoveFromHistory(DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel, true);
+                this.DIDataWizard.RemoveFromHistory(DIWizardBAL.DIWizardPanel.PanelType.Indicator, true);
 
                 // Only the indicator branch swaps the tab order. The area branch resets the tabs
                 // to normal mode instead.
                 SwapTabOrder();
-                LoadNavigationImages(true, DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel);
+                LoadNavigationImages(true, DIWizardBAL.DIWizardPanel.PanelType.Indicator);
                 LoadIndicators();
             }
-            else if (pnlIndicatorTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.AreaPanel.ToString())
+            else if (pnlIndicatorTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.Area.ToString())
             {
                 if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.AREA_TOOLBAR)))
                 {
@@ -121,7 +121,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 }
 
                 SetTabInNormalMode();
-                LoadNavigationImages(false, DIWizardBAL.DIWizardPanel.PanelType.AreaPanel);
+                LoadNavigationImages(false, DIWizardBAL.DIWizardPanel.PanelType.Area);
                 LoadAreas();
             }
 
@@ -139,7 +139,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             // The Tag tells whether this tab slot currently holds the area panel or, after a swap,
             // the indicator panel.
-            if (pnlAreaTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.AreaPanel.ToString())
+            if (pnlAreaTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.Area.ToString())
             {
                 if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.AREA_TOOLBAR)))
                 {
@@ -147,10 +147,10 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 }
 
                 SetTabInNormalMode();
-                LoadNavigationImages(true, DIWizardBAL.DIWizardPanel.PanelType.AreaPanel);
+                LoadNavigationImages(true, DIWizardBAL.DIWizardPanel.PanelType.Area);
                 LoadAreas();
             }
-            else if (pnlAreaTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel.ToString())
+            else if (pnlAreaTab.Tag.ToString() == DIWizardBAL.DIWizardPanel.PanelType.Indicator.ToString())
             {
                 if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.INDICATOR_TOOLBAR)))
                 {
@@ -158,10 +158,10 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 }
 
                 //Defect#321: This call is required when determining the navigation order when switching of tabs by clicking on the tab without useing the Prev/Next button call
-                this.DIDataWizard.RemoveFromHistory(DIWizardBAL.DIWizardPanel.PanelType.AreaPanel, false);
+                this.DIDataWizard.RemoveFromHistory(DIWizardBAL.DIWizardPanel.PanelType.Area, false);
 
                 SwapTabOrder();
-                LoadNavigationImages(false, DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel);
+                LoadNavigationImages(false, DIWizardBAL.DIWizardPanel.PanelType.Indicator);
                 LoadIndicators();
             }
 
@@ -194,7 +194,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 // The selected page is set to the presentation panel only briefly, so
                 // SelectionStepImages draws the data step. The page then returns to the indicator
                 // panel after the message.
-                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.PresentationPanel;
+                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.Data;
                 SelectionStepImages();
 
                 if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.VIEWDATA_HOVER_TAB)))
@@ -203,7 +203,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 }
 
                 MessageBoxControl.ShowMsg(DIMessage.SELECT_INDICATOR, Msg_IconType.INFORMATION, Msg_ButtonType.OK);
-                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel;
+                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.Indicator;
                 InvokePanel();
             }
             else
@@ -214,7 +214,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 this.DIDataWizard.NavigationOrder();
                 this.DIDataWizard.RenderPanels();
                 ShowCount();
-                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.PresentationPanel;
+                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.Data;
                 InvokePanel();
                 WaitControl.HideWaitAnimator();
             }
@@ -259,7 +259,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 // Show source panel in indicator panel
                 pnlIndicatorSelection.Controls.Add(pnlSource);
 
-                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.SourcePanel;
+                this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.Source;
                 pnlQueryDatabase.BringToFront();
 
                 // The same refresh sequence as the data tab: order, render, count, then the panel
@@ -269,7 +269,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 ShowCount();
                 InvokePanel();
                 // The source panel is remembered as the last visited page.
-                this.LastVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.SourcePanel;
+                this.LastVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.Source;
             }
         }
 
@@ -284,7 +284,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             // moves it back into pnlPreview.
             pnlIndicatorSelection.Controls.Add(lvwTimePeriod);
 
-            this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.TimePeriodPanel;
+            this.DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.TimePeriod;
             pnlQueryDatabase.BringToFront();
 
             this.DIDataWizard.NavigationOrder();
@@ -292,7 +292,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             ShowCount();
             InvokePanel();
             // The time period panel is remembered as the last visited page.
-            this.LastVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.TimePeriodPanel;
+            this.LastVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.TimePeriod;
         }
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             _DbDataview.GetAllDataByUserSelection();
             // The Data step count shown in the wizard is the presentation record count of the
             // freshly loaded view.
-            this.DIDataWizard.SelectionCount[DIWizardBAL.DIWizardPanel.PanelType.PresentationPanel] = _DbDataview.PresentationRecordCount.ToString();
+            this.DIDataWizard.SelectionCount[DIWizardBAL.DIWizardPanel.PanelType.Data] = _DbDataview.PresentationRecordCount.ToString();
 
             this.DIDataWizard.NavigationOrder();
             this.DIDataWizard.RenderPanels();
@@ -760,7 +760,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             switch (selectedPanelType)
             {
-                case DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Indicator:
                     // Select all and clear all act only in list view. In other view types they do
                     // nothing.
                     if (IndicatorViewType == ViewType.Listview)
@@ -770,21 +770,21 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
                     break;
 
-                case DIWizardBAL.DIWizardPanel.PanelType.AreaPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Area:
                     if (AreaViewType == ViewType.Listview)
                     {
                         lvwArea.SelectAll();
                     }
                     break;
 
-                case DIWizardBAL.DIWizardPanel.PanelType.TimePeriodPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.TimePeriod:
                     lvwTimePeriod.SelectAll();
                     // Selecting every period turns off the most recent filter, because the two
                     // options are exclusive here.
                     lvwTimePeriod.ShowMostRecentTimeperiods = false;
                     break;
 
-                case DIWizardBAL.DIWizardPanel.PanelType.SourcePanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Source:
                     // Requires dgvSource to be bound to a DataTable that has a boolean "Selected"
                     // column.
                     foreach (DataRow drow in ((DataTable)this.dgvSource.DataSource).Rows)
@@ -794,7 +794,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                     break;
                 // The presentation and publish panels have nothing to select, so these cases do
                 // nothing.
-                case DIWizardBAL.DIWizardPanel.PanelType.PresentationPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Data:
                     break;
                 case DIWizardBAL.DIWizardPanel.PanelType.PublishPanel:
                     break;
@@ -819,7 +819,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             switch (selectedPanelType)
             {
-                case DIWizardBAL.DIWizardPanel.PanelType.IndicatorPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Indicator:
                     if (IndicatorViewType == ViewType.Listview)
                     {
                         lvwIndicator.DeselectAll();
@@ -828,7 +828,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                     break;
 
 
-                case DIWizardBAL.DIWizardPanel.PanelType.AreaPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Area:
                     if (AreaViewType == ViewType.Listview)
                     {
                         lvwArea.DeselectAll();
@@ -836,12 +836,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
                     break;
 
-                case DIWizardBAL.DIWizardPanel.PanelType.TimePeriodPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.TimePeriod:
                     lvwTimePeriod.DeselectAll();
 
                     break;
 
-                case DIWizardBAL.DIWizardPanel.PanelType.SourcePanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Source:
                     // Same precondition as SelectAll: dgvSource is bound to a DataTable with a
                     // "Selected" column.
                     foreach (DataRow drow in ((DataTable)this.dgvSource.DataSource).Rows)
@@ -849,7 +849,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                         drow["Selected"] = false;
                     }
                     break;
-                case DIWizardBAL.DIWizardPanel.PanelType.PresentationPanel:
+                case DIWizardBAL.DIWizardPanel.PanelType.Data:
                     break;
                 case DIWizardBAL.DIWizardPanel.PanelType.PublishPanel:
                     break;

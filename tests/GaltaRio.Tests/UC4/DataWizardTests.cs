@@ -46,9 +46,9 @@ namespace GaltaRio.Tests.UC4
             wizard.SelectedPage = Panel.Area; wizard.NavigationOrder();
             wizard.SelectedPage = Panel.Time; wizard.NavigationOrder();
             wizard.NavigationOrder();
-            Assert.Equal(new[] { "Indicator", "Area", "Time" }, wizard.NavigationHistory);
+            Assert.Equal(new[] { "Indicator", "Area", "TimePeriod" }, wizard.NavigationHistory);
             wizard.RemoveFromHistory(Panel.Area, false);
-            Assert.Equal(new[] { "Indicator", "Time" }, wizard.NavigationHistory);
+            Assert.Equal(new[] { "Indicator", "TimePeriod" }, wizard.NavigationHistory);
             wizard.RemoveFromHistory(Panel.Indicator, true);
             Assert.Empty(wizard.NavigationHistory);
         }

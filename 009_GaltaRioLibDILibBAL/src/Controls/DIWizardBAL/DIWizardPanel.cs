@@ -14,11 +14,8 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL
             Indicator,
             Area,
             TimePeriod,
-            Source,
-            Time,
             Subgroup,
             DataValue,
-            Data,
             DataView,
             Gallery,
             GallerySelection,
@@ -37,7 +34,14 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL
             DatabasePanel,
             GalleryPanel,
             PresentationPanel,
-            PublishPanel
+            PublishPanel,
+            /// <summary>
+            /// The home page wizard's steps by their pages: the time step is the time period page,
+            /// the source step the data view's source tab and the data step the preview.
+            /// </summary>
+            Time = TimePeriod,
+            Source = DataView,
+            Data = Preview
         }
 
         public PanelType Type;

@@ -68,7 +68,7 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.DataViewPage
 
         /// <summary>
         /// Every row of the selection, before the data view filters (null until
-        /// GetAllDataByUserSelection has run).
+        /// GetAllDataByUserSelection or RecordCount has run).
         /// </summary>
         public DataTable MainDataTable
         {
@@ -76,11 +76,20 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.DataViewPage
         }
 
         /// <summary>
-        /// Number of rows of MainDataTable.
+        /// Number of rows of MainDataTable; read from the database on first use when
+        /// GetAllDataByUserSelection has not run yet (the wizard asks before building the view).
         /// </summary>
         public int RecordCount
         {
-            get { return this._MainDataTable == null ? 0 : this._MainDataTable.Rows.Count; }
+            get
+            {
+                if (this._MainDataTable == null && this._DBConnection != null)
+                {
+                    UserSelection Selection = this._UserPreference.UserSelection;
+                    this._MainDataTable = GetData(Selection, this._DBConnection, this._DBQueries, Selection.DataViewFilters.MostRecentData ? string.Empty : Selection.TimePeriodNIds);
+                }
+                return this._MainDataTable == null ? 0 : this._MainDataTable.Rows.Count;
+            }
         }
 
         /// <summary>

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GaltaRio.Lib.DI_LibBAL.UI.UserPreference;
+using GaltaRio.Lib.DI_LibBAL.Utility;
+using GaltaRio.Tests.Dal;
+using GaltaRio.UC.DI_UCDIWizardControl;
+using Xunit;
+using static GaltaRio.Tests.UC5Wizard.DIWizardTests;
+
+namespace GaltaRio.Tests.UC5Wizard
+{
+    /// <summary>The home-page wizard (DIWizard1) on an application folder whose preferences name the test database.</summary>
+    public class DIWizard1Tests : IClassFixture<DIDatabaseFixture>
+    {
+        readonly DIDatabaseFixture fixture;
+
+        public DIWizard1Tests(DIDatabaseFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        /// <summary>An application folder (default adaptation) with Stock/System/Pref.xml naming the test database.</summary>
+        string ApplicationFolder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "galtario-wizard1-" + Guid.NewGuid().ToString("N"));
+            UserPreference preference = new UserPreference();
+            preference.Database.SelectedConnectionDetail = DITestDatabase.Details;
+            preference.Database.SelectedDatasetPrefix = fixture.Queries.DataPrefix;
+            preference.Database.DatabaseLanguage = fixture.Queries.LanguageCode;
+            preference.Mapping.DefaultLegendColors = new List<string> { "#FF0000", "#00FF00", "#0000FF", "#FFFF00" };
+            string prefFile = SubApplicationInfo.GetPrefFilePath(folder);
+            Directory.CreateDirectory(Path.GetDirectoryName(prefFile));
+            preference.Save(prefFile);
+            Directory.CreateDirectory(SubApplicationInfo.GetReportFolderPath(folder));
+            return folder;
+        }
+
+        DIWizard1 Show(Form form, List<string> raised)
+        {
+            DIWizard1 wizard = new DIWizard1 { Dock = DockStyle.Fill };
+            form.Controls.Add(wizard);
+            form.Show();
+            wizard.GlobalLaunchDatawizard += delegate { raised.Add("data wizard"); };
+            wizard.GlobalLaunchGallerySearchEvent += keywords => raised.Add("gallery: " + keywords);
+            wizard.LoadDIWizardControl(ApplicationFolder(), string.Empty);
+            return wizard;
+        }
+
+        [Fact]
+        public void HomePageWizardOpensWalksAndRaisesItsEvents()
+        {
+            DILanguage.Open(string.Empty);
+            List<string> raised = new List<string>();
+            using (Form form = new Form { Width = 1000, Height = FormHeight })
+            {
+                DIWizard1 wizard = Show(form, raised);
+                Assert.Equal(new[] { "data wizard" }, raised);
+
+                Click(Find<Control>(wizard, "pnlSelectIndicator"));
+                Assert.Equal(new[] { "Literacy rate", "Population" }, Texts(wizard, "lvwIndicator"));
+                Check(wizard, "lvwIndicator", "Population");
+                Click(Find<Control>(wizard, "picNext"));
+                Assert.Equal(new[] { "Testland" }, Texts(wizard, "lvwArea"));
+                Check(wizard, "lvwArea", "Testland");
+
+                // With the most recent data and the recommended sources the time and source steps are skipped: the
+                // next step is the preview of the data, whose gallery tab asks the host for the selection's gallery.
+                GaltaRio.Tests.UC2.ModalDialogs dialogs = new GaltaRio.Tests.UC2.ModalDialogs().Answer(() => Click(Find<Control>(wizard, "picNext")));
+                Assert.Equal(0, dialogs.Messages);
+                Assert.Equal("1|1", wizard.UserPreference.UserSelection.IndicatorNIds + "|" + wizard.UserPreference.UserSelection.AreaNIds);
+                Click(Find<Control>(wizard, "pnlGalleryPreviewTab"));
+                Assert.Equal(new[] { "data wizard", "gallery: Population,Testland" }, raised);
+            }
+        }
+    }
+}
