@@ -35,6 +35,12 @@ namespace GaltaRio.Tests.UC5Wizard
             Directory.CreateDirectory(Path.GetDirectoryName(prefFile));
             preference.Save(prefFile);
             Directory.CreateDirectory(SubApplicationInfo.GetReportFolderPath(folder));
+            // A gallery holding one saved table presentation, as the table preview adds it.
+            string gallery = SubApplicationInfo.GetGalleryDatabaseFileNameWPath(folder);
+            Directory.CreateDirectory(Path.GetDirectoryName(gallery));
+            File.Copy(GaltaRio.Tests.UC5Gallery.GalleryDatabase.Create(GaltaRio.Tests.UC5Gallery.GalleryDatabase.NewFolder("wizard1")), gallery);
+            new GaltaRio.Lib.DI_LibBAL.UI.Presentations.Gallery.Search.DBBuild.GalleryDBBuild(gallery).AddPresentationToGalleryDatabase(
+                GaltaRio.Lib.DI_LibBAL.UI.Presentations.Presentation.PresentationType.Excel, "Population", string.Empty, GaltaRio.Tests.UC5Gallery.GalleryDatabase.Data("Population", "Testland"), Path.Combine(folder, "Population.xls"));
             return folder;
         }
 
@@ -58,6 +64,7 @@ namespace GaltaRio.Tests.UC5Wizard
             {
                 DIWizard1 wizard = Show(form, raised);
                 Assert.Equal(new[] { "data wizard" }, raised);
+                Assert.True(Find<Control>(wizard, "pnlGallery").Visible); // shown only when the gallery holds presentations
 
                 Click(Find<Control>(wizard, "pnlSelectIndicator"));
                 Assert.Equal(new[] { "Literacy rate", "Population" }, Texts(wizard, "lvwIndicator"));

@@ -34,8 +34,8 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations
         private const int TextPerCell = 30000;
 
         /// <summary>
-        /// The kinds of presentation file. The first three have the numbers of clsExcel's. Excel is the table
-        /// presentation as a workbook, GraphPresentation the graph presentation.
+        /// The kinds of presentation file. The first three have the numbers of clsExcel's. Excel and DataTable are the table
+        /// presentation (as a workbook), GraphPresentation the graph presentation.
         /// </summary>
         public enum PresentationType
         {
@@ -43,11 +43,11 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations
             Graph = 1,
             Map = 2,
             Chart = 3,
-            DataTable = 4,
             Image = 5,
             Image_JPG = 6,
             Profile = 7,
             Excel = Table,
+            DataTable = Table,
             GraphPresentation = Graph
         }
 
@@ -61,11 +61,14 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations
         {
             string Name = Path.GetFileNameWithoutExtension(presentationFileName).TrimEnd().ToLowerInvariant();
             string Extension = Path.GetExtension(presentationFileName).ToLowerInvariant();
-            foreach (PresentationType Type in new PresentationType[] { PresentationType.Table, PresentationType.Graph, PresentationType.Chart, PresentationType.Map, PresentationType.Profile })
+            // By name: an enum value with aliases has no fixed ToString.
+            string[] Suffixes = { "table", "graph", "chart", "map", "profile" };
+            PresentationType[] Types = { PresentationType.Table, PresentationType.Graph, PresentationType.Chart, PresentationType.Map, PresentationType.Profile };
+            for (int i = 0; i < Suffixes.Length; i++)
             {
-                if (Name.EndsWith(" - " + Type.ToString().ToLowerInvariant()))
+                if (Name.EndsWith(" - " + Suffixes[i]))
                 {
-                    return Type;
+                    return Types[i];
                 }
             }
             switch (Extension)
