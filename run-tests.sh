@@ -8,12 +8,29 @@ dotnet build GaltaRio.sln -nologo -v:q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 status=0
 rm -f tests/GaltaRio.Tests/bin/results.xml
-xvfb-run -a mono "$runner" tests/GaltaRio.Tests/bin/Debug/GaltaRio.Tests.dll -parallel none -noappdomain \
-  -xml tests/GaltaRio.Tests/bin/results.xml || status=$?
+results=tests/GaltaRio.Tests/bin/results.xml
+setsid xvfb-run -a mono "$runner" tests/GaltaRio.Tests/bin/Debug/GaltaRio.Tests.dll -parallel none -noappdomain \
+  -xml "$results" &
+pid=$!
+# Now and then libgdiplus crashes while Mono shuts down, after the results are written, and Mono's crash
+# reporter then hangs: the run is stopped 60 s after the results file appears, and the file decides.
+since=
+while kill -0 "$pid" 2>/dev/null; do
+  if [ -z "$since" ] && [ -s "$results" ]; then since=$SECONDS; fi
+  if [ -n "$since" ] && (( SECONDS - since > 60 )); then
+    echo "the test process did not end after writing its results: stopped"
+    kill -KILL -- "-$pid" 2>/dev/null || true
+    break
+  fi
+  sleep 2
+done
+wait "$pid" || status=$?
+if [ -n "$since" ] && (( SECONDS - since > 60 )); then status=0; fi
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse("tests/GaltaRio.Tests/bin/results.xml").getroot().find("assembly")
 total, failed, skipped = int(a.get("total")), int(a.get("failed")) + int(a.get("errors", "0")), int(a.get("skipped"))
 print(f"{total - failed - skipped} passed, {failed} failed, {skipped} skipped")
+raise SystemExit(1 if failed else 0)
 PY
 exit $status

@@ -47,6 +47,11 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
         #region " -- Variables -- "
 
         private DIConnectionDetails _ConnectionStringParameters;
+        /// <summary>
+        /// One command at a time: the preview controls query on threads of their own while the window's thread
+        /// queries the same connection, which a connection can't serve at once.
+        /// </summary>
+        private readonly object _Sync = new object();
         private DbProviderFactory _Provider;
         private DbConnection _Connection;
 
@@ -110,6 +115,7 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
         public DataTable ExecuteDataTable(string sqlQuery, params object[] values)
         {
             DataTable table = new DataTable();
+            lock (this._Sync)
             using (DbCommand command = this.CreateCommand(sqlQuery, values))
             using (DbDataAdapter adapter = this._Provider.CreateDataAdapter())
             {
@@ -140,6 +146,7 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
         /// </summary>
         public int ExecuteNonQuery(string sqlQuery, params object[] values)
         {
+            lock (this._Sync)
             using (DbCommand command = this.CreateCommand(sqlQuery, values))
             {
                 return command.ExecuteNonQuery();
@@ -159,6 +166,7 @@ namespace GaltaRio.Lib.DI_LibDAL.Connection
         /// <summary>ExecuteScalarSqlQuery with the values passed as parameters ({0}, {1}, ... in the SQL text).</summary>
         public object ExecuteScalarSqlQuery(string sqlQuery, params object[] values)
         {
+            lock (this._Sync)
             using (DbCommand command = this.CreateCommand(sqlQuery, values))
             {
                 object value = command.ExecuteScalar();
