@@ -130,7 +130,7 @@ namespace GaltaRio.UC.DI_UCLiveUpdate
                     }
                     ProgressLable += " (" + GetFileSizeString(fileInfo.FileSize) + ")";
                 }
-                BW_ProgressChanged(LiveUpdateWorker, null);
+                LiveUpdateWorker.ReportProgress(0);
             }
             catch
             {

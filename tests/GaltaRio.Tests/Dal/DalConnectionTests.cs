@@ -49,6 +49,26 @@ namespace GaltaRio.Tests.Dal
         }
 
         [Fact]
+        public void AConnectionSharedWithAPreviewThreadRunsOneCommandAtATime()
+        {
+            // The preview controls query on threads of their own while the window's thread queries the same connection.
+            Exception failure = null;
+            System.Threading.ThreadStart work = delegate
+            {
+                try
+                {
+                    for (int i = 0; i < 100; i++) Assert.Equal(6, db.ExecuteDataTable(queries.Area.GetArea(FilterFieldType.None, string.Empty)).Rows.Count);
+                }
+                catch (Exception ex) { failure = ex; }
+            };
+            System.Threading.Thread preview = new System.Threading.Thread(work);
+            preview.Start();
+            work();
+            preview.Join();
+            Assert.Null(failure);
+        }
+
+        [Fact]
         public void QuotesAndBackslashesInTextStayAsTheyAre()
         {
             string name = @"C:\maps\O'Brien\";
