@@ -125,8 +125,8 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.DXCrossTabMappingBAL
                 throw new ApplicationException("The database lacks the indicator, unit, subgroup value or area of a data value.");
             }
 
-            int IUSNId = GetNId(dbConnection, "SELECT IUSNId FROM " + Tables.IndicatorUnitSubgroup + " WHERE Indicator_NId = {0} AND Unit_NId = {1} AND Subgroup_Val_NId = {2}", IndicatorNId, UnitNId, SubgroupValNId);
-            if (IUSNId < 0)
+            int IUSNId = new IUSBuilder(dbConnection, dbQueries).GetIUSNid(IndicatorNId, UnitNId, SubgroupValNId);
+            if (IUSNId <= 0)
             {
                 dbConnection.ExecuteNonQuery("INSERT INTO " + Tables.IndicatorUnitSubgroup + " (Indicator_NId, Unit_NId, Subgroup_Val_NId) VALUES ({0}, {1}, {2})", IndicatorNId, UnitNId, SubgroupValNId);
                 IUSNId = dbConnection.GetNewId();

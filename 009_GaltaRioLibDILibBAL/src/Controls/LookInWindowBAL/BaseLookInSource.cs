@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -247,10 +248,10 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
             int IndicatorNId = this.ImportIndicator(Convert.ToInt32(Row["Indicator_NId"]));
             int UnitNId = this.ImportUnit(Convert.ToInt32(Row["Unit_NId"]));
             int SubgroupValNId = this.ImportSubgroupVal(Convert.ToInt32(Row["Subgroup_Val_NId"]));
-            object NId = this.TargetDBConnection.ExecuteScalarSqlQuery("SELECT IUSNId FROM " + this.Target.IndicatorUnitSubgroup + " WHERE Indicator_NId={0} AND Unit_NId={1} AND Subgroup_Val_NId={2}", IndicatorNId, UnitNId, SubgroupValNId);
-            if (NId != null && NId != DBNull.Value)
+            int NId = new IUSBuilder(this.TargetDBConnection, this.TargetDBQueries).GetIUSNid(IndicatorNId, UnitNId, SubgroupValNId);
+            if (NId > 0)
             {
-                return Convert.ToInt32(NId);
+                return NId;
             }
             this.TargetDBConnection.ExecuteNonQuery("INSERT INTO " + this.Target.IndicatorUnitSubgroup + " (Indicator_NId, Unit_NId, Subgroup_Val_NId, Min_Value, Max_Value) VALUES ({0}, {1}, {2}, {3}, {4})",
                 IndicatorNId, UnitNId, SubgroupValNId, Row["Min_Value"], Row["Max_Value"]);

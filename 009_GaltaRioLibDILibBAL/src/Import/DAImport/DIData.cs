@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Xml;
+using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Import.DAImport.Common;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -156,9 +157,9 @@ namespace GaltaRio.Lib.DI_LibBAL.Import.DAImport
                     string publisher = source.Split('_')[0];
                     if (!publisherNIds.ContainsKey(publisher))
                     {
-                        publisherNIds[publisher] = this.InsertInEveryLanguage(t => t.IndicatorClassifications, "IC_NId", "IC_Parent_NId, IC_Name, IC_GId, IC_Type", -1, publisher, Guid.NewGuid().ToString(), SourceICType);
+                        publisherNIds[publisher] = SourceBuilder.InsertInEveryLanguage(this._DBConnection, this._DBQueries, t => t.IndicatorClassifications, "IC_NId", "IC_Parent_NId, IC_Name, IC_GId, IC_Type", -1, publisher, Guid.NewGuid().ToString(), SourceICType);
                     }
-                    sourceNIds[source] = this.InsertInEveryLanguage(t => t.IndicatorClassifications, "IC_NId", "IC_Parent_NId, IC_Name, IC_GId, IC_Type", publisherNIds[publisher], source, Guid.NewGuid().ToString(), SourceICType);
+                    sourceNIds[source] = SourceBuilder.InsertInEveryLanguage(this._DBConnection, this._DBQueries, t => t.IndicatorClassifications, "IC_NId", "IC_Parent_NId, IC_Name, IC_GId, IC_Type", publisherNIds[publisher], source, Guid.NewGuid().ToString(), SourceICType);
                 }
                 if (!sourceIUS.Contains(sourceNIds[source] + "_" + iusNId))
                 {
@@ -172,7 +173,7 @@ namespace GaltaRio.Lib.DI_LibBAL.Import.DAImport
                 {
                     if (!footNoteNIds.ContainsKey(footNote))
                     {
-                        footNoteNIds[footNote] = this.InsertInEveryLanguage(t => t.FootNote, "FootNote_NId", "FootNote, FootNote_GId", footNote, Guid.NewGuid().ToString());
+                        footNoteNIds[footNote] = SourceBuilder.InsertInEveryLanguage(this._DBConnection, this._DBQueries, t => t.FootNote, "FootNote_NId", "FootNote, FootNote_GId", footNote, Guid.NewGuid().ToString());
                     }
                     footNoteNId = footNoteNIds[footNote];
                 }
@@ -279,42 +280,6 @@ namespace GaltaRio.Lib.DI_LibBAL.Import.DAImport
                 nIds[row[1].ToString()] = Convert.ToInt32(row[0]);
             }
             return nIds;
-        }
-
-        /// <summary>
-        /// Adds a row to a table that the dataset keeps once per language (e.g. UT_FootNote_en,
-        /// UT_FootNote_fr): first in the import's language, then with the same NId in the others.
-        /// Returns the new NId.
-        /// </summary>
-        private int InsertInEveryLanguage(Func<DITables, string> table, string nIdColumn, string columns, params object[] values)
-        {
-            this._DBConnection.ExecuteNonQuery("INSERT INTO " + table(this._DBQueries.TablesName) + " (" + columns + ") VALUES (" + Markers(values.Length) + ")", values);
-            int nId = this._DBConnection.GetNewId();
-            object[] nIdAndValues = new object[values.Length + 1];
-            nIdAndValues[0] = nId;
-            values.CopyTo(nIdAndValues, 1);
-            foreach (DataRow language in this._DBConnection.DILanguages(this._DBQueries.DataPrefix).Rows)
-            {
-                string languageCode = "_" + language["Language_Code"];
-                if (!string.Equals(languageCode, this._DBQueries.LanguageCode, StringComparison.OrdinalIgnoreCase))
-                {
-                    this._DBConnection.ExecuteNonQuery("INSERT INTO " + table(new DITables(this._DBQueries.DataPrefix, languageCode)) + " (" + nIdColumn + ", " + columns + ") VALUES (" + Markers(nIdAndValues.Length) + ")", nIdAndValues);
-                }
-            }
-            return nId;
-        }
-
-        /// <summary>
-        /// "{0}, {1}, ..." for count parameters.
-        /// </summary>
-        private static string Markers(int count)
-        {
-            string[] markers = new string[count];
-            for (int index = 0; index < count; index++)
-            {
-                markers[index] = "{" + index + "}";
-            }
-            return string.Join(", ", markers);
         }
 
         private static string Attribute(XmlNode node, string name)
