@@ -6,26 +6,32 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build GaltaRio.sln -nologo -v:q -clp:ErrorsOnly
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-status=0
-rm -f tests/GaltaRio.Tests/bin/results.xml
 results=tests/GaltaRio.Tests/bin/results.xml
-setsid xvfb-run -a mono "$runner" tests/GaltaRio.Tests/bin/Debug/GaltaRio.Tests.dll -parallel none -noappdomain \
-  -xml "$results" &
-pid=$!
 # Now and then libgdiplus crashes while Mono shuts down, after the results are written, and Mono's crash
 # reporter then hangs: the run is stopped 60 s after the results file appears, and the file decides.
-since=
-while kill -0 "$pid" 2>/dev/null; do
-  if [ -z "$since" ] && [ -s "$results" ]; then since=$SECONDS; fi
-  if [ -n "$since" ] && (( SECONDS - since > 60 )); then
-    echo "the test process did not end after writing its results: stopped"
-    kill -KILL -- "-$pid" 2>/dev/null || true
-    break
-  fi
-  sleep 2
+# Rarely the native heap is corrupted during the wizard tests (their wait animator runs a form on a thread of
+# its own): Mono aborts before any results are written, and the run is started again, at most twice.
+for attempt in 1 2 3; do
+  status=0
+  rm -f "$results"
+  setsid xvfb-run -a mono "$runner" tests/GaltaRio.Tests/bin/Debug/GaltaRio.Tests.dll -parallel none -noappdomain \
+    -xml "$results" &
+  pid=$!
+  since=
+  while kill -0 "$pid" 2>/dev/null; do
+    if [ -z "$since" ] && [ -s "$results" ]; then since=$SECONDS; fi
+    if [ -n "$since" ] && (( SECONDS - since > 60 )); then
+      echo "the test process did not end after writing its results: stopped"
+      kill -KILL -- "-$pid" 2>/dev/null || true
+      break
+    fi
+    sleep 2
+  done
+  wait "$pid" || status=$?
+  if [ -n "$since" ] && (( SECONDS - since > 60 )); then status=0; fi
+  [ -s "$results" ] && break
+  echo "the test process ended without results (exit $status): run $attempt of 3"
 done
-wait "$pid" || status=$?
-if [ -n "$since" ] && (( SECONDS - since > 60 )); then status=0; fi
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse("tests/GaltaRio.Tests/bin/results.xml").getroot().find("assembly")
