@@ -9,8 +9,9 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 results=tests/GaltaRio.Tests/bin/results.xml
 # Now and then libgdiplus crashes while Mono shuts down, after the results are written, and Mono's crash
 # reporter then hangs: the run is stopped 60 s after the results file appears, and the file decides.
-# Rarely the native heap is corrupted during the wizard tests (their wait animator runs a form on a thread of
-# its own): Mono aborts before any results are written, and the run is started again, at most twice.
+# Should Mono abort on a native fault before any results are written (seen: libgdiplus' Pango font cache
+# corrupted while two threads measured text), or hang with none after 5 minutes (a full run takes about one),
+# the run is started again, at most twice.
 for attempt in 1 2 3; do
   status=0
   rm -f "$results"
@@ -18,8 +19,14 @@ for attempt in 1 2 3; do
     -xml "$results" &
   pid=$!
   since=
+  start=$SECONDS
   while kill -0 "$pid" 2>/dev/null; do
     if [ -z "$since" ] && [ -s "$results" ]; then since=$SECONDS; fi
+    if [ -z "$since" ] && (( SECONDS - start > 300 )); then
+      echo "the test process wrote no results in 5 minutes: stopped"
+      kill -KILL -- "-$pid" 2>/dev/null || true
+      break
+    fi
     if [ -n "$since" ] && (( SECONDS - since > 60 )); then
       echo "the test process did not end after writing its results: stopped"
       kill -KILL -- "-$pid" 2>/dev/null || true

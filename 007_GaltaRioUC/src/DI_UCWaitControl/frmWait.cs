@@ -24,6 +24,9 @@ namespace GaltaRio.UC.DI_UCWaitControl
             this.TopMost = true;
             this.BackColor = Color.White;
             this.Name = "frmWait";
+            // No autoscaling: it would measure text when the window loads on the wait animator's own thread, and
+            // under Mono two threads measuring text at once corrupt libgdiplus' shared Pango font cache.
+            this.AutoScaleMode = AutoScaleMode.None;
         }
     }
 }
