@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using GaltaRio.Lib.DI_LibDAL.Connection;
+using GaltaRio.Lib.DI_LibDAL.Queries;
 
 namespace GaltaRio.Example
 {
@@ -27,6 +29,18 @@ namespace GaltaRio.Example
             Password = Get(given, "password", "GALTARIO_DB_PASSWORD", "galtario");
             Prefix = Get(given, "prefix", "GALTARIO_DB_PREFIX", "UT_");
             Language = Get(given, "language", "GALTARIO_DB_LANGUAGE", "_en");
+        }
+
+        /// <summary>A connection to the settings' database on MariaDB.</summary>
+        public DIConnection Connect()
+        {
+            return new DIConnection(DIServerType.MySql, Server, Port, Database, User, Password);
+        }
+
+        /// <summary>The queries of the settings' table prefix and language.</summary>
+        public DIQueries Queries()
+        {
+            return new DIQueries(Prefix, Language);
         }
 
         static string Get(Dictionary<string, string> given, string name, string variable, string fallback)

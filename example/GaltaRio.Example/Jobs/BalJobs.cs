@@ -42,9 +42,9 @@ namespace GaltaRio.Example.Jobs
                 Console.Error.WriteLine("not a preference file: " + settings.Rest[0]);
                 return 1;
             }
-            using (DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password))
+            using (DIConnection connection = settings.Connect())
             {
-                DIDataView dataView = new DIDataView(preference, connection, new DIQueries(settings.Prefix, settings.Language), string.Empty, string.Empty);
+                DIDataView dataView = new DIDataView(preference, connection, settings.Queries(), string.Empty, string.Empty);
                 DataView rows = dataView.GetAllDataByUserSelection();
                 Console.WriteLine(dataView.PresentationRecordCount + " of " + dataView.RecordCount + " rows");
                 foreach (DataRowView row in rows)

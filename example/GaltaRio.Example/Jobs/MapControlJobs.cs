@@ -10,11 +10,6 @@ namespace GaltaRio.Example.Jobs
     /// <summary>DIMapControl in a Form, joined to the database of the settings.</summary>
     public static class MapControlJobs
     {
-        static DIConnection Connect(Settings settings)
-        {
-            return new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-        }
-
         [Job("map", "DIMapControl: the map layer of AREANID from the database (zoom, pan, select, labels), or --shp FOLDER NAME to show a shape file; [LANGUAGEFILE] (database from the settings)")]
         public static int MapControl(string[] args)
         {
@@ -42,9 +37,9 @@ namespace GaltaRio.Example.Jobs
                 Console.Error.WriteLine("usage: map AREANID [LANGUAGEFILE] | map --shp FOLDER NAME   (" + Settings.Help + ")");
                 return 2;
             }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
                 form.Shown += delegate
                 {
                     map.DIMapControl_Load(connection, queries, settings.Rest[0], folder, folder, folder, folder, settings.Rest.Count > 1 ? settings.Rest[1] : string.Empty);

@@ -15,9 +15,9 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             string folder = Path.Combine(Path.GetTempPath(), "galtario-map");
-            using (DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password))
+            using (DIConnection connection = settings.Connect())
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
                 DIMapExplorer explorer = new DIMapExplorer { Dock = DockStyle.Fill };
                 explorer.MapLayerSelected += delegate { Console.WriteLine("layer: " + explorer.SelectedLayerNId); };
                 Form form = new Form { Text = "Map explorer", Width = 1000, Height = 700 };

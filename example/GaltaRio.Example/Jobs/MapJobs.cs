@@ -12,11 +12,6 @@ namespace GaltaRio.Example.Jobs
 {
     public static class MapJobs
     {
-        static DIConnection Connect(Settings settings)
-        {
-            return new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-        }
-
         [Job("map-preview", "MapPreviewControl: thematic map preview of IUSNIDS AREANIDS TIMEPERIODNIDS (zoom, pan, labels, Save As png/jpg/xls/kmz; [--combo] shows the IUS combo) (database from the settings)")]
         public static int MapPreview(string[] args)
         {
@@ -34,9 +29,9 @@ namespace GaltaRio.Example.Jobs
             preference.UserSelection.TimePeriodNIds = settings.Rest[2];
             string folder = Path.Combine(Path.GetTempPath(), "galtario-map");
             Directory.CreateDirectory(folder);
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
                 MapPreviewControl preview = new MapPreviewControl();
                 preview.AutoHideToolbar = !combo;
                 preview.PreviewGenerated += delegate { Console.WriteLine("preview: " + preview.Title); };
@@ -66,9 +61,9 @@ namespace GaltaRio.Example.Jobs
             preference.UserSelection.IndicatorNIds = settings.Rest[0];
             preference.UserSelection.AreaNIds = settings.Rest[1];
             preference.UserSelection.TimePeriodNIds = settings.Rest[2];
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
                 DIDataView dataView = new DIDataView(preference, connection, queries, string.Empty, string.Empty);
                 Map map = new Map(dataView, connection, queries, preference);
                 map.Width = settings.Rest.Count > 5 ? float.Parse(settings.Rest[4]) : 600;

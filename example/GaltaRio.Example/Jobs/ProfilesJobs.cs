@@ -12,13 +12,6 @@ namespace GaltaRio.Example.Jobs
 {
     public static class ProfilesJobs
     {
-        static DIConnection Connect(Settings settings, out DIQueries queries)
-        {
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            queries = new DIQueries(settings.Prefix, settings.Language);
-            return connection;
-        }
-
         [Job("profiles-generate", "Profiles: fill one workbook per area from TEMPLATE (.xls with Rules and Layout sheets) for AREA_NIDS (e.g. 1,2) into OUTFOLDER ([--pdf] prints each); " + Settings.Help)]
         public static int Generate(string[] args)
         {
@@ -27,8 +20,8 @@ namespace GaltaRio.Example.Jobs
             string template = Path.GetFullPath(settings.Rest[0]);
             string outFolder = Path.GetFullPath(settings.Rest.Count > 2 ? settings.Rest[2] : "profiles");
             Directory.CreateDirectory(outFolder);
-            DIQueries queries;
-            using (DIConnection connection = Connect(settings, out queries))
+            DIQueries queries = settings.Queries();
+            using (DIConnection connection = settings.Connect())
             {
                 Profiles profiles = new Profiles(connection, queries);
                 profiles.InitializeProgressBar += delegate(int maximum) { Console.WriteLine("progress: 0 of " + maximum); };
@@ -73,8 +66,8 @@ namespace GaltaRio.Example.Jobs
         public static int Lists(string[] args)
         {
             Settings settings = new Settings(args);
-            DIQueries queries;
-            using (DIConnection connection = Connect(settings, out queries))
+            DIQueries queries = settings.Queries();
+            using (DIConnection connection = settings.Connect())
             {
                 DBDatabase database = new DBDatabase(connection, queries);
                 Console.WriteLine("sources: " + string.Join(" | ", database.SRCList.ToArray()));
@@ -115,8 +108,8 @@ namespace GaltaRio.Example.Jobs
             string output = Path.GetFullPath(rest.Count > 6 ? rest[6] : "map.png");
             string folder = Path.Combine(Path.GetDirectoryName(output), Path.GetFileNameWithoutExtension(output) + "_files");
             Directory.CreateDirectory(folder);
-            DIQueries queries;
-            using (DIConnection connection = Connect(settings, out queries))
+            DIQueries queries = settings.Queries();
+            using (DIConnection connection = settings.Connect())
             {
                 PolioInfoMapGenerator generator = new PolioInfoMapGenerator(connection, queries, rest[0]);
                 generator.AddTheme(Lib.DI_LibBAL.UI.Presentations.Map.ThemeType.TypeFill, rest.Count > 2 ? rest[2] : "#CC3333", rest[1], "~", rest[1], rest.Count > 3 ? int.Parse(rest[3]) : -1);

@@ -19,9 +19,9 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             if (settings.Rest.Count < 2) { Console.Error.WriteLine("usage: sdmx-codelist TYPE OUT [NIDS]"); return 2; }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
                 string written = settings.Rest.Count == 2
                     ? new SDMXGenerator().GenerateCodeList(connection, queries, Type(settings.Rest[0]), settings.Rest[1])
                     : new Utility(connection, queries).GenerateCodeList(Type(settings.Rest[0]), settings.Rest[2], Folder(settings.Rest[1]), Path.GetFileName(settings.Rest[1]));
@@ -34,9 +34,9 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             if (settings.Rest.Count < 2) { Console.Error.WriteLine("usage: sdmx-codelist-lang TYPE OUT [NIDS|TABLE.xml]"); return 2; }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                Utility utility = new Utility(connection, new DIQueries(settings.Prefix, settings.Language));
+                Utility utility = new Utility(connection, settings.Queries());
                 string folder = Folder(settings.Rest[1]), file = Path.GetFileName(settings.Rest[1]);
                 string written;
                 if (settings.Rest.Count == 2)
@@ -54,9 +54,9 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             if (settings.Rest.Count != 2) { Console.Error.WriteLine("usage: sdmx-domain-codelist KIND OUT"); return 2; }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                Utility utility = new Utility(connection, new DIQueries(settings.Prefix, settings.Language));
+                Utility utility = new Utility(connection, settings.Queries());
                 return Written(utility.GenerateDomainCodeList(Kind(settings.Rest[0]), Folder(settings.Rest[1]), Path.GetFileName(settings.Rest[1])));
             }
         }
@@ -66,9 +66,9 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             if (settings.Rest.Count != 2) { Console.Error.WriteLine("usage: sdmx-ic-codelist KIND OUT"); return 2; }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                Utility utility = new Utility(connection, new DIQueries(settings.Prefix, settings.Language));
+                Utility utility = new Utility(connection, settings.Queries());
                 ICType kind = Kind(settings.Rest[0]);
                 string written = kind == ICType.Sector
                     ? utility.GenerateDomainCodeList(kind, connection, Folder(settings.Rest[1]), Path.GetFileName(settings.Rest[1]), true)
@@ -89,9 +89,9 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             if (settings.Rest.Count != 1) { Console.Error.WriteLine("usage: sdmx-ius-hierarchy OUT"); return 2; }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                return Written(new SDMXGenerator().GenerateHierarchicalCodeListForIUS(connection, new DIQueries(settings.Prefix, settings.Language), settings.Rest[0]));
+                return Written(new SDMXGenerator().GenerateHierarchicalCodeListForIUS(connection, settings.Queries(), settings.Rest[0]));
             }
         }
 
@@ -100,9 +100,9 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             if (settings.Rest.Count != 1) { Console.Error.WriteLine("usage: sdmx-dataml OUT"); return 2; }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
-                return Written(new SDMXGenerator().GenerateDataML(DataRows(connection, new DIQueries(settings.Prefix, settings.Language)), settings.Rest[0]));
+                return Written(new SDMXGenerator().GenerateDataML(DataRows(connection, settings.Queries()), settings.Rest[0]));
             }
         }
 
@@ -139,7 +139,7 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             if (settings.Rest.Count != 2) { Console.Error.WriteLine("usage: sdmx-import FILE TEMP"); return 2; }
-            using (DIConnection connection = Connect(settings))
+            using (DIConnection connection = settings.Connect())
             {
                 DataSet unmatched = new Utility().ImportOnlineSDMXData(settings.Rest[0], connection, settings.Rest[1], settings.Prefix, settings.Language);
                 if (unmatched.Tables.Count == 0) { Console.WriteLine("nothing imported"); return 1; }
@@ -172,11 +172,6 @@ namespace GaltaRio.Example.Jobs
             DataSet tables = new DataSet();
             tables.Tables.Add(new Utility().GetSdmxDataTable(args[0]));
             return Print(tables);
-        }
-
-        static DIConnection Connect(Settings settings)
-        {
-            return new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
         }
 
         static CodeListType Type(string name)

@@ -73,8 +73,8 @@ namespace GaltaRio.Example.Jobs
             DXCrossTabMappingControl control = new DXCrossTabMappingControl();
             control.DBDatabase = new Database
             {
-                DBConnection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password),
-                DBQueries = new DIQueries(settings.Prefix, settings.Language)
+                DBConnection = settings.Connect(),
+                DBQueries = settings.Queries()
             };
             List<CrossTabInputFileInfo> inputFiles = new List<CrossTabInputFileInfo>();
             foreach (string file in files)

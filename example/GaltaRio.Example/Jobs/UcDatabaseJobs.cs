@@ -26,16 +26,11 @@ namespace GaltaRio.Example.Jobs
     /// </summary>
     public static class UcDatabaseJobs
     {
-        static DIConnection Connect(Settings settings)
-        {
-            return new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-        }
-
         [Job("uc-tree", "TreeControl: the area tree, or the classification tree of [TYPE] (Sector, Goal, CF, Theme, Source, Institution, Convention); right click adds/edits areas")]
         public static void Tree(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = Connect(settings);
+            DIConnection connection = settings.Connect();
             TreeControl tree = new TreeControl();
             if (settings.Rest.Count > 0)
             {
@@ -47,7 +42,7 @@ namespace GaltaRio.Example.Jobs
                 tree.TreeType = TreeType.Area;
             }
             tree.DBConnection = connection;
-            tree.DBQueries = new DIQueries(settings.Prefix, settings.Language);
+            tree.DBQueries = settings.Queries();
             tree.AreaTreeDisplay = TreeDisplayType.Name;
             tree.EnableContextMenu = true;
             tree.DITreeAfterSelectNode += delegate { Console.WriteLine("selected: " + tree.SelectedNId + " " + tree.SelectedText); };
@@ -64,7 +59,7 @@ namespace GaltaRio.Example.Jobs
             {
                 Console.WriteLine("clicked: " + type + " " + nId + " " + text);
             };
-            control.LoadTreeSelectionICControl(Connect(settings), new DIQueries(settings.Prefix, settings.Language));
+            control.LoadTreeSelectionICControl(settings.Connect(), settings.Queries());
             Program.Show(control, "Classification trees");
         }
     
@@ -84,7 +79,7 @@ namespace GaltaRio.Example.Jobs
             dataView.WriteXml(dataViewFile, XmlWriteMode.WriteSchema);
 
             CommentsControl comments = new CommentsControl();
-            comments.LoadCommentsControl(Connect(settings), new DIQueries(settings.Prefix, settings.Language), Mode.DIUserInterface);
+            comments.LoadCommentsControl(settings.Connect(), settings.Queries(), Mode.DIUserInterface);
             comments.di_prp_gsAppFontName = "Arial";
             comments.di_prp_giAppFontSize = 8;
             comments.di_prp_giAppFontStyle = 0;
@@ -115,7 +110,7 @@ namespace GaltaRio.Example.Jobs
             preference.UserSelection.ShowIUS = true;
             preference.UserSelection.IndicatorNIds = settings.Rest.Count > 1 ? settings.Rest[1] : "1,2,3";
             TreeFilterControl filter = new TreeFilterControl();
-            filter.LoadTreeFilterControl(true, Connect(settings), new DIQueries(settings.Prefix, settings.Language), ref preference);
+            filter.LoadTreeFilterControl(true, settings.Connect(), settings.Queries(), ref preference);
             filter.DataFilterType = settings.Rest.Count > 0 ? (TreeFilter.FilterType)Enum.Parse(typeof(TreeFilter.FilterType), settings.Rest[0], true) : TreeFilter.FilterType.Source;
             filter.HandleDestroyed += delegate
             {
@@ -132,7 +127,7 @@ namespace GaltaRio.Example.Jobs
             List<string> files = settings.Rest.FindAll(file => file != language);
             DICommon.LangaugeFileNameWithPath = language;
             MetadataEditorControl editor = new MetadataEditorControl();
-            editor.LoadMetadataEditorControl(Connect(settings), new DIQueries(settings.Prefix, settings.Language));
+            editor.LoadMetadataEditorControl(settings.Connect(), settings.Queries());
             editor.di_prp_Mask = Path.GetFullPath(files[1]);
             editor.di_prp_XMLFile = Path.GetFullPath(files[0]);
             Form form = new Form { Text = "Metadata editor", Width = 800, Height = 600 };
@@ -148,10 +143,10 @@ namespace GaltaRio.Example.Jobs
         public static void Search(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
+            DIConnection connection = settings.Connect();
             FreeTextSearchControl search = new FreeTextSearchControl();
             search.Height = 24;
-            search.LoadFreetextSearchControl(connection, new DIQueries(settings.Prefix, settings.Language), string.Empty, true);
+            search.LoadFreetextSearchControl(connection, settings.Queries(), string.Empty, true);
             search.SearchType = settings.Rest.Count > 0 ? (FreeText.SearchType)Enum.Parse(typeof(FreeText.SearchType), settings.Rest[0], true) : FreeText.SearchType.Default;
             search.UserselectionUpdated += delegate(bool updated, string text, bool databaseChanged)
             {
@@ -173,8 +168,8 @@ namespace GaltaRio.Example.Jobs
             form.Controls.Add(list);
             form.Shown += delegate
             {
-                list.LoadListViewControl(type, new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password),
-                    new DIQueries(settings.Prefix, settings.Language), true, preference);
+                list.LoadListViewControl(type, settings.Connect(),
+                    settings.Queries(), true, preference);
             };
             form.FormClosing += delegate
             {

@@ -16,8 +16,8 @@ namespace GaltaRio.Example.Jobs
         public static void IusMasterJob(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             Button button = new Button { Text = "IUS...", Dock = DockStyle.Fill };
             button.Click += delegate
             {
@@ -35,8 +35,8 @@ namespace GaltaRio.Example.Jobs
         public static void SubgroupValJob(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             Button button = new Button { Text = "Subgroups...", Dock = DockStyle.Fill };
             button.Click += delegate
             {

@@ -76,8 +76,8 @@ namespace GaltaRio.Example.Jobs
         {
             return new Database
             {
-                DBConnection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password),
-                DBQueries = new DIQueries(settings.Prefix, settings.Language)
+                DBConnection = settings.Connect(),
+                DBQueries = settings.Queries()
             };
         }
 

@@ -27,8 +27,8 @@ namespace GaltaRio.Example.Jobs
 
             frmLookInWindow form = new frmLookInWindow();
             form.GaltaRioRegistryFilePath = settings.Rest[0];
-            form.TargetDBConnection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            form.TargetDBQueries = new DIQueries(settings.Prefix, settings.Language);
+            form.TargetDBConnection = settings.Connect();
+            form.TargetDBQueries = settings.Queries();
             form.TempFolderPath = System.IO.Path.GetTempPath();
             form.DIElementImportType = type;
             form.IsTabControlVisible = type != ElementImportType.ICArea;

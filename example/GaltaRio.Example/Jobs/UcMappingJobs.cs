@@ -23,14 +23,14 @@ namespace GaltaRio.Example.Jobs
         public static void TemplateMerge(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
+            DIConnection connection = settings.Connect();
             TemplateMergerControl control = new TemplateMergerControl();
             Form form = new Form { Text = "Merge templates", Width = 1000, Height = 520 };
             control.Dock = DockStyle.Fill;
             form.Controls.Add(control);
             form.Load += delegate
             {
-                control.LoadMappingControl(connection, new DIQueries(settings.Prefix, settings.Language), TemplateMergeControlType.MergeUnmappedICGrid,
+                control.LoadMappingControl(connection, settings.Queries(), TemplateMergeControlType.MergeUnmappedICGrid,
                     settings.Rest.Count > 0 ? settings.Rest[0] : string.Empty, ICType.Sector, ApplicationType.DI, new List<string>(settings.Rest));
             };
             form.FormClosing += delegate
@@ -45,8 +45,8 @@ namespace GaltaRio.Example.Jobs
         public static void MappingSource(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             List<string> sources = new List<string>();
             foreach (DataRow row in connection.ExecuteDataTable(queries.Source.GetSource(FilterFieldType.None, string.Empty, FieldSelection.None, false)).Rows)
                 sources.Add(Convert.ToString(row["IC_Name"]));
@@ -78,8 +78,8 @@ namespace GaltaRio.Example.Jobs
         public static void MappingTimePeriod(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             List<string> timePeriods = new List<string>();
             foreach (DataRow row in connection.ExecuteDataTable(queries.Timeperiod.GetTimePeriod(FilterFieldType.None, string.Empty)).Rows)
                 timePeriods.Add(Convert.ToString(row["TimePeriod"]));
@@ -100,8 +100,8 @@ namespace GaltaRio.Example.Jobs
         public static void MappingFootnote(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             List<string> footnotes = new List<string>();
             foreach (DataRow row in connection.ExecuteDataTable(queries.Footnote.GetFootnote(FilterFieldType.None, string.Empty)).Rows)
                 footnotes.Add(Convert.ToString(row["FootNote"]));
@@ -122,9 +122,9 @@ namespace GaltaRio.Example.Jobs
         public static void MappingArea(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
+            DIConnection connection = settings.Connect();
             frmArea form = new frmArea();
-            form.DIDatabase = new Database { DBConnection = connection, DBQueries = new DIQueries(settings.Prefix, settings.Language) };
+            form.DIDatabase = new Database { DBConnection = connection, DBQueries = settings.Queries() };
             form.AreaID = settings.Rest.Count > 0 ? settings.Rest[0] : string.Empty;
             form.SelectedArea += delegate(string areaID, string areaName) { Console.WriteLine("area: " + areaID + " " + areaName); };
             Program.ShowForm(form);
@@ -142,8 +142,8 @@ namespace GaltaRio.Example.Jobs
         public static void MasterForms(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             int nid = settings.Rest.Count > 0 ? int.Parse(settings.Rest[0]) : -1;
             Button indicatorButton = new Button { Text = "Indicator...", Dock = DockStyle.Left, Width = 120 };
             Button unitButton = new Button { Text = "Unit...", Dock = DockStyle.Right, Width = 120 };

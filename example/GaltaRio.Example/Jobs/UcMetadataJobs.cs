@@ -17,17 +17,12 @@ namespace GaltaRio.Example.Jobs
     /// </summary>
     public static class UcMetadataJobs
     {
-        static DIConnection Connect(Settings settings)
-        {
-            return new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-        }
-
         [Job("uc-metadata-db", "MetaDataDBEditorControl: the database's publisher entry; prints what it saved on close")]
         public static void MetadataDBEditor(string[] args)
         {
             Settings settings = new Settings(args);
             MetaDataDBEditorControl control = new MetaDataDBEditorControl();
-            control.LoadMetaDataDBEditorControl(Connect(settings), new DIQueries(settings.Prefix, settings.Language));
+            control.LoadMetaDataDBEditorControl(settings.Connect(), settings.Queries());
             Form form = new Form { Text = "Database metadata", Width = 440, Height = 420 };
             control.Dock = DockStyle.Fill;
             form.Controls.Add(control);
@@ -39,7 +34,7 @@ namespace GaltaRio.Example.Jobs
         public static void MetadataDBEditorForm(string[] args)
         {
             Settings settings = new Settings(args);
-            frmMetadataDBEditorControl form = new frmMetadataDBEditorControl(Connect(settings), new DIQueries(settings.Prefix, settings.Language));
+            frmMetadataDBEditorControl form = new frmMetadataDBEditorControl(settings.Connect(), settings.Queries());
             if (settings.Rest.Count > 0)
             {
                 form.PublisherNid = int.Parse(settings.Rest[0]);
@@ -52,8 +47,8 @@ namespace GaltaRio.Example.Jobs
         public static void Grid(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = Connect(settings);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             DIGridControl grid = new DIGridControl();
             grid.DataSource = connection.ExecuteDataTable(queries.Area.GetArea(FilterFieldType.None, string.Empty));
             grid.SetColumnsMaxLength(connection);
@@ -74,8 +69,8 @@ namespace GaltaRio.Example.Jobs
                 unmatched.Rows.Add(parts[0], parts[1], parts.Length > 2 ? int.Parse(parts[2]) : 1);
             }
             DIElementMappingControl control = new DIElementMappingControl();
-            control.DIConnection = Connect(settings);
-            control.DIQueries = new DIQueries(settings.Prefix, settings.Language);
+            control.DIConnection = settings.Connect();
+            control.DIQueries = settings.Queries();
             control.ElementType = ElementMappingType.Area;
             control.ImportFileType = DIImportFileType.Database;
             control.UnMatchedElementTable = unmatched;
@@ -96,8 +91,8 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             MetaDataInformationForm form = new MetaDataInformationForm();
-            form.DBConnection = Connect(settings);
-            form.DBQueries = new DIQueries(settings.Prefix, settings.Language);
+            form.DBConnection = settings.Connect();
+            form.DBQueries = settings.Queries();
             form.TempFolderPath = Path.GetTempPath();
             form.Shown += delegate
             {

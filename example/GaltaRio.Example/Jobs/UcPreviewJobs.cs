@@ -64,7 +64,7 @@ namespace GaltaRio.Example.Jobs
             UserPreference preference = Preference(settings, settings.Rest[0], settings.Rest.Count > 1 ? settings.Rest[1] : string.Empty);
             using (DIConnection connection = new DIConnection(preference.Database.SelectedConnectionDetail))
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
                 DIDataView dataView = new DIDataView(preference, connection, queries, string.Empty, string.Empty);
                 dataView.GetAllDataByUserSelection();
                 control.SetTablePreview(dataView, connection, queries, preference, tempFolder);
@@ -112,7 +112,7 @@ namespace GaltaRio.Example.Jobs
             control.ChartTypeChanged += chartType => Console.WriteLine("chart type: " + chartType);
             using (DIConnection connection = new DIConnection(preference.Database.SelectedConnectionDetail))
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
                 DIDataView dataView = new DIDataView(preference, connection, queries, string.Empty, string.Empty);
                 dataView.GetAllDataByUserSelection();
                 control.ChartType = GraphPresentation.GetSpreadsheetChartTypeFromXlChartType(preference.Chart.ChartType);
@@ -185,7 +185,7 @@ namespace GaltaRio.Example.Jobs
             UserPreference preference = Preference(settings, settings.Rest[0], settings.Rest[1]);
             using (DIConnection connection = new DIConnection(preference.Database.SelectedConnectionDetail))
             {
-                DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+                DIQueries queries = settings.Queries();
 
                 // The table presentation, saved as the table preview saves one.
                 DIDataView dataView = new DIDataView(preference, connection, queries, string.Empty, string.Empty);

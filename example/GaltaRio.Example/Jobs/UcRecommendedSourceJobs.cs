@@ -14,11 +14,6 @@ namespace GaltaRio.Example.Jobs
     /// <summary>The recommended-source controls and the summary report, on the DI database the settings name.</summary>
     public static class UcRecommendedSourceJobs
     {
-        static DIConnection Connect(Settings settings)
-        {
-            return new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-        }
-
         static UserSelection Selection(Settings settings)
         {
             UserSelection selection = new UserSelection();
@@ -31,7 +26,7 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             DIRecommendedSourceControl control = new DIRecommendedSourceControl();
-            control.LoadRecommendedSources(Connect(settings), new DIQueries(settings.Prefix, settings.Language), Selection(settings), true);
+            control.LoadRecommendedSources(settings.Connect(), settings.Queries(), Selection(settings), true);
             Program.Show(control, "Recommended sources");
         }
 
@@ -40,7 +35,7 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             DIRecommendedSourceUIControl control = new DIRecommendedSourceUIControl();
-            control.LoadDIRecommendedSourceUIControl(Selection(settings), Connect(settings), new DIQueries(settings.Prefix, settings.Language));
+            control.LoadDIRecommendedSourceUIControl(Selection(settings), settings.Connect(), settings.Queries());
             control.ItemChecked += delegate { Console.WriteLine("ranks out: " + control.DeletedRanks + "  labels out: " + control.DeletedLabels); };
             Program.Show(control, "Recommended sources by rank or label");
         }
@@ -50,7 +45,7 @@ namespace GaltaRio.Example.Jobs
         {
             Settings settings = new Settings(args);
             string file = Path.GetFullPath(settings.Rest.Count > 0 ? settings.Rest[0] : "summary.xls");
-            DI_UCDatabaseSummaryReport form = new DI_UCDatabaseSummaryReport(Connect(settings), new DIQueries(settings.Prefix, settings.Language), file, "Arial", 8);
+            DI_UCDatabaseSummaryReport form = new DI_UCDatabaseSummaryReport(settings.Connect(), settings.Queries(), file, "Arial", 8);
             Program.ShowForm(form);
             Console.WriteLine("result: " + form.DialogResult + " " + file);
         }

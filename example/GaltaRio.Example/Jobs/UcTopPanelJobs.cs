@@ -14,7 +14,7 @@ namespace GaltaRio.Example.Jobs
         public static void TopPanel(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
+            DIConnection connection = settings.Connect();
             UserPreference preference = new UserPreference();
             preference.Database.SelectedConnectionDetail = connection.ConnectionStringParameters;
             preference.Database.SelectedDatasetName = settings.Rest.Count > 0 ? settings.Rest[0] : settings.Database;
@@ -24,7 +24,7 @@ namespace GaltaRio.Example.Jobs
             panel.MoreClicked += delegate { Console.WriteLine("more databases asked for"); };
             panel.Load += delegate
             {
-                panel.LoadTopPanelControl(connection, new DIQueries(settings.Prefix, settings.Language), preference,
+                panel.LoadTopPanelControl(connection, settings.Queries(), preference,
                     settings.Rest.Count > 1 ? settings.Rest[1] : string.Empty, settings.Rest.Count > 2 ? settings.Rest[2] : Path.GetTempPath(),
                     Path.Combine(Path.GetTempPath(), "top-panel-autocomplete.xml"));
             };

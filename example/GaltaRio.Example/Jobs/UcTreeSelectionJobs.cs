@@ -20,8 +20,8 @@ namespace GaltaRio.Example.Jobs
             TreeSelectionControl control = new TreeSelectionControl();
             control.TreeType = settings.Rest.Count > 0 && settings.Rest[0].Equals("Indicator", StringComparison.OrdinalIgnoreCase)
                 ? TreeType.IndicatorClassification : TreeType.Area;
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            control.LoadTreeSelectionControl(connection, new DIQueries(settings.Prefix, settings.Language), string.Empty, Path.GetTempPath());
+            DIConnection connection = settings.Connect();
+            control.LoadTreeSelectionControl(connection, settings.Queries(), string.Empty, Path.GetTempPath());
             Program.Show(control, "Tree selection");
             DataTable selected = control.GetSelectedItemsDataTable();
             foreach (DataRow row in selected.Rows)

@@ -20,8 +20,8 @@ namespace GaltaRio.Example.Jobs
         public static void Wizard(string[] args)
         {
             Settings settings = new Settings(args);
-            DIConnection connection = new DIConnection(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
-            DIQueries queries = new DIQueries(settings.Prefix, settings.Language);
+            DIConnection connection = settings.Connect();
+            DIQueries queries = settings.Queries();
             UserPreference preference = new UserPreference();
             DIWizard wizard = new DIWizard();
             wizard.ImageFolderPath = settings.Rest.Count > 0 ? settings.Rest[0] : string.Empty;
