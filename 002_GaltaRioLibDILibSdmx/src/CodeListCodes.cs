@@ -1523,7 +1523,7 @@ WHERE (((IC1.IC_Type)='GL')  and  IC2.IC_NId= IC1.IC_Parent_NId and IC2.IC_Paren
                         AnnotationType annotation1 = new AnnotationType(Constants.ANNOTATION);
 
                         annotation1.AnnotationTitle = ICGId;
-                        annotation1.AnnotationTypeA = "Domian";
+                        annotation1.AnnotationTypeA = Constants.Domain;
 
 
                         annotationCollection.Add(annotation1);

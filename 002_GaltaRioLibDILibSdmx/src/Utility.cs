@@ -107,8 +107,9 @@ namespace GaltaRio.Lib.DI_LibSdmx
 
 
                 // Relations[0] is taken as annotation-to-text. The first child text is the
-                // IsGlobal flag, and every later one is a domain. For example, children "true",
-                // "D1", "D2" give IsGlobal "true" and Domain "D1,D2".
+                // IsGlobal flag, and every later one of type Domain is a domain (goal, theme and
+                // the other classifications are skipped). For example, children "true", "D1",
+                // "G1", "D2" give IsGlobal "true" and Domain "D1,D2".
                 foreach (DataRow dru in annotationtable.Rows)
                 {
                     // Resets for each annotation so that every annotation starts again with its
@@ -117,6 +118,10 @@ namespace GaltaRio.Lib.DI_LibSdmx
                     DataRow[] childRows = dru.GetChildRows(dataset.Relations[0]);
                     foreach (DataRow dr in childRows)
                     {
+                        if (iter > 1 && dr["AnnotationType"].ToString() != Constants.Domain)
+                        {
+                            continue;
+                        }
                         if (iter == 1)
                         {
                             dru[Constants.IsGlobal] = dr[0].ToString();
@@ -218,6 +223,23 @@ namespace GaltaRio.Lib.DI_LibSdmx
                         }
                     }
                 }
+                if (annotationtable != null)
+                {
+                    annotationtable.AcceptChanges();
+
+                    // Runs before the copies are made. The copied rows have no parent annotation,
+                    // so they take the IsGlobal value set here on their source row.
+                    foreach (DataRow drcode in codetable.Rows)                       
+                    {
+                        DataRow[] childRows = drcode.GetChildRows(dataset.Relations[2]);
+                        foreach (DataRow dr in childRows)
+                        {                       
+                            drcode[Constants.IsGlobal] = dr[Constants.IsGlobal].ToString();
+                        }
+
+                    }
+                    codetable.AcceptChanges();
+                }
                 codetable.AcceptChanges();
                 // Clone copies only the schema. Extra language rows go into this table so that
                 // codetable is not changed while it is being enumerated.
@@ -262,23 +284,6 @@ namespace GaltaRio.Lib.DI_LibSdmx
                     codetable.Rows.Add(drNew);
                 }
                 codetable.AcceptChanges();
-                if (annotationtable != null)
-                {
-                    annotationtable.AcceptChanges();
-
-                    // Runs after the copies are added. The copied rows have no parent annotation,
-                    // so they keep the IsGlobal value taken from their source row.
-                    foreach (DataRow drcode in codetable.Rows)                       
-                    {
-                        DataRow[] childRows = drcode.GetChildRows(dataset.Relations[2]);
-                        foreach (DataRow dr in childRows)
-                        {                       
-                            drcode[Constants.IsGlobal] = dr[Constants.IsGlobal].ToString();
-                        }
-
-                    }
-                    codetable.AcceptChanges();
-                }
                 DataView dview = codetable.DefaultView;
 
                 // The size assumes the table has exactly two columns beyond those listed, for
@@ -2418,7 +2423,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
                 if (dataView.Table.Columns.Contains("Indicator_GId") && dataView.Table.Columns.Contains("Indicator_Name") && dataView.Table.Columns.Contains("Indicator_Global"))
                 {
                     //Code List XML - Export
-                    this.GenerateCodeList(Enum.CodeListType.Indicator, dataView.ToTable(),System.IO.Path.GetDirectoryName(SDMXFileNameWPath), System.IO.Path.GetFileName(SDMXFileNameWPath));
+                    this.GenerateCodeList(Enum.CodeListType.Indicator, dataView.ToTable(true, "Indicator_GId", "Indicator_Name", "Indicator_Global"),System.IO.Path.GetDirectoryName(SDMXFileNameWPath), System.IO.Path.GetFileName(SDMXFileNameWPath));
                     retVal = true;
                 }
                 else

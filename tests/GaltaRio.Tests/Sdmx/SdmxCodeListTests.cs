@@ -78,6 +78,9 @@ namespace GaltaRio.Tests.Sdmx
             // Subgroup values: the French name follows the query's own columns.
             utility.GenerateLanguageBasedCodeList(CodeListType.Subgroup, db, folder, "SubgroupLang.xml");
             Assert.Equal(new[] { "F en:Female fr:Femmes", "M en:Male fr:Hommes", "T en:Total fr:Total" }, Codes(Path.Combine(folder, "SubgroupLang.xml")));
+            // Read back, the rows of the second language keep the code's global flag.
+            Assert.Equal(new[] { "F|en|Female|False", "M|en|Male|False", "T|en|Total|False", "F|fr|Femmes|False", "M|fr|Hommes|False", "T|fr|Total|False" },
+                Rows(utility.GetCodeListTable(Path.Combine(folder, "SubgroupLang.xml")).Tables[0]));
 
             // A dimension (Sex): subgroups of its type only, in both languages.
             utility.GenerateLanguageBasedCodeList(CodeListType.Sex, db, folder, "SexLang.xml");
@@ -92,6 +95,8 @@ namespace GaltaRio.Tests.Sdmx
             string file = new Utility(db, queries).GenerateLanguageBasedCodeList(CodeListType.Indicator, indicators, "_en", db, folder, "IndicatorLang.xml");
             Assert.Equal(new[] { "POP en:Population fr:Population totale", "LIT en:Literacy rate fr:Taux d'alphabétisation" }, Codes(file));
             Assert.Equal(new[] { "True", "SOCIAL", "TARGET1A", "HEALTH", "MOH" }, Annotations(file, "LIT"));
+            // Read back, Domain holds the domain only, not the goal, theme and institution.
+            Assert.Equal(new[] { "POP|SOCIAL", "LIT|SOCIAL" }, Rows(new Utility().GetCodeListTable(file).Tables["DomainRelation"]));
         }
 
         [Fact]

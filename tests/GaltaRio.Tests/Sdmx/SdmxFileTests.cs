@@ -47,7 +47,8 @@ namespace GaltaRio.Tests.Sdmx
                 XDocument.Load(Path.Combine(folder, "Data.xml")).Descendants().Where(e => e.Name.LocalName == "Series").Select(s =>
                     s.Attribute("DI_INDICATOR").Value + " " + s.Attribute("DI_UNIT").Value + " " + s.Attribute("DI_SUBGROUP").Value + " " + s.Attribute("DI_AREA").Value + ": "
                     + string.Join(",", s.Elements().Select(o => o.Attribute("DI_TIMEPERIOD").Value + " " + o.Attribute("DI_OBS_VALUE").Value + " " + o.Attribute("DI_FOOTNOTE").Value))));
-            Assert.Equal("ENR en:School enrolment", SdmxDatabaseFixture.Codes(Path.Combine(folder, "Indicators.xml")).Distinct().Single());
+            // Two data rows of one indicator: the code list holds it once.
+            Assert.Equal(new[] { "ENR en:School enrolment" }, SdmxDatabaseFixture.Codes(Path.Combine(folder, "Indicators.xml")));
         }
 
         [Fact]
