@@ -48,7 +48,9 @@ namespace GaltaRio.Tests.Profiles
             added.DataCells.Add(cell.CellAddress, cell);
             template.UpdateRulesSheet();
 
-            Datasheet reread = new diProfileTemplateFile(path).AvailableDataSheets["Data"];
+            diProfileTemplateFile rereadTemplate = new diProfileTemplateFile(path);
+            Assert.Equal("<Area>-_-<AreaID>", rereadTemplate.ProfileNamingConvention);
+            Datasheet reread = rereadTemplate.AvailableDataSheets["Data"];
             Assert.Equal(new[] { "A2", "B2", "C2" }, new List<string>(reread.DataCells.Keys).ToArray());
             Assert.Equal(CellAddressType.DynamicRow, reread.DataCells["C2"].AddressType);
             Assert.Equal("SRC - TP=$A2*", RulesHelper.GetRuleText(reread.DataCells["C2"].Rule));

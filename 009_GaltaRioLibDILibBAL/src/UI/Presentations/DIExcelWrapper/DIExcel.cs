@@ -78,13 +78,13 @@ namespace GaltaRio.Lib.DI_LibBAL.UI.Presentations.DIExcelWrapper
         }
 
         /// <summary>
-        /// Writes the table into a sheet from the given cell (0-based), its column names first when asked.
+        /// Writes the table into a sheet from the given cell (0-based), its column names first unless suppressed.
         /// </summary>
-        public void LoadDataTableIntoSheet(int rowIndex, int columnIndex, DataTable table, int sheetIndex, bool showColumnNames)
+        public void LoadDataTableIntoSheet(int rowIndex, int columnIndex, DataTable table, int sheetIndex, bool suppressColumnHeader)
         {
             IRange cells = this._Workbook.Worksheets[sheetIndex].Cells;
             int row = rowIndex;
-            if (showColumnNames)
+            if (!suppressColumnHeader)
             {
                 for (int c = 0; c < table.Columns.Count; c++)
                     cells[row, columnIndex + c].Value = table.Columns[c].ColumnName;
