@@ -1369,8 +1369,8 @@ namespace GaltaRio.Lib.DI_LibProfiles
             if (dataTable != null)
             {
                 Excel.Worksheet xlSheet = (Excel.Worksheet)ExlWorkBook.Worksheets[SheetName];
-                // The first table written for an object fixes the series length. Its own series
-                // column is cleared so it is written in order instead of matched.
+                // The first table written for an object is a series. Its own series column is
+                // cleared so it is written in order instead of matched.
                 if (SeriesRecordCount == 0)
                 {
                     SeriesRecordCount = dataTable.Rows.Count;
@@ -1452,13 +1452,13 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             if (!string.IsNullOrEmpty(seriesCell))
                             {
                                 // Other rules are placed by matching their series text against the
-                                // cells the series rule wrote. A row with no match is not written.
-                                for (int j = 0; j < SeriesRecordCount; j++)
+                                // cells of the series they refer to, up to its first empty cell, so
+                                // each series is bounded by its own rows. A row with no match is not
+                                // written.
+                                for (int j = 0; ((Excel.Range)(dataEntryVertically ? xlSheet.Cells[rowNumber + j, refColNum] : xlSheet.Cells[refRowNum, refColNum + j])).Value2 != null; j++)
                                 {
                                     if (dataEntryVertically)
                                     {
-                                        // An empty series cell has a null Value2, and calling
-                                        // ToString on it throws.
                                         if (((Excel.Range)xlSheet.Cells[rowNumber + j, refColNum]).Value2.ToString() == seriesRef)
                                         {
                                             xlSheet.Cells[rowNumber + j, colNumber] = displayValue;
