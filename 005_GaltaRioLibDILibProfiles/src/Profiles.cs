@@ -2746,8 +2746,9 @@ namespace GaltaRio.Lib.DI_LibProfiles
         }
 
         /// <summary>
-        /// Sets the current profile name. For area profiles it also sets the Area_ID, the level and
-        /// a fresh AreaInfo. A lookup failure falls back to using the raw id as the name.
+        /// Sets the current profile name and a fresh AreaInfo. For area profiles it also sets the
+        /// Area_ID and the level. A lookup failure uses the raw id as the name and marks the
+        /// AreaInfo not generated, with the reason.
         /// </summary>
         private void SetCurrentProfileName(string profileId)
         {
@@ -2755,6 +2756,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
             {
                 string sql = string.Empty;
                 DataTable dt;
+                CurrAreaInfo = new AreaInfo();
 
                 if (CurrentProfileType.ToLower() == "indicator")
                 {
@@ -2774,7 +2776,6 @@ namespace GaltaRio.Lib.DI_LibProfiles
                     CurrentProfileName = dt.Rows[0]["Area_Name"].ToString();
                     CurrentProfileAreaID = dt.Rows[0]["Area_ID"].ToString();
                     CurrentProfileAreaLevel = dt.Rows[0]["Area_Level"].ToString();
-                    CurrAreaInfo = new AreaInfo();
                     CurrAreaInfo.AreaName = CurrentProfileName;
                     CurrAreaInfo.AreaId = CurrentProfileAreaID;
                 }
@@ -2782,6 +2783,9 @@ namespace GaltaRio.Lib.DI_LibProfiles
             catch (Exception ex)
             {
                 CurrentProfileName = profileId;
+                CurrAreaInfo.AreaName = profileId;
+                CurrAreaInfo.GenerateProfile = false;
+                CurrAreaInfo.GenerateProfileReason = ex.Message;
             }
         }
 
@@ -3131,6 +3135,14 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             string FileNameWithPath = string.Empty;
 
                             SetCurrentProfileName(IdArray[iIndex].ToString());
+
+                            // An id that can't be read makes no file: it is logged, not generated,
+                            // with its reason.
+                            if (!CurrAreaInfo.GenerateProfile)
+                            {
+                                DIProfileLogInfoObj.AreaInfoList.Add(CurrAreaInfo);
+                                continue;
+                            }
 
                             //Find profile output filename using naming convention from rule
                             if (MappingInfoArray[3, 1].ToString().ToLower().Trim() == "profilenamingconvention")

@@ -39,6 +39,18 @@ namespace GaltaRio.Tests.Profiles
             return path;
         }
 
+        /// <summary>Adds one cell rule to the template and writes its Rules sheet, as the rules editor does.</summary>
+        static void AddRule(string template, string sheet, string cell, string rule)
+        {
+            diProfileTemplateFile file = new diProfileTemplateFile(template);
+            DataCell dataCell = new DataCell();
+            dataCell.AddressType = RulesHelper.GetCellAddressType(cell);
+            dataCell.CellAddress = cell.Replace("*", "");
+            dataCell.Rule = RulesHelper.GetRuleInfo(rule);
+            file.CheckNCreateDataSheet(sheet).DataCells.Add(dataCell.CellAddress, dataCell);
+            file.UpdateRulesSheet();
+        }
+
         static string Cell(SpreadsheetGear.IWorkbook book, string sheet, string address)
         {
             return book.Worksheets[sheet].Cells[address].Text;
@@ -48,6 +60,10 @@ namespace GaltaRio.Tests.Profiles
         public void GenerateProfiles_FillsOneWorkbookPerArea()
         {
             string template = CopyTemplate(folder);
+            // Two rule edits: the country's population as a second series on Layout, longer than
+            // North's own.
+            AddRule(template, "Layout", "B12*", "TP - IUS=POP~NUM~T|AreaLevel=Country|TP=TPA");
+            AddRule(template, "Layout", "C12*", "DV - IUS=POP~NUM~T|AreaLevel=Country|TP=$B12*");
             string output = Path.Combine(folder, "out");
             Directory.CreateDirectory(output);
             Lib.DI_LibProfiles.Profiles profiles = new Lib.DI_LibProfiles.Profiles(db.Connection, db.Queries);
@@ -58,16 +74,21 @@ namespace GaltaRio.Tests.Profiles
             profiles.NotifyProgress += (value, name, sheet) => progress = value;
             profiles.NotifyCurrentRule += rule => rules.Add(rule);
 
-            profiles.GenerateProfiles(template, "1,2", output, false);
+            // Area 99 does not exist.
+            profiles.GenerateProfiles(template, "1,2,99", output, false);
 
             Assert.Equal(new[] { Path.Combine(output, "Testland_TST.xls"), Path.Combine(output, "North_TST001.xls") }, generated.ToArray());
-            Assert.Equal(2 * 31, maximum);
+            Assert.Equal(generated.Count, Directory.GetFiles(output).Length);
+            Assert.Equal(3 * 43, maximum);
             Assert.InRange(progress, 1, maximum);
-            Assert.Equal(2 * 9, rules.Count);
-            Assert.Contains("D5* : DV - IUS=POP~NUM~T|TP=TPH_2010,TPH_2011", rules);
-            Assert.Equal(new[] { "TST", "TST001" }, profiles.DIProfileLogInfoObj.AreaInfoList.ConvertAll(a => a.AreaId).ToArray());
-            Assert.True(profiles.DIProfileLogInfoObj.AreaInfoList.TrueForAll(a => a.GenerateProfile));
-            Assert.Equal("1,2", profiles.DIProfileLogInfoObj.AreaNids);
+            Assert.Equal(2 * 11, rules.Count);
+            Assert.Contains("D5* : DV - TP=TPH_2010,TPH_2011|IUS=POP~NUM~T", rules);
+            List<AreaInfo> log = profiles.DIProfileLogInfoObj.AreaInfoList;
+            Assert.Equal(new[] { "TST", "TST001", null }, log.ConvertAll(a => a.AreaId).ToArray());
+            Assert.Equal(new[] { "Testland", "North", "99" }, log.ConvertAll(a => a.AreaName).ToArray());
+            Assert.Equal(new[] { true, true, false }, log.ConvertAll(a => a.GenerateProfile).ToArray());
+            Assert.NotEmpty(log[2].GenerateProfileReason);
+            Assert.Equal("1,2,99", profiles.DIProfileLogInfoObj.AreaNids);
 
             SpreadsheetGear.IWorkbook testland = SpreadsheetGear.Factory.GetWorkbook(generated[0]);
             Assert.Equal("Testland", Cell(testland, "Layout", "B2"));
@@ -83,6 +104,7 @@ namespace GaltaRio.Tests.Profiles
             SpreadsheetGear.IWorkbook north = SpreadsheetGear.Factory.GetWorkbook(generated[1]);
             Assert.Equal(new[] { "North", "North", "2010", "600", "" }, new[] { Cell(north, "Layout", "B2"), Cell(north, "Layout", "B3"), Cell(north, "Layout", "B5"), Cell(north, "Layout", "C5"), Cell(north, "Layout", "B6") });
             Assert.Equal("", Cell(north, "Layout", "B9"));
+            Assert.Equal(new[] { "2010", "1000", "2011", "1100" }, new[] { Cell(north, "Layout", "B12"), Cell(north, "Layout", "C12"), Cell(north, "Layout", "B13"), Cell(north, "Layout", "C13") });
             Assert.Equal(new[] { "2011", "75.5" }, new[] { Cell(north, "Data", "A2"), Cell(north, "Data", "B2") });
             north.Close();
         }
