@@ -1369,8 +1369,8 @@ namespace GaltaRio.Lib.DI_LibProfiles
             if (dataTable != null)
             {
                 Excel.Worksheet xlSheet = (Excel.Worksheet)ExlWorkBook.Worksheets[SheetName];
-                // The first table written for an object fixes the series length. Its own series
-                // column is cleared so it is written in order instead of matched.
+                // The first table written for an object is a series. Its own series column is
+                // cleared so it is written in order instead of matched.
                 if (SeriesRecordCount == 0)
                 {
                     SeriesRecordCount = dataTable.Rows.Count;
@@ -1452,13 +1452,13 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             if (!string.IsNullOrEmpty(seriesCell))
                             {
                                 // Other rules are placed by matching their series text against the
-                                // cells the series rule wrote. A row with no match is not written.
-                                for (int j = 0; j < SeriesRecordCount; j++)
+                                // cells of the series they refer to, up to its first empty cell, so
+                                // each series is bounded by its own rows. A row with no match is not
+                                // written.
+                                for (int j = 0; ((Excel.Range)(dataEntryVertically ? xlSheet.Cells[rowNumber + j, refColNum] : xlSheet.Cells[refRowNum, refColNum + j])).Value2 != null; j++)
                                 {
                                     if (dataEntryVertically)
                                     {
-                                        // An empty series cell has a null Value2, and calling
-                                        // ToString on it throws.
                                         if (((Excel.Range)xlSheet.Cells[rowNumber + j, refColNum]).Value2.ToString() == seriesRef)
                                         {
                                             xlSheet.Cells[rowNumber + j, colNumber] = displayValue;
@@ -2746,8 +2746,9 @@ namespace GaltaRio.Lib.DI_LibProfiles
         }
 
         /// <summary>
-        /// Sets the current profile name. For area profiles it also sets the Area_ID, the level and
-        /// a fresh AreaInfo. A lookup failure falls back to using the raw id as the name.
+        /// Sets the current profile name and a fresh AreaInfo. For area profiles it also sets the
+        /// Area_ID and the level. A lookup failure uses the raw id as the name and marks the
+        /// AreaInfo not generated, with the reason.
         /// </summary>
         private void SetCurrentProfileName(string profileId)
         {
@@ -2755,6 +2756,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
             {
                 string sql = string.Empty;
                 DataTable dt;
+                CurrAreaInfo = new AreaInfo();
 
                 if (CurrentProfileType.ToLower() == "indicator")
                 {
@@ -2774,7 +2776,6 @@ namespace GaltaRio.Lib.DI_LibProfiles
                     CurrentProfileName = dt.Rows[0]["Area_Name"].ToString();
                     CurrentProfileAreaID = dt.Rows[0]["Area_ID"].ToString();
                     CurrentProfileAreaLevel = dt.Rows[0]["Area_Level"].ToString();
-                    CurrAreaInfo = new AreaInfo();
                     CurrAreaInfo.AreaName = CurrentProfileName;
                     CurrAreaInfo.AreaId = CurrentProfileAreaID;
                 }
@@ -2782,6 +2783,9 @@ namespace GaltaRio.Lib.DI_LibProfiles
             catch (Exception ex)
             {
                 CurrentProfileName = profileId;
+                CurrAreaInfo.AreaName = profileId;
+                CurrAreaInfo.GenerateProfile = false;
+                CurrAreaInfo.GenerateProfileReason = ex.Message;
             }
         }
 
@@ -3131,6 +3135,14 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             string FileNameWithPath = string.Empty;
 
                             SetCurrentProfileName(IdArray[iIndex].ToString());
+
+                            // An id that can't be read makes no file: it is logged, not generated,
+                            // with its reason.
+                            if (!CurrAreaInfo.GenerateProfile)
+                            {
+                                DIProfileLogInfoObj.AreaInfoList.Add(CurrAreaInfo);
+                                continue;
+                            }
 
                             //Find profile output filename using naming convention from rule
                             if (MappingInfoArray[3, 1].ToString().ToLower().Trim() == "profilenamingconvention")
