@@ -13,7 +13,7 @@ using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
 {
-    internal static class WorkbookStore
+    internal static partial class WorkbookStore
     {
         internal const string ChartMark = "#chart";
 
@@ -28,26 +28,6 @@ namespace Microsoft.Office.Interop.Excel
                 colors[i] = rgb[0] | (rgb[1] << 8) | (rgb[2] << 16);
             }
             return colors;
-        }
-
-        internal static string Encode(object value)
-        {
-            if (value is int) return "i:" + ((int)value).ToString(CultureInfo.InvariantCulture);
-            if (value is double) return "d:" + ((double)value).ToString("R", CultureInfo.InvariantCulture);
-            if (value is bool) return "b:" + value;
-            return "s:" + Convert.ToString(value).Replace("\\", "\\\\").Replace("\n", "\\n");
-        }
-
-        internal static object Decode(string text)
-        {
-            string body = text.Length > 2 ? text.Substring(2) : "";
-            switch (text.Length > 1 ? text.Substring(0, 2) : "")
-            {
-                case "i:": return int.Parse(body, CultureInfo.InvariantCulture);
-                case "d:": return double.Parse(body, CultureInfo.InvariantCulture);
-                case "b:": return bool.Parse(body);
-                default: return body.Replace("\\n", "\n").Replace("\\\\", "\\");
-            }
         }
 
         internal static Workbook Read(Application application, string path)

@@ -131,7 +131,8 @@ namespace SpreadsheetGear.Charts
         string Prop(string key)
         {
             string value;
-            return props.TryGetValue(key, out value) && value != null && value.Length > 2 ? value.Substring(2) : null;
+            return props.TryGetValue(key, out value) && value != null && value.Length > 2
+                ? Convert.ToString(Microsoft.Office.Interop.Excel.WorkbookStore.Decode(value), System.Globalization.CultureInfo.InvariantCulture) : null;
         }
 
         /// <summary>Writes the record again: the mark, the "prop" rows, then the "series" rows.</summary>
@@ -181,7 +182,7 @@ namespace SpreadsheetGear.Charts
         public bool HasTitle { get { return Prop("HasTitle") == "True"; } set { SetProp("HasTitle", "b:" + value); } }
         public string Title { get { return Prop("ChartTitle.Text") ?? ""; } }
         public IChartTitle ChartTitle { get { return this; } }
-        string IChartTitle.Text { get { return Title; } set { SetProp("ChartTitle.Text", "s:" + value.Replace("\\", "\\\\").Replace("\n", "\\n")); } }
+        string IChartTitle.Text { get { return Title; } set { SetProp("ChartTitle.Text", Microsoft.Office.Interop.Excel.WorkbookStore.Encode(value)); } }
 
         public void SetSourceData(SpreadsheetGear.IRange source, RowCol rowCol)
         {

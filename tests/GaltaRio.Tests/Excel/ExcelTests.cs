@@ -99,6 +99,12 @@ namespace GaltaRio.Tests.Excel
             Assert.Equal(new Size(400, 300), Image.FromFile(file).Size);
             // The 2000 series (first, navy) has its tallest bar for East: near the bottom of that slot it is drawn.
             Assert.Equal(Color.Navy.ToArgb(), image.GetPixel(225, 270).ToArgb());
+            // The title "Literacy rate" / "Adults" is drawn in two lines: the second one below the first (rows 5-14).
+            bool secondLine = false;
+            for (int y = 17; y < 26; y++)
+                for (int x = 0; x < image.Width; x++)
+                    secondLine |= image.GetPixel(x, y).GetBrightness() < 0.4f;
+            Assert.True(secondLine);
             Assert.Null(clsExcel.GetPresentationImage(Path.Combine(folder, "missing.xls"), clsExcel.PresentationType.PresentationGraph, System.Drawing.Imaging.ImageFormat.Png, Size.Empty));
         }
 
