@@ -57,6 +57,8 @@ namespace Infragistics.Win.UltraWinGrid
             view.SelectionChanged += (s, e) => { if (!settingCurrentCell) InViewEvent(RaiseAfterSelectChange); };
             view.CellEnter += (s, e) => InViewEvent(() => CellEntered(e));
             view.CellBeginEdit += (s, e) => InViewEvent(() => CellBeginningEdit(e));
+            // Mono's text cell does not hand its column's MaxInputLength to the editing TextBox.
+            view.EditingControlShowing += (s, e) => { TextBox box = e.Control as TextBox; DataGridViewTextBoxColumn column = view.CurrentCell.OwningColumn as DataGridViewTextBoxColumn; if (box != null && column != null) box.MaxLength = column.MaxInputLength; };
             view.CellValueChanged += (s, e) => CellValueChanged(e);
             view.ColumnWidthChanged += (s, e) => InViewEvent(() => ColumnChanged(e.Column, true));
             view.ColumnDisplayIndexChanged += (s, e) => InViewEvent(() => ColumnChanged(e.Column, false));
