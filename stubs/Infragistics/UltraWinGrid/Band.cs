@@ -360,7 +360,6 @@ namespace Infragistics.Win.UltraWinGrid
         private struct Entry
         {
             internal UltraGridColumn Column;
-            internal bool Descending;
             internal bool GroupBy;
         }
 
@@ -374,7 +373,7 @@ namespace Infragistics.Win.UltraWinGrid
         public int Add(UltraGridColumn column, bool descending, bool groupBy)
         {
             entries.RemoveAll(e => e.Column == column);
-            entries.Add(new Entry { Column = column, Descending = descending, GroupBy = groupBy });
+            entries.Add(new Entry { Column = column, GroupBy = groupBy });
             column.SortIndicator = descending ? SortIndicator.Descending : SortIndicator.Ascending;
             return entries.Count - 1;
         }
@@ -397,18 +396,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 return null;
             }
-        }
-
-        internal bool IsDescending(UltraGridColumn column)
-        {
-            foreach (Entry entry in entries)
-            {
-                if (entry.Column == column)
-                {
-                    return entry.Descending;
-                }
-            }
-            return false;
         }
 
         internal void RemoveMissing()

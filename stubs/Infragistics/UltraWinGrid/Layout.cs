@@ -237,27 +237,22 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 return DataRows;
             }
-            // One group-by row per distinct value of the grouped column, in the order the values
-            // sort (descending when the column was added descending).
+            // One group-by row per distinct value of the grouped column, in the order the grid shows
+            // them (the view draws the list's rows in list order, with no group rows of its own).
             List<object> order = new List<object>();
             Dictionary<string, List<UltraGridRow>> groups = new Dictionary<string, List<UltraGridRow>>();
-            Dictionary<string, object> values = new Dictionary<string, object>();
             foreach (UltraGridRow row in DataRows)
             {
-                object value = row.Cells[groupBy].Value;
-                string text = Convert.ToString(value);
+                string text = Convert.ToString(row.Cells[groupBy].Value);
                 List<UltraGridRow> members;
                 if (!groups.TryGetValue(text, out members))
                 {
                     members = new List<UltraGridRow>();
                     groups[text] = members;
-                    values[text] = value;
                     order.Add(text);
                 }
                 members.Add(row);
             }
-            bool descending = band.SortedColumns.IsDescending(groupBy);
-            order.Sort((a, b) => (descending ? -1 : 1) * CompareValues(values[(string)a], values[(string)b]));
             List<UltraGridRow> top = new List<UltraGridRow>();
             foreach (string text in order)
             {
@@ -266,15 +261,6 @@ namespace Infragistics.Win.UltraWinGrid
                 top.Add(groupRow);
             }
             return top;
-        }
-
-        private static int CompareValues(object a, object b)
-        {
-            if (a is IComparable && b != null && a.GetType() == b.GetType())
-            {
-                return ((IComparable)a).CompareTo(b);
-            }
-            return string.Compare(Convert.ToString(a), Convert.ToString(b), StringComparison.CurrentCulture);
         }
 
         private sealed class ReferenceComparer : IEqualityComparer<object>

@@ -23,9 +23,9 @@ namespace GaltaRio.Tests.UC
                 NameDescriptionControl list = new NameDescriptionControl { Dock = DockStyle.Fill };
                 form.Controls.Add(list);
                 form.Show();
+                list.AddItem("2", "Sector", "Health", "");
                 list.AddItem("1", "", "Alone", "no group");
                 list.AddItem("", "Sector", "", "no name: ignored");
-                list.AddItem("2", "Sector", "Health", "");
                 list.AddItem("3", "Goal", "Water", "");
                 Infragistics.Win.UltraWinGrid.UltraGrid grid = (Infragistics.Win.UltraWinGrid.UltraGrid)list.Controls.Find("uGrid1", true).Single();
                 Assert.False(grid.DisplayLayout.Bands[0].Columns[1].Hidden);
@@ -34,6 +34,8 @@ namespace GaltaRio.Tests.UC
                     foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in group.Rows)
                         shown.Add(row.Cells[grid.DisplayLayout.Bands[0].Columns[0]].Value + " " + row.Cells[grid.DisplayLayout.Bands[0].Columns[2]].Value);
                 Assert.Equal(new[] { "1 Alone", "2 Water", "3 Health" }, shown); // groups in order: "#OTHERS" (no language file), Goal, Sector
+                DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+                Assert.Equal(new[] { "1", "2", "3" }, view.Rows.Cast<DataGridViewRow>().Select(r => System.Convert.ToString(r.Cells[0].Value)).ToArray());
 
                 List<string> selected = new List<string>();
                 list.ItemSelected += delegate(string id) { selected.Add(id); };
