@@ -59,6 +59,9 @@ namespace Infragistics.Win.UltraWinGrid
             view.CellBeginEdit += (s, e) => InViewEvent(() => CellBeginningEdit(e));
             // Mono's text cell does not hand its column's MaxInputLength to the editing TextBox.
             view.EditingControlShowing += (s, e) => { TextBox box = e.Control as TextBox; DataGridViewTextBoxColumn column = view.CurrentCell.OwningColumn as DataGridViewTextBoxColumn; if (box != null && column != null) box.MaxLength = column.MaxInputLength; };
+            // Mono begins editing the current cell on the first click of a double-click, and the second click goes to
+            // the editing control: that click, soon after, is the cell's double-click.
+            view.EditingControlShowing += (s, e) => { e.Control.MouseDown -= EditingControlMouseDown; e.Control.MouseDown += EditingControlMouseDown; };
             view.CellValueChanged += (s, e) => CellValueChanged(e);
             view.ColumnWidthChanged += (s, e) => InViewEvent(() => ColumnChanged(e.Column, true));
             view.ColumnDisplayIndexChanged += (s, e) => InViewEvent(() => ColumnChanged(e.Column, false));
@@ -866,6 +869,19 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        private DateTime editClickedAt;
+
+        private void EditingControlMouseDown(object sender, MouseEventArgs e)
+        {
+            DataGridViewCell cell = view.CurrentCell;
+            if (sender == view.EditingControl && cell != null && e.Button == MouseButtons.Left
+                && (DateTime.Now - editClickedAt).TotalMilliseconds <= SystemInformation.DoubleClickTime)
+            {
+                editClickedAt = DateTime.MinValue;
+                InViewEvent(() => CellDoubleClicked(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex)));
+            }
+        }
+
         private void CellContentClicked(DataGridViewCellEventArgs e)
         {
             UltraGridCell cell = CellAt(e.RowIndex, e.ColumnIndex);
@@ -1099,6 +1115,10 @@ namespace Infragistics.Win.UltraWinGrid
             protected override void OnMouseDown(MouseEventArgs e)
             {
                 base.OnMouseDown(e);
+                if (IsCurrentCellInEditMode && e.Button == MouseButtons.Left)
+                {
+                    owner.editClickedAt = DateTime.Now;
+                }
                 owner.OnMouseDown(e);
             }
 

@@ -70,6 +70,20 @@ namespace GaltaRio.Tests.UC5CrossTab
                 .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
+        /// <summary>Double-clicks the label of a row that is already active, as the user does: the first click begins
+        /// the label's edit, so the second lands in its editor.</summary>
+        static void DoubleClickActiveLabel(UltraGrid grid, int row)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().Single();
+            System.Drawing.Rectangle label = view.GetCellDisplayRectangle(0, row, false);
+            System.Reflection.MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, label.X + 5, label.Y + label.Height / 2, 0);
+            mouseDown.Invoke(view, new object[] { click });
+            Assert.Equal(row, grid.ActiveRow.Index);
+            mouseDown.Invoke(view, new object[] { click });
+            mouseDown.Invoke(view.EditingControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+        }
+
         static string[] Values(string sql, DIConnection db, params object[] values)
         {
             return db.ExecuteDataTable(sql, values).Rows.Cast<System.Data.DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
@@ -108,6 +122,11 @@ namespace GaltaRio.Tests.UC5CrossTab
                 Assert.Equal(0, dialogs.Messages);
                 Assert.Equal("TST002", control.InputFiles[0].Tables[0].ColumnsMapping[1].Mappings.CellMap.AreaID);
                 Assert.Equal("South", mapped.Rows[0].Cells[1].Text);
+
+                // So does a double-click on the label of the row that is already active.
+                Form linking = null;
+                new UC2.ModalDialogs().Answer(() => DoubleClickActiveLabel((UltraGrid)child.Controls.Find("dgRow1", true).Single(), 1), window => { linking = window; window.Close(); });
+                Assert.IsType<GaltaRio.UC.DI_UCDXMappingControls.LinkingWindow>(linking);
             });
         }
 
