@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -132,8 +133,7 @@ namespace GaltaRio.UC.DI_UCIUS
                 }
                 else
                 {
-                    DBConnection.ExecuteNonQuery("INSERT INTO " + Table + " (Indicator_Name, Indicator_GId, Indicator_Global) VALUES ({0}, {1}, 0)", Name, Guid.NewGuid().ToString());
-                    NId = Convert.ToInt32(DBConnection.ExecuteScalarSqlQuery("SELECT MAX(Indicator_NId) FROM " + Table + " WHERE Indicator_Name={0}", Name));
+                    NId = SourceBuilder.InsertInEveryLanguage(DBConnection, DBQueries, t => t.Indicator, "Indicator_NId", "Indicator_Name, Indicator_GId, Indicator_Global", Name, Guid.NewGuid().ToString(), false);
                 }
                 _SelectedIndicatorNIds.Clear();
                 _SelectedIndicatorNIds.Add(NId);

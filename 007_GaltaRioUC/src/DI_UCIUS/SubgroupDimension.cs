@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -100,11 +101,11 @@ namespace GaltaRio.UC.DI_UCIUS
             string Table = DBQueries.TablesName.SubgroupType;
             if (IsValidName(Name, Table, "Subgroup_Type_Name"))
             {
-                DBConnection.ExecuteNonQuery("INSERT INTO " + Table + " (Subgroup_Type_Name, Subgroup_Type_GID, Subgroup_Type_Order) SELECT {0}, {1}, COALESCE(MAX(Subgroup_Type_Order), 0) + 1 FROM " + Table,
-                    Name, Guid.NewGuid().ToString());
+                int Order = Convert.ToInt32(DBConnection.ExecuteScalarSqlQuery("SELECT COALESCE(MAX(Subgroup_Type_Order), 0) + 1 FROM " + Table));
+                int NId = SourceBuilder.InsertInEveryLanguage(DBConnection, DBQueries, t => t.SubgroupType, "Subgroup_Type_NId", "Subgroup_Type_Name, Subgroup_Type_GID, Subgroup_Type_Order", Name, Guid.NewGuid().ToString(), Order);
                 _IsTypeChanged = true;
                 txtDimension.Text = string.Empty;
-                FillDimensions(Convert.ToInt32(DBConnection.ExecuteScalarSqlQuery("SELECT MAX(Subgroup_Type_NId) FROM " + Table + " WHERE Subgroup_Type_Name={0}", Name)));
+                FillDimensions(NId);
             }
         }
 
@@ -114,8 +115,9 @@ namespace GaltaRio.UC.DI_UCIUS
             string Table = DBQueries.TablesName.Subgroup;
             if (cmbDimension.SelectedValue != null && IsValidName(Name, Table, "Subgroup_Name"))
             {
-                DBConnection.ExecuteNonQuery("INSERT INTO " + Table + " (Subgroup_Name, Subgroup_GId, Subgroup_Type, Subgroup_Order) SELECT {0}, {1}, {2}, COALESCE(MAX(Subgroup_Order), 0) + 1 FROM " + Table + " WHERE Subgroup_Type={2}",
-                    Name, Guid.NewGuid().ToString(), Convert.ToInt32(cmbDimension.SelectedValue));
+                int TypeNId = Convert.ToInt32(cmbDimension.SelectedValue);
+                int Order = Convert.ToInt32(DBConnection.ExecuteScalarSqlQuery("SELECT COALESCE(MAX(Subgroup_Order), 0) + 1 FROM " + Table + " WHERE Subgroup_Type={0}", TypeNId));
+                SourceBuilder.InsertInEveryLanguage(DBConnection, DBQueries, t => t.Subgroup, "Subgroup_NId", "Subgroup_Name, Subgroup_GId, Subgroup_Type, Subgroup_Order", Name, Guid.NewGuid().ToString(), TypeNId, Order);
                 txtValue.Text = string.Empty;
                 FillValues();
             }

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
+using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -125,8 +126,7 @@ namespace GaltaRio.UC.DI_UCIUS
                 }
                 else
                 {
-                    DBConnection.ExecuteNonQuery("INSERT INTO " + Table + " (Unit_Name, Unit_GId, Unit_Global) VALUES ({0}, {1}, 0)", Name, Guid.NewGuid().ToString());
-                    NId = Convert.ToInt32(DBConnection.ExecuteScalarSqlQuery("SELECT MAX(Unit_NId) FROM " + Table + " WHERE Unit_Name={0}", Name));
+                    NId = SourceBuilder.InsertInEveryLanguage(DBConnection, DBQueries, t => t.Unit, "Unit_NId", "Unit_Name, Unit_GId, Unit_Global", Name, Guid.NewGuid().ToString(), false);
                 }
                 _SelectedUnits.Clear();
                 _SelectedUnits.Add(NId, Name);

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
+using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -96,9 +97,8 @@ namespace GaltaRio.UC.DI_UCTreeControl
                 }
                 else
                 {
-                    this.Connection.ExecuteNonQuery("INSERT INTO " + this.SqlQueries.TablesName.Area
-                        + " (Area_Parent_NId, Area_ID, Area_Name, Area_GId, Area_Level, Area_Global) VALUES ({0}, {1}, {2}, {3}, {4}, 0)",
-                        this.ParentNid, areaID, areaName, Guid.NewGuid().ToString(), this.AreaLevel + 1);
+                    SourceBuilder.InsertInEveryLanguage(this.Connection, this.SqlQueries, t => t.Area, "Area_NId", "Area_Parent_NId, Area_ID, Area_Name, Area_GId, Area_Level, Area_Global",
+                        this.ParentNid, areaID, areaName, Guid.NewGuid().ToString(), this.AreaLevel + 1, false);
                 }
                 this.DialogResult = DialogResult.OK;
                 this.Close();

@@ -21,4 +21,13 @@ namespace GaltaRio.Tests.Dal
             Connection.Dispose();
         }
     }
+
+    /// <summary>The fresh test database with French as a second language (DITestDatabase.AddFrench).</summary>
+    public class TwoLanguageDatabaseFixture : DIDatabaseFixture
+    {
+        public TwoLanguageDatabaseFixture()
+        {
+            DITestDatabase.AddFrench(Connection);
+        }
+    }
 }

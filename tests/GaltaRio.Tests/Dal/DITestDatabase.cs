@@ -41,6 +41,22 @@ namespace GaltaRio.Tests.Dal
             return connection;
         }
 
+        /// <summary>
+        /// Gives the dataset a second language, French: each "_en" table copied with its rows as
+        /// "_fr", and French (not the default) in UT_Language.
+        /// </summary>
+        public static void AddFrench(DIConnection connection)
+        {
+            foreach (System.Data.DataRow table in connection.ExecuteDataTable("SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() AND TABLE_NAME LIKE {0}", "%\\_en").Rows)
+            {
+                string english = Convert.ToString(table[0]);
+                string french = english.Substring(0, english.Length - 3) + "_fr";
+                connection.ExecuteNonQuery("CREATE TABLE " + french + " LIKE " + english);
+                connection.ExecuteNonQuery("INSERT INTO " + french + " SELECT * FROM " + english);
+            }
+            connection.ExecuteNonQuery("INSERT INTO UT_Language (Language_Name, Language_Code, Language_Default) VALUES ('French', 'fr', 0)");
+        }
+
         /// <summary>The queries of the connection's default dataset and language, as the controls make them.</summary>
         public static DIQueries Queries(DIConnection connection)
         {

@@ -11,13 +11,13 @@ using Xunit;
 
 namespace GaltaRio.Tests.UC2
 {
-    /// <summary>The area and classification trees on the test database, and the area form behind them.</summary>
-    public class TreeControlTests : IClassFixture<DIDatabaseFixture>
+    /// <summary>The area and classification trees on the test database (with French), and the area form behind them.</summary>
+    public class TreeControlTests : IClassFixture<TwoLanguageDatabaseFixture>
     {
         readonly DIConnection db;
         readonly DIQueries queries;
 
-        public TreeControlTests(DIDatabaseFixture fixture)
+        public TreeControlTests(TwoLanguageDatabaseFixture fixture)
         {
             // No language file open (another test may have left one): messages show as "#MSG_n".
             GaltaRio.Lib.DI_LibBAL.Utility.DILanguage.Open(string.Empty);
@@ -71,6 +71,7 @@ namespace GaltaRio.Tests.UC2
                 DataRow east = db.ExecuteDataTable(queries.Area.GetArea(FilterFieldType.Id, "'TST003'")).Rows[0];
                 Assert.Equal(1, east["Area_Parent_NId"]);
                 Assert.Equal(2, east["Area_Level"]);
+                Assert.Equal("East", db.ExecuteScalarSqlQuery("SELECT Area_Name FROM UT_Area_fr WHERE Area_NId = {0} AND Area_ID = 'TST003'", east["Area_NId"]));
                 Assert.Equal(new[] { "East", "North", "South" }, Texts(trv.Nodes[0].Nodes[0].Nodes));
             }
         }

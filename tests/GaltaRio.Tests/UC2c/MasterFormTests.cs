@@ -9,13 +9,13 @@ using Xunit;
 
 namespace GaltaRio.Tests.UC2c
 {
-    /// <summary>The indicator, unit and subgroup dimension forms on the test database, opened as the IUS windows open them.</summary>
-    public class MasterFormTests : IClassFixture<DIDatabaseFixture>
+    /// <summary>The indicator, unit and subgroup dimension forms on the test database (with French), opened as the IUS windows open them.</summary>
+    public class MasterFormTests : IClassFixture<TwoLanguageDatabaseFixture>
     {
         readonly DIConnection db;
         readonly DIQueries queries;
 
-        public MasterFormTests(DIDatabaseFixture fixture)
+        public MasterFormTests(TwoLanguageDatabaseFixture fixture)
         {
             db = fixture.Connection;
             queries = fixture.Queries;
@@ -45,6 +45,7 @@ namespace GaltaRio.Tests.UC2c
                 int nid = form.SelectedUnits.Keys.Single();
                 Assert.Equal("Rate", form.SelectedUnits[nid]);
                 Assert.Equal("Rate", db.ExecuteScalarSqlQuery("SELECT Unit_Name FROM UT_Unit_en WHERE Unit_NId={0}", nid));
+                Assert.Equal("Rate", db.ExecuteScalarSqlQuery("SELECT Unit_Name FROM UT_Unit_fr WHERE Unit_NId={0}", nid));
             }
         }
 
@@ -125,6 +126,8 @@ namespace GaltaRio.Tests.UC2c
                 Assert.True(form.IsDimensionDeleted);
             }
             Assert.Equal("Age", db.ExecuteScalarSqlQuery("SELECT t.Subgroup_Type_Name FROM UT_Subgroup_en s JOIN UT_Subgroup_Type_en t ON t.Subgroup_Type_NId = s.Subgroup_Type WHERE s.Subgroup_Name = '0-14'"));
+            Assert.Equal("Age", db.ExecuteScalarSqlQuery("SELECT t.Subgroup_Type_Name FROM UT_Subgroup_fr s JOIN UT_Subgroup_Type_fr t ON t.Subgroup_Type_NId = s.Subgroup_Type WHERE s.Subgroup_Name = '0-14'"
+                + " AND s.Subgroup_NId = (SELECT Subgroup_NId FROM UT_Subgroup_en WHERE Subgroup_Name = '0-14')"));
             Assert.Equal(0, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_en WHERE Subgroup_Name = 'Male'")));
             Assert.Equal(0, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_Vals_Subgroup WHERE Subgroup_NId = 2")));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_Vals_Subgroup")));

@@ -16,7 +16,7 @@ namespace GaltaRio.Tests.UC2c
 {
     /// <summary>
     /// Merging the sectors of a source template (a second DI database: the test rows plus Health &gt;
-    /// Nutrition and the global Economy) into the test database.
+    /// Nutrition and the global Economy) into the test database, which has French as a second language.
     /// </summary>
     public class TemplateMergerTests : IDisposable
     {
@@ -42,6 +42,7 @@ namespace GaltaRio.Tests.UC2c
                 Environment.SetEnvironmentVariable("GALTARIO_TEST_DB", target);
             }
             db = DITestDatabase.Create();
+            DITestDatabase.AddFrench(db);
             queries = DITestDatabase.Queries(db);
         }
 
@@ -101,6 +102,8 @@ namespace GaltaRio.Tests.UC2c
 
                 Assert.Equal("SOCIAL", ParentOf("HEALTH"));
                 Assert.Equal("HEALTH", ParentOf("NUTRITION"));
+                Assert.Equal(2, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Indicator_Classifications_fr f JOIN UT_Indicator_Classifications_en e ON e.IC_NId = f.IC_NId AND e.IC_GId = f.IC_GId "
+                    + "AND e.IC_Parent_NId = f.IC_Parent_NId AND e.IC_Type = f.IC_Type WHERE f.IC_GId IN ('HEALTH', 'NUTRITION')")));
                 Assert.Equal(new[] { "Economy" }, Shown(unmatched, "IC_Name"));
                 Assert.Equal(5, available.Rows.Count);
             }

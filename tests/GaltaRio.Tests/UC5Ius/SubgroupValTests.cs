@@ -15,14 +15,15 @@ namespace GaltaRio.Tests.UC5Ius
 {
     /// <summary>
     /// The subgroup dialog on the test database: dimension values Female, Male (Sex) and Urban
-    /// (Location); subgroups Total, Female (linked to Female) and Male (linked to Male).
+    /// (Location); subgroups Total, Female (linked to Female) and Male (linked to Male); French is
+    /// a second language.
     /// </summary>
-    public class SubgroupValTests : IClassFixture<DIDatabaseFixture>
+    public class SubgroupValTests : IClassFixture<TwoLanguageDatabaseFixture>
     {
         readonly DIConnection db;
         readonly DIQueries queries;
 
-        public SubgroupValTests(DIDatabaseFixture fixture)
+        public SubgroupValTests(TwoLanguageDatabaseFixture fixture)
         {
             db = fixture.Connection;
             queries = fixture.Queries;
@@ -83,6 +84,7 @@ namespace GaltaRio.Tests.UC5Ius
                 Assert.Equal(1, reloads);
             }
             Assert.Equal("1,3", Links("Female Urban"));
+            Assert.Equal("Female Urban", db.ExecuteScalarSqlQuery("SELECT F.Subgroup_Val FROM UT_Subgroup_Vals_fr F JOIN UT_Subgroup_Vals_en E ON E.Subgroup_Val_NId = F.Subgroup_Val_NId WHERE E.Subgroup_Val = 'Female Urban'"));
         }
 
         [Fact]

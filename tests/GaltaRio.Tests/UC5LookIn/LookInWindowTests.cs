@@ -16,6 +16,7 @@ namespace GaltaRio.Tests.UC5LookIn
     /// The look-in window on the test database (target) with a second DI database as its source:
     /// the test rows plus Mortality rate (Percent, Rural) under the sector Health, and the areas
     /// Eastfield &gt; Eastbay with a map layer of Eastfield (Data/UC5LookIn/LookInSourceRows.sql).
+    /// The target has French as a second language.
     /// </summary>
     public class LookInWindowTests : IDisposable
     {
@@ -41,6 +42,7 @@ namespace GaltaRio.Tests.UC5LookIn
                 }
                 Environment.SetEnvironmentVariable("GALTARIO_TEST_DB", name + "_lookin");
                 db = DITestDatabase.Create();
+                DITestDatabase.AddFrench(db);
             }
             finally
             {
@@ -95,6 +97,7 @@ namespace GaltaRio.Tests.UC5LookIn
                 Find<Button>(form, "btnApply").PerformClick();
             }
             Assert.Equal(1, Count("UT_Indicator_en WHERE Indicator_GId = 'MORT' AND Indicator_Name = 'Mortality rate'"));
+            Assert.Equal(1, Count("UT_Indicator_fr F INNER JOIN UT_Indicator_en E ON E.Indicator_NId = F.Indicator_NId WHERE E.Indicator_GId = 'MORT' AND F.Indicator_GId = 'MORT' AND F.Indicator_Name = 'Mortality rate'"));
             Assert.Equal(1, Count("UT_Indicator_en WHERE Indicator_GId = 'POP'"));
             Assert.Equal(0, Count("UT_Indicator_Unit_Subgroup WHERE Indicator_NId = (SELECT Indicator_NId FROM UT_Indicator_en WHERE Indicator_GId = 'MORT')"));
         }

@@ -196,21 +196,21 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
         protected int ImportIndicator(int sourceNId)
         {
             DataRow Row = this.SourceRow(this.Source.Indicator, "Indicator_NId", sourceNId);
-            return this.CopyRow(this.Target.Indicator, "Indicator_NId", "Indicator_GId", "Indicator_Name", string.Empty, Row, null,
+            return this.CopyRow(t => t.Indicator, "Indicator_NId", "Indicator_GId", "Indicator_Name", string.Empty, Row, null,
                 "Indicator_Name", "Indicator_GId", "Indicator_Info", "Indicator_Global");
         }
 
         protected int ImportUnit(int sourceNId)
         {
             DataRow Row = this.SourceRow(this.Source.Unit, "Unit_NId", sourceNId);
-            return this.CopyRow(this.Target.Unit, "Unit_NId", "Unit_GId", "Unit_Name", string.Empty, Row, null,
+            return this.CopyRow(t => t.Unit, "Unit_NId", "Unit_GId", "Unit_Name", string.Empty, Row, null,
                 "Unit_Name", "Unit_GId", "Unit_Global");
         }
 
         protected int ImportSubgroupType(int sourceNId)
         {
             DataRow Row = this.SourceRow(this.Source.SubgroupType, "Subgroup_Type_NId", sourceNId);
-            return this.CopyRow(this.Target.SubgroupType, "Subgroup_Type_NId", "Subgroup_Type_GID", "Subgroup_Type_Name", string.Empty, Row, null,
+            return this.CopyRow(t => t.SubgroupType, "Subgroup_Type_NId", "Subgroup_Type_GID", "Subgroup_Type_Name", string.Empty, Row, null,
                 "Subgroup_Type_Name", "Subgroup_Type_GID", "Subgroup_Type_Global", "Subgroup_Type_Order");
         }
 
@@ -220,7 +220,7 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
             DataRow Row = this.SourceRow(this.Source.Subgroup, "Subgroup_NId", sourceNId);
             Dictionary<string, object> Values = new Dictionary<string, object>();
             Values["Subgroup_Type"] = this.ImportSubgroupType(Convert.ToInt32(Row["Subgroup_Type"]));
-            return this.CopyRow(this.Target.Subgroup, "Subgroup_NId", "Subgroup_GId", "Subgroup_Name", string.Empty, Row, Values,
+            return this.CopyRow(t => t.Subgroup, "Subgroup_NId", "Subgroup_GId", "Subgroup_Name", string.Empty, Row, Values,
                 "Subgroup_Name", "Subgroup_GId", "Subgroup_Global", "Subgroup_Order");
         }
 
@@ -228,7 +228,7 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
         protected int ImportSubgroupVal(int sourceNId)
         {
             DataRow Row = this.SourceRow(this.Source.SubgroupVals, "Subgroup_Val_NId", sourceNId);
-            int RetVal = this.CopyRow(this.Target.SubgroupVals, "Subgroup_Val_NId", "Subgroup_Val_GId", "Subgroup_Val", string.Empty, Row, null,
+            int RetVal = this.CopyRow(t => t.SubgroupVals, "Subgroup_Val_NId", "Subgroup_Val_GId", "Subgroup_Val", string.Empty, Row, null,
                 "Subgroup_Val", "Subgroup_Val_GId", "Subgroup_Val_Global", "Subgroup_Val_Order");
             foreach (DataRow Link in this._SourceDBConnection.ExecuteDataTable("SELECT Subgroup_NId FROM " + this.Source.SubgroupValsSubgroup + " WHERE Subgroup_Val_NId={0}", sourceNId).Rows)
             {
@@ -265,7 +265,7 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
             int ParentNId = Convert.ToInt32(Row["IC_Parent_NId"]);
             Dictionary<string, object> Values = new Dictionary<string, object>();
             Values["IC_Parent_NId"] = ParentNId > 0 ? this.ImportIC(ParentNId) : -1;
-            return this.CopyRow(this.Target.IndicatorClassifications, "IC_NId", "IC_GId", "IC_Name", "IC_Type", Row, Values,
+            return this.CopyRow(t => t.IndicatorClassifications, "IC_NId", "IC_GId", "IC_Name", "IC_Type", Row, Values,
                 "IC_GId", "IC_Name", "IC_Global", "IC_Info", "IC_Type", "IC_Order");
         }
 
@@ -355,16 +355,16 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
         /// <summary>
         /// The NId of the target row with the GId of the source row (by name when the source row
         /// has no GId), also matching the sameColumn when one is named; when there is none, the
-        /// columns are copied into a new row (values overrides a column's value) and its NId is
-        /// returned.
+        /// columns are copied into a new row of the table in every language of the target
+        /// (values overrides a column's value) and its NId is returned.
         /// </summary>
-        private int CopyRow(string table, string nidColumn, string gidColumn, string nameColumn, string sameColumn, DataRow row, Dictionary<string, object> values, params string[] columns)
+        private int CopyRow(Func<DITables, string> table, string nidColumn, string gidColumn, string nameColumn, string sameColumn, DataRow row, Dictionary<string, object> values, params string[] columns)
         {
             bool ByGId = !string.IsNullOrEmpty(Convert.ToString(row[gidColumn]));
             string MatchColumn = ByGId ? gidColumn : nameColumn;
             object NId = string.IsNullOrEmpty(sameColumn)
-                ? this.TargetDBConnection.ExecuteScalarSqlQuery("SELECT " + nidColumn + " FROM " + table + " WHERE " + MatchColumn + "={0}", row[MatchColumn])
-                : this.TargetDBConnection.ExecuteScalarSqlQuery("SELECT " + nidColumn + " FROM " + table + " WHERE " + MatchColumn + "={0} AND " + sameColumn + "={1}", row[MatchColumn], row[sameColumn]);
+                ? this.TargetDBConnection.ExecuteScalarSqlQuery("SELECT " + nidColumn + " FROM " + table(this.Target) + " WHERE " + MatchColumn + "={0}", row[MatchColumn])
+                : this.TargetDBConnection.ExecuteScalarSqlQuery("SELECT " + nidColumn + " FROM " + table(this.Target) + " WHERE " + MatchColumn + "={0} AND " + sameColumn + "={1}", row[MatchColumn], row[sameColumn]);
             if (NId != null && NId != DBNull.Value)
             {
                 return Convert.ToInt32(NId);
@@ -380,14 +380,11 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
                 }
             }
             object[] Values = new object[Names.Count];
-            string[] Markers = new string[Names.Count];
             for (int i = 0; i < Names.Count; i++)
             {
                 Values[i] = values != null && values.ContainsKey(Names[i]) ? values[Names[i]] : row[Names[i]];
-                Markers[i] = "{" + i + "}";
             }
-            this.TargetDBConnection.ExecuteNonQuery("INSERT INTO " + table + " (" + string.Join(", ", Names.ToArray()) + ") VALUES (" + string.Join(", ", Markers) + ")", Values);
-            return this.TargetDBConnection.GetNewId();
+            return SourceBuilder.InsertInEveryLanguage(this.TargetDBConnection, this.TargetDBQueries, table, nidColumn, string.Join(", ", Names.ToArray()), Values);
         }
 
         private void CloseSource()

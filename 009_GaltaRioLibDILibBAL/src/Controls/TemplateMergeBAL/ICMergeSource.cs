@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -158,8 +159,8 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.TemplateMergeBAL
                 DataRow Row = Unmatched.Select(NEW_IC_NID + "=" + Convert.ToInt32(NIds[i]))[0];
                 if (Convert.ToInt32(this.TargetDBConnection.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM " + this.TargetTable + " WHERE IC_Type=" + this.ICTypeText + " AND IC_GId={0}", Row["IC_GId"])) == 0)
                 {
-                    this.TargetDBConnection.ExecuteNonQuery("INSERT INTO " + this.TargetTable + " (IC_Parent_NId, IC_GId, IC_Name, IC_Global, IC_Type, IC_Order) VALUES ({0}, {1}, {2}, {3}, " + this.ICTypeText + ", {4})",
-                        this.GetTargetParentNId(Row), Row["IC_GId"], Row["IC_Name"], Convert.ToBoolean(Row["IC_Global"]), Row["IC_Order"]);
+                    SourceBuilder.InsertInEveryLanguage(this.TargetDBConnection, this.TargetDBQueries, t => t.IndicatorClassifications, "IC_NId", "IC_Parent_NId, IC_GId, IC_Name, IC_Global, IC_Type, IC_Order",
+                        this.GetTargetParentNId(Row), Row["IC_GId"], Row["IC_Name"], Convert.ToBoolean(Row["IC_Global"]), this.ICTypeText.Trim('\''), Row["IC_Order"]);
                 }
                 this.RaiseProgressBarIncrement(i + 1);
             }

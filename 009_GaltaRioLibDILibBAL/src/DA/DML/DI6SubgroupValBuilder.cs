@@ -52,9 +52,9 @@ namespace GaltaRio.Lib.DI_LibBAL.DA.DML
 
             if (RetVal <= 0)
             {
-                this.DBConnection.ExecuteNonQuery("INSERT INTO " + Table + " (Subgroup_Val, Subgroup_Val_GId, Subgroup_Val_Global, Subgroup_Val_Order) SELECT {0}, {1}, {2}, COALESCE(MAX(Subgroup_Val_Order), 0) + 1 FROM " + Table,
-                    subgroupValInfo.Name, string.IsNullOrEmpty(subgroupValInfo.GID) ? Guid.NewGuid().ToString() : subgroupValInfo.GID, subgroupValInfo.Global);
-                RetVal = this.DBConnection.GetNewId();
+                int Order = Convert.ToInt32(this.DBConnection.ExecuteScalarSqlQuery("SELECT COALESCE(MAX(Subgroup_Val_Order), 0) + 1 FROM " + Table));
+                RetVal = SourceBuilder.InsertInEveryLanguage(this.DBConnection, this.DBQueries, t => t.SubgroupVals, "Subgroup_Val_NId", "Subgroup_Val, Subgroup_Val_GId, Subgroup_Val_Global, Subgroup_Val_Order",
+                    subgroupValInfo.Name, string.IsNullOrEmpty(subgroupValInfo.GID) ? Guid.NewGuid().ToString() : subgroupValInfo.GID, subgroupValInfo.Global, Order);
             }
             return RetVal;
         }

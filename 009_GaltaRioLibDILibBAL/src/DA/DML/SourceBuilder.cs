@@ -56,7 +56,7 @@ namespace GaltaRio.Lib.DI_LibBAL.DA.DML
         /// UT_FootNote_fr): first in the queries' language, then with the same NId in the others.
         /// Returns the new NId.
         /// </summary>
-        internal static int InsertInEveryLanguage(DIConnection dbConnection, DIQueries dbQueries, Func<DITables, string> table, string nIdColumn, string columns, params object[] values)
+        public static int InsertInEveryLanguage(DIConnection dbConnection, DIQueries dbQueries, Func<DITables, string> table, string nIdColumn, string columns, params object[] values)
         {
             dbConnection.ExecuteNonQuery("INSERT INTO " + table(dbQueries.TablesName) + " (" + columns + ") VALUES (" + Markers(values.Length) + ")", values);
             int NId = dbConnection.GetNewId();
