@@ -144,16 +144,19 @@ namespace GaltaRio.Tests.UC5CrossTab
         [Fact]
         public void AFileWhoseMappingNamesWhatTheDatabaseLacksFailsAndTheOthersAreWritten()
         {
-            DXCrossTabMappingControl control = NewControl(CrossTabBALTests.Workbook, CrossTabBALTests.Workbook);
+            DXCrossTabMappingControl control = NewControl(CrossTabBALTests.Workbook, CrossTabBALTests.Workbook, CrossTabBALTests.Workbook);
             CrossTabBALTests.MapTable(control.InputFiles[0].Tables[0], "2014");
             CrossTabBALTests.MapTable(control.InputFiles[1].Tables[0], "2015");
             control.InputFiles[1].Tables[0].DefaultMapping.UnitGID = "NOSUCHUNIT";
+            // A time period that is not one is refused as well.
+            CrossTabBALTests.MapTable(control.InputFiles[2].Tables[0], "20x4");
             InMdiChild(control, child =>
             {
-                Assert.Equal("PopulationBySex.xls", control.ImportFilesIntoDB());
+                Assert.Equal("PopulationBySex.xls,PopulationBySex.xls", control.ImportFilesIntoDB());
             });
             Assert.Equal(8, Values("SELECT d.Data_NId FROM UT_Data d JOIN UT_TimePeriod t ON t.TimePeriod_NId = d.TimePeriod_NId WHERE t.TimePeriod = {0}", db, "2014").Length);
-            Assert.Empty(Values("SELECT TimePeriod_NId FROM UT_TimePeriod WHERE TimePeriod = {0}", db, "2015"));
+            Assert.Equal(new[] { "2014-01-01|2014-12-31|A" }, Values("SELECT DATE_FORMAT(StartDate, '%Y-%m-%d'), DATE_FORMAT(EndDate, '%Y-%m-%d'), Periodicity FROM UT_TimePeriod WHERE TimePeriod = {0}", db, "2014"));
+            Assert.Empty(Values("SELECT TimePeriod_NId FROM UT_TimePeriod WHERE TimePeriod IN ({0}, {1})", db, "2015", "20x4"));
         }
 
         [Fact]

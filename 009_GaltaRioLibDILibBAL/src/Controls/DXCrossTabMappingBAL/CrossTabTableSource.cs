@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using GaltaRio.Lib.DI_LibBAL.Controls.MappingControlsBAL;
+using GaltaRio.Lib.DI_LibBAL.Controls.TimeperiodBAL;
 using GaltaRio.Lib.DI_LibBAL.DA.DML;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibDAL.Connection;
@@ -44,9 +45,10 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.DXCrossTabMappingBAL
         /// <summary>
         /// Writes the mapped data of every input file into the database, adding the time periods,
         /// sources, footnotes and IUSs it lacks; a data value the database already has for the same
-        /// IUS, time period, area and source is replaced. Returns the names of the files that
-        /// failed (e.g. an indicator, unit, subgroup value or area the database lacks), comma
-        /// separated, or empty.
+        /// IUS, time period, area and source is replaced. A new time period is written with its
+        /// dates and periodicity (TimePeriodFacade.TryGetDates). Returns the names of the files
+        /// that failed (e.g. an indicator, unit, subgroup value or area the database lacks, or a
+        /// time period that is not valid), comma separated, or empty.
         /// </summary>
         public string ImportFilesIntoDB(Database database)
         {
@@ -125,17 +127,23 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.DXCrossTabMappingBAL
                 throw new ApplicationException("The database lacks the indicator, unit, subgroup value or area of a data value.");
             }
 
+            int TimePeriodNId = GetNId(dbConnection, "SELECT TimePeriod_NId FROM " + Tables.TimePeriod + " WHERE TimePeriod = {0}", row["TimePeriod"]);
+            if (TimePeriodNId < 0)
+            {
+                DateTime StartDate, EndDate;
+                string Periodicity;
+                if (!TimePeriodFacade.TryGetDates(Convert.ToString(row["TimePeriod"]), out StartDate, out EndDate, out Periodicity))
+                {
+                    throw new ApplicationException("The time period " + row["TimePeriod"] + " is not valid.");
+                }
+                dbConnection.ExecuteNonQuery("INSERT INTO " + Tables.TimePeriod + " (TimePeriod, StartDate, EndDate, Periodicity) VALUES ({0}, {1}, {2}, {3})", row["TimePeriod"], StartDate, EndDate, Periodicity);
+                TimePeriodNId = dbConnection.GetNewId();
+            }
             int IUSNId = new IUSBuilder(dbConnection, dbQueries).GetIUSNid(IndicatorNId, UnitNId, SubgroupValNId);
             if (IUSNId <= 0)
             {
                 dbConnection.ExecuteNonQuery("INSERT INTO " + Tables.IndicatorUnitSubgroup + " (Indicator_NId, Unit_NId, Subgroup_Val_NId) VALUES ({0}, {1}, {2})", IndicatorNId, UnitNId, SubgroupValNId);
                 IUSNId = dbConnection.GetNewId();
-            }
-            int TimePeriodNId = GetNId(dbConnection, "SELECT TimePeriod_NId FROM " + Tables.TimePeriod + " WHERE TimePeriod = {0}", row["TimePeriod"]);
-            if (TimePeriodNId < 0)
-            {
-                dbConnection.ExecuteNonQuery("INSERT INTO " + Tables.TimePeriod + " (TimePeriod) VALUES ({0})", row["TimePeriod"]);
-                TimePeriodNId = dbConnection.GetNewId();
             }
             int SourceNId = new SourceBuilder(dbConnection, dbQueries).CheckNCreateSource(DICommon.RemoveQuotes(Convert.ToString(row["Source"])));
             if (GetNId(dbConnection, "SELECT IC_IUSNId FROM " + Tables.IndicatorClassificationsIUS + " WHERE IC_NId = {0} AND IUSNId = {1}", SourceNId, IUSNId) < 0)

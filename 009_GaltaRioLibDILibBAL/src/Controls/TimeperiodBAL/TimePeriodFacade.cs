@@ -18,6 +18,9 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.TimeperiodBAL
 
         private static readonly string[] Formats = new string[] { "yyyy", "yyyy.mm", "yyyy.mm.dd", "yyyy-yyyy", "yyyy.mm-yyyy.mm", "yyyy.mm.dd-yyyy.mm.dd" };
 
+        /// <summary>The periodicity of a time period whose dates have one, two or three parts: SDMX's frequency codes.</summary>
+        private static readonly string[] Periodicities = new string[] { "A", "M", "D" };
+
         #endregion
 
         #region Public Properties
@@ -120,9 +123,50 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.TimeperiodBAL
             return RetVal;
         }
 
+        /// <summary>
+        /// Checks a whole time period, as a database keeps it: one of the formats, each digit place
+        /// a digit, months and days as ValidateDate checks them, years from 1 and a range that does
+        /// not end before it starts. Gives its first and last day and its periodicity ("A" for
+        /// years, "M" for months, "D" for days); false when the time period is not valid.
+        /// </summary>
+        public static bool TryGetDates(string timePeriod, out DateTime startDate, out DateTime endDate, out string periodicity)
+        {
+            startDate = DateTime.MinValue;
+            endDate = DateTime.MinValue;
+            periodicity = string.Empty;
+            string Mask = GetMaskValue(timePeriod);
+            if (FormatCollection.FindIndex(Format => Format.MaskValue == Mask) < 0)
+            {
+                return false;
+            }
+            string[] Dates = timePeriod.Split(RangeSeparator);
+            if (!IsFilled(string.Concat(Dates).Replace(".", string.Empty)) || !ValidateDate(Mask, timePeriod)
+                || !TryGetDate(Dates[0], true, out startDate) || !TryGetDate(Dates[Dates.Length - 1], false, out endDate))
+            {
+                return false;
+            }
+            periodicity = Periodicities[Dates[0].Split('.').Length - 1];
+            return startDate <= endDate;
+        }
+
         #endregion
 
         #region Private Methods
+
+        /// <summary>The first (or last) day of a year, month or day "yyyy[.mm[.dd]]" whose digits are checked.</summary>
+        private static bool TryGetDate(string date, bool first, out DateTime day)
+        {
+            string[] Parts = date.Split('.');
+            int Year = int.Parse(Parts[0]);
+            int Month = Parts.Length > 1 ? int.Parse(Parts[1]) : (first ? 1 : 12);
+            day = DateTime.MinValue;
+            if (Year < 1)
+            {
+                return false;
+            }
+            day = new DateTime(Year, Month, Parts.Length > 2 ? int.Parse(Parts[2]) : (first ? 1 : DateTime.DaysInMonth(Year, Month)));
+            return true;
+        }
 
         private static bool IsFilled(string digits)
         {
