@@ -202,6 +202,7 @@ namespace GaltaRio.Tests.UC5LookIn
             }
             Assert.Equal(1, Count("UT_Area_en A INNER JOIN UT_Area_en P ON P.Area_NId = A.Area_Parent_NId WHERE A.Area_ID = 'TST003001' AND P.Area_ID = 'TST003'"));
             Assert.Equal(1, Count("UT_Area_en WHERE Area_ID = 'TST'"));
+            Assert.Equal(1, Count("UT_Area_fr F INNER JOIN UT_Area_en E ON E.Area_NId = F.Area_NId AND E.Area_Parent_NId = F.Area_Parent_NId WHERE F.Area_ID = 'TST003001'"));
             Assert.Equal(1, Count("UT_Area_Map M INNER JOIN UT_Area_en A ON A.Area_NId = M.Area_NId INNER JOIN UT_Area_Map_Metadata_en L ON L.Layer_NId = M.Layer_NId WHERE A.Area_ID = 'TST003' AND L.Layer_Name = 'TST_EAST_2010'"));
         }
 

@@ -297,12 +297,11 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
                 DataTable Level = this._SourceDBConnection.ExecuteDataTable("SELECT Area_Level_Name FROM " + this.Source.AreaLevel + " WHERE Area_Level={0}", Row["Area_Level"]);
                 if (Level.Rows.Count > 0)
                 {
-                    this.TargetDBConnection.ExecuteNonQuery("INSERT INTO " + this.Target.AreaLevel + " (Area_Level, Area_Level_Name) VALUES ({0}, {1})", Row["Area_Level"], Level.Rows[0][0]);
+                    SourceBuilder.InsertInEveryLanguage(this.TargetDBConnection, this.TargetDBQueries, t => t.AreaLevel, "Level_NId", "Area_Level, Area_Level_Name", Row["Area_Level"], Level.Rows[0][0]);
                 }
             }
-            this.TargetDBConnection.ExecuteNonQuery("INSERT INTO " + this.Target.Area + " (Area_Parent_NId, Area_ID, Area_Name, Area_GId, Area_Level, Area_Map, Area_Block, Area_Global) VALUES ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7})",
+            return SourceBuilder.InsertInEveryLanguage(this.TargetDBConnection, this.TargetDBQueries, t => t.Area, "Area_NId", "Area_Parent_NId, Area_ID, Area_Name, Area_GId, Area_Level, Area_Map, Area_Block, Area_Global",
                 ParentNId, Row["Area_ID"], Row["Area_Name"], Row["Area_GId"], Row["Area_Level"], Row["Area_Map"], Row["Area_Block"], Row["Area_Global"]);
-            return this.TargetDBConnection.GetNewId();
         }
 
         /// <summary>
