@@ -64,6 +64,20 @@ namespace GaltaRio.Example
 
         public static void ShowForm(Form form)
         {
+            CloseAfter(form);
+            Application.Run(form);
+        }
+
+        /// <summary>Shows a form that the library means as a dialog (it closes on its DialogResult) modally, as
+        /// a host program does, and returns its DialogResult; closes by itself as ShowForm does.</summary>
+        public static DialogResult ShowDialog(Form form)
+        {
+            CloseAfter(form);
+            return form.ShowDialog();
+        }
+
+        static void CloseAfter(Form form)
+        {
             string after = Environment.GetEnvironmentVariable("GALTARIO_CLOSE_AFTER");
             if (!string.IsNullOrEmpty(after))
             {
@@ -71,7 +85,6 @@ namespace GaltaRio.Example
                 timer.Tick += delegate { timer.Stop(); Console.WriteLine("shown: " + form.Text); form.Close(); };
                 timer.Start();
             }
-            Application.Run(form);
         }
     }
 }

@@ -34,7 +34,7 @@ namespace GaltaRio.Example.Jobs
             form.IsTabControlVisible = type != ElementImportType.ICArea;
             form.UseRegistry = true;
             form.ApplyButtonClicked += delegate { Console.WriteLine("imported into " + settings.Database); };
-            Program.ShowForm(form);
+            Console.WriteLine("result: " + Program.ShowDialog(form));
         }
     }
 }

@@ -127,15 +127,14 @@ namespace GaltaRio.Example.Jobs
             form.DIDatabase = new Database { DBConnection = connection, DBQueries = settings.Queries() };
             form.AreaID = settings.Rest.Count > 0 ? settings.Rest[0] : string.Empty;
             form.SelectedArea += delegate(string areaID, string areaName) { Console.WriteLine("area: " + areaID + " " + areaName); };
-            Program.ShowForm(form);
+            Console.WriteLine("result: " + Program.ShowDialog(form));
         }
 
         [Job("uc-mapping-import-options", "frmImportOptions: which parts of a saved mapping file to import; prints the choice")]
         public static void MappingImportOptions(string[] args)
         {
             frmImportOptions form = new frmImportOptions();
-            Program.ShowForm(form);
-            Console.WriteLine(form.DialogResult + ": default values " + form.ImportDefaultValues + ", rows " + form.ImportRowsMapping + ", columns " + form.ImportColsMapping);
+            Console.WriteLine(Program.ShowDialog(form) + ": default values " + form.ImportDefaultValues + ", rows " + form.ImportRowsMapping + ", columns " + form.ImportColsMapping);
         }
 
         [Job("uc-master-forms", "IndicatorMaster, UnitMaster and SubgroupDimension: buttons that add an indicator or unit to the database (or rename indicator/unit [NID]) and edit the subgroup dimensions; prints what they saved")]

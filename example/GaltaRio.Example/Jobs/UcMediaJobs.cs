@@ -80,8 +80,8 @@ namespace GaltaRio.Example.Jobs
             dialog.MaxImageSize = new Size(2000, 2000);
             dialog.ImageSize = dialog.OriginalSize;
             dialog.ResetImageClicked += delegate { Console.WriteLine("reset"); };
-            dialog.FormClosed += delegate { Console.WriteLine("size: " + dialog.ImageSize.Width + " x " + dialog.ImageSize.Height + " (" + dialog.DialogResult + ")"); };
-            Program.ShowForm(dialog);
+            DialogResult result = Program.ShowDialog(dialog);
+            Console.WriteLine("size: " + dialog.ImageSize.Width + " x " + dialog.ImageSize.Height + " (" + result + ")");
             return 0;
         }
             [Job("bottom-panel", "BottomPanelControl (or BottomPanelControl2 with --carousel): the buttons of ADAPTATION.xml with the pictures of FOLDER/BottomPanel; a click prints the button ID (FOLDER [ADAPTATION.xml] [--carousel]; try tests/GaltaRio.Tests/Data/UC4/Adaptation)")]

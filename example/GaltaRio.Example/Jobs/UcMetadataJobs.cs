@@ -39,8 +39,7 @@ namespace GaltaRio.Example.Jobs
             {
                 form.PublisherNid = int.Parse(settings.Rest[0]);
             }
-            Program.ShowForm(form);
-            Console.WriteLine("result: " + form.DialogResult);
+            Console.WriteLine("result: " + Program.ShowDialog(form));
         }
 
         [Job("uc-grid", "DIGridControl: the areas of the database, their text columns limited to the database's sizes")]

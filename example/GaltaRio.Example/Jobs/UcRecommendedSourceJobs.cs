@@ -46,8 +46,7 @@ namespace GaltaRio.Example.Jobs
             Settings settings = new Settings(args);
             string file = Path.GetFullPath(settings.Rest.Count > 0 ? settings.Rest[0] : "summary.xls");
             DI_UCDatabaseSummaryReport form = new DI_UCDatabaseSummaryReport(settings.Connect(), settings.Queries(), file, "Arial", 8);
-            Program.ShowForm(form);
-            Console.WriteLine("result: " + form.DialogResult + " " + file);
+            Console.WriteLine("result: " + Program.ShowDialog(form) + " " + file);
         }
     }
 }

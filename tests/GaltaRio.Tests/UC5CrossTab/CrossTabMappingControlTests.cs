@@ -173,5 +173,27 @@ namespace GaltaRio.Tests.UC5CrossTab
             Assert.Equal(new[] { "0|1" }, table.DenominatorTable.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "|" + r[1]).ToArray());
             Assert.Equal(System.Drawing.Color.Yellow, form.DenominatorColumnColor);
         }
+
+        [Fact]
+        public void TheImportOptionsDialogClosesOnOKWithTheChosenPartsAndOnCancel()
+        {
+            using (frmImportOptions options = new frmImportOptions())
+            {
+                DialogResult result = DialogResult.None;
+                new UC2.ModalDialogs().Answer(() => result = options.ShowDialog(), f =>
+                {
+                    UC2.ModalDialogs.Find<CheckBox>(f, "chkRowsMapping").Checked = false;
+                    UC2.ModalDialogs.Find<Button>(f, "btnOk").PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(new[] { true, false, true }, new[] { options.ImportDefaultValues, options.ImportRowsMapping, options.ImportColsMapping });
+            }
+            using (frmImportOptions options = new frmImportOptions())
+            {
+                DialogResult result = DialogResult.None;
+                new UC2.ModalDialogs().Answer(() => result = options.ShowDialog(), f => UC2.ModalDialogs.Find<Button>(f, "btnCancel").PerformClick());
+                Assert.Equal(DialogResult.Cancel, result);
+            }
+        }
     }
 }
