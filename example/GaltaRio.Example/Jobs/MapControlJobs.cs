@@ -13,7 +13,9 @@ namespace GaltaRio.Example.Jobs
         [Job("map", "DIMapControl: the map layer of AREANID from the database (zoom, pan, select, labels), or --shp FOLDER NAME to show a shape file; [LANGUAGEFILE] (database from the settings)")]
         public static int MapControl(string[] args)
         {
-            Settings settings = new Settings(args);
+            // --shp FOLDER NAME is read before the settings, which take every --NAME VALUE pair as a database setting.
+            bool shp = args.Length >= 3 && args[0] == "--shp";
+            Settings settings = new Settings(shp ? new string[0] : args);
             DIMapControl map = new DIMapControl();
             map.Area_Highlighted += delegate(int areaNId) { Console.WriteLine("highlighted: " + areaNId); };
             map.Area_Dehighlighted += delegate(int areaNId) { Console.WriteLine("dehighlighted: " + areaNId); };
@@ -22,12 +24,12 @@ namespace GaltaRio.Example.Jobs
             form.Controls.Add(map);
             string folder = Path.Combine(Path.GetTempPath(), "galtario-map");
             Directory.CreateDirectory(folder);
-            if (settings.Rest.Count >= 3 && settings.Rest[0] == "--shp")
+            if (shp)
             {
                 form.Shown += delegate
                 {
                     map.DIMapControl_Load(null, null, string.Empty, folder, folder, folder, folder, string.Empty);
-                    map.AddMap(settings.Rest[1], settings.Rest[2]);
+                    map.AddMap(args[1], args[2]);
                 };
                 Program.ShowForm(form);
                 return 0;
