@@ -145,20 +145,22 @@ namespace GaltaRio.Example.Jobs
             form.Shown += delegate { reader.RSSReaderControl_Load(rest[0], feeds, offline); };
             Program.ShowForm(form);
         }
-            [Job("wizard-panels", "DIWizardPanel tiles of the TYPEs given (Indicator Area TimePeriod Source Share Data ...) and DIWizardNavigation, with the pictures of FOLDER; prints the tile, link, sources and navigation events; Next/Back walk the tiles (FOLDER TYPE...; try tests/GaltaRio.Tests/Data/UC4/Adaptation/Wizard Indicator Area Share)")]
+            [Job("wizard-panels", "DIWizardPanel tiles of the TYPEs given (Indicator Area TimePeriod Source Share Data ...) and DIWizardNavigation, with the pictures of FOLDER; prints the tile, link, sources and navigation events; a tile click goes to its step, then Next/Back walk the tiles (FOLDER TYPE...; try tests/GaltaRio.Tests/Data/UC4/Adaptation/Wizard Indicator Area Share)")]
         public static void WizardPanels(string[] args)
         {
             List<DIWizardPanel> tiles = new List<DIWizardPanel>();
             FlowLayoutPanel flow = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
             DIWizardNavigation navigation = new DIWizardNavigation { Dock = DockStyle.Bottom };
+            // Step 0 is the start (no tile chosen: the navigation ignores Next there); a tile click takes the
+            // wizard to that tile's step, 1 to the number of tiles, the last being the summary.
             int current = 0;
             Action show = delegate
             {
                 navigation.IsHistoryAvailable = current > 0;
                 navigation.WizardType = current == 0 ? GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizard.DIDataWizardType.StartWizard
-                    : current == tiles.Count - 1 ? GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizard.DIDataWizardType.Summary
+                    : current == tiles.Count ? GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizard.DIDataWizardType.Summary
                     : GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizard.DIDataWizardType.MiddleOfWizard;
-                Console.WriteLine("step: " + current + " " + navigation.WizardType);
+                Console.WriteLine("step: " + current + " " + navigation.WizardType + (current > 0 ? " " + args[current] : ""));
             };
             foreach (string type in args.Skip(1))
             {
@@ -170,14 +172,15 @@ namespace GaltaRio.Example.Jobs
                 };
                 DIWizardPanel panel = new DIWizardPanel { Width = 500 };
                 panel.LoadDIWizardPanel(args[0], tile);
-                panel.SelectedPanelEvent += t => Console.WriteLine("tile: " + t);
+                int step = tiles.Count + 1;
+                panel.SelectedPanelEvent += t => { Console.WriteLine("tile: " + t); current = step; show(); };
                 panel.SelectedLinkEvent += t => Console.WriteLine("link: " + t);
                 panel.RecommondedSourcesCheckedChangedEvent += (t, on) => Console.WriteLine("recommended sources: " + t + " " + on);
                 tiles.Add(panel);
                 flow.Controls.Add(panel);
             }
             navigation.LoadDIWizardNavigation(args[0], null);
-            navigation.NextNavigationEvent += delegate { current = Math.Min(current + 1, tiles.Count - 1); show(); };
+            navigation.NextNavigationEvent += delegate { current = Math.Min(current + 1, tiles.Count); show(); };
             navigation.BackNavigationEvent += delegate { current = Math.Max(current - 1, 0); show(); };
             navigation.ResetNavigationEvent += delegate { current = 0; show(); };
             navigation.ExitWizardEvent += delegate { Console.WriteLine("exit"); Application.Exit(); };
