@@ -171,7 +171,7 @@ namespace GaltaRio.Example.Jobs
             return 0;
         }
     
-        [Job("uc-reporting", "ReportingPanel beside a Word report: INDICATORNIDS AREANID FOLDER LANGUAGEFILE saves the table of the selection as FOLDER/<title> - Table.xls, places it in FOLDER/Report.docx (double-click its thumbnail to place it again) and refreshes the report for the areas Single picks (the area's children) and the years chosen (database from the settings)")]
+        [Job("uc-reporting", "ReportingPanel above a Word report: INDICATORNIDS AREANID FOLDER LANGUAGEFILE saves the table of the selection as FOLDER/<title> - Table.xls, places it in FOLDER/Report.docx (double-click its thumbnail to place it again) and refreshes the report for the areas Single picks (the area's children) and the years chosen (database from the settings)")]
         public static int Reporting(string[] args)
         {
             Settings settings = new Settings(args);
@@ -215,7 +215,7 @@ namespace GaltaRio.Example.Jobs
                 };
                 paste(presentation);
 
-                ReportingPanel panel = new ReportingPanel(false) { Dock = DockStyle.Left, Width = 340 };
+                ReportingPanel panel = new ReportingPanel(false) { Dock = DockStyle.Top };
                 panel.InitializeReportingPanel(connection, queries, Path.GetFullPath(settings.Rest[3]), tempFolder, string.Empty);
                 panel.WordControl = word;
                 panel.moExcel = excel;
@@ -238,7 +238,7 @@ namespace GaltaRio.Example.Jobs
                 };
                 panel.ErrorEvent += error => Console.WriteLine("error: " + error);
 
-                Form form = new Form { Text = "Reporting panel", Width = 1000, Height = 650 };
+                Form form = new Form { Text = "Reporting panel", Width = 1100, Height = 650 };
                 form.Controls.Add(word);
                 form.Controls.Add(panel);
                 Program.ShowForm(form);
