@@ -54,6 +54,10 @@ namespace GaltaRio.Example.Jobs
                 preference.Save(prefFile);
             }
             Directory.CreateDirectory(GaltaRio.Lib.DI_LibBAL.Utility.SubApplicationInfo.GetReportFolderPath(application));
+            // The previews write to Stock/Temp (the map) and its Table and Graph folders, which the host must have.
+            string temp = GaltaRio.Lib.DI_LibBAL.Utility.SubApplicationInfo.GetTempFolderPath(application);
+            Directory.CreateDirectory(Path.Combine(temp, "Table"));
+            Directory.CreateDirectory(Path.Combine(temp, "Graph"));
             DIWizard1 wizard = new DIWizard1();
             wizard.GlobalLaunchDatawizard += delegate { Console.WriteLine("data wizard started"); };
             wizard.GlobalLaunchGallerySearchEvent += delegate(string keywords) { Console.WriteLine("gallery: " + keywords); };
