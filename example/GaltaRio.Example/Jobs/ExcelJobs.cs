@@ -103,7 +103,21 @@ namespace GaltaRio.Example.Jobs
             excel.CloseWorkbook();
             clsExcel.SaveTemplate(ref excel, template, graphPath);
             excel.CloseWorkbook();
+            // SaveTemplate and LoadTemplate return nothing and swallow their errors: what they did is read from
+            // the template file and the workbook Excel has open.
+            if (!File.Exists(template))
+            {
+                Console.WriteLine("no template written from " + graphPath + ": nothing applied");
+                excel.Close();
+                return 1;
+            }
             clsExcel.LoadTemplate(ref excel, template, other);
+            if (excel.ExcelApp.ActiveWorkbook == null || excel.ExcelApp.ActiveChart == null)
+            {
+                Console.WriteLine(other + " not opened or without a chart: nothing applied");
+                excel.Close();
+                return 1;
+            }
             excel.ExcelApp.ActiveWorkbook.Save();
             Console.WriteLine("applied " + template + " to " + other);
             excel.Close();
