@@ -16,6 +16,9 @@ namespace GaltaRio.Tests.UC5LookIn
     /// The look-in window on the test database (target) with a second DI database as its source:
     /// the test rows plus Mortality rate (Percent, Rural) under the sector Health, and the areas
     /// Eastfield &gt; Eastbay with a map layer of Eastfield (Data/UC5LookIn/LookInSourceRows.sql).
+    /// Data/UC5LookIn/LookInDES.xls is a data entry spreadsheet (the columns CrossTabTableSource
+    /// writes, plus Area_Parent_ID and Area_Level): Population, Mortality rate (two rows) and
+    /// Enrolment rate, in Testland &gt; Eastfield &gt; Eastbay.
     /// </summary>
     public class LookInWindowTests : IDisposable
     {
@@ -182,6 +185,73 @@ namespace GaltaRio.Tests.UC5LookIn
                 Assert.Equal(1, dialogs.Answered);
                 Assert.Equal("frmDES", shown);
                 Assert.True(openAfterOK);
+            }
+        }
+
+        /// <summary>In the spreadsheet dialog, what its browse button does with the chosen file; then OK (it is closed also when OK fails).</summary>
+        static void ChooseSpreadsheet(frmLookInWindow form, string file)
+        {
+            Control button = Find<Control>(form, "cmdImportDES");
+            UC2.ModalDialogs dialogs = new UC2.ModalDialogs().Answer(
+                () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty }),
+                des =>
+                {
+                    Find<TextBox>(des, "txtFolderLocation").Text = Path.GetDirectoryName(file);
+                    GaltaRio.UC.DI_UCSelectionListControl.DI_SelectionList list = Find<GaltaRio.UC.DI_UCSelectionListControl.DI_SelectionList>(des, "SelectionList");
+                    list.diprop_Address = Path.GetDirectoryName(file);
+                    list.diprop_SetSelectedItems = Path.GetFileName(file);
+                    try
+                    {
+                        Find<Button>(des, "cmdOK").PerformClick();
+                    }
+                    finally
+                    {
+                        des.Close();
+                    }
+                });
+            Assert.Equal(1, dialogs.Answered);
+        }
+
+        [Fact]
+        public void ASpreadsheetsIndicatorsAndAreasAreListedFromItsTemplateAndImportedOnce()
+        {
+            string des = Path.Combine(Path.GetDirectoryName(typeof(LookInWindowTests).Assembly.Location), "Data", "UC5LookIn", "LookInDES.xls");
+            string temp = Path.Combine(Path.GetTempPath(), sourceDb + "_des");
+            Directory.CreateDirectory(temp);
+            try
+            {
+                using (frmLookInWindow form = Open(ElementImportType.Indicator))
+                {
+                    form.TempFolderPath = temp;
+                    ChooseSpreadsheet(form, des);
+                    Assert.Equal(new[] { "Enrolment rate", "Mortality rate", "Population" },
+                        Find<ListView>(form, "rtllvwImportIUS").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
+                    Check(form, "Mortality rate");
+                    Check(form, "Population");
+                    Find<Button>(form, "btnApply").PerformClick();
+                }
+                Assert.Equal(1, Count("UT_Indicator_en WHERE Indicator_GId = 'MORT' AND Indicator_Name = 'Mortality rate'"));
+                Assert.Equal(1, Count("UT_Indicator_en WHERE Indicator_GId = 'POP'"));
+                Assert.Equal(0, Count("UT_Indicator_en WHERE Indicator_GId = 'ENR'"));
+
+                using (frmLookInWindow form = Open(ElementImportType.ICArea))
+                {
+                    form.TempFolderPath = temp;
+                    ChooseSpreadsheet(form, des);
+                    Find<ComboBox>(form, "cmbAreaLevel").Text = "3";
+                    TreeView tree = Find<TreeView>(form, "trv");
+                    Nodes(tree.Nodes).Single(n => n.Text == "Testland").Checked = true;
+                    Nodes(tree.Nodes).Single(n => n.Text == "Eastfield").Checked = true;
+                    Nodes(tree.Nodes).Single(n => n.Text == "Eastbay").Checked = false;
+                    Find<Button>(form, "btnApply").PerformClick();
+                }
+                Assert.Equal(1, Count("UT_Area_en A INNER JOIN UT_Area_en P ON P.Area_NId = A.Area_Parent_NId WHERE A.Area_ID = 'TST003' AND A.Area_Name = 'Eastfield' AND A.Area_Level = 2 AND P.Area_ID = 'TST'"));
+                Assert.Equal(1, Count("UT_Area_en WHERE Area_ID = 'TST'"));
+                Assert.Equal(0, Count("UT_Area_en WHERE Area_ID = 'TST003001'"));
+            }
+            finally
+            {
+                Directory.Delete(temp, true);
             }
         }
 

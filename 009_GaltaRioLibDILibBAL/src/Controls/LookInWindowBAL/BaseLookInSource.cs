@@ -106,15 +106,16 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
         #region " -- Public -- "
 
         /// <summary>
-        /// Opens the source database. When the target is a database on a server, the source is
-        /// the database of the same name as the file (without its folder and extension) on that
-        /// server, with the target's login; otherwise the file itself is opened (Access).
+        /// Opens the source database. A file that exists (e.g. a template) is opened as the file
+        /// it is (Access). Otherwise, when the target is a database on a server, the source is the
+        /// database of the same name as the file (without its folder and extension) on that
+        /// server, with the target's login.
         /// </summary>
         public void ConnectToSourceDatabase(string fileNameWPath)
         {
             this.CloseSource();
             DIConnectionDetails Target = this.TargetDBConnection == null ? null : this.TargetDBConnection.ConnectionStringParameters;
-            if (Target != null && Target.ServerType != DIServerType.MsAccess && Target.ServerType != DIServerType.Excel)
+            if (Target != null && Target.ServerType != DIServerType.MsAccess && Target.ServerType != DIServerType.Excel && !File.Exists(fileNameWPath))
             {
                 this._SourceDBConnection = new DIConnection(Target.ServerType, Target.ServerName, Target.PortNo, Path.GetFileNameWithoutExtension(fileNameWPath), Target.UserName, Target.Password);
             }

@@ -9,13 +9,14 @@ namespace GaltaRio.Lib.DI_LibBAL.Converter.Database
 {
     /// <summary>
     /// Brings a database of an earlier version (DI5 SP2) to the tables of the current schema: the
-    /// tables of the DAL's schema (Schema/DI_Schema.sql beside the application) that the dataset
-    /// lacks in its language are created.
+    /// tables of the DAL's schema (Schema/DI_Schema.sql beside the DAL) that the dataset lacks in
+    /// its language are created. In an Access file opened as an SQLite file
+    /// (DIConnection.AccessFileProvider) a key column is SQLite's auto-numbered INTEGER PRIMARY KEY.
     /// </summary>
     public class DI5SP2DBConverter
     {
-        private const string SchemaPrefix = "UT_";
-        private const string SchemaLanguage = "_en";
+        internal const string SchemaPrefix = "UT_";
+        internal const string SchemaLanguage = "_en";
 
         private DIConnection _DBConnection;
         private DIQueries _DBQueries;
@@ -62,7 +63,11 @@ namespace GaltaRio.Lib.DI_LibBAL.Converter.Database
         private Dictionary<string, string> SchemaTables()
         {
             Dictionary<string, string> RetVal = new Dictionary<string, string>();
-            string Schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.Combine("Schema", "DI_Schema.sql")));
+            string Schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(DIConnection).Assembly.Location), Path.Combine("Schema", "DI_Schema.sql")));
+            if (this._DBConnection.ConnectionStringParameters.ServerType == DIServerType.MsAccess && !string.IsNullOrEmpty(DIConnection.AccessFileProvider))
+            {
+                Schema = Schema.Replace("INT AUTO_INCREMENT PRIMARY KEY", "INTEGER PRIMARY KEY AUTOINCREMENT");
+            }
             foreach (Match Statement in Regex.Matches(Schema, @"CREATE TABLE (\w+) \(.*?\);", RegexOptions.Singleline))
             {
                 string Name = Statement.Groups[1].Value;
