@@ -663,9 +663,8 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
                 this.MappedValues(this.DefaultCellMap, this.CurrentCellMapping);
             }
 
-            // The window is hidden rather than closed so the same instance, and its sub-forms, can
-            // be used for the next cell.
-            this.Hide();
+            // The dialog ends with its result, as Cancel does; a modal form is hidden, not disposed.
+            this.DialogResult = DialogResult.OK;
 
             if (this.FormCloseEvent != null)
             {
@@ -851,6 +850,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             this.TimeForm.TimePeriod = txtTime.Text;
             this.TimeForm.Show();           
                       
+            this.DialogResult = DialogResult.OK;
             this.Hide();         
 
         }
@@ -923,6 +923,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             this.SourceForm.Show();
             this.SourceForm.SetPropertiesAndControls(this._SourceCollection, this.SourceType, this.cmbSource.Text);
 
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
 
@@ -937,6 +938,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             this.FootnoteForm.Footnote = this.txtFootnote.Text;
             this.FootnoteForm.Show();
 
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
         
@@ -951,6 +953,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             this.DenominatorForm.Denominator = this.txtDenominator.Text;
             this.DenominatorForm.Show();
 
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
 

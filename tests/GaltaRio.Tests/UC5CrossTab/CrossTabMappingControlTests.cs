@@ -92,12 +92,18 @@ namespace GaltaRio.Tests.UC5CrossTab
                 ComboBox indicators = (ComboBox)child.Controls.Find("cmbIndicator", true).Single();
                 Assert.Contains("Literacy rate", indicators.Items.Cast<System.Data.DataRowView>().Select(r => r["Indicator_Name"].ToString()));
 
-                // A double-click on a column's header opens the linking window: the column's area is linked through the area form.
+                // A double-click on a column's header opens the linking window: the column's area is linked through the area form,
+                // its source through the source form, for which the linking window hides.
                 UltraGrid mapped = (UltraGrid)child.Controls.Find("dgCol2", true).Single();
                 UC2.ModalDialogs dialogs = new UC2.ModalDialogs().Answer(() => DoubleClick((UltraGrid)child.Controls.Find("dgCol1", true).Single(), 1, -1),
                     window =>
                     {
                         UC2.ModalDialogs.Find<Button>(window, "btnLinkAreaName").PerformClick();
+                        UC2.ModalDialogs.Find<Button>(window, "btnLinkSource").PerformClick();
+                        Form source = Application.OpenForms.OfType<GaltaRio.UC.DI_UCDXMappingControls.Source>().Single(f => f.Visible);
+                        UC2.ModalDialogs.Find<ListBox>(source, "lstSource").SelectedItem = "Survey Office_Household Survey_2011";
+                        UC2.ModalDialogs.Find<Button>(source, "btnOk").PerformClick();
+                        source.Dispose();
                         UC2.ModalDialogs.Find<Button>(window, "btnOK").PerformClick();
                     },
                     area =>
@@ -107,7 +113,9 @@ namespace GaltaRio.Tests.UC5CrossTab
                     });
                 Assert.Equal(0, dialogs.Messages);
                 Assert.Equal("TST002", control.InputFiles[0].Tables[0].ColumnsMapping[1].Mappings.CellMap.AreaID);
-                Assert.Equal("South", mapped.Rows[0].Cells[1].Text);
+                Assert.Equal("South\r\nSurvey Office_Household Survey_2011", mapped.Rows[0].Cells[1].Text);
+                // The windows the dialog disabled are usable again.
+                Assert.True(child.MdiParent.Enabled && child.Enabled);
             });
         }
 
