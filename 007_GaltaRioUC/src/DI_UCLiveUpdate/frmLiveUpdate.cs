@@ -182,8 +182,7 @@ namespace GaltaRio.UC.DI_UCLiveUpdate
                 {
                     DILiveUpdate.LiveUpdateLog += "Webservice FTP details - Retreived - Failed" + Environment.NewLine;
                     MessageBoxControl.ShowMsg(DIMessage.CONNECTION_FAILED, Msg_IconType.INFORMATION, Msg_ButtonType.OK, true);
-                    this.Dispose();
-                    this.Close();
+                    this.DialogResult = DialogResult.Cancel;
                 }
             }
             catch (Exception ex)

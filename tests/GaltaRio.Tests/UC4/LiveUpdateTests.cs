@@ -91,6 +91,25 @@ namespace GaltaRio.Tests.UC4
                 UpdateOnce(app, updates, Assert.True);
                 Assert.Equal(requests + 2, server.Requests);
             }
+
+            // With the service unreachable the window closes after its message, and the host can check again.
+            DILiveUpdate.FTPInfoServiceURL = "http://127.0.0.1:1/ftpinfo.xml";
+            using (Form host = new Form())
+            {
+                LiveUpdateControl control = new LiveUpdateControl();
+                control.LiveUpdateControl_Load("DI", app, updates, Path.GetTempPath());
+                host.Controls.Add(control);
+                host.Show();
+                UC2.ModalDialogs dialogs = new UC2.ModalDialogs().Answer(delegate
+                {
+                    if (DICommon.CheckInternetConnectivity())
+                        control.CheckForUpdates();
+                    else
+                        new frmLiveUpdate("DI", app, updates, "Adapt", Path.GetTempPath()).ShowDialog(host);
+                });
+                Assert.Equal(1, dialogs.Messages);
+                Assert.True(host.Enabled);
+            }
         }
     }
 }
