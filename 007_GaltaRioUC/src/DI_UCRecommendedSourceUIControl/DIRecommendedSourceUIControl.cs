@@ -262,7 +262,8 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
 
             _DeletedRanks = string.Empty;
             _DeletedLabels = string.Empty;
-            // This raises rdbRank_CheckedChanged, which sets the type and shows the rank list.
+            // When Label is checked this raises rdbRank_CheckedChanged, which sets the type and shows
+            // the rank list; when Rank is already checked nothing is raised and its list is shown.
             rdbRank.Checked = true;
 
             DataNIDs = GetDataNIds();
@@ -285,7 +286,8 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
 
             _DeletedRanks = string.Empty;
             _DeletedLabels = string.Empty;
-            // Returns to the rank view through the radio handler.
+            // Returns to the rank view through the radio handler; when Rank is already checked no
+            // event is raised, and the rank list is the one shown.
             rdbRank.Checked = true;
 
             //Uncheck all items
@@ -615,8 +617,10 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
         //Event: Control Load
         private void DIRecommendedSourceUIControl_Load(object sender, EventArgs e)
         {
-            // Language and layout are applied when the control loads, not when data is loaded.
+            // Language and layout are applied when the control loads, not when data is loaded; the
+            // list of the checked type (Rank, as the designer checks it) is the one shown.
             ApplyLanguageSettings();
+            SwitchView();
         }
 
         //Event: when Item of list view is chekced or uncheked

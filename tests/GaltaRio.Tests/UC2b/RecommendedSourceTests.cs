@@ -87,6 +87,8 @@ namespace GaltaRio.Tests.UC2b
                 Assert.Equal(new[] { "1", "2" }, ranks.Items.Cast<ListViewItem>().Select(i => (string)i.Tag).ToArray());
                 Assert.Equal(new[] { "Preferred" }, labels.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
                 Assert.True(labels.Items[0].Checked);
+                // Rank is chosen at load, and its list is the one shown.
+                Assert.True(Find<RadioButton>(control, "rdbRank").Checked && ranks.Visible && !labels.Visible);
 
                 ranks.Items[1].Checked = true;
                 Assert.Equal("2", control.DeletedRanks);
