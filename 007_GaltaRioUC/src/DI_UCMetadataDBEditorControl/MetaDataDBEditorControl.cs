@@ -166,12 +166,12 @@ namespace GaltaRio.UC.DI_UCMetadataDBEditorControl
                 DBMetadataTableBuilder DbBuilder = new DBMetadataTableBuilder(DBConnection, DBQueries);
                 try
                 {
-                    // The picker is reset to today before its Text is read, so a new record is
+                    // The picker is reset to today before its date is read, so a new record is
                     // always stamped with the save date, not any date the user picked.
                     DtpPublishDate.Value = System.DateTime.Now;
                     // Counts are taken at save time, so each stored total reflects the database at
                     // that moment; any count failure aborts the insert through the catch.
-                    DbBuilder.InsertRecord(txtDescription.Text, txtPublisherName.Text, DtpPublishDate.Text, txtCountry.Text, txtRegion.Text, txtOffice.Text,GetAreaCount().ToString(),GetIndicatorCount().ToString(),GetIUSCOunt().ToString(),GetTimeperiodCount().ToString(),GetSourceCount().ToString(),GetDataCount().ToString());
+                    DbBuilder.InsertRecord(txtDescription.Text, txtPublisherName.Text, DtpPublishDate.Value.ToString("yyyy-MM-dd"), txtCountry.Text, txtRegion.Text, txtOffice.Text,GetAreaCount().ToString(),GetIndicatorCount().ToString(),GetIUSCOunt().ToString(),GetTimeperiodCount().ToString(),GetSourceCount().ToString(),GetDataCount().ToString());
                     RetVal = true;
                 }
                 catch (Exception ex)

@@ -58,6 +58,11 @@ namespace GaltaRio.Tests.UC2b
                 Assert.Equal(2, Convert.ToInt32(row["DBMtd_IndCnt"]));
                 Assert.Equal(4, Convert.ToInt32(row["DBMtd_SrcCnt"]));
                 Assert.Equal(6, Convert.ToInt32(row["DBMtd_DataCnt"]));
+
+                // A new publisher entry is stamped with the day it is saved.
+                Find<TextBox>(control, "txtPublisherName").Text = "Third Office";
+                Assert.True(control.SaveDBMetaData());
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Entry("Third Office")["DBMtd_PubDate"]).Date);
             }
         }
 
