@@ -120,15 +120,18 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
         }
        
         /// <summary>
-        /// The designer's drop-down is replaced with a horizontal strip holding the same four
-        /// items. Their order (Fill, None, Top, Bottom) must match the index switch in
+        /// The designer's drop-down is replaced with one holding the same four items in a column.
+        /// Their order (Fill, None, Top, Bottom) must match the index switch in
         /// tsBorderStyle_DropDownItemClicked.
         /// </summary>
         private void SetBorderStyle()
         {
-            ToolStripDropDown TempToolStripDropDown = new ToolStripDropDown();
+            // Under Mono an item added to a second strip stays on the first, which keeps its clicks,
+            // so the items leave the designer's drop-down first; a plain drop-down is sized to its
+            // padding alone, a drop-down menu to its items; a stack with overflow fails on a drop-down.
+            tsBorderStyle.DropDownItems.Clear();
+            ToolStripDropDown TempToolStripDropDown = new ToolStripDropDownMenu();
             tsBorderStyle.DropDown = TempToolStripDropDown; 
-            // Flow lays the items in one row as well; Mono cannot lay out a drop-down as a stack with overflow.
             TempToolStripDropDown.LayoutStyle = ToolStripLayoutStyle.Flow; 
             TempToolStripDropDown.Items.Add(mItemBorderStyleFill); 
             TempToolStripDropDown.Items.Add(mItemBorderStyleNone); 
@@ -834,16 +837,15 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
         public event FontStyleChangedDelegate FontStyleChanged;
 
         /// <summary>
-        /// The border style is mapped from the position of the item that is Selected (0 Outline, 1
-        /// None, 2 TopLine, 3 UnderLine), not from the clicked item. Reordering the drop-down items
-        /// changes the mapping. This writes _CellBorderStyle directly, so the CellBorderStyle
-        /// setter does not run.
+        /// The border style is mapped from the position of the clicked item (0 Outline, 1 None,
+        /// 2 TopLine, 3 UnderLine). Reordering the drop-down items changes the mapping. This
+        /// writes _CellBorderStyle directly, so the CellBorderStyle setter does not run.
         /// </summary>
         private void tsBorderStyle_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             for (int I = 0; I < tsBorderStyle.DropDownItems.Count; I++)
             {
-                if (tsBorderStyle.DropDownItems[I].Selected == true)
+                if (tsBorderStyle.DropDownItems[I] == e.ClickedItem)
                 {
                     switch (I)
                     {
@@ -864,8 +866,7 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                             _CellBorderStyle = CellBorderStyle.UnderLine;
                             break;
                     }
-                    // This stops at the first selected item, so only one style is applied per
-                    // click.
+                    // This stops at the clicked item, so only one style is applied per click.
                     break;
                 }
             }

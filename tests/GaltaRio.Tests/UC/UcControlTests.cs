@@ -136,6 +136,15 @@ namespace GaltaRio.Tests.UC
                 Assert.False(((ToolStripButton)strip.Items["tsAlignCenter"]).Checked);
                 Assert.Equal(2, format.BorderSize);
                 Assert.Equal(10f, format.FontSize);
+
+                // A border style is picked from its drop-down, which shows its items.
+                ToolStripDropDownButton border = (ToolStripDropDownButton)strip.Items["tsBorderStyle"];
+                border.ShowDropDown();
+                ToolStripItem top = border.DropDownItems["mItemBorderStyleTop"];
+                Assert.True(border.DropDown.Width >= top.Width);
+                Assert.Same(top, border.DropDown.GetItemAt(top.Bounds.X + top.Width / 2, top.Bounds.Y + top.Height / 2));
+                top.PerformClick();
+                Assert.Equal(GaltaRio.Lib.DI_LibBAL.UI.Presentations.Common.FontSetting.CellBorderStyle.TopLine, format.CellBorderStyle);
             }
         }
 
