@@ -438,8 +438,8 @@ namespace GaltaRio.UC.DI_UCRSSReader
                 pnlFeedItems.BackColor = System.Drawing.Color.Transparent;
                 pnlFeedItems.Left = 3;
                 pnlFeedItems.Dock = DockStyle.Top;
-                pnlFeedItems.BringToFront();
                 rssPanel.Controls.Add(pnlFeedItems);
+                pnlFeedItems.BringToFront();
             }
         }
 

@@ -36,7 +36,7 @@ namespace GaltaRio.Tests.UC4
         static string[] Titles(RSSReaderControl reader)
         {
             TabControl tabs = (TabControl)reader.Controls.Find("tabRss", true).Single();
-            return tabs.SelectedTab.Controls[0].Controls.Cast<Control>().Select(item => item.Controls.OfType<LinkLabel>().Single().Text).OrderBy(t => t).ToArray();
+            return tabs.SelectedTab.Controls[0].Controls.Cast<Control>().OrderBy(item => item.Top).Select(item => item.Controls.OfType<LinkLabel>().Single().Text).ToArray();
         }
 
         static void Click(RSSReaderControl reader, string button)
