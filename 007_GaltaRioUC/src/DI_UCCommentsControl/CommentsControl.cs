@@ -792,7 +792,7 @@ namespace GaltaRio.UC.DI_UCCommentsControl
             int iResult = 0;
             string sSQL = string.Empty, sLangCode = string.Empty;
             DateTime time = DateTime.Now;
-            string modified_Date = string.Format("{0:yyyy/MM/dd hh:mm:ss}", time);
+            string modified_Date = string.Format("{0:yyyy/MM/dd HH:mm:ss}", time);
             string sLang=DBQueries.LanguageCode;
             DataTable dt = DBConnection.DILanguages(DBQueries.DataPrefix);
             for (int j = 0; j <= dt.Rows.Count - 1; j++)

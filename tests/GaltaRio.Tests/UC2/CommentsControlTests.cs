@@ -84,6 +84,8 @@ namespace GaltaRio.Tests.UC2
                 Assert.Equal("Estimate's from the survey", added["Notes"]);
                 Assert.Equal(1, added["Profile_NId"]);
                 Assert.Equal(2, added["Classification_NId"]);
+                // Stamped with the time it was written (24-hour: an afternoon note is not put in the morning).
+                Assert.InRange((System.DateTime.Now - (System.DateTime)added["Notes_DateTime"]).TotalMinutes, 0, 1);
                 Assert.Equal(new[] { 5, 6 }, db.ExecuteDataTable("SELECT Data_NId FROM " + queries.TablesName.NotesData + " WHERE Notes_NId = 3 ORDER BY Data_NId").Rows.Cast<DataRow>().Select(r => (int)r[0]).ToArray());
                 Assert.Equal(new[] { "Estimate's from the survey" }, Column(grid, 3));
 
