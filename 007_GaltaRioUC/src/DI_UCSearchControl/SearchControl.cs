@@ -234,8 +234,8 @@ namespace GaltaRio.UC.DI_UCSearchControl
             }
             set
             {
-                // Setting the path loads the file at once. Each later load adds the same entries
-                // again; duplicates are only dropped when the list is written back.
+                // Setting the path loads the file at once. A later load (on Load, LoadSearchControl
+                // or a new path) adds only the entries not yet in the list.
                 _AutoCompleteFilePath = value;
                 LoadAutocompleteCollection();
             }
@@ -691,7 +691,8 @@ namespace GaltaRio.UC.DI_UCSearchControl
                 {
                     foreach (XmlNode node in nodelist)
                     {
-                        this.txtSearchText.AutoCompleteCustomSource.Add(node.InnerText);
+                        if (!this.txtSearchText.AutoCompleteCustomSource.Contains(node.InnerText))
+                            this.txtSearchText.AutoCompleteCustomSource.Add(node.InnerText);
                     }
                 }
 			}
@@ -827,7 +828,7 @@ namespace GaltaRio.UC.DI_UCSearchControl
             // mirrored or unmirrored panel and resets the icons to the idle state.
             this.ApplyLanguageSettings();
             Resizecontrol();
-            // Each call adds the file's entries to the suggestions again.
+            // Each call adds the file's entries that are not yet among the suggestions.
             this.LoadAutocompleteCollection();
         }
 

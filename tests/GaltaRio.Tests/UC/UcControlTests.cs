@@ -274,7 +274,8 @@ namespace GaltaRio.Tests.UC
                 List<string> searched = new List<string>();
                 search.SearchTextBoxKeyDown += searched.Add;
                 TextBox box = Find<TextBox>(search, "txtSearchText");
-                Assert.Contains("Poverty rate", box.AutoCompleteCustomSource.Cast<string>());
+                // Loaded when the path is set, on Load and by LoadSearchControl: each suggestion once.
+                Assert.Equal(new[] { "Population", "Poverty rate", "Literacy" }, box.AutoCompleteCustomSource.Cast<string>());
                 Assert.Equal("", search.SearchText);
 
                 search.SearchText = "  infant mortality ";
