@@ -60,7 +60,7 @@ namespace Infragistics.Win.UltraWinGrid
             // Mono's text cell does not hand its column's MaxInputLength to the editing TextBox.
             view.EditingControlShowing += (s, e) => { TextBox box = e.Control as TextBox; DataGridViewTextBoxColumn column = view.CurrentCell.OwningColumn as DataGridViewTextBoxColumn; if (box != null && column != null) box.MaxLength = column.MaxInputLength; };
             // Mono begins editing the current cell on the first click of a double-click, and the second click goes to
-            // the editing control: that click, soon after, is the cell's double-click.
+            // the editing control (both do while it is open): that click, soon after the first, is the cell's double-click.
             view.EditingControlShowing += (s, e) => { e.Control.MouseDown -= EditingControlMouseDown; e.Control.MouseDown += EditingControlMouseDown; };
             view.CellValueChanged += (s, e) => CellValueChanged(e);
             view.ColumnWidthChanged += (s, e) => InViewEvent(() => ColumnChanged(e.Column, true));
@@ -879,6 +879,10 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 editClickedAt = DateTime.MinValue;
                 InViewEvent(() => CellDoubleClicked(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex)));
+            }
+            else if (e.Button == MouseButtons.Left)
+            {
+                editClickedAt = DateTime.Now;
             }
         }
 

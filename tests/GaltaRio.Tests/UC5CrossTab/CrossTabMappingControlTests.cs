@@ -71,16 +71,24 @@ namespace GaltaRio.Tests.UC5CrossTab
         }
 
         /// <summary>Double-clicks the label of a row that is already active, as the user does: the first click begins
-        /// the label's edit, so the second lands in its editor.</summary>
-        static void DoubleClickActiveLabel(UltraGrid grid, int row)
+        /// the label's edit, so the second lands in its editor; while the editor is open (editing), both land in it.</summary>
+        static void DoubleClickActiveLabel(UltraGrid grid, int row, bool editing = false)
         {
             DataGridView view = grid.Controls.OfType<DataGridView>().Single();
             System.Drawing.Rectangle label = view.GetCellDisplayRectangle(0, row, false);
             System.Reflection.MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, label.X + 5, label.Y + label.Height / 2, 0);
-            mouseDown.Invoke(view, new object[] { click });
-            Assert.Equal(row, grid.ActiveRow.Index);
-            mouseDown.Invoke(view, new object[] { click });
+            if (editing)
+            {
+                Assert.True(view.IsCurrentCellInEditMode);
+                mouseDown.Invoke(view.EditingControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+            }
+            else
+            {
+                mouseDown.Invoke(view, new object[] { click });
+                Assert.Equal(row, grid.ActiveRow.Index);
+                mouseDown.Invoke(view, new object[] { click });
+            }
             mouseDown.Invoke(view.EditingControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
         }
 
@@ -133,7 +141,11 @@ namespace GaltaRio.Tests.UC5CrossTab
 
                 // A double-click on the label of the row that is already active opens the linking window too.
                 Form linking = null;
-                new UC2.ModalDialogs().Answer(() => DoubleClickActiveLabel((UltraGrid)child.Controls.Find("dgRow1", true).Single(), 1), window => { linking = window; window.Close(); });
+                new UC2.ModalDialogs().Answer(() => DoubleClickActiveLabel((UltraGrid)child.Controls.Find("dgRow1", true).Single(), 1), window => { linking = window; UC2.ModalDialogs.Find<Button>(window, "btnCancel").PerformClick(); });
+                Assert.IsType<GaltaRio.UC.DI_UCDXMappingControls.LinkingWindow>(linking);
+                // Once Cancel closes it, the label's editor is still open: a double-click on it opens the linking window again.
+                linking = null;
+                new UC2.ModalDialogs().Answer(() => DoubleClickActiveLabel((UltraGrid)child.Controls.Find("dgRow1", true).Single(), 1, true), window => { linking = window; UC2.ModalDialogs.Find<Button>(window, "btnCancel").PerformClick(); });
                 Assert.IsType<GaltaRio.UC.DI_UCDXMappingControls.LinkingWindow>(linking);
             });
         }
