@@ -191,7 +191,13 @@ namespace GaltaRio.Example.Jobs
                 DIDataView dataView = new DIDataView(preference, connection, queries, string.Empty, string.Empty);
                 dataView.GetAllDataByUserSelection();
                 TablePresentation table = new TablePresentation(dataView, connection, queries, preference, string.Empty);
-                string presentation = Path.Combine(folder, table.GeneratePresentation(folder, table.Title + " - Table.xls"));
+                string generated = table.GeneratePresentation(folder, table.Title + " - Table.xls");
+                if (string.IsNullOrEmpty(generated))
+                {
+                    Console.WriteLine("no data for the selection: indicators " + settings.Rest[0] + ", area " + settings.Rest[1]);
+                    return 1;
+                }
+                string presentation = Path.Combine(folder, generated);
                 table.UserPreference.UserSelection.UpdateGIdsFromNIds(connection, queries);
                 Presentation.InsertSelectionSheet(table, presentation, Presentation.PresentationType.Table);
                 using (System.Drawing.Image thumbnail = TablePresentation.GetTableImage(presentation, new Size(75, 75)))
@@ -237,6 +243,16 @@ namespace GaltaRio.Example.Jobs
                     Console.WriteLine("refreshed: " + string.Join(", ", word.ImagesPath()));
                 };
                 panel.ErrorEvent += error => Console.WriteLine("error: " + error);
+                panel.ReportSaved += path =>
+                {
+                    word.Save(path);
+                    Console.WriteLine("saved: " + path);
+                };
+                panel.ReportPrinted += path => Console.WriteLine("print: " + path);
+                panel.ReportExported += path => Console.WriteLine("export: " + path);
+                panel.ReportCopied += path => Console.WriteLine("report copied: " + path);
+                panel.PresentationCopied += path => Console.WriteLine("presentation copied: " + path);
+                panel.GenerateDataviewEvent += () => Console.WriteLine("generate dataview");
 
                 Form form = new Form { Text = "Reporting panel", Width = 1100, Height = 650 };
                 form.Controls.Add(word);

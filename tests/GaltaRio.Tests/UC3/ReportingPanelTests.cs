@@ -94,6 +94,16 @@ namespace GaltaRio.Tests.UC3
                 Assert.Equal(1, word.Images().Count);
                 Assert.StartsWith("Area|2010\nNorth|600\n", Uc3.Cells(north, 0, TablePresentation.TitleSubtitleMargin));
                 Assert.Contains("Time Period|2010\n", Uc3.Cells(north, 2, 0));
+
+                // Save goes through the host's Word control; Copy hands the host the copy it made.
+                Assert.Equal("Generate Dataview", Find<LinkLabel>(panel, "lnkGenerateDataview").Text);
+                string copied = null;
+                panel.ReportSaved += path => word.Save(path);
+                panel.ReportCopied += path => copied = path;
+                Find<Button>(panel, "btnReportSave").PerformClick();
+                new UC2.ModalDialogs().Answer(() => Find<Button>(panel, "btnPresentationCopy").PerformClick(), f => UC2.ModalDialogs.Find<Button>(f, "btnOK").PerformClick());
+                Assert.Equal(Path.Combine(folder, "Copy of Report.docx"), copied);
+                Assert.True(File.Exists(copied));
                 word.Exit();
                 excel.Close();
             }
