@@ -129,7 +129,7 @@ namespace GaltaRio.UC.DI_UCIUS
             foreach (ListViewItem Item in lvwValues.CheckedItems)
             {
                 DBConnection.ExecuteNonQuery("DELETE FROM " + DBQueries.TablesName.SubgroupValsSubgroup + " WHERE Subgroup_NId={0}", (int)Item.Tag);
-                DBConnection.ExecuteNonQuery("DELETE FROM " + DBQueries.TablesName.Subgroup + " WHERE Subgroup_NId={0}", (int)Item.Tag);
+                SourceBuilder.DeleteInEveryLanguage(DBConnection, DBQueries, t => "DELETE FROM " + t.Subgroup + " WHERE Subgroup_NId={0}", (int)Item.Tag);
                 _IsDimensionDeleted = true;
             }
             FillValues();

@@ -129,6 +129,7 @@ namespace GaltaRio.Tests.UC2c
             Assert.Equal("Age", db.ExecuteScalarSqlQuery("SELECT t.Subgroup_Type_Name FROM UT_Subgroup_fr s JOIN UT_Subgroup_Type_fr t ON t.Subgroup_Type_NId = s.Subgroup_Type WHERE s.Subgroup_Name = '0-14'"
                 + " AND s.Subgroup_NId = (SELECT Subgroup_NId FROM UT_Subgroup_en WHERE Subgroup_Name = '0-14')"));
             Assert.Equal(0, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_en WHERE Subgroup_Name = 'Male'")));
+            Assert.Equal(0, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_fr WHERE Subgroup_Name = 'Male'")));
             Assert.Equal(0, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_Vals_Subgroup WHERE Subgroup_NId = 2")));
             Assert.Equal(1, Convert.ToInt32(db.ExecuteScalarSqlQuery("SELECT COUNT(*) FROM UT_Subgroup_Vals_Subgroup")));
         }

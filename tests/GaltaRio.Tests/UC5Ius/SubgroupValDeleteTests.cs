@@ -10,13 +10,13 @@ using Xunit;
 
 namespace GaltaRio.Tests.UC5Ius
 {
-    /// <summary>Deleting a subgroup from the subgroup dialog, on a database of its own (subgroup Female has IUS 2 with one data value).</summary>
-    public class SubgroupValDeleteTests : IClassFixture<DIDatabaseFixture>
+    /// <summary>Deleting a subgroup from the subgroup dialog, on a database of its own with French (subgroup Female has IUS 2 with one data value).</summary>
+    public class SubgroupValDeleteTests : IClassFixture<TwoLanguageDatabaseFixture>
     {
         readonly DIConnection db;
         readonly DIQueries queries;
 
-        public SubgroupValDeleteTests(DIDatabaseFixture fixture)
+        public SubgroupValDeleteTests(TwoLanguageDatabaseFixture fixture)
         {
             db = fixture.Connection;
             queries = fixture.Queries;
@@ -45,6 +45,7 @@ namespace GaltaRio.Tests.UC5Ius
             }
             Assert.Equal(1, dialogs.Messages);
             Assert.Equal(0, Count("SELECT COUNT(*) FROM UT_Subgroup_Vals_en WHERE Subgroup_Val_NId=2"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM UT_Subgroup_Vals_fr WHERE Subgroup_Val_NId=2"));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM UT_Subgroup_Vals_Subgroup WHERE Subgroup_Val_NId=2"));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM UT_Indicator_Unit_Subgroup WHERE IUSNId=2"));
             Assert.Equal(0, Count("SELECT COUNT(*) FROM UT_Indicator_Classifications_IUS WHERE IUSNId=2"));

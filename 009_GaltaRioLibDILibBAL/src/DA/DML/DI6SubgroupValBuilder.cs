@@ -144,7 +144,7 @@ namespace GaltaRio.Lib.DI_LibBAL.DA.DML
             this.DBConnection.ExecuteNonQuery("DELETE FROM " + Tables.IndicatorClassificationsIUS + " WHERE IUSNId IN (" + IUSNIds + ")");
             this.DBConnection.ExecuteNonQuery("DELETE FROM " + Tables.IndicatorUnitSubgroup + " WHERE Subgroup_Val_NId IN (" + NIds + ")");
             this.DBConnection.ExecuteNonQuery("DELETE FROM " + Tables.SubgroupValsSubgroup + " WHERE Subgroup_Val_NId IN (" + NIds + ")");
-            this.DBConnection.ExecuteNonQuery("DELETE FROM " + Tables.SubgroupVals + " WHERE Subgroup_Val_NId IN (" + NIds + ")");
+            SourceBuilder.DeleteInEveryLanguage(this.DBConnection, this.DBQueries, t => "DELETE FROM " + t.SubgroupVals + " WHERE Subgroup_Val_NId IN (" + NIds + ")");
         }
     }
 }

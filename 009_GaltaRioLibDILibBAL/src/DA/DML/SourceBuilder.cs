@@ -74,6 +74,23 @@ namespace GaltaRio.Lib.DI_LibBAL.DA.DML
             return NId;
         }
 
+        /// <summary>
+        /// Runs a delete made from the tables' names on a table that the dataset keeps once per
+        /// language: first in the queries' language, then in the others.
+        /// </summary>
+        public static void DeleteInEveryLanguage(DIConnection dbConnection, DIQueries dbQueries, Func<DITables, string> sql, params object[] values)
+        {
+            dbConnection.ExecuteNonQuery(sql(dbQueries.TablesName), values);
+            foreach (DataRow Language in dbConnection.DILanguages(dbQueries.DataPrefix).Rows)
+            {
+                string LanguageCode = "_" + Language["Language_Code"];
+                if (!string.Equals(LanguageCode, dbQueries.LanguageCode, StringComparison.OrdinalIgnoreCase))
+                {
+                    dbConnection.ExecuteNonQuery(sql(new DITables(dbQueries.DataPrefix, LanguageCode)), values);
+                }
+            }
+        }
+
         private static string Markers(int count)
         {
             string[] RetVal = new string[count];
