@@ -19,7 +19,8 @@ namespace GaltaRio.Tests.UC5LookIn
     /// The target has French as a second language.
     /// Data/UC5LookIn/LookInDES.xls is a data entry spreadsheet (the columns CrossTabTableSource
     /// writes, plus Area_Parent_ID and Area_Level): Population, Mortality rate (two rows) and
-    /// Enrolment rate, in Testland &gt; Eastfield &gt; Eastbay.
+    /// Enrolment rate, in Testland &gt; Eastfield &gt; Eastbay; LookInDES2.xls beside it: Population in
+    /// Testland and Birth rate in Westfield (under Testland).
     /// </summary>
     public class LookInWindowTests : IDisposable
     {
@@ -191,9 +192,10 @@ namespace GaltaRio.Tests.UC5LookIn
             }
         }
 
-        /// <summary>In the spreadsheet dialog, what its browse button does with the chosen file; then OK (it is closed also when OK fails).</summary>
-        static void ChooseSpreadsheet(frmLookInWindow form, string file)
+        /// <summary>In the spreadsheet dialog, what its browse button does with the chosen file; then every listed workbook ticked and OK (it is closed also when OK fails). Returns the listed names.</summary>
+        static string[] ChooseSpreadsheet(frmLookInWindow form, string file)
         {
+            string[] listed = null;
             Control button = Find<Control>(form, "cmdImportDES");
             UC2.ModalDialogs dialogs = new UC2.ModalDialogs().Answer(
                 () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty }),
@@ -203,6 +205,8 @@ namespace GaltaRio.Tests.UC5LookIn
                     GaltaRio.UC.DI_UCSelectionListControl.DI_SelectionList list = Find<GaltaRio.UC.DI_UCSelectionListControl.DI_SelectionList>(des, "SelectionList");
                     list.diprop_Address = Path.GetDirectoryName(file);
                     list.diprop_SetSelectedItems = Path.GetFileName(file);
+                    listed = Find<ListView>(list, "lstAvl").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
+                    list.btnTrSelAll_Click(null, EventArgs.Empty);
                     try
                     {
                         Find<Button>(des, "cmdOK").PerformClick();
@@ -213,6 +217,7 @@ namespace GaltaRio.Tests.UC5LookIn
                     }
                 });
             Assert.Equal(1, dialogs.Answered);
+            return listed;
         }
 
         [Fact]
@@ -226,8 +231,8 @@ namespace GaltaRio.Tests.UC5LookIn
                 using (frmLookInWindow form = Open(ElementImportType.Indicator))
                 {
                     form.TempFolderPath = temp;
-                    ChooseSpreadsheet(form, des);
-                    Assert.Equal(new[] { "Enrolment rate", "Mortality rate", "Population" },
+                    Assert.Equal(new[] { "LookInDES.xls", "LookInDES2.xls" }, ChooseSpreadsheet(form, des));
+                    Assert.Equal(new[] { "Birth rate", "Enrolment rate", "Mortality rate", "Population" },
                         Find<ListView>(form, "rtllvwImportIUS").Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray());
                     Check(form, "Mortality rate");
                     Check(form, "Population");

@@ -8,7 +8,7 @@ namespace GaltaRio.Lib.DI_LibBAL.Controls.LookInWindowBAL
         Database,
         Template,
         XLS,
-        Excel,
+        Excel = XLS,
         XML,
         RTF,
         Reports
