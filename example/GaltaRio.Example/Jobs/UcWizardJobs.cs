@@ -49,6 +49,8 @@ namespace GaltaRio.Example.Jobs
                 preference.Database.SelectedConnectionDetail = new DIConnectionDetails(DIServerType.MySql, settings.Server, settings.Port, settings.Database, settings.User, settings.Password);
                 preference.Database.SelectedDatasetPrefix = settings.Prefix;
                 preference.Database.DatabaseLanguage = settings.Language;
+                // No Excel object is given to the wizard (DIWizard1.MsExcel), so the graph preview draws without Excel.
+                preference.General.ShowExcel = false;
                 preference.Mapping.DefaultLegendColors = new System.Collections.Generic.List<string> { "#FF0000", "#00FF00", "#0000FF", "#FFFF00" };
                 Directory.CreateDirectory(Path.GetDirectoryName(prefFile));
                 preference.Save(prefFile);

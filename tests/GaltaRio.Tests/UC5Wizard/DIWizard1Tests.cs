@@ -7,6 +7,7 @@ using GaltaRio.Lib.DI_LibBAL.UI.UserPreference;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Tests.Dal;
 using GaltaRio.UC.DI_UCDIWizardControl;
+using GaltaRio.UC.DI_UCGraphPreviewControl;
 using Xunit;
 using static GaltaRio.Tests.UC5Wizard.DIWizardTests;
 
@@ -30,6 +31,7 @@ namespace GaltaRio.Tests.UC5Wizard
             preference.Database.SelectedConnectionDetail = DITestDatabase.Details;
             preference.Database.SelectedDatasetPrefix = fixture.Queries.DataPrefix;
             preference.Database.DatabaseLanguage = fixture.Queries.LanguageCode;
+            preference.General.ShowExcel = false; // as uc-wizard1 writes it: no Excel object is given
             preference.Mapping.DefaultLegendColors = new List<string> { "#FF0000", "#00FF00", "#0000FF", "#FFFF00" };
             string prefFile = SubApplicationInfo.GetPrefFilePath(folder);
             Directory.CreateDirectory(Path.GetDirectoryName(prefFile));
@@ -44,6 +46,8 @@ namespace GaltaRio.Tests.UC5Wizard
             return folder;
         }
 
+        string application;
+
         DIWizard1 Show(Form form, List<string> raised)
         {
             DIWizard1 wizard = new DIWizard1 { Dock = DockStyle.Fill };
@@ -51,7 +55,7 @@ namespace GaltaRio.Tests.UC5Wizard
             form.Show();
             wizard.GlobalLaunchDatawizard += delegate { raised.Add("data wizard"); };
             wizard.GlobalLaunchGallerySearchEvent += keywords => raised.Add("gallery: " + keywords);
-            wizard.LoadDIWizardControl(ApplicationFolder(), string.Empty);
+            wizard.LoadDIWizardControl(application = ApplicationFolder(), string.Empty);
             return wizard;
         }
 
@@ -80,6 +84,16 @@ namespace GaltaRio.Tests.UC5Wizard
                 Assert.Equal("1|1", wizard.UserPreference.UserSelection.IndicatorNIds + "|" + wizard.UserPreference.UserSelection.AreaNIds);
                 Click(Find<Control>(wizard, "pnlGalleryPreviewTab"));
                 Assert.Equal(new[] { "data wizard", "gallery: Population,Testland" }, raised);
+
+                // The graph tab draws the chart of the selection and writes it into Stock/Temp/Graph.
+                GraphPreviewControl graph = Find<GraphPreviewControl>(wizard, "graphPreviewControl1");
+                bool drawn = false;
+                graph.PreviewGenerated += delegate { drawn = true; };
+                Click(Find<Control>(wizard, "pnlGraphTab"));
+                Assert.True(GaltaRio.Tests.UC3.Uc3.WaitFor(() => drawn));
+                PictureBox picture = Find<PictureBox>(graph, "picGraph");
+                Assert.Equal(picture.Width, picture.Image.Width); // the chart, drawn as wide as the preview (not its loader picture)
+                Assert.True(File.Exists(Path.Combine(SubApplicationInfo.GetTempFolderPath(application), "Graph", graph.ExcelFilePath)));
             }
         }
     }
