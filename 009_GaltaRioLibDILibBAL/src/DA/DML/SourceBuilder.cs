@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.Lib.DI_LibDAL.Queries;
@@ -63,13 +64,9 @@ namespace GaltaRio.Lib.DI_LibBAL.DA.DML
             object[] NIdAndValues = new object[values.Length + 1];
             NIdAndValues[0] = NId;
             values.CopyTo(NIdAndValues, 1);
-            foreach (DataRow Language in dbConnection.DILanguages(dbQueries.DataPrefix).Rows)
+            foreach (DITables Tables in OtherLanguageTables(dbConnection, dbQueries))
             {
-                string LanguageCode = "_" + Language["Language_Code"];
-                if (!string.Equals(LanguageCode, dbQueries.LanguageCode, StringComparison.OrdinalIgnoreCase))
-                {
-                    dbConnection.ExecuteNonQuery("INSERT INTO " + table(new DITables(dbQueries.DataPrefix, LanguageCode)) + " (" + nIdColumn + ", " + columns + ") VALUES (" + Markers(NIdAndValues.Length) + ")", NIdAndValues);
-                }
+                dbConnection.ExecuteNonQuery("INSERT INTO " + table(Tables) + " (" + nIdColumn + ", " + columns + ") VALUES (" + Markers(NIdAndValues.Length) + ")", NIdAndValues);
             }
             return NId;
         }
@@ -81,12 +78,21 @@ namespace GaltaRio.Lib.DI_LibBAL.DA.DML
         public static void DeleteInEveryLanguage(DIConnection dbConnection, DIQueries dbQueries, Func<DITables, string> sql, params object[] values)
         {
             dbConnection.ExecuteNonQuery(sql(dbQueries.TablesName), values);
+            foreach (DITables Tables in OtherLanguageTables(dbConnection, dbQueries))
+            {
+                dbConnection.ExecuteNonQuery(sql(Tables), values);
+            }
+        }
+
+        /// <summary>The tables' names in each language of the dataset other than the queries' one.</summary>
+        private static IEnumerable<DITables> OtherLanguageTables(DIConnection dbConnection, DIQueries dbQueries)
+        {
             foreach (DataRow Language in dbConnection.DILanguages(dbQueries.DataPrefix).Rows)
             {
                 string LanguageCode = "_" + Language["Language_Code"];
                 if (!string.Equals(LanguageCode, dbQueries.LanguageCode, StringComparison.OrdinalIgnoreCase))
                 {
-                    dbConnection.ExecuteNonQuery(sql(new DITables(dbQueries.DataPrefix, LanguageCode)), values);
+                    yield return new DITables(dbQueries.DataPrefix, LanguageCode);
                 }
             }
         }
