@@ -1082,8 +1082,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
 
             try
             {
-                // For Domain, dtRes stays null, and the column add below throws as soon as the
-                // database has a second language.
+                // For Domain, dtRes stays null, and the language columns below are skipped.
                 if (codeListType != Enum.CodeListType.Domain)
                 {
                     dtRes = CodeList.GetDataTable(diConn, DIQueries, codeListType);
@@ -1094,7 +1093,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
                     // The language codes from the table have no underscore, so one is added before
                     // comparing them with the stored default, which has one.
                     currntlngcode = "_" + drLng["Language_Code"].ToString();
-                    if (currntlngcode != defaultlngcode)
+                    if (currntlngcode != defaultlngcode && dtRes != null)
                     {
                         DIQueries queries = new DIQueries(diConn.DIDataSetDefault(), currntlngcode);
                         
@@ -1145,24 +1144,35 @@ namespace GaltaRio.Lib.DI_LibSdmx
                             switch (codeListType)
                             {
                                 case Enum.CodeListType.Indicator:
-                                    // Requires every code to exist in this language's table. A
-                                    // missing GId leaves drarr empty, indexing it throws, and the
-                                    // whole list is lost through the catch below.
+                                    // A GId missing from this language's table leaves drarr empty,
+                                    // and the code keeps no name in this language's column.
                                     drarr = dtOutput.Select("Indicator_GId= '" + dr["Indicator_GId"].ToString() + "'");
-                                    dr[currntlngcode.TrimStart('_')] = drarr[0]["Indicator_Name"].ToString();
+                                    if (drarr.Length > 0)
+                                    {
+                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Indicator_Name"].ToString();
+                                    }
                                     break;
                                 case Enum.CodeListType.Unit:
                                     drarr = dtOutput.Select("Unit_GId= '" + dr["Unit_GId"].ToString() + "'");
-                                    dr[currntlngcode.TrimStart('_')] = drarr[0]["Unit_Name"].ToString();
+                                    if (drarr.Length > 0)
+                                    {
+                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Unit_Name"].ToString();
+                                    }
                                     break;
                                 case Enum.CodeListType.Subgroup:
                                     drarr = dtOutput.Select("Subgroup_Val_GId= '" + dr["Subgroup_Val_GId"].ToString() + "'");
-                                    dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Val"].ToString();
+                                    if (drarr.Length > 0)
+                                    {
+                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Val"].ToString();
+                                    }
                                     break;
                                 case Enum.CodeListType.Area:
                                     {
                                         drarr = dtOutput.Select("Area_GId= '" + dr["Area_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Area_Name"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["Area_Name"].ToString();
+                                        }
                                         break;
                                     }
                                 case Enum.CodeListType.Domain:
@@ -1170,7 +1180,10 @@ namespace GaltaRio.Lib.DI_LibSdmx
                                 case Enum.CodeListType.Source:
                                     {
                                         drarr = dtOutput.Select("IC_GId= '" + dr["IC_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["IC_Name"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["IC_Name"].ToString();
+                                        }
                                         break;
                                     }
                                 case Enum.CodeListType.Age:
@@ -1178,7 +1191,10 @@ namespace GaltaRio.Lib.DI_LibSdmx
                                 case Enum.CodeListType.Location:
                                     {
                                         drarr = dtOutput.Select("Subgroup_GId= '" + dr["Subgroup_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Name"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Name"].ToString();
+                                        }
                                         break;
                                     }
                             }
@@ -1293,20 +1309,32 @@ namespace GaltaRio.Lib.DI_LibSdmx
                                 {
                                     case Enum.CodeListType.Indicator:
                                         drarr = dtOutput.Select("Indicator_GId= '" + dr["Indicator_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Indicator_Name"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["Indicator_Name"].ToString();
+                                        }
                                         break;
                                     case Enum.CodeListType.Unit:
                                         drarr = dtOutput.Select("Unit_GId= '" + dr["Unit_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Unit_Name"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["Unit_Name"].ToString();
+                                        }
                                         break;
                                     case Enum.CodeListType.Subgroup:
                                         drarr = dtOutput.Select("Subgroup_Val_GId= '" + dr["Subgroup_Val_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Val"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Val"].ToString();
+                                        }
                                         break;
                                     case Enum.CodeListType.Area:
                                         {
                                             drarr = dtOutput.Select("Area_GId= '" + dr["Area_GId"].ToString() + "'");
-                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["Area_Name"].ToString();
+                                            if (drarr.Length > 0)
+                                            {
+                                                dr[currntlngcode.TrimStart('_')] = drarr[0]["Area_Name"].ToString();
+                                            }
                                             break;
                                         }
                                     case Enum.CodeListType.Domain:
@@ -1314,7 +1342,10 @@ namespace GaltaRio.Lib.DI_LibSdmx
                                     case Enum.CodeListType.Source:
                                         {
                                             drarr = dtOutput.Select("IC_GId= '" + dr["IC_GId"].ToString() + "'");
-                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["IC_Name"].ToString();
+                                            if (drarr.Length > 0)
+                                            {
+                                                dr[currntlngcode.TrimStart('_')] = drarr[0]["IC_Name"].ToString();
+                                            }
                                             break;
                                         }
                                 }
@@ -1425,20 +1456,32 @@ namespace GaltaRio.Lib.DI_LibSdmx
                             {
                                 case Enum.CodeListType.Indicator:
                                     drarr = dtOutput.Select("Indicator_GId= '" + dr["Indicator_GId"].ToString() + "'");
-                                    dr[currntlngcode.TrimStart('_')] = drarr[0]["Indicator_Name"].ToString();
+                                    if (drarr.Length > 0)
+                                    {
+                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Indicator_Name"].ToString();
+                                    }
                                     break;
                                 case Enum.CodeListType.Unit:
                                     drarr = dtOutput.Select("Unit_GId= '" + dr["Unit_GId"].ToString() + "'");
-                                    dr[currntlngcode.TrimStart('_')] = drarr[0]["Unit_Name"].ToString();
+                                    if (drarr.Length > 0)
+                                    {
+                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Unit_Name"].ToString();
+                                    }
                                     break;
                                 case Enum.CodeListType.Subgroup:
                                     drarr = dtOutput.Select("Subgroup_Val_GId= '" + dr["Subgroup_Val_GId"].ToString() + "'");
-                                    dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Val"].ToString();
+                                    if (drarr.Length > 0)
+                                    {
+                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Subgroup_Val"].ToString();
+                                    }
                                     break;
                                 case Enum.CodeListType.Area:
                                     {
                                         drarr = dtOutput.Select("Area_GId= '" + dr["Area_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["Area_Name"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["Area_Name"].ToString();
+                                        }
                                         break;
                                     }
                                 case Enum.CodeListType.Domain:
@@ -1446,7 +1489,10 @@ namespace GaltaRio.Lib.DI_LibSdmx
                                 case Enum.CodeListType.Source:
                                     {
                                         drarr = dtOutput.Select("IC_GId= '" + dr["IC_GId"].ToString() + "'");
-                                        dr[currntlngcode.TrimStart('_')] = drarr[0]["IC_Name"].ToString();
+                                        if (drarr.Length > 0)
+                                        {
+                                            dr[currntlngcode.TrimStart('_')] = drarr[0]["IC_Name"].ToString();
+                                        }
                                         break;
                                     }
                             }
@@ -2392,8 +2438,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
                 {
                     //Generate SDMX - Message XML Export
                     System.Data.DataTable dt = desDataView.ToTable();
-                    this.GenerateDataML(dt, System.IO.Path.GetDirectoryName(SDMXFileNameWPath), System.IO.Path.GetFileName(SDMXFileNameWPath));
-                    retVal = true;
+                    retVal = !string.IsNullOrEmpty(this.GenerateDataML(dt, System.IO.Path.GetDirectoryName(SDMXFileNameWPath), System.IO.Path.GetFileName(SDMXFileNameWPath)));
                 }
                 else
                 { retVal = false; }
