@@ -52,7 +52,7 @@ namespace SdmxApi.common
         /// <summary>
         /// A plain bool attribute with no IsValid flag, always present on output.
         /// </summary>
-        [AttributeInfoPrimitive("isIncluded", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlBoolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "",
+        [AttributeInfoPrimitive("isIncluded", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "",
             "", "", "", -1)]
         public bool IsIncluded
         {
