@@ -12,9 +12,9 @@ namespace SdmxApi.common
 		protected override void Init()
 		{
 			Registration.iRegistrationIndicator = 0;
-			// Init sets IsIncluded to false even though the schema default is true, so a selection
-			// reads as an exclusion until set explicitly.
-			m_IsIncluded = false;
+			// Init sets IsIncluded to true, matching the schema default, so values read as a
+			// selection unless set explicitly.
+			m_IsIncluded = true;
 			m_ComponentRef = "";
 			// MemberValue collection allows zero to unbounded items; an empty member is valid.
 			m_MemberValues = new XmlObjectCollection<MemberValueType>("MemberValue", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", 0, -1, false);
