@@ -558,7 +558,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "publicationYear" </summary>
-    [AttributeInfoPrimitiveAttribute("publicationYear", @"", "IsValidPublicationYear", Conversions.ConversionType.kCtDate, null, 
+    [AttributeInfoPrimitiveAttribute("publicationYear", @"", "IsValidPublicationYear", Conversions.ConversionType.type_gYear, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public XmlDateTime PublicationYear
