@@ -73,7 +73,7 @@ namespace SdmxApi.query
     // id attribute id. 
     // m_Id accessible via complexType property Id.
     //
-    [AttributeInfoPrimitiveAttribute("id", "", "IsValidId", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Preserve, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("id", "", "IsValidId", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve, null, "",-1,-1 , "","","","",-1)]
     public string Id 
     {
       get 
