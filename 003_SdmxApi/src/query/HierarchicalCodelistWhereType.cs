@@ -9,7 +9,7 @@ namespace SdmxApi.query
 	/// Query terms for hierarchical code lists. AgencyID, ID and Version are each optional, with a
 	/// validity flag per value: the getter throws until a value is set or its flag is turned on.
 	/// </summary>
-	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.None, "HierarchicalCodelistWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
+	[XmlObjectInfo(XmlElementGroupType.Sequence, XmlElementType.Element, "HierarchicalCodelistWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
 	public class HierarchicalCodelistWhereType : XmlCommonBase
 	{
 		protected String  m_AgencyID;
