@@ -38,7 +38,7 @@ namespace SdmxApi.registry
         protected override void Init()
         {
             Registration.iRegistrationIndicator = 0;
-            // The choice child is abstract in the schema and carries no namespace of its own; its
+            // The choice child is an inline group and carries no namespace of its own; its
             // contents decide which alternative is written.
             m_ProvisioningStatusType_Choice = new SdmxApi.registry.ProvisioningStatusType_Choice("ProvisioningStatusType_Choice");
             m_StatusMessage = new SdmxApi.registry.StatusMessageType("StatusMessage");
@@ -67,7 +67,7 @@ namespace SdmxApi.registry
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMnd("ProvisioningStatusType_Choice", "", //Namespace
-           global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Abstract, // Abstract Type,
+           global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.PseudoElement, // Pseudo Element
        typeof(SdmxApi.registry.ProvisioningStatusType_Choice), false)]
         public SdmxApi.registry.ProvisioningStatusType_Choice ProvisioningStatusType_Choice
         {
