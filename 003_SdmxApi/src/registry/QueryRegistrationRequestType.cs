@@ -62,7 +62,7 @@ namespace SdmxApi.registry
 			}
 		}
 
-		[ElementInfoSeqClsMnd("QueryRegistrationRequestType_Choice", "", XmlObjectBase.XmlElementType.Optional, typeof(QueryRegistrationRequestType_Choice), false)]
+		[ElementInfoSeqClsMnd("QueryRegistrationRequestType_Choice", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(QueryRegistrationRequestType_Choice), false)]
 		public QueryRegistrationRequestType_Choice QueryRegistrationRequestType_Choice
 		{
 			get
