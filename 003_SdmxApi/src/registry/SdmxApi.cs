@@ -706,7 +706,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("EventTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.Date, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("EventTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.DateTime, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
         public XmlDateTime EventTime
         {
             get
