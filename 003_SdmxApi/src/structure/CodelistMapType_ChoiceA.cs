@@ -9,7 +9,7 @@ namespace SdmxApi.structure
     /// Choice between a target code list reference and a target hierarchical code list reference.
     /// At most one is set, and ChoiceSelectedElement names it.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Element, "CodelistMapType_ChoiceA", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "CodelistMapType_ChoiceA", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
     public class CodelistMapType_ChoiceA : XmlCommonBase
     {
         #region Private Fields ***********************************************
