@@ -201,7 +201,7 @@ namespace GaltaRio.Lib.DI_LibProfiles.BAL
                                     startRowIndex += 9;
                                 }
                                 catch (Exception)
-                                { }
+                                { throw; }
                             }
                         }
                         // endRowIndex is the last row of the final pasted block, and it becomes
@@ -220,6 +220,7 @@ namespace GaltaRio.Lib.DI_LibProfiles.BAL
                     }
                     // Restores the text box formulas saved by GetAllTextBox.
                     ResetAllTextBox(wkSheet);
+                    wb.Save();
                 }
             }
             finally
