@@ -24,7 +24,7 @@ namespace GaltaRio.Lib.DI_LibExcel
         /// <summary>
         /// Reuses Workbooks[1] only when its file name matches presentationPath, ignoring the
         /// folder; otherwise the current workbook is closed and the file opened. Any failure after
-        /// opening is swallowed, so callers get no signal that the chart or save did not happen.
+        /// opening is passed on to the caller.
         /// </summary>
         public static void DefineChartRange(ref clsExcel clsExcel, string presentationPath, int chartType, string title, string subTitle, int titleSubTitleMargin, int dataTableRowCount, string sheetName, string referrenceChartPresentationPath = "")
         {
@@ -96,7 +96,7 @@ namespace GaltaRio.Lib.DI_LibExcel
 
                 // The data starts below the title block: with titleSubTitleMargin = 2, the
                 // top-left cell is row 3, column 1 ("$A$3"). checked makes an overflowing sum
-                // throw, which the outer catch swallows.
+                // throw, which the outer catch passes on to the caller.
                 strRange1 = Conversions.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateGet(sheet1, null, "Cells", new object[] { checked(titleSubTitleMargin + 1), 1 }, null, null, null), null, "Address", new object[0], null, null, null));
 
                 object usedColumns = NewLateBinding.LateGet(NewLateBinding.LateGet(sheet1, null, "UsedRange", new object[0], null, null, null), null, "Columns", new object[0], null, null, null);
@@ -185,6 +185,7 @@ namespace GaltaRio.Lib.DI_LibExcel
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
