@@ -225,12 +225,17 @@ namespace GaltaRio.Lib.DI_LibExcel
             clsExcel objExcelbal = new clsExcel();
             objExcelbal.LoadExcel();
 
-            InsertChart(ref objExcelbal, presentationPath, chartType, title, subTitle, titleSubTitleMargin, dataTableRowCount, sheetName, referrenceChartPresentationPath);
-
-            //Close the Excel
-            objExcelbal.Close();
-            //Release unwanted resources
-            objExcelbal = null;
+            try
+            {
+                InsertChart(ref objExcelbal, presentationPath, chartType, title, subTitle, titleSubTitleMargin, dataTableRowCount, sheetName, referrenceChartPresentationPath);
+            }
+            finally
+            {
+                //Close the Excel
+                objExcelbal.Close();
+                //Release unwanted resources
+                objExcelbal = null;
+            }
         }
 
         /// <summary>
@@ -289,8 +294,8 @@ namespace GaltaRio.Lib.DI_LibExcel
             try
             {
                 object rg1 = NewLateBinding.LateGet(xlApp.ActiveSheet, null, "Cells", new object[0], null, null, null);
-                // Searching "*" backwards by columns from the start of the sheet wraps to the last
-                // filled cell, which marks where the used data ends.
+                // Searching "*" backwards by columns from the start of the sheet wraps to a cell
+                // of the last filled column.
                 string address = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(NewLateBinding.LateGet(rg1, null, "Find", new object[]
                 {
                     "*",
@@ -302,8 +307,8 @@ namespace GaltaRio.Lib.DI_LibExcel
                     "SearchDirection",
                     "Searchorder"
                 }, null, null), null, "Rows", new object[0], null, null, null), null, "Address", new object[0], null, null, null));
-                // The address of a whole row looks like "$5:$5", so splitting on "$" gives "",
-                // "5:", "5" and parts[1] carries the row text with its trailing colon.
+                // The address of the found cell looks like "$D$12", so splitting on "$" gives "",
+                // "D", "12" and parts[1] carries the column letter.
                 string[] parts = Strings.Split(address, "$", -1, CompareMethod.Binary);
                 string row = parts[1];
                 object rg1_2 = NewLateBinding.LateGet(xlApp.ActiveSheet, null, "Cells", new object[0], null, null, null);
@@ -311,7 +316,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 {
                     "*",
                     Excel.XlSearchDirection.xlPrevious,
-                    Excel.XlSearchOrder.xlByColumns
+                    Excel.XlSearchOrder.xlByRows
                 }, new string[]
                 {
                     "What",
@@ -319,9 +324,8 @@ namespace GaltaRio.Lib.DI_LibExcel
                     "Searchorder"
                 }, null, null), null, "Rows", new object[0], null, null, null), null, "Address", new object[0], null, null, null));
                 parts = Strings.Split(address, "$", -1, CompareMethod.Binary);
-                // Both searches are identical, so this reads parts[2] from the same kind of row
-                // address as parts[1] above; the two pieces are joined into the end address of the
-                // range that starts at A1.
+                // This search goes by rows, so parts[2] holds the row of the last filled row; the
+                // two pieces are joined into the end address of the range that starts at A1.
                 string col = parts[2];
                 address = "$" + row + "$" + col;
                 object firstCell = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(xlApp.ActiveSheet, null, "Cells", new object[]
