@@ -135,7 +135,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 clsExcel clsExcel = new clsExcel();
                 clsExcel.LoadExcel();
                 Microsoft.Office.Interop.Excel.Application app = clsExcel.ExcelApp;
-                object obj = NewLateBinding.LateGet(app, null, "Workbooks", new object[0], null, null, null);
                 string text = "Open";
                 object[] array = new object[1];
                 array[0] = presentationPath;
@@ -144,7 +143,19 @@ namespace GaltaRio.Lib.DI_LibExcel
                 {
                     true
                 };
-                object obj2 = NewLateBinding.LateGet(obj, null, text, array, null, null, array3);
+                object obj2;
+                try
+                {
+                    object obj = NewLateBinding.LateGet(app, null, "Workbooks", new object[0], null, null, null);
+                    obj2 = NewLateBinding.LateGet(obj, null, text, array, null, null, array3);
+                }
+                catch
+                {
+                    NewLateBinding.LateCall(app, null, "Quit", new object[0], null, null, null, true);
+                    clsExcel.Close();
+                    currentThread.CurrentCulture = currentCulture;
+                    throw;
+                }
                 if (array3[0])
                 {
                     presentationPath = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array2[0]), typeof(string));
