@@ -29,12 +29,13 @@ namespace GaltaRio.Lib.DI_LibExcel
 
             try
             {
-                // Find("*") searching backwards by columns gives the last used cell, whose address
-                // splits on "$" into column and row. For "$D$12" the parts are "", "D" and "12",
+                // Find("*") searching backwards by columns gives the last used column, and by rows
+                // the last used row. Each address splits on "$" into column and row. For "$D$12"
+                // the parts are "", "D" and "12",
                 // so strTopCell is "D", strBottomCell is "12" and the copy range is "$D$12". On an
                 // empty sheet Find returns nothing, the call throws, and the method returns null.
                 strTopCell = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByColumns).Rows.Address, "$", -1, CompareMethod.Binary)[1];
-                strBottomCell = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByColumns).Rows.Address, "$", -1, CompareMethod.Binary)[2];
+                strBottomCell = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByRows).Rows.Address, "$", -1, CompareMethod.Binary)[2];
                 strCopyRange = "$" + strTopCell + "$" + strBottomCell;
 
                 var oSheet = ((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet;
