@@ -418,7 +418,7 @@ namespace GaltaRio.Lib.DI_LibExcel
         public static void SaveAsMHT(string fileName)
         {
 
-            Excel.Application objExcel;
+            Excel.Application objExcel = null;
             Excel.Workbook wbk;
             string templatePath = string.Empty;
             string mhtFileName = string.Empty;
@@ -446,6 +446,21 @@ namespace GaltaRio.Lib.DI_LibExcel
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (objExcel != null)
+                {
+                    try
+                    {
+                        objExcel.Quit();
+                        Marshal.ReleaseComObject(objExcel);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    objExcel = null;
+                }
             }
 
         }
