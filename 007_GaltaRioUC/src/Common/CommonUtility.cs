@@ -350,7 +350,11 @@ namespace GaltaRio.UC.Common
                                                             GradientBackColor1,
                                                             GradientBackColor2, 
                                                             LinearGradientMode.Horizontal);
-                        e.Graphics.FillRegion(objLGB, new Region(e.ClipRectangle));
+                        using (objLGB)
+                        using (Region objRegion = new Region(e.ClipRectangle))
+                        {
+                            e.Graphics.FillRegion(objLGB, objRegion);
+                        }
                         if (oCtrl is Splitter)
                         {
                             (oCtrl as Splitter).ResumeLayout();
@@ -374,7 +378,11 @@ namespace GaltaRio.UC.Common
                                                             GradientBackColorToolbar1, 
                                                             GradientBackColorToolbar2,
                                                             LinearGradientMode.Vertical);
-                        e.Graphics.FillRegion(objLGB, new Region(e.ClipRectangle));
+                        using (objLGB)
+                        using (Region objRegion = new Region(e.ClipRectangle))
+                        {
+                            e.Graphics.FillRegion(objLGB, objRegion);
+                        }
                         (oCtrl as Panel).ResumeLayout();
                     }
                     catch (Exception)
