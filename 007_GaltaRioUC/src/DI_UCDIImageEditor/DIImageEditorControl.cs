@@ -739,6 +739,7 @@ namespace GaltaRio.UC.DI_UCDIImageEditor
                 if (this.ImageObject != null)
                 {
                     this.ImageObject.Dispose();
+                    this.ImageObject = null;
                 }
 
                 picPanel.Dispose();
