@@ -64,9 +64,11 @@ namespace GaltaRio.UC.DI_UCDIImageEditorControl
         private void perHeight_ValueChanged(object sender, EventArgs e)
         {
             // Setting the other box to an equal value raises no ValueChanged, so the two handlers
-            // do not loop. A new value runs CalculateSize in both handlers.
-            perWidth.Value = perHeight.Value;
-            CalculateSize();
+            // do not loop. A new value runs CalculateSize once, in the handler of the box set second.
+            if (perWidth.Value != perHeight.Value)
+                perWidth.Value = perHeight.Value;
+            else
+                CalculateSize();
         }
         /// <summary>
         /// Calculate size on the basis of % of image scale for width
@@ -76,8 +78,10 @@ namespace GaltaRio.UC.DI_UCDIImageEditorControl
         private void perWidth_ValueChanged(object sender, EventArgs e)
         {
             // This mirrors perHeight_ValueChanged. Width and height percentages always stay equal.
-            perHeight.Value = perWidth.Value;
-            CalculateSize();
+            if (perHeight.Value != perWidth.Value)
+                perHeight.Value = perWidth.Value;
+            else
+                CalculateSize();
         }
 
         /// <summary>
