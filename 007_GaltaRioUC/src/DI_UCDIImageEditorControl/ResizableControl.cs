@@ -218,9 +218,9 @@ namespace GaltaRio.UC.DI_UCDIImageEditorControl
                 return;
             }
 
-            // While the top-left grip is active and moving is turned off, nothing is drawn or
-            // moved, and EdgeType is not reset here. It only returns to None through MouseLeave.
-            if ((EdgeType == EdgeEnum.TopLeft) && (!AllowControlMoving))
+            // While the top-left grip is active, moving is turned off and the button is down,
+            // nothing is drawn or moved. With the button up, edge detection below still runs.
+            if ((EdgeType == EdgeEnum.TopLeft) && (!AllowControlMoving) && IsMouseDown)
             {
                 return;
             }
