@@ -269,6 +269,8 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             }
             catch (Exception)
             {
+                loadSelection = false;
+                WaitControl.HideWaitAnimator();
             }
 
             return loadSelection;
