@@ -748,6 +748,8 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         }
         #endregion
         #region Library-Center Label Change when user change database
+        private string _SpatialMapBaseFolderPath = null;
+        private string _SpatialMapDbFolderPath = null;
         /// <summary>
         /// Change Label for Database Metadata whenever user select new database
         /// </summary>
@@ -773,7 +775,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             {
                // The map folder is a subfolder named after the database file without its
                // extension, and it is created if it does not exist.
-               SpatialMapFolderPath = Path.Combine(SpatialMapFolderPath, Path.GetFileNameWithoutExtension(_DbConnection.ConnectionStringParameters.DbName));
+               if (_SpatialMapBaseFolderPath == null || SpatialMapFolderPath != _SpatialMapDbFolderPath)
+               {
+                   _SpatialMapBaseFolderPath = SpatialMapFolderPath;
+               }
+               SpatialMapFolderPath = Path.Combine(_SpatialMapBaseFolderPath, Path.GetFileNameWithoutExtension(_DbConnection.ConnectionStringParameters.DbName));
+               _SpatialMapDbFolderPath = SpatialMapFolderPath;
                if (!Directory.Exists(SpatialMapFolderPath))
                {
                    Directory.CreateDirectory(SpatialMapFolderPath);
