@@ -230,7 +230,9 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 // FileMode.Open throws when the file does not exist, which ends up as the null
                 // result.
                 FileStream streamImage = new FileStream(ImagePath, FileMode.Open);
-                Bitmap image = new Bitmap(streamImage);
+                Bitmap loadedImage = new Bitmap(streamImage);
+                Bitmap image = new Bitmap(loadedImage);
+                loadedImage.Dispose();
                 streamImage.Close();
                 newImage = image;
             }
@@ -423,7 +425,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             // folder. Otherwise the current image stays.
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_INIDICATOR_HOVER_BUTTON)))
             {
+                Image oldImage = pnlSelectIndicator.BackgroundImage;
                 pnlSelectIndicator.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_INIDICATOR_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -431,7 +438,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_INIDICATOR_NORMAL_BUTTON)))
             {
+                Image oldImage = pnlSelectIndicator.BackgroundImage;
                 pnlSelectIndicator.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_INIDICATOR_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
