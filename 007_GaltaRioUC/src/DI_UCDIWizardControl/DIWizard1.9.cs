@@ -173,6 +173,9 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             }
             catch (Exception)
             {
+                this.Cursor = Cursors.Arrow;
+                pnlMain.Visible = true;
+                throw;
             }
         }
 
@@ -319,6 +322,30 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 // normal layout.
                 this.RightToLeft = RightToLeft.No;
 
+                pnlQueryDatabase.Mirrored = false;
+                pnlTest.Mirrored = false;
+                pnlDbTop.Mirrored = false;
+                pnlIndicator.Mirrored = false;
+                pnlIndicatorSelection.Mirrored = false;
+                pnlDataviewToolbar.Mirrored = false;
+                pnlDataviewSelection.Mirrored = false;
+                pnlPreview.Mirrored = false;
+                pnlPreviewTop.Mirrored = false;
+                pnlPreviewSelection.Mirrored = false;
+                pnlGalleryPreviewTab.Mirrored = false;
+                pnlPreviewToolbar.Mirrored = false;
+                pnlDatabase.Mirrored = false;
+                pnlGallery.Mirrored = false;
+                pnlReport.Mirrored = false;
+                pnlDbInfo.Mirrored = false;
+                pnlHome.Mirrored = false;
+                pnlContent.Mirrored = false;
+                pnlTour.Mirrored = false;
+                pnlHomeLeft.Mirrored = false;
+                pnlHomeBottom.Mirrored = false;
+                pnlHomeRight.Mirrored = false;
+                pnlHomeTop.Mirrored = false;
+
                 pnlQueryDatabase.RightToLeft = RightToLeft.No;
                 pnlTest.RightToLeft = RightToLeft.No;
                 pnlDbTop.RightToLeft = RightToLeft.No;
@@ -346,6 +373,8 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 chkRecSources.RightToLeft = RightToLeft.No;
                 chkPreviewRecommendedSource.RightToLeft = RightToLeft.No;
                 chkPreviewMRD.RightToLeft = RightToLeft.No;
+
+                lblDbDescription.RightToLeft = RightToLeft.No;
             }
         }
 
