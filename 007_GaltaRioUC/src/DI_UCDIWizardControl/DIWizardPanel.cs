@@ -11,7 +11,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
     public partial class DIWizardPanel : UserControl, ILanguage
     {
         /// <summary>
-        /// Set only near the end of LoadDIWizardPanel. Every hover, click and resize handler reads
+        /// Set at the start of LoadDIWizardPanel. Every hover, click and resize handler reads
         /// its image names and Type from here, so they expect a load to have finished.
         /// </summary>
         private GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizardPanel WizardPanel;
@@ -21,6 +21,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         /// with WizardPanel so that the hover handlers resolve the same files the load did.
         /// </summary>
         private string ImageFolderPath = string.Empty;
+        private bool SelectionIconShifted = false;
 
         private bool _IsRTL = false;
         /// <summary>
@@ -46,16 +47,19 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         }
 
         /// <summary>
-        /// Builds the tile from its description. The order matters. Images and captions come first.
-        /// Then the description and folder are stored. The type-based layout steps run last,
+        /// Builds the tile from its description. The order matters. The description and folder are
+        /// stored first. Images and captions come next. The type-based layout steps run last,
         /// because they read WizardPanel. Any exception is swallowed, and it skips every step after
-        /// the failing line. A missing icon file therefore leaves the tile without its stored
-        /// description and without its layout adjustments.
+        /// the failing line. A missing icon file therefore leaves the tile without its layout
+        /// adjustments.
         /// </summary>
         public void LoadDIWizardPanel(string imageFolderPath, GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizardPanel dIWizardPanel)
         {
             try
             {
+                WizardPanel = dIWizardPanel;
+                ImageFolderPath = imageFolderPath;
+
                 if (dIWizardPanel.Selected)
                 {
                     this.pnlBg.BackgroundImage = Image.FromFile((Path.Combine(imageFolderPath, dIWizardPanel.BGImageSelected)));
@@ -89,16 +93,13 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 this.lblLinkCaption.Text = dIWizardPanel.LinkCaption;
 
                 this.Size = new Size(this.Size.Width, this.Size.Height);
-                // Stored after the images load, so hover handlers use this description only once
-                // loading has got this far.
-                WizardPanel = dIWizardPanel;
-                ImageFolderPath = imageFolderPath;
 
                 // These three steps switch on WizardPanel.Type, so they must stay after the
-                // assignment above.
+                // assignment at the start.
                 this.SetSelectionIconLocation();
                 this.SetLinkIconVisibility();
                 this.SetRecomendedSource();
+                this.DIWizardPanel_Resize(this, EventArgs.Empty);
                 this.ApplyLanguageSettings();
             }
             catch (Exception)
@@ -422,8 +423,8 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         }   
 
         /// <summary>
-        /// Shifts by 40 pixels relative to the current positions. Each call moves the controls
-        /// another 40, so the controls move 40 further on every load.
+        /// Shifts by 40 pixels relative to the current positions. The shift is applied only once,
+        /// so later loads do not move the controls further.
         /// </summary>
         private void SetSelectionIconLocation()
         {
@@ -434,10 +435,14 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                 case GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizardPanel.PanelType.Import:
                 case GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizardPanel.PanelType.Share:
                 case GaltaRio.Lib.DI_LibBAL.Controls.DIWizardBAL.DIWizardPanel.PanelType.Gallery:
-                    this.picIcon.Location = new Point(this.picIcon.Location.X + 40, this.picIcon.Location.Y);
-                    this.lblCaption.Location = new Point(this.lblCaption.Location.X + 40, this.lblCaption.Location.Y);
-                    this.lblStatusCaption.Location = new Point(this.lblStatusCaption.Location.X + 40, this.lblStatusCaption.Location.Y);
-                    this.chkRecommendedSource.Location = new Point(this.chkRecommendedSource.Location.X + 40, this.chkRecommendedSource.Location.Y);
+                    if (!this.SelectionIconShifted)
+                    {
+                        this.picIcon.Location = new Point(this.picIcon.Location.X + 40, this.picIcon.Location.Y);
+                        this.lblCaption.Location = new Point(this.lblCaption.Location.X + 40, this.lblCaption.Location.Y);
+                        this.lblStatusCaption.Location = new Point(this.lblStatusCaption.Location.X + 40, this.lblStatusCaption.Location.Y);
+                        this.chkRecommendedSource.Location = new Point(this.chkRecommendedSource.Location.X + 40, this.chkRecommendedSource.Location.Y);
+                        this.SelectionIconShifted = true;
+                    }
                     break;
             }
         }
