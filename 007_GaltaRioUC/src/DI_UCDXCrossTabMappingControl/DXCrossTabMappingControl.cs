@@ -1195,7 +1195,7 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
         {
             SetFilesPanelLayout();
             //If there is only one file input then display SPO control instead of Files control.
-            if (CrossTabSource.InputFiles.Count > 1)
+            if (CrossTabSource.InputFiles.Count > 0)
             {
                 this.Cursor = Cursors.WaitCursor;
                 //Import Input Files 
@@ -1212,6 +1212,10 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                     }
                 }
                 this.Cursor = Cursors.Default;
+                if (CrossTabSource.InputFiles.Count == 1)
+                {
+                    ProcessSingleSPOFile();
+                }
             }
         }
 
