@@ -209,10 +209,9 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             if (dr == DialogResult.OK)
             {
                
-                // The dimension list is refilled before the subgroup text changes. It therefore
-                // checks the dimensions of the previous SubgroupGid, not the newly picked one.
+                // The dimension list is refilled after the subgroup text changes, so it checks
+                // the dimensions of the newly picked SubgroupGid.
                 FillSubgroupValCombo();
-                FillSubgroupDimensionList();
                 if (SubgroupMaster.SelectedSubgroupVals.Count > 0)
                 {
                     foreach (int Key in SubgroupMaster.SelectedSubgroupVals.Keys)
@@ -220,6 +219,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
                         cmbSubgroup.Text = SubgroupMaster.SelectedSubgroupVals[Key];
                     }
                 }
+                FillSubgroupDimensionList();
             }
 
 
@@ -660,9 +660,9 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
                 drawFormat.Alignment = StringAlignment.Near;
                 Rectangle rect = e.Bounds;
 
-                // Index 0 is skipped, and -1 is skipped too, since it is the edit area when
-                // nothing is selected. Only the background is painted for them.
-                if (e.Index > 0)
+                // Index -1 is skipped, since it is the edit area when nothing is selected. Only
+                // the background is painted for it.
+                if (e.Index >= 0)
                 {
                     combo = (ComboBox)sender;
 
@@ -670,7 +670,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
 
                     strshow = Convert.ToString(((DataRowView)combo.Items[e.Index]).Row[displayColumnName]);
 
-                    if (Convert.ToBoolean(((DataRowView)combo.Items[e.Index]).Row[globalColumnName]))
+                    if (!Convert.IsDBNull(((DataRowView)combo.Items[e.Index]).Row[globalColumnName]) && Convert.ToBoolean(((DataRowView)combo.Items[e.Index]).Row[globalColumnName]))
                     {
                         // should show the text left aligned
                         e.Graphics.FillRectangle(new SolidBrush(Color.White), rect);
