@@ -247,7 +247,14 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             // filter. When no row matches, the combo stays blank.
             if (dt.Select("Area_ID='" + DICommon.RemoveQuotes(this._CurrentCellMapping.CellMap.AreaID) + "'").Length > 0)
             {
-                cmbAreaName.Text = dt.Select("Area_ID='" + DICommon.RemoveQuotes(this._CurrentCellMapping.CellMap.AreaID) + "'")[0]["Area_Name"].ToString();
+                DataRow areaRow = dt.Select("Area_ID='" + DICommon.RemoveQuotes(this._CurrentCellMapping.CellMap.AreaID) + "'")[0];
+                foreach (DataRowView item in cmbAreaName.Items)
+                {
+                    if (item.Row == areaRow)
+                    {
+                        cmbAreaName.SelectedItem = item;
+                    }
+                }
             }
 
             // Only the IUS control for the current mode is given the mapping. Before Load both
@@ -726,15 +733,11 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
 
         private void cmbAreaName_SelectedValueChanged(object sender, EventArgs e)
         {
-            // Looks up the ID by area name and takes the first row when several match. If no row
-            // is found, the old ID stays in the box. A blank selection clears the ID.
+            // Takes the ID from the selected row itself, so areas sharing a name keep their own
+            // ID. A blank selection clears the ID.
             if (cmbAreaName.SelectedItem != null && cmbAreaName.Text.Length > 0)
             {
-                DataTable dt = _DIDatabase.GetAreaByName(this.cmbAreaName.Text);
-                if (dt.Rows.Count > 0)
-                {
-                    txtAreaID.Text = Convert.ToString(dt.Rows[0]["Area_ID"]);
-                }
+                txtAreaID.Text = Convert.ToString(((DataRowView)cmbAreaName.SelectedItem)["Area_ID"]);
 
             }
             else
