@@ -475,9 +475,9 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
 
                 Rectangle rect = e.Bounds;
 
-                // Index 0 is skipped and only the background is drawn there. This is expected to
-                // be the blank row that sorts first.
-                if (e.Index > 0)
+                // Every item with a valid index is drawn. The blank row added to each list draws
+                // as an empty line.
+                if (e.Index >= 0)
                 {
                     combo = (ComboBox)sender;
                     System.Drawing.Font Font = new System.Drawing.Font(e.Font.FontFamily, e.Font.Size, FontStyle.Bold);
@@ -485,7 +485,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
 
                     // Items whose global column is true are drawn with the shared highlight brush,
                     // and the rest are drawn in black.
-                    if (Convert.ToBoolean(((DataRowView)combo.Items[e.Index]).Row[globalColumnName]))
+                    if (!Convert.IsDBNull(((DataRowView)combo.Items[e.Index]).Row[globalColumnName]) && Convert.ToBoolean(((DataRowView)combo.Items[e.Index]).Row[globalColumnName]))
                     {
                         e.Graphics.FillRectangle(new SolidBrush(Color.White), rect);
                         // Bold is used only when the state is exactly Focus plus Selected, so any
