@@ -435,6 +435,7 @@ namespace GaltaRio.UC.DI_UCElementMappingControl
 
             // Cleared first because Dictionary.Add throws on a duplicate key if this runs again.
             _Columns.Clear();
+            _TagValueColumnType = typeof(string);
             
             switch (mappingType)
             {
