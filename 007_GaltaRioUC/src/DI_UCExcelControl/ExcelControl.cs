@@ -456,6 +456,8 @@ namespace GaltaRio.UC.DI_UCExcelControl
         {
             bool copyBlock = false;
             Workbook.GetLock();
+            try
+            {
             IRange fromRange;
             if (SourceCellBlockForCopyNPaste != null)
             {
@@ -514,7 +516,11 @@ namespace GaltaRio.UC.DI_UCExcelControl
             // State is cleared after every paste, so one copy serves one paste; a second paste
             // without a new copy raises no event, because IsCopyProcessStarted is false by then.
             ResetValuesForCopyNPaste();
-            Workbook.ReleaseLock();
+            }
+            finally
+            {
+                Workbook.ReleaseLock();
+            }
         }
 
         private void SetDefaultProperties()
