@@ -761,6 +761,7 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
             catch (Exception ex)
             {
                 ex.GetType();
+                throw;
             }
         }
 
