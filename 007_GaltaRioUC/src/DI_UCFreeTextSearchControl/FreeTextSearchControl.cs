@@ -579,8 +579,8 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
 
         /// <summary>
         /// Runs on the worker thread: opens each offline path as a JET database, searches it and
-        /// reports each database with a hit. Any exception stops the loop silently, and search
-        /// completed is then not raised.
+        /// reports each database with a hit. A database that fails is skipped silently, and search
+        /// completed is still raised.
         /// </summary>
         private void CallMultipleSearch()
         {
@@ -596,10 +596,12 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                     if (_OfflineDatabaseList != null && _OfflineDatabaseList.Count > 0)
                     {
                         ///Raise event before search started
-                        RaiseEventNotifySearchStarted();
+                        this.Invoke(new MethodInvoker(RaiseEventNotifySearchStarted));
 
                         foreach (string path in _OfflineDatabaseList)
                         {
+                            try
+                            {
                             localConnection = new DIConnection(DIServerType.JET, string.Empty, string.Empty, path, "", "");
                             localQueries = new DIQueries(localConnection.DIDataSetDefault(), localConnection.DILanguageCodeDefault(localConnection.DIDataSetDefault()));
                             freeText = new FreeText(localConnection, localQueries);
@@ -608,8 +610,7 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                             // Forced on here, unlike the single database search, so only
                             // indicators that have data count as matches.
                             freeText.GetIndicatorByDataOnly = true;
-                            freeText.SimpleSearch(SearchControl.SearchText, _SearchType);
-                            _SearchText = SearchControl.SearchText;
+                            freeText.SimpleSearch(_SearchText, _SearchType);
 
                             //If found raise found event
                             if (freeText.Indicator_IUS_NId.Length > 0 ||
@@ -644,10 +645,16 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                             // Disposed in each pass; the finally block disposes the last
                             // connection again, so Dispose must tolerate a second call.
                             localConnection.Dispose();
+                            }
+                            catch
+                            {
+                                // Skip a database that cannot be opened or searched
+                                if (localConnection != null) localConnection.Dispose();
+                            }
                         }
 
                         // Raise search complete event
-                        RaiseEventNotifySearchCompleted();
+                        this.Invoke(new MethodInvoker(RaiseEventNotifySearchCompleted));
                     }
             }
             catch
@@ -685,9 +692,9 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                             localQueries = new DIQueries(localConnection.DIDataSetDefault(), localConnection.DILanguageCodeDefault(localConnection.DIDataSetDefault()));
                             searchItem = GetSearchResult(localConnection, localQueries);
 
-                            // GetSearchResult returns null when its search fails, which throws
-                            // here and ends the whole loop.
-                            if (searchItem.UserSelection.IndicatorNIds.Length > 0)
+                            // GetSearchResult returns null when its search fails; that database
+                            // is skipped.
+                            if (searchItem != null && searchItem.UserSelection.IndicatorNIds.Length > 0)
                             {
                                 Utility.ProgressItem = searchItem;
                                 foreach (KeyValuePair<string, string> KeyVal in AdaptationDataFolders)
@@ -762,9 +769,11 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
             IsAdvanceSearchRequired = true;
             if (_MultipleDatabaseSearchMode)
             {
-                // Unlike the key down path there is no IsBusy check, so pressing OK while a search
-                // is still running throws.
-                AdvanceSearchWorker.RunWorkerAsync();
+                // As in the key down path, pressing OK while a search is running is ignored.
+                if (!AdvanceSearchWorker.IsBusy)
+                {
+                    AdvanceSearchWorker.RunWorkerAsync();
+                }
             }
         }
 
@@ -882,6 +891,7 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                     // A key press while a search is running is ignored rather than queued.
                     if (!AdvanceSearchWorker.IsBusy)
                     {
+                        _SearchText = SearchText;
                         AdvanceSearchWorker.RunWorkerAsync();
                     }
                 }
