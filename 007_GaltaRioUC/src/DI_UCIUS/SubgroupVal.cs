@@ -478,6 +478,7 @@ namespace GaltaRio.UC.DI_UCIUS
                             // The same info object is reused for each combination, and only Name
                             // is set again each time.
                             RetVal = SGValBuilder.CheckNCreateSubgroupVal(SGValInfo);
+                            this._NewSubgroupValNId = RetVal;
                             // The links to the dimension values are written with the NId just
                             // returned, so the create must run first.
                             this.InsertSubgroupNSubgroupValRelationship(RetVal, SubgroupNIds);
