@@ -246,8 +246,10 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
 		{
 			try
 			{
-				System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open);
-				Bitmap thumbnailImage = new Bitmap(fs);
+				System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
+				Bitmap streamImage = new Bitmap(fs);
+				Bitmap thumbnailImage = new Bitmap(streamImage);
+				streamImage.Dispose();
 				fs.Close();
 
 				thumbnailPanel.BackgroundImage = thumbnailImage;
@@ -529,7 +531,7 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
 		/// </summary>
 		private void ClientImagePanel_DragDrop(object sender, DragEventArgs e)
 		{
-			if (sender != null)
+			if (sender != null && _SelectedImageFileName != null)
 			{
 				string SelectedGalleryFileWPath = _SelectedImageFileName;
 
