@@ -72,8 +72,8 @@ namespace GaltaRio.UC.DI_UCImagesViewControl
         }
 
         /// <summary>
-        /// Hides Component.Dispose rather than overriding it; it only removes the thumbnails and
-        /// shows any error instead of throwing.
+        /// Hides Component.Dispose rather than overriding it; it removes the thumbnails, showing
+        /// any error instead of throwing, and then disposes the control.
         /// </summary>
         public void Dispose()
         {
@@ -85,6 +85,8 @@ namespace GaltaRio.UC.DI_UCImagesViewControl
             {
                 MessageBoxControl.ShowErrorMessage(ex);
             }
+
+            base.Dispose();
         }
 
         private void InitializeCarouselControl()
@@ -165,7 +167,15 @@ namespace GaltaRio.UC.DI_UCImagesViewControl
                 }
             }
 
+            Control[] removedPanels = new Control[flowLayoutPanel1.Controls.Count];
+            flowLayoutPanel1.Controls.CopyTo(removedPanels, 0);
+
             flowLayoutPanel1.Controls.Clear();
+
+            foreach (Control removedPanel in removedPanels)
+            {
+                removedPanel.Dispose();
+            }
         }
 
         private void LoadGridViewControl(List<String> fileNamesWPath)
