@@ -846,6 +846,26 @@ namespace GaltaRio.UC.DI_UCListViewControl
             }
         }
 
+        /// <summary>
+        /// Wraps LIKE wildcard and bracket characters in brackets so they match literally.
+        /// </summary>
+        private static string EscapeLikeValue(string value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            return sb.ToString();
+        }
+
         private void ShowFilterRecordsForList(string filterText)
         {
             int count = 0;
@@ -864,7 +884,7 @@ namespace GaltaRio.UC.DI_UCListViewControl
                     // text anywhere in the value. Single quotes are doubled so that a quote in the
                     // search text stays part of the literal. For example, O'Brien becomes like
                     // '%O''Brien%'.
-                    CurrentDataView.RowFilter = Source.Columns[0].ColumnName + " like '%" + filterText.Replace("'", "''") + "%'";
+                    CurrentDataView.RowFilter = Source.Columns[0].ColumnName + " like '%" + EscapeLikeValue(filterText.Replace("'", "''")) + "%'";
                 }
                 // The table is rebuilt from the filtered view, so check states come from the
                 // source's saved nids, not from the items that were just cleared.
@@ -1415,7 +1435,7 @@ namespace GaltaRio.UC.DI_UCListViewControl
                     for (int i = startIndex; i < lstView.Columns.Count; i++, columnCount++)
                     {
                         row[columnCount] = item.SubItems[i].Text;
-                        if (!string.IsNullOrEmpty(Source.Columns[columnCount].AssociatedGlobalColumnName))
+                        if (!string.IsNullOrEmpty(Source.Columns[i - startIndex].AssociatedGlobalColumnName))
                         {
                             columnCount++;
                             // The flag is read back from the sub item color, so it is true only
@@ -1696,7 +1716,12 @@ namespace GaltaRio.UC.DI_UCListViewControl
         {
             // The list is exported to a fixed file name in the temp folder, overwriting any
             // earlier export, and then opened with the program registered for the file type.
-            DIExport.ExportDataViewToPDF(GetSelectedItemsDataTable().DefaultView, _IsRTL, "", _DBConnection.ConnectionStringParameters.DbName, _Font, _Font, _GlobalColor, _TempFolderPath + "\\" + PDFFilename);
+            DataTable table = GetSelectedItemsDataTable();
+            if (table == null)
+            {
+                return;
+            }
+            DIExport.ExportDataViewToPDF(table.DefaultView, _IsRTL, "", _DBConnection.ConnectionStringParameters.DbName, _Font, _Font, _GlobalColor, _TempFolderPath + "\\" + PDFFilename);
 
             Process.Start(_TempFolderPath + "\\" + PDFFilename);
         }
@@ -1721,7 +1746,7 @@ namespace GaltaRio.UC.DI_UCListViewControl
 
         private void mnuCount_Click(object sender, EventArgs e)
         {
-            MessageBoxControl.ShowCustomMsg(DILanguage.GetLanguageString("COUNT") + " :" + _AvailableCount,
+            MessageBoxControl.ShowCustomMsg(DILanguage.GetLanguageString("COUNT") + " :" + AvailableCount,
                                         Msg_IconType.INFORMATION,
                                         Msg_ButtonType.OK);
         }
