@@ -570,6 +570,7 @@ namespace GaltaRio.UC.DI_UCMapControl
                 Graphics g = Graphics.FromImage(map);
                 _Map.DrawMap(string.Empty, g);
                 map.Save(converted, ImageFormat.Png);
+                converted.Position = 0;
                 picMap.Image = Image.FromStream(converted);
 
                 map.Dispose();
