@@ -433,6 +433,7 @@ namespace GaltaRio.UC.DI_UCMapExplorer
                     if (dvLayer.Count > 0)
                     {
                         DataRowView dr = null;
+                        this.IsMapDisplayed = false;
                         // The preview area is split evenly by integer division. With a width of
                         // 604 and 3 layers, each panel is 201 wide and 1 pixel is left over.
                         int iWidth = pnlMapPreviewArea.Width / dvLayer.Count;
