@@ -39,6 +39,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 		/// </summary>
 		public Msg_Buttons dimet_ShowMessageBox(string sMsgText, Msg_IconType eIconType, Msg_ButtonType eButtonType, string sFontName, int iFontSize, FontStyle oFontStyle)
 		{
+			meMsgReturn = 0;
 			int iButtons = 0;
 			string sButton1 = string.Empty;
 			string sButton2 = string.Empty;
@@ -263,6 +264,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 		/// </summary>
 		public Msg_Buttons dimet_ShowMessageBox(string sMsgText, Msg_IconType eIconType, Msg_ButtonType eButtonType, string sFontName, int iFontSize, FontStyle oFontStyle, bool bLngBased)
 		{
+			meMsgReturn = 0;
 			int iButtons = 0;
 			string sButton1 = string.Empty;
 			string sButton2 = string.Empty;
@@ -465,6 +467,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 		/// </summary>
 		public Msg_Buttons dimet_ShowMessageBox(string sMsgText, Msg_IconType eIconType, Msg_ButtonType eButtonType, string sFontName, int iFontSize, FontStyle oFontStyle, bool bLngBased, bool bShowEmailOption)
 		{
+			meMsgReturn = 0;
 			int iButtons = 0;
 			string sButton1 = string.Empty;
 			string sButton2 = string.Empty;
