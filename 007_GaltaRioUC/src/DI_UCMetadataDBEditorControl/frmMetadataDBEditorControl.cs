@@ -51,6 +51,7 @@ namespace GaltaRio.UC.DI_UCMetadataDBEditorControl
             DBConnection = dbConnection;
             DBQueries = dbQueries;
             PublisherName = publisherName;
+            txtName.Text = publisherName;
 
 
         }
