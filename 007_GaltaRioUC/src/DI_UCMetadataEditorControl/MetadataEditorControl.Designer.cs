@@ -715,7 +715,7 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
         private void picBox_Click(object sender, EventArgs e)
         {
             PictureBox picBox = (PictureBox)sender;
-            int i = Convert.ToInt32(picBox.Name.Substring(picBox.Name.Length - 1));
+            int i = Convert.ToInt32(picBox.Name.Replace("picBox", ""));
             string sCaption = "";
             if (lblDataName[i] != null)
             {
@@ -983,6 +983,7 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
                     Manager.AddNamespace("", "");
                 }
                 int iDataCount = 0;
+                bool bSwitched = false;
                 for (i = 0; i < xd.DocumentElement.ChildNodes.Count; i++)
                 {
                     try
@@ -1102,6 +1103,7 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
                                         ex.ToString();
                                         if (i <= 1 && j <= 1)
                                         {
+                                            bSwitched = true;
                                             tabMetaData.TabPages[1].Focus();
                                             tabMetaData.TabPages[1].Show();
                                             tabMetaData.TabPages[0].Controls.Clear();
@@ -1118,6 +1120,7 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
                     {
                         if (i <= 1)
                         {
+                            bSwitched = true;
                             tabMetaData.TabPages[1].Focus();
                             tabMetaData.TabPages[1].Show();
                             tabMetaData.TabPages[0].Controls.Clear();
@@ -1127,8 +1130,11 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
                         }
                     }
                 }
-                IsForm = true;
-                IsSource = false;
+                if (!bSwitched)
+                {
+                    IsForm = true;
+                    IsSource = false;
+                }
             }
             catch (Exception ex)
             {
@@ -1253,7 +1259,8 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
         {
             try
             {
-                System.IO.File.WriteAllText(xsltFile, rtbXSLT.Text);
+                if (xsltFile_Browse == "")
+                    System.IO.File.WriteAllText(xsltFile, rtbXSLT.Text);
             }
             catch (Exception ex)
             {
@@ -1266,6 +1273,7 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
             try
             {
                 int icon = 0;
+                bool bAllSaved = true;
                 for (i = 0; i < xd.DocumentElement.ChildNodes.Count; i++)
                 {
                     try
@@ -1364,13 +1372,18 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
                                                 XmlNodeList xList = xNode.SelectNodes(spath[k], Manager);
                                                 xNode = xList[Convert.ToInt32(ipos[k]) - 1];
                                             }
-                                            xNode.Attributes.GetNamedItem(spath[spath.Length - 1]).Value = SetCharacterEntities(rtbDataValue[icon].Text);
+                                            xNode.Attributes.GetNamedItem(spath[spath.Length - 1]).Value = rtbDataValue[icon].Text;
                                             icon++;
                                         }
                                     }
                                     catch (Exception ex)
                                     {
                                         ex.ToString();
+                                        if (ex is XmlException)
+                                        {
+                                            icon++;
+                                            bAllSaved = false;
+                                        }
                                     }
                                 }
                             }
@@ -1378,10 +1391,15 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
                     }
                     catch (Exception ex)
                     {
+                        if (ex is XmlException)
+                        {
+                            icon++;
+                            bAllSaved = false;
+                        }
                     }
                 }
                 dom.Save(xmlFile);
-                return true;
+                return bAllSaved;
             }
             catch (Exception ex)
             {
