@@ -63,6 +63,8 @@ namespace GaltaRio.UC.DI_UCMetadataInfoControl
 
         private bool _HideTabsAndButtons = false;
 
+        private bool _MiddleExpanded = false;
+
         #endregion
 
         #endregion
@@ -262,6 +264,13 @@ namespace GaltaRio.UC.DI_UCMetadataInfoControl
             // Every call starts by removing all three tabs and re-adding only those the current
             // MetadataType needs, so repeated calls never add a tab twice.
             rtbInfo.Visible = false;
+            WBInfo.Visible = true;
+            if (_MiddleExpanded)
+            {
+                pnlMiddle.Top = pnlMiddle.Top + tcInformation.Height;
+                pnlMiddle.Height = pnlMiddle.Height - tcInformation.Height;
+                _MiddleExpanded = false;
+            }
             tcInformation.Visible = true ;
             tcInformation.TabPages.Remove(tabIndicator);
             tcInformation.TabPages.Remove(tabSource);
@@ -322,6 +331,7 @@ namespace GaltaRio.UC.DI_UCMetadataInfoControl
                         // of 21, this gives Top 73 and Height 333.
                         pnlMiddle.Top = pnlMiddle.Top-tcInformation.Height;
                         pnlMiddle.Height = pnlMiddle.Height + tcInformation.Height;
+                        _MiddleExpanded = true;
                         picMap.Visible = false;
                         WBInfo.Visible = false;
                         rtbInfo.Visible = true;
