@@ -147,8 +147,12 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
         {
             string itemData = string.Empty;
             // SelectedItem is assumed to be a ValueDescriptionPair; Items.Clear or a null
-            // selection raises this handler too, and the cast then throws. The event carries
+            // selection raises this handler too, and is ignored. The event carries
             // ItemData, which is column 0 of the SetForms row.
+            if (this.cmbGoto.SelectedItem == null)
+            {
+                return;
+            }
             itemData = Convert.ToString(((ValueDescriptionPair) this.cmbGoto.SelectedItem).ItemData);
             if (this.formSelectionChanged != null)
             {
