@@ -221,12 +221,17 @@ namespace GaltaRio.UC.DI_UCOnlineDatabaseBrowserControl
                             // at least one row.
                             idr = clsConnection.ExecuteReader(clsQueries.DBUser.UserMgmtAuthenticate(this.txtUserName.Text.Trim(), this.txtPassword.Text.Trim(), this.DBConnectionDetails.ServerType));
 
-                            if (!idr.Read())
+                            try
                             {
-                                methodReturn = DBError.Invalid_Login_Details;
+                                if (!idr.Read())
+                                {
+                                    methodReturn = DBError.Invalid_Login_Details;
+                                }
                             }
-
-                            idr.Close();
+                            finally
+                            {
+                                idr.Close();
+                            }
                         }
                     }
                     else
@@ -240,6 +245,13 @@ namespace GaltaRio.UC.DI_UCOnlineDatabaseBrowserControl
                 // A failure during the dataset lookup or the authentication maps to
                 // Invalid_Login_Details, not to a format error.
                 methodReturn = DBError.Invalid_Login_Details;
+            }
+            finally
+            {
+                if (clsConnection != null)
+                {
+                    clsConnection.Dispose();
+                }
             }
             
             return methodReturn;
