@@ -485,14 +485,14 @@ namespace GaltaRio.UC.DI_UCOnlineDatabaseBrowserControl
 					if ((DIServerType) cmbServerType.SelectedValue == DIServerType.SQL2005)
 					{
 						dbType = DIServerType.SQL2000;
-						sServer = this.txtServerName.Text + "\\" + txtPort.Text;
+						sServer = this.txtServerName.Text.Trim() + "\\" + txtPort.Text.Trim();
 					}
 					else
 					{
 						dbType =(DIServerType)cmbServerType.SelectedValue;
 						sServer = this.txtServerName.Text;
 					}
-					DIConnectionDetails connectionDetail = new DIConnectionDetails(dbType, sServer, this.txtPort.Text, this.txtDBName.Text, this.txtUserName.Text, this.txtPassword.Text);
+					DIConnectionDetails connectionDetail = new DIConnectionDetails(dbType, sServer, (DIServerType) cmbServerType.SelectedValue == DIServerType.SQL2005 ? string.Empty : this.txtPort.Text, this.txtDBName.Text, this.txtUserName.Text, this.txtPassword.Text);
 					this._UserDatabasePreferance.OnlineDatabaseDetails.Add(new GaltaRio.Lib.DI_LibBAL.UI.UserPreference.UserPreference.DatabasePreference.OnlineConnectionDetail(connectionDetail, onlineDataSets, this.txtConnectionName.Text));
 					this.Close();
 				}
@@ -607,7 +607,7 @@ namespace GaltaRio.UC.DI_UCOnlineDatabaseBrowserControl
 				this.txtConnectionName.Focus();
 				return false;
 			}
-			else if (_UserDatabasePreferance.IsDuplicate(this.txtConnectionName.Text))
+			else if (_UserDatabasePreferance != null && _UserDatabasePreferance.IsDuplicate(this.txtConnectionName.Text))
 			{
 				GaltaRio.UC.DI_UCMessageBoxControl.MessageBoxControl.ShowMsg(DIMessage.ENTRY_ALREADY_EXISTS, Msg_IconType.INFORMATION, Msg_ButtonType.OK);
 				this.txtConnectionName.Focus();
