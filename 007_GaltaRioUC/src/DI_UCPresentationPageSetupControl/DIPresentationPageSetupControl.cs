@@ -134,10 +134,15 @@ namespace GaltaRio.UC.DI_UCPresentationPageSetupControl
             }
             this.Refresh();
             chkFitToPage.Checked = _FitToPage;            
-            // This runs after FillPageSizeCombo has reattached the handler. If the value differs
-            // from the current selection, the handler sets the text boxes and the setup code for
-            // _PageSize.
+            // This runs after FillPageSizeCombo has reattached the handler, which sets the text
+            // boxes and the setup code for _PageSize; when the value is already selected it is
+            // called directly.
+            object previousValue = cmbPagesize.SelectedValue;
             cmbPagesize.SelectedValue = _PageSize.ToString();
+            if (previousValue != null && previousValue.ToString() == _PageSize.ToString())
+            {
+                cmbPagesize_SelectedIndexChanged(cmbPagesize, EventArgs.Empty);
+            }
         }
        
 #endregion
