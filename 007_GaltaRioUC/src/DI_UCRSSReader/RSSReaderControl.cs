@@ -289,8 +289,8 @@ namespace GaltaRio.UC.DI_UCRSSReader
                             objRssItem = new RssItem();
 
                             // An item missing title, description, link or pubDate throws here.
-                            // Items already read stay in RSSItemsList and the panel is never
-                            // built.
+                            // The catch below empties RSSItemsList, so the feed counts as not
+                            // loaded.
                             objRssItem.Title = rssItem["title"].InnerText.Trim();
                             objRssItem.Description = rssItem["description"].InnerText.Trim();
                             objRssItem.Link = rssItem["link"].InnerText.Trim();
@@ -318,6 +318,7 @@ namespace GaltaRio.UC.DI_UCRSSReader
                     // The page panel must be the tab's first control, because the Next and
                     // Previous handlers read it as Controls[0].
                     rssTabPage.Controls.Add(rssPanel);
+                    rssPanel.MouseClick += delegate(object s, MouseEventArgs me) { rssTabPage_MouseClick(rssTabPage, me); };
 
                     // The current page number is kept in the panel's Tag so each tab tracks its
                     // own page. PageNumber only mirrors the last page shown.
@@ -331,7 +332,7 @@ namespace GaltaRio.UC.DI_UCRSSReader
             }
             catch (Exception)
             {
-
+                RSSItemsList.Clear();
             }
             finally
             {
