@@ -165,6 +165,7 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceControl
         // Reset 
         public void ResetControls()
         {
+            DisposeRowPanels();
             rtlPnlContainer.Controls.Clear();
 
             optIUS.Checked = false;
@@ -174,6 +175,14 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceControl
             // Clearing CntrlSource makes the next LoadRecommendedSources start over with a fresh
             // IUS load.
             CntrlSource = null;
+        }
+
+        private void DisposeRowPanels()
+        {
+            for (int i = rtlPnlContainer.Controls.Count - 1; i >= 0; i--)
+            {
+                rtlPnlContainer.Controls[i].Dispose();
+            }
         }
 
         DataTable RecommendedSourcesTable = null;        
@@ -483,6 +492,8 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceControl
             // The wait cursor covers the database fetch and row building. It is restored at the
             // end of the method.
             this.Cursor = Cursors.WaitCursor;
+            try
+            {
 
             // The setter replaces CntrlSource only when user selections exist. Without them the
             // previous CntrlSource, possibly null, stays in use.
@@ -511,7 +522,15 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceControl
                 AddRecomendedSourcePanels();
             }          
 
-            this.Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                MessageBoxControl.ShowErrorMessage(ex);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
         }
         private void optTimeperiod_CheckedChanged(object sender, EventArgs e)
         {
@@ -550,6 +569,7 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceControl
             try
             {
                 dTable = CntrlSource.GetDefaultElementsTable();
+                DisposeRowPanels();
                 rtlPnlContainer.Controls.Clear();
 
                 foreach (DataRow dRow in dTable.Rows)
