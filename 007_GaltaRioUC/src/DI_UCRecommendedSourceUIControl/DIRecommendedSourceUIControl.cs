@@ -309,9 +309,10 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
         //Sub: To undo the deleted recommended sources
         public void UndoChanges(string selectedElement, Boolean recommendedByRank)
         {
-            // The rank handler is detached while the view is set by code; the type is set
+            // The radio handlers are detached while the view is set by code; the type is set
             // explicitly next to each radio change.
             rdbRank.CheckedChanged -= new EventHandler(rdbRank_CheckedChanged);
+            rdbLabel.CheckedChanged -= new EventHandler(rdbLabel_CheckedChanged);
 
             // Item handlers are detached so restoring check marks does not append to or strip from
             // the exclusion strings just assigned.
@@ -337,6 +338,7 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
             UndoRankList(selectedElement);
 
             rdbRank.CheckedChanged += new EventHandler(rdbRank_CheckedChanged);
+            rdbLabel.CheckedChanged += new EventHandler(rdbLabel_CheckedChanged);
 
             lvwLabel.ItemChecked += new ItemCheckedEventHandler(lvwLabel_ItemChecked);
             lvwRank.ItemChecked += new ItemCheckedEventHandler(lvwRank_ItemChecked);
@@ -405,6 +407,7 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
                         if (isDeleteRanks)
                         {
                             lvwRank.Items[lvwRank.Items.Count - 1].Checked = true;
+                            _DeletedRanks = string.IsNullOrEmpty(_DeletedRanks) ? IDR["IC_IUS_Order"].ToString() : _DeletedRanks + "," + IDR["IC_IUS_Order"].ToString();
                         }
                     }
                     else
@@ -416,11 +419,15 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
 
             IDR.Close();
 
-            // With no ranks the radio button is disabled; nothing in this class enables it again
-            // on a later load.
+            // With no ranks the radio button is disabled; a later load with ranks enables it
+            // again.
             if (lvwRank.Items.Count == 0)
             {
                 rdbRank.Enabled = false;
+            }
+            else
+            {
+                rdbRank.Enabled = true;
             }
 
             lvwRank.ItemChecked += new ItemCheckedEventHandler(lvwRank_ItemChecked);
@@ -471,6 +478,7 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
                         if (isDeleteLabels)
                         {
                             lvwLabel.Items[lvwLabel.Items.Count - 1].Checked = true;
+                            _DeletedLabels = string.IsNullOrEmpty(_DeletedLabels) ? IDR["IC_IUS_Label"].ToString() : _DeletedLabels + "{[#]}" + IDR["IC_IUS_Label"].ToString();
                         }
                     }
                     else
@@ -482,11 +490,15 @@ namespace GaltaRio.UC.DI_UCRecommendedSourceUIControl
 
             IDR.Close();
 
-            // With no labels the radio button is disabled; nothing in this class enables it again
-            // on a later load.
+            // With no labels the radio button is disabled; a later load with labels enables it
+            // again.
             if (lvwLabel.Items.Count == 0)
             {
                 rdbLabel.Enabled = false;
+            }
+            else
+            {
+                rdbLabel.Enabled = true;
             }
 
             lvwLabel.ItemChecked += new ItemCheckedEventHandler(lvwLabel_ItemChecked);
