@@ -797,7 +797,10 @@ namespace GaltaRio.UC.DI_UCSelectionListControl
         {
             CommonUtility.SetChildSplitters(this);
             DI5_SelectionList_Resize(this, e);
-            SetLists();
+            if (lstAvl.Columns.Count == 0)
+            {
+                SetLists();
+            }
         }
 
 
@@ -994,7 +997,7 @@ namespace GaltaRio.UC.DI_UCSelectionListControl
                     itm1.Text = lstAvl.SelectedItems[i].Text;
                     itm1.Tag = lstAvl.SelectedItems[i].Tag;
                     //clear select list if multiselect is false
-                    if (!m_multiRows)
+                    if (!lstAvl.MultiSelect)
                     {
                         lstSel.Items.Clear();
                     }
@@ -1036,7 +1039,7 @@ namespace GaltaRio.UC.DI_UCSelectionListControl
                     itm1.Text = lstAvl.SelectedItems[i].Text;
                     itm1.Tag = lstAvl.SelectedItems[i].Tag;
                     //clear select list if multiselect is false
-                    if (!m_multiRows)
+                    if (!lstAvl.MultiSelect)
                     {
                         lstSel.Items.Clear();
                     }
