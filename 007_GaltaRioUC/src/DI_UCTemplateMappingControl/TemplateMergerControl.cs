@@ -399,6 +399,7 @@ namespace GaltaRio.UC.DI_UCTemplateMappingControl
                     {
                         //Invalid Import File
                         MessageBoxControl.ShowMsg(DIMessage.INVALID_FILE_FORMAT, Msg_IconType.INFORMATION, Msg_ButtonType.OK);                        
+                        return IsValid;
                     }
                     else
                     {
@@ -416,7 +417,7 @@ namespace GaltaRio.UC.DI_UCTemplateMappingControl
                             }
                         }
                     } 
-                    // Set whenever a file was chosen. Cancelling leaves it false.
+                    // Set when a valid file was chosen. Cancelling or an invalid file leaves it false.
                     IsValid = true;
                 }
                 // After a cancel, dtMatchValue is still empty, so this Merge adds nothing before
