@@ -379,7 +379,7 @@ namespace GaltaRio.UC.DI_UCThumbnailViewerControl
                 {
                     this.chkThumbnail.Visible = false;
                     this.btnThumbnail.Width = this.Width;
-                    this.btnThumbnail.Left = this.Left;
+                    this.btnThumbnail.Left = 0;
                 }
                 else
                 {
@@ -630,7 +630,10 @@ namespace GaltaRio.UC.DI_UCThumbnailViewerControl
                 // FileMode.Open throws if the file has disappeared since the existence check, and
                 // the catch below then leaves the tile without an image.
                 System.IO.FileStream fStream = new System.IO.FileStream(_ThumbnailImagePath, System.IO.FileMode.Open);
-                img = new Bitmap(fStream);
+                using (Bitmap fileBmp = new Bitmap(fStream))
+                {
+                    img = new Bitmap(fileBmp);
+                }
                 fStream.Close();
                 fStream.Dispose();
 
