@@ -33,9 +33,8 @@ namespace GaltaRio.UC.DI_UCTreeControl
             System.Data.DataRow[] dr;
             try
             {
-                // The search string is ignored; the filter "1=1" returns every row of the query
-                // result.
-                dr = this.DBConnection.ExecuteDataTable(sqlQuery).Select("1=1");                
+                // The search string is applied as the row filter on the query result.
+                dr = this.DBConnection.ExecuteDataTable(sqlQuery).Select(searchString);                
             }
             catch (System.Exception)
             {
