@@ -62,7 +62,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
                     // Walks from the selected node up through its parents, stopping at the first
                     // node whose id is not positive, such as the virtual root. The list is
                     // leaf-first: a node with id 45 under 12 under the root gives [45, 12].
-                    while (true)
+                    while (tn != null)
                     {
                         nId = TreeSource.GetNid(tn.Tag.ToString());
                         if (nId > 0)
@@ -494,7 +494,11 @@ namespace GaltaRio.UC.DI_UCTreeControl
             TreeNodeCollection colTreeNode = tvNode.Nodes;
             try
             {
-                if (colTreeNode != null)
+                if (this.SelectedAreaID.ToUpper() == sAreaId.ToUpper())
+                {
+                    bIsselected = true;
+                }
+                else if (colTreeNode != null)
                 {
                     foreach (TreeNode node in colTreeNode)
                     {
@@ -534,7 +538,11 @@ namespace GaltaRio.UC.DI_UCTreeControl
             TreeNodeCollection colTreeNode = tvNode.Nodes;
             try
             {
-                if (colTreeNode != null)
+                if (this.SelectedNId == selectedNId)
+                {
+                    bIsselected = true;
+                }
+                else if (colTreeNode != null)
                 {
                     foreach (TreeNode node in colTreeNode)
                     {
@@ -884,7 +892,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
                 TreeSource.IsAutoFill = _IsAutoFill;
 
                 trv.CheckBoxes = _DisplayCheckboxes;
-                _SelectedNodesInfo.Clear();
+                ClearAllCheckedLists();
 
                 TreeSource.AreaTreeSortingType = _AreaTreeSortingType;
                 // Order matters here: sort type, auto-fill, user preference, image list and
@@ -980,9 +988,8 @@ namespace GaltaRio.UC.DI_UCTreeControl
         
         public void UncheckedAllNodes()
         {
-            // Clears only the id list; SelectedNodesInfo is cleaned up entry by entry as the child
-            // nodes are unchecked.
-            CheckedNodes.Clear();
+            // Clears both checked lists; the nodes are then unchecked one by one.
+            ClearAllCheckedLists();
             
             if (trv.Nodes.Count > 0)
             {
