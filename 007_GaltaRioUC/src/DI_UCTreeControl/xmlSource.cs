@@ -25,14 +25,13 @@ namespace GaltaRio.UC.DI_UCTreeControl
                 }
                 dt = new DataTable();
                 // Only the first table of the loaded data set is used; a file with no tables
-                // throws and ends up as null.
+                // throws.
                 dt = ds.Tables[0];
             }
             catch (Exception)
             {
-                // Any read or parse failure yields null, so later Select and Dispose calls on this
-                // table will throw.
-                dt = null;
+                // Any read or parse failure is passed on to the caller.
+                throw;
             }
             return dt;            
         }
@@ -52,7 +51,10 @@ namespace GaltaRio.UC.DI_UCTreeControl
 
         public override void Dispose()
         {
-            this.XmlDataTable.Dispose();
+            if (this.XmlDataTable != null)
+            {
+                this.XmlDataTable.Dispose();
+            }
         }
 
         internal override string GetDataPrefix()
