@@ -231,6 +231,19 @@ namespace GaltaRio.UC.DI_UCTreeFilterControl
         {
             if (UpdateCheckedStatus)
             {
+                if (e.Action == TreeViewAction.ByKeyboard && string.IsNullOrEmpty(e.Node.Tag.ToString()) == false)
+                {
+                    switch (_DataFilterType)
+                    {
+                        case TreeFilter.FilterType.IUS:
+                            IUSNodes(e.Node.Checked, e.Node);
+                            break;
+                        case TreeFilter.FilterType.Source:
+                            SourceNodes(e.Node.Checked, e.Node);
+                            break;
+                    }
+                }
+
                 NodeIteration(e.Node);
             }
         }
