@@ -667,13 +667,15 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                 {
                     // The frame's Tag is its index in _VideoFrames, and the drop handler uses it
                     // as the swap source.
-                    SelectedFrame = Convert.ToInt32(((ThumbnailViewerControl)sender).Tag);
+                    int iFrameIndex = Convert.ToInt32(((ThumbnailViewerControl)sender).Tag);
 
-                    if (_VideoFrames[SelectedFrame] != null)
+                    if (iFrameIndex < _VideoFrames.Count && _VideoFrames[iFrameIndex] != null)
                     {
+                        SelectedFrame = iFrameIndex;
                         RaiseDisplayFrameEvent(_VideoFrames[SelectedFrame].SelectedFilePathWithPath,
                                         _VideoFrames[SelectedFrame].VideoTime, false, SelectedFrame + 1);
                         ((ThumbnailViewerControl)sender).DoDragDrop(sender, DragDropEffects.Copy);
+                        SelectedFrame = -1;
                     }
                 }
                 void Frame_DragEnter(object sender, DragEventArgs e)
@@ -867,6 +869,7 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                                 }
                                 else if (File.Exists(ImageTrayControl.SelectedImageFileName))
                                 {
+                                    if (sender is Panel) sender = ((Panel)sender).Parent;
                                     VideoFrame oFrame = null;
                                     FrameEffect _Effect = null;
                                     int FrameNumberIndex = 0;
@@ -1001,6 +1004,7 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                         #region "SWAP FRAMES"
                             if (File.Exists(ImageTrayControl.SelectedImageFileName))
                             {
+                                if (sender is Panel) sender = ((Panel)sender).Parent;
                                 bool IsBlank = false;
 
                                 for (int ii = 0; ii < pnlMain.Controls.Count; ii++)
@@ -1159,7 +1163,8 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                         if (!string.IsNullOrEmpty(_SelectedTransition))
                         {
                             if (oControl.Name.ToLower().StartsWith(TRANSITION_NAME.ToLower()) &&
-                                Convert.ToInt32(oControl.Tag) == Convert.ToInt32(((Panel)sender).Tag))
+                                Convert.ToInt32(oControl.Tag) == Convert.ToInt32(((Panel)sender).Tag) &&
+                                Convert.ToInt32(((Panel)sender).Tag) + 1 < _VideoFrames.Count)
                             {
                                 moToolTip.SetToolTip(((Panel)sender), _TransitionToolTip);
                                 ((Panel)sender).BackgroundImage = _TransitionImageList.Images[_SelectedTransition];
@@ -1174,8 +1179,8 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                                 if (_VideoFrames[Convert.ToInt32(((Panel)sender).Tag) + 1] != null)
                                 {
                                     // Re-derives the following frame's VideoTime and caps its
-                                    // effect time against the transition time it already holds.
-                                    UpdateFrameTime(Convert.ToInt32(((Panel)sender).Tag), _VideoFrames[Convert.ToInt32(((Panel)sender).Tag) + 1].TransitionTime);                                    
+                                    // effect time against the transition time stored for this slot.
+                                    UpdateFrameTime(Convert.ToInt32(((Panel)sender).Tag), _VideoFrames[Convert.ToInt32(((Panel)sender).Tag)].TransitionTime);                                    
                                 }
                                 
                                 _SelectedTransition = string.Empty;
@@ -1341,6 +1346,10 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                         break;
                     case VideoMode.Edit:
                         EditVideo();
+                        if (_VideoFrames == null)
+                        {
+                            _VideoFrames = new VideoFrameCollection();
+                        }
                         AddFrames();
                         break;
                     default:
@@ -1396,6 +1405,7 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                 bool HasCheckedFrame = false;
                 int cc = pnlMain.Controls.Count;
                 bool HasFrameDeleted = false;
+                int DeletedCount = 0;
                 for (int i = 0; i < cc; i++)
                 {
                     if (pnlMain.Controls[i].Name.ToLower().StartsWith(FRAME_NAME.ToLower()))
@@ -1422,15 +1432,17 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                                     
                                     //To delete image file
                                     if (!string.IsNullOrEmpty(workingDirectory) &&
-                                        workingDirectory.ToLower() == Path.GetDirectoryName(_VideoFrames[Convert.ToInt32(pnlMain.Controls[i].Tag)].SelectedFilePathWithPath).ToLower())
+                                        !string.IsNullOrEmpty(_VideoFrames[Convert.ToInt32(pnlMain.Controls[i].Tag) - DeletedCount].SelectedFilePathWithPath) &&
+                                        workingDirectory.ToLower() == Path.GetDirectoryName(_VideoFrames[Convert.ToInt32(pnlMain.Controls[i].Tag) - DeletedCount].SelectedFilePathWithPath).ToLower())
                                     {
-                                        DeleteImagesToTempLocation(_VideoFrames[Convert.ToInt32(pnlMain.Controls[i].Tag)].SelectedFilePathWithPath);
+                                        DeleteImagesToTempLocation(_VideoFrames[Convert.ToInt32(pnlMain.Controls[i].Tag) - DeletedCount].SelectedFilePathWithPath);
                                     }
 
                                     // Deleting shifts later frames down one index. The strip is
                                     // therefore cleared and rebuilt from the collection rather
                                     // than patched, so Tags match indexes again.
-                                    _VideoFrames.Remove(_VideoFrames[Convert.ToInt32(pnlMain.Controls[i].Tag)]);                                    
+                                    _VideoFrames.Remove(_VideoFrames[Convert.ToInt32(pnlMain.Controls[i].Tag) - DeletedCount]);
+                                    DeletedCount++;
                                     // After RemoveAt, the next control moves into index i, so i
                                     // and the count are stepped back to avoid skipping it.
                                     pnlMain.Controls.RemoveAt(i);
