@@ -51,7 +51,13 @@ namespace GaltaRio.UC.DI_UCWaitControl
 			// The flag stops a second thread from starting while one is running.
 			if (InsatnceRunning == false)
 			{
+				if (ProgressThread != null)
+				{
+					ofrmProgress = new frmWait();
+					ofrmProgress.Size = new Size(32, 32);
+				}
 				ProgressThread = new Thread(new ThreadStart(StartProgress));
+				ProgressThread.IsBackground = true;
 				ProgressThread.Priority = ThreadPriority.Highest;
 				ProgressThread.Start();
                 // Gives the new thread a moment to start before returning.
