@@ -9,7 +9,7 @@ class SourceControlHelper
         // Any previous contents are dropped on every call, so a file that fails to read leaves the
         // collection empty.
         SourceCollection = new SourceControlCollection();
-        XmlTextReader oXmlTextReader;
+        XmlTextReader oXmlTextReader = null;
         try
         {
                 oXmlTextReader = new XmlTextReader(fileName);
@@ -36,6 +36,11 @@ class SourceControlHelper
         }
         catch (System.Exception)
         {
+        }
+        finally
+        {
+            if (oXmlTextReader != null)
+                oXmlTextReader.Close();
         }
     }
 }
