@@ -2355,9 +2355,12 @@ WHERE (((IC1.IC_Type)='GL')  and  IC2.IC_NId= IC1.IC_Parent_NId and IC2.IC_Paren
                         {
                             // Matches rows across languages by GId.
                             returnRows = tbl.Select("IC_GId= '" + row["IC_GId"].ToString() + "'");
-                            // A GId missing in another language leaves no row and throws, ending
-                            // the list in the catch.
-                            row[colName.TrimStart('_')] = returnRows[0]["IC_Name"].ToString();
+                            // A GId missing in another language leaves that cell null, written as
+                            // an empty description.
+                            if (returnRows.Length > 0)
+                            {
+                                row[colName.TrimStart('_')] = returnRows[0]["IC_Name"].ToString();
+                            }
                         }
 
                     }
