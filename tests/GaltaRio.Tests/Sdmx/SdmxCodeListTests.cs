@@ -88,6 +88,22 @@ namespace GaltaRio.Tests.Sdmx
         }
 
         [Fact]
+        public void LanguageCodeListKeepsACodeThatLacksASecondLanguageRow()
+        {
+            db.ExecuteNonQuery("INSERT INTO UT_Unit_en (Unit_NId, Unit_Name, Unit_GId, Unit_Global) VALUES (90, 'Hectare', 'HA', 0)");
+            try
+            {
+                string file = new Utility(db, queries).GenerateLanguageBasedCodeList(CodeListType.Unit, db, folder, "UnitLang.xml");
+                Assert.Equal(Path.Combine(folder, "UnitLang.xml"), file);
+                Assert.Equal(new[] { "HA en:Hectare fr:", "NUM en:Number fr:Nombre", "PCT en:Percent fr:Pourcentage" }, Codes(file).OrderBy(c => c));
+            }
+            finally
+            {
+                db.ExecuteNonQuery("DELETE FROM UT_Unit_en WHERE Unit_NId = 90");
+            }
+        }
+
+        [Fact]
         public void LanguageCodeListOfACallersIndicatorTable()
         {
             DataTable indicators = new DataTable();
