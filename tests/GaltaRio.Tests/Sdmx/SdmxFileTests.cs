@@ -52,6 +52,13 @@ namespace GaltaRio.Tests.Sdmx
         }
 
         [Fact]
+        public void ExportReportsAFileThatCannotBeWritten()
+        {
+            DataView view = Table("CallerData.xml").DefaultView;
+            Assert.False(new Utility().SilentExportDataML(view, Path.Combine(folder, "missing", "Data.xml")));
+        }
+
+        [Fact]
         public void ExportRefusesATableWithoutTheDataColumns()
         {
             DataView units = Table("CallerUnits.xml").DefaultView;
