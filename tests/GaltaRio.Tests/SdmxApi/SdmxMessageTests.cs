@@ -78,6 +78,17 @@ namespace GaltaRio.Tests.SdmxApi
         }
 
         [Fact]
+        public void MemberWithoutIsIncludedReadsAsASelection()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<Member xmlns=\"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common\"><ComponentRef>FREQ</ComponentRef><MemberValue><Value>A</Value></MemberValue></Member>");
+            var member = new MemberType("Member");
+            member.FromXmlElement(doc.DocumentElement, XmlSerializationContext.Default);
+            Assert.Equal("A", member.MemberValues[0].Value);
+            Assert.True(member.IsIncluded);
+        }
+
+        [Fact]
         public void ValueBreakingThePatternIsRefusedWhenSetOrRead()
         {
             var codeList = new global::SdmxApi.structure.CodeListType("CodeList");
