@@ -597,7 +597,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.XmlDateTime,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_gYear,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime PublicationYear
 		{
 			get
