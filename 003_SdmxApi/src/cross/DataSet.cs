@@ -709,7 +709,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("publicationYear",
 			"",
 			"IsValidPublicationYear",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctDateTime,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_gYear,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
