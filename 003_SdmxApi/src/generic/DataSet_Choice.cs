@@ -11,7 +11,7 @@ namespace SdmxApi.generic
 	/// Holds either a list of groups or a list of series, never both. The choice is driven by
 	/// changes to the collections rather than by setters.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.GROUP_CHOICE, XmlObjectBase.XmlElementType.CONTENT_COMPLEX, "DataSet_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", false, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.GROUP_CHOICE, XmlObjectBase.XmlElementType.PseudoElement, "DataSet_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", false, false)]
 	public class DataSet_Choice : XmlCommonBase
 	{
 		#region Constructors
