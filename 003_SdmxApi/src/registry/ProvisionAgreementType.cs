@@ -545,7 +545,7 @@ namespace SdmxApi.registry
 		/// <summary>
 		/// ProvisionAgreementType_Choice Element.
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMndAttribute("ProvisionAgreementType_Choice", "", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Set, typeof(ProvisionAgreementType_Choice), false)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMndAttribute("ProvisionAgreementType_Choice", "", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.PseudoElement, typeof(ProvisionAgreementType_Choice), false)]
 		public ProvisionAgreementType_Choice ProvisionAgreementType_Choice
 		{
 			get {
