@@ -7,7 +7,7 @@ namespace SdmxApi.registry
 	/// Choice of exactly one of fourteen artefact references for a structure query; setting any of
 	/// them clears all the others.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Optional, "QueryStructureRequestType_Group", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "QueryStructureRequestType_Group", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
 	public class QueryStructureRequestType_Group : XmlCommonBase
 	{
 		protected AgencyRefType m_AgencyRef;
