@@ -4,7 +4,7 @@ using LiquidTechnologies.Runtime.Net20;
 namespace SdmxApi.registry
 {
 	//This choice is used for specifying a flow or reporting arrangement.
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Anonymous,"RegistrationType_Choice","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",false,false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement,"RegistrationType_Choice","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",false,false)]
 	public class RegistrationType_Choice: XmlCommonBase
 	{
 
