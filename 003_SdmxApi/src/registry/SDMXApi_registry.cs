@@ -27,7 +27,7 @@ public class SubmitProvisioningRequestType : XmlCommonBase {
 
    protected override string TargetNamespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry";}}
 
-   [ElementInfoSeqClsColAttribute("SubmitProvisioningRequestType_Group", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Member )]
+   [ElementInfoSeqClsColAttribute("SubmitProvisioningRequestType_Group", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.PseudoElement )]
    public XmlObjectCollection<SubmitProvisioningRequestType_Group> SubmitProvisioningRequestType_Groups {get {return m_SubmitProvisioningRequestType_Groups;}}
 
 
@@ -37,7 +37,7 @@ public class SubmitProvisioningRequestType : XmlCommonBase {
 }
 
 namespace SdmxApi.registry {
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Member, "NotifyRegistryEventType_Choice", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "NotifyRegistryEventType_Choice", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
 public class NotifyRegistryEventType_Choice : XmlCommonBase {
    protected StructuralEventType m_StructuralEvent;
    protected ProvisioningEventType m_ProvisioningEvent;
