@@ -764,10 +764,10 @@ namespace SdmxApi.registry {
         }
         
         /// <summary>
-        /// The empty namespace and NotAType mark this as a choice group with no wrapper element of
+        /// The empty namespace and PseudoElement mark this as a choice group with no wrapper element of
         /// its own; its contents are written straight into the event.
         /// </summary>
-        [ElementInfoSeqClsMndAttribute("NotifyRegistryEventType_Choice", "", XmlObjectBase.XmlElementType.NotAType, typeof(SdmxApi.registry.NotifyRegistryEventType_Choice), false)]
+        [ElementInfoSeqClsMndAttribute("NotifyRegistryEventType_Choice", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(SdmxApi.registry.NotifyRegistryEventType_Choice), false)]
         public SdmxApi.registry.NotifyRegistryEventType_Choice NotifyRegistryEventType_Choice
         {
             get
