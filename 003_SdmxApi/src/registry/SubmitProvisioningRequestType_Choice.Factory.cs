@@ -4,7 +4,7 @@ using LiquidTechnologies.Runtime.Net20;
 namespace SdmxApi.registry
 {
 	//This is a type for a choice of SDMXRef types.
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Anonymous,"SubmitProvisioningRequestType_Group","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",false,false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement,"SubmitProvisioningRequestType_Group","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",false,false)]
 	public class SubmitProvisioningRequestType_Group: XmlCommonBase
 	{
 
