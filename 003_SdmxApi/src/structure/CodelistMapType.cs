@@ -157,7 +157,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [ElementInfoSeqClsMnd("CodelistMapType_Choice", "", XmlObjectBase.XmlElementType.Element, typeof(CodelistMapType_Choice), false)]
+        [ElementInfoSeqClsMnd("CodelistMapType_Choice", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(CodelistMapType_Choice), false)]
         public CodelistMapType_Choice CodelistMapType_Choice 
         { 
             get 
@@ -173,7 +173,7 @@ namespace SdmxApi.structure
             }  
         }
 
-        [ElementInfoSeqClsMnd("CodelistMapType_ChoiceA", "", XmlObjectBase.XmlElementType.Element, typeof(CodelistMapType_ChoiceA), false)]
+        [ElementInfoSeqClsMnd("CodelistMapType_ChoiceA", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(CodelistMapType_ChoiceA), false)]
         public CodelistMapType_ChoiceA CodelistMapType_ChoiceA 
         { 
             get 
