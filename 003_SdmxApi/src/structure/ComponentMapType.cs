@@ -189,7 +189,7 @@ namespace SdmxApi.structure
             /// Mandatory, so null is rejected. Init creates an empty choice, so the getter returns
             /// non-null on a new object.
             /// </summary>
-            [ElementInfoSeqClsMnd("ComponentMapType_Choice", "", XmlElementType.None, typeof(ComponentMapType_Choice), false)]
+            [ElementInfoSeqClsMnd("ComponentMapType_Choice", "", XmlElementType.PseudoElement, typeof(ComponentMapType_Choice), false)]
             public ComponentMapType_Choice ComponentMapType_Choice
             {
                   get
