@@ -3,10 +3,10 @@ using System;
 namespace SdmxApi.structure
 {
     /// <summary>
-    /// Abstract choice inside a structure group: either one or more DimensionRef values or a single
+    /// Inline choice inside a structure group: either one or more DimensionRef values or a single
     /// AttachmentConstraintRef, never both.
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Choice, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Abstract, // Abstract Type,
+    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Choice, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.PseudoElement, // Pseudo Element
       "GroupType_Choice",
       "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",
       //--- Ref Affects them
