@@ -42,7 +42,7 @@ public class GroupType : XmlCommonBase {
    [AttributeInfoPrimitive("id", "", Conversions.ConversionType.Auto, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
    public string Id {get { return m_Id;} set {value = WhitespaceUtils.Preserve(value); CheckAttributeRestriction(0, value); m_Id = value; }}
 
-   [ElementInfoSeqClsMndAttribute("GroupType_Choice", "", XmlElementType.Member, typeof(GroupType_Choice), true)]
+   [ElementInfoSeqClsMndAttribute("GroupType_Choice", "", XmlElementType.PseudoElement, typeof(GroupType_Choice), true)]
    public GroupType_Choice GroupType_Choice {get {return m_GroupType_Choice;} set {Throw_IfPropertyIsNull(value, "GroupType_Choice"); m_GroupType_Choice = value;}}
 
    [ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
