@@ -7,7 +7,7 @@ namespace SdmxApi.structure
 	/// Holds at most one of two references, a key family or a metadata structure; assigning either
 	/// one drops the other, so the last assignment wins.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Optional, "StructureMapType_Choice", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "StructureMapType_Choice", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
 	public class StructureMapType_Choice : XmlCommonBase
 	{
 		protected KeyFamilyRefType m_KeyFamilyRef;
