@@ -195,14 +195,14 @@ namespace GaltaRio.Lib.DI_LibExcel
                 clsExcel.ExcelApp.DisplayFormulaBar = false;
                 clsExcel.ExcelApp.DisplayStatusBar = false;
                 clsExcel.ExcelApp.CommandBars.ActiveMenuBar.Enabled = true;
-                // Errors anywhere above are swallowed and the method returns with no sign of
-                // failure; callers cannot tell if the chart was made.
+                // Errors anywhere above are passed on to the caller.
                 clsExcel.ExcelApp.ActiveWorkbook.Save();
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
                 ProjectData.ClearProjectError();
+                throw;
             }
             finally
             {
