@@ -141,6 +141,18 @@ namespace GaltaRio.Tests.Excel
         }
 
         [Fact]
+        public void TableCopyReachesTheLastFilledRowOfAnyColumn()
+        {
+            clsExcel excel = clsExcel.GetInstance();
+            string path = MakeTableWorkbook(excel, "table.xls");
+            Xl.Workbook workbook = excel.ExcelApp.Workbooks.Open(path);
+            // A source note under the table, in the first column only.
+            ((Xl.Worksheet)workbook.Worksheets[1]).Cells[9, 1].Value2 = "Source: Census";
+            excel.CopyPresentationObject(clsExcel.PresentationType.Table, path);
+            Assert.Equal("$A$1:$C$9", ((Xl.Range)excel.ExcelApp.Selection).Address);
+        }
+
+        [Fact]
         public void ChartTemplateCarriesTheFormattingToAnotherChart()
         {
             clsExcel excel = clsExcel.GetInstance();
