@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using GaltaRio.Lib.DI_LibBAL.UI.Presentations;
 using GaltaRio.Lib.DI_LibBAL.UI.Presentations.Graph;
 using GaltaRio.Lib.DI_LibExcel;
@@ -150,6 +152,24 @@ namespace GaltaRio.Tests.Excel
             ((Xl.Worksheet)workbook.Worksheets[1]).Cells[9, 1].Value2 = "Source: Census";
             excel.CopyPresentationObject(clsExcel.PresentationType.Table, path);
             Assert.Equal("$A$1:$C$9", ((Xl.Range)excel.ExcelApp.Selection).Address);
+        }
+
+        [Fact]
+        public void AnImageOfAnUnreadableWorkbookLeavesTheCallersCulture()
+        {
+            string path = Path.Combine(folder, "damaged.xls");
+            File.WriteAllText(path, "not a workbook");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => clsExcel.GetPresentationImage(path, clsExcel.PresentationType.PresentationTable, System.Drawing.Imaging.ImageFormat.Png, Size.Empty));
+                Assert.Equal("de-DE", Thread.CurrentThread.CurrentCulture.Name);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
