@@ -451,7 +451,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_AREA_HOVER_BUTTON)))
             {
+                Image oldImage = pnlSelectArea.BackgroundImage;
                 pnlSelectArea.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_AREA_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -459,7 +464,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_AREA_NORMAL_BUTTON)))
             {
+                Image oldImage = pnlSelectArea.BackgroundImage;
                 pnlSelectArea.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_SELECTBY_AREA_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -467,7 +477,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_DATABASE_HOVER_BUTTON)))
             {
+                Image oldImage = picDbLaunch.Image;
                 picDbLaunch.Image = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_DATABASE_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -475,7 +490,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_DATABASE_NORMAL_BUTTON)))
             {
+                Image oldImage = picDbLaunch.Image;
                 picDbLaunch.Image = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_DATABASE_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -483,7 +503,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_GALLERY_NORMAL_BUTTON)))
             {
+                Image oldImage = picGalleryLaunch.Image;
                 picGalleryLaunch.Image = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_GALLERY_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -491,7 +516,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_GALLERY_HOVER_BUTTON)))
             {
+                Image oldImage = picGalleryLaunch.Image;
                 picGalleryLaunch.Image = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_GALLERY_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -499,7 +529,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_REPORT_HOVER_BUTTON)))
             {
+                Image oldImage = picReportLaunch.Image;
                 picReportLaunch.Image = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_REPORT_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -508,7 +543,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_REPORT_NORMAL_BUTTON)))
             {
+                Image oldImage = picReportLaunch.Image;
                 picReportLaunch.Image = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_REPORT_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
 
         }
@@ -523,7 +563,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON)))
             {
+                Image oldImage = pnlDatabaseSearchbutton.BackgroundImage;
                 pnlDatabaseSearchbutton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -531,7 +576,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON)))
             {
+                Image oldImage = pnlDatabaseSearchbutton.BackgroundImage;
                 pnlDatabaseSearchbutton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -539,14 +589,24 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON)))
             {
+                Image oldImage = pnlGallerySearchbutton.BackgroundImage;
                 pnlGallerySearchbutton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
         private void pnlGallerySearchbutton_MouseEnter(object sender, EventArgs e)
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON)))
             {
+                Image oldImage = pnlGallerySearchbutton.BackgroundImage;
                 pnlGallerySearchbutton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -554,7 +614,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON)))
             {
+                Image oldImage = pnlReportSearchbutton.BackgroundImage;
                 pnlReportSearchbutton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -562,7 +627,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON)))
             {
+                Image oldImage = pnlReportSearchbutton.BackgroundImage;
                 pnlReportSearchbutton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
 
@@ -570,7 +640,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON)))
             {
+                Image oldImage = pnlTourButton.BackgroundImage;
                 pnlTourButton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_HOVER_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
         /// <summary>
@@ -581,7 +656,12 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             if (File.Exists(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON)))
             {
+                Image oldImage = pnlTourButton.BackgroundImage;
                 pnlTourButton.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.HOME_NEXT_ARROW_NORMAL_BUTTON));
+                if (oldImage != null)
+                {
+                    oldImage.Dispose();
+                }
             }
         }
         #endregion
