@@ -117,6 +117,38 @@ namespace GaltaRio.Tests.UC5Linking
         }
 
         [Fact]
+        public void ACellLinkedToTheSecondOfTwoAreasOfOneNameKeepsThatAreasID()
+        {
+            database.DBConnection.ExecuteNonQuery("INSERT INTO " + database.DBQueries.TablesName.Area + " (Area_NId, Area_Parent_NId, Area_ID, Area_Name, Area_GId, Area_Level, Area_Global) VALUES (7, 1, 'TST003', 'South', 'TST003', 2, 0)");
+            try
+            {
+                DICellMapping cell = Cell("Population", "POP", "Number", "NUM", "Total", "T");
+                cell.CellMap.AreaID = "TST003";
+                cell.CellMap.Timeperiod = "2010";
+                ModalDialogs dialogs = new ModalDialogs();
+                using (LinkingWindow window = new LinkingWindow(LinkingWindowType.Normal))
+                {
+                    window.DIDatabase = database;
+                    window.DefaultCellMap = new Mapping();
+                    window.TimeperiodCollection = new List<string> { "2010" };
+                    window.CurrentCellMapping = cell;
+                    dialogs.Answer(delegate
+                    {
+                        window.Show();
+                        Assert.Equal("TST003", Find<TextBox>(window, "txtAreaID").Text);
+                        Find<Button>(window, "btnOK").PerformClick();
+                    });
+                }
+                Assert.Equal(0, dialogs.Messages);
+                Assert.Equal(new[] { "TST003", "South" }, new[] { cell.CellMap.AreaID, cell.CellMap.Area });
+            }
+            finally
+            {
+                database.DBConnection.ExecuteNonQuery("DELETE FROM " + database.DBQueries.TablesName.Area + " WHERE Area_NId = 7");
+            }
+        }
+
+        [Fact]
         public void TheNormalIUSControlOffersTheUnitsAndSubgroupValuesOfThePickedIndicator()
         {
             Mapping defaults = new Mapping();
