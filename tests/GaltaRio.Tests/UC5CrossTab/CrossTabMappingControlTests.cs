@@ -151,6 +151,24 @@ namespace GaltaRio.Tests.UC5CrossTab
         }
 
         [Fact]
+        public void ASavedMappingFileOfTheOnlyInputFileIsTakenAndItsDefaultsShown()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "uc5-crosstab-single-mapping.xml");
+            CrossTabInputFileInfo mapped = new CrossTabInputFileInfo(CrossTabBALTests.Workbook);
+            CrossTabBALTests.MapTable(mapped.Tables[0], "2016");
+            mapped.ExportMappingValues(file);
+
+            DXCrossTabMappingControl control = NewControl(CrossTabBALTests.Workbook);
+            control.DxsOrDxmFiles = new List<string> { file };
+            InMdiChild(control, child =>
+            {
+                Assert.Equal("POP", control.InputFiles[0].Tables[0].DefaultMapping.IndicatorGID);
+                Assert.Equal("F", control.InputFiles[0].Tables[0].ColumnsMapping[1].Mappings.CellMap.SubgroupValGID);
+                Assert.Equal("2016", child.Controls.Find("txtTime", true).Single().Text);
+            });
+        }
+
+        [Fact]
         public void AMappingMadeInCodeWritesTheMappedValuesAndReplacesThemOnASecondImport()
         {
             DXCrossTabMappingControl control = NewControl(CrossTabBALTests.Workbook);
