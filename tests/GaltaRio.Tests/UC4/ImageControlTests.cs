@@ -196,5 +196,22 @@ namespace GaltaRio.Tests.UC4
                 Assert.Equal(new Size(166, 100), dialog.ImageSize);
             }
         }
+
+        [Fact]
+        public void ImageSizeDialogAppliesAPercentageOnceToTheShownSizeWhenNotRelativeToTheOriginal()
+        {
+            using (ImageSizeDialog dialog = new ImageSizeDialog())
+            {
+                dialog.OriginalSize = new Size(333, 200);
+                dialog.MaxImageSize = new Size(500, 500);
+                dialog.ImageSize = new Size(200, 100);
+                dialog.Show();
+
+                Find<CheckBox>(dialog, "chkRelToOrgPicSize").Checked = false;
+                Find<NumericUpDown>(dialog, "perWidth").Value = 50;
+                Assert.Equal(50, dialog.ImageScaleHeight);
+                Assert.Equal(new Size(100, 50), dialog.ImageSize);
+            }
+        }
     }
 }
