@@ -684,10 +684,12 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                     if (_OfflineDatabaseList != null && _OfflineDatabaseList.Count > 0)
                     {
                         // Raise search started event
-                        RaiseEventNotifySearchStarted();
+                        this.Invoke(new MethodInvoker(RaiseEventNotifySearchStarted));
 
                         foreach (string path in _OfflineDatabaseList)
                         {
+                            try
+                            {
                             localConnection = new DIConnection(DIServerType.JET, string.Empty, string.Empty, path, "", "");
                             localQueries = new DIQueries(localConnection.DIDataSetDefault(), localConnection.DILanguageCodeDefault(localConnection.DIDataSetDefault()));
                             searchItem = GetSearchResult(localConnection, localQueries);
@@ -709,9 +711,15 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                                 AdvanceSearchWorker.ReportProgress(-1);
                             }
                             localConnection.Dispose();
+                            }
+                            catch
+                            {
+                                // Skip a database that cannot be opened or searched
+                                if (localConnection != null) localConnection.Dispose();
+                            }
                         }
                         // Raise search complete event
-                        RaiseEventNotifySearchCompleted();
+                        this.Invoke(new MethodInvoker(RaiseEventNotifySearchCompleted));
                     }
             }
             catch (Exception E)
