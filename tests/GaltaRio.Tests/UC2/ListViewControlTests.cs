@@ -60,6 +60,27 @@ namespace GaltaRio.Tests.UC2
         }
 
         [Fact]
+        public void TheSearchTextFiltersTheListAndMatchesWildcardsAsTyped()
+        {
+            using (Form form = new Form { Width = 600, Height = 500 })
+            {
+                ListViewControl list = new ListViewControl { Dock = DockStyle.Fill };
+                form.Controls.Add(list);
+                form.Show();
+                list.AreaLevel = 2;
+                list.LoadListViewControl(ListViewType.AreaDefault, db, queries, true, new UserPreference());
+                list.FilterString = "orth";
+                Assert.Equal(new[] { "North" }, Texts(List(list), 1));
+
+                // A wildcard or bracket inside the text is a character to find, not a pattern.
+                list.FilterString = "No*th";
+                Assert.Empty(Texts(List(list), 1));
+                list.FilterString = "[S]outh";
+                Assert.Empty(Texts(List(list), 1));
+            }
+        }
+
+        [Fact]
         public void IndicatorTreeChecksTheIUSsOfTheSelectionAndKeepsTheChecks()
         {
             UserPreference preference = new UserPreference();
