@@ -75,5 +75,44 @@ namespace GaltaRio.Tests.UC2b
                 Assert.Equal(2, unmatchedList.Items.Count);
             }
         }
+
+        [Fact]
+        public void AfterTheCombinedSeriesTheAreasAreMappedByTheirTextKey()
+        {
+            DataTable series = new DataTable();
+            series.Columns.Add("IUSNId", typeof(int));
+            series.Columns.Add("Indicator_Name");
+            series.Columns.Add("Unit_Name");
+            series.Columns.Add("Subgroup_Val");
+            DataTable unmatched = new DataTable();
+            unmatched.Columns.Add("Area_ID");
+            unmatched.Columns.Add("Area_Name");
+            unmatched.Columns.Add("Area_Level", typeof(int));
+            unmatched.Rows.Add("XTS", "Southern", 2);
+
+            using (Form form = new Form())
+            {
+                DIElementMappingControl control = new DIElementMappingControl();
+                form.Controls.Add(control);
+                form.Show();
+                control.DIConnection = db;
+                control.DIQueries = queries;
+                control.ImportFileType = DIImportFileType.Database;
+                control.ElementType = ElementMappingType.IUS;
+                control.UnMatchedElementTable = series;
+                control.DIElementMappingControl_Load();
+
+                // The same control, loaded again for the areas.
+                control.ElementType = ElementMappingType.Area;
+                control.UnMatchedElementTable = unmatched;
+                control.DIElementMappingControl_Load();
+                Item(Find<ListView>(control, "lstUnmatched"), "Southern").Selected = true;
+                Item(Find<ListView>(control, "lstAvailable"), "South").Selected = true;
+                Find<Button>(control, "btnApply").PerformClick();
+
+                Assert.Equal("TST002", control.MappedElements["XTS"].MatchedRow["Area_ID"]);
+                Assert.Equal(0, unmatched.Rows.Count);
+            }
+        }
     }
 }
