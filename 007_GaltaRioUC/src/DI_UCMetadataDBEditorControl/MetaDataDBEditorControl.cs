@@ -149,9 +149,9 @@ namespace GaltaRio.UC.DI_UCMetadataDBEditorControl
         public void LoadMetaDataDBEditorControl(DIConnection dbConnection, DIQueries dbQueries, string publisherName)
         {
            LoadMetaDataDBEditorControl(dbConnection, dbQueries);
-            // The name is stored only in the property; it is not written to the text box, so
-            // GetPublisherNid does not see it.
+            // The name is also written to the text box, where GetPublisherNid looks it up.
             PublisherName = publisherName;
+            txtPublisherName.Text = publisherName;
         }
 
 
