@@ -94,5 +94,43 @@ namespace GaltaRio.Tests.UC2
             Assert.True(iconNId > 0);
             Assert.Equal("png", db.ExecuteScalarSqlQuery("SELECT Icon_Type FROM " + queries.TablesName.Icons + " WHERE Icon_NId = {0} AND Element_Type = 'I' AND Element_NId = 1", iconNId));
         }
+
+        [Fact]
+        public void AFieldThatIsNotWellFormedXmlLeavesTheOtherFieldsTheirOwnValues()
+        {
+            string data = Path.Combine(Path.GetDirectoryName(typeof(MetadataEditorTests).Assembly.Location), "Data");
+            string folder = Path.Combine(Path.GetTempPath(), "uc2-metadata-editor");
+            Directory.CreateDirectory(folder);
+            string xml = Path.Combine(folder, "IndicatorMetadataRefused.xml");
+            File.Copy(Path.Combine(data, "UC2", "IndicatorMetadata.xml"), xml, true);
+            string languageFile = DICommon.LangaugeFileNameWithPath;
+            DICommon.LangaugeFileNameWithPath = Path.Combine(data, "Bal", "Language", "DI_English [en].xml");
+
+            try
+            {
+                using (Form form = new Form { Width = 800, Height = 600 })
+                {
+                    MetadataEditorControl editor = new MetadataEditorControl { Dock = DockStyle.Fill };
+                    form.Controls.Add(editor);
+                    form.Show();
+                    editor.LoadMetadataEditorControl(db, queries);
+                    editor.di_prp_Mask = Path.Combine(data, "UC2", "MetadataMask.xml");
+                    editor.di_prp_XMLFile = xml;
+
+                    // The definition's text is kept as XML, so "<" alone is refused; the fields after it keep their own text.
+                    Find(editor, "rtbDataValue0").Text = "People counted < 1 year ago";
+                    Find(editor, "rtbDataValue2").Text = "register";
+                    editor.di_met_Save();
+                    XmlDocument saved = new XmlDocument();
+                    saved.Load(xml);
+                    Assert.Equal("Counted every ten years", saved.SelectSingleNode("/Metadata/Method").InnerText);
+                    Assert.Equal("register", saved.SelectSingleNode("/Metadata/Method/@type").Value);
+                }
+            }
+            finally
+            {
+                DICommon.LangaugeFileNameWithPath = languageFile;
+            }
+        }
     }
 }
