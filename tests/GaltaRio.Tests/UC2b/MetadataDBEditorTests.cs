@@ -108,6 +108,20 @@ namespace GaltaRio.Tests.UC2b
             }
         }
 
+        [Fact]
+        public void DialogOpenedWithAPublisherNameShowsThatEntryAndUpdatesIt()
+        {
+            using (frmMetadataDBEditorControl form = new frmMetadataDBEditorControl(db, queries, "Test Statistics Office"))
+            {
+                form.Show();
+                Assert.Equal("Testland", Find<TextBox>(form, "txtCountry").Text);
+                Find<TextBox>(form, "txtRegion").Text = "Capital region";
+                Find<Button>(form, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("Capital region", Entry("Test Statistics Office")["DBMtd_PubRegion"]);
+            }
+        }
+
         /// <summary>Runs the action, closing each message window it opens; returns how many it opened.</summary>
         internal static int CloseMessages(Action action)
         {
