@@ -262,6 +262,20 @@ namespace GaltaRio.Tests.UC
         }
 
         [Fact]
+        public void PageSetupOnA3ShowsTheA3Size()
+        {
+            DIPresentationPageSetupControl setup = new DIPresentationPageSetupControl();
+            setup.PageSize = DIPageSize.A3;
+            using (Form form = Shown(setup))
+            {
+                setup.LoadDIPresentationPageSetupControl();
+                Assert.Equal("1654", Find<TextBox>(setup, "txtWidth").Text);
+                Assert.Equal("1169", Find<TextBox>(setup, "txtHeight").Text);
+                Assert.False(Find<TextBox>(setup, "txtWidth").Enabled);
+            }
+        }
+
+        [Fact]
         public void SearchControlSuggestsFromItsFileAndWritesTheSearchesBack()
         {
             string suggestions = Path.Combine(folder, "autocomplete.xml");
