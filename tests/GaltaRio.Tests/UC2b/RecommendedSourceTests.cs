@@ -96,6 +96,28 @@ namespace GaltaRio.Tests.UC2b
         }
 
         [Fact]
+        public void SavedRankExclusionsAreKeptWhenAnotherRankIsTakenOut()
+        {
+            using (Form form = new Form())
+            {
+                DIRecommendedSourceUIControl control = new DIRecommendedSourceUIControl();
+                form.Controls.Add(control);
+                form.Show();
+                UserSelection selection = new UserSelection();
+                selection.IndicatorNIds = "1";
+                selection.DataViewFilters.ShowRecommendedSourceByRank = true;
+                selection.DataViewFilters.DeletedRanks = "1";
+                control.LoadDIRecommendedSourceUIControl(selection, db, queries);
+
+                ListView ranks = Find<ListView>(control, "lvwRank");
+                Assert.True(ranks.Items[0].Checked);
+                Assert.Equal("1", control.DeletedRanks);
+                ranks.Items[1].Checked = true;
+                Assert.Equal("1,2", control.DeletedRanks);
+            }
+        }
+
+        [Fact]
         public void SummaryDialogWritesTheDetailedWorkbook()
         {
             string file = Path.Combine(Path.GetTempPath(), "uc2b_summary_dialog.xls");
