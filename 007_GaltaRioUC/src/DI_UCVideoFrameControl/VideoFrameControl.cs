@@ -1200,13 +1200,14 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
                     // File.Exists check passes during a swap.
                     int iIndex = Convert.ToInt32(((ThumbnailViewerControl)Sender).Tag);
 
-                    if (_VideoFrames[iIndex] != null)
+                    if (iIndex < _VideoFrames.Count && _VideoFrames[iIndex] != null)
 	                {
                         SelectedFrame = iIndex;
                         RaiseDisplayFrameEvent(_VideoFrames[SelectedFrame].SelectedFilePathWithPath,
                                         _VideoFrames[SelectedFrame].VideoTime, false, SelectedFrame + 1);
                         ImageTrayControl.SelectedImageFileName = _VideoFrames[SelectedFrame].SelectedFilePathWithPath;         
                         ((ThumbnailViewerControl)Sender).DoDragDrop(Sender, DragDropEffects.Copy);
+                        SelectedFrame = -1;
 	                }
                 }
             #endregion
