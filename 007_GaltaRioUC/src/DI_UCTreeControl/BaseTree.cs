@@ -406,7 +406,10 @@ namespace GaltaRio.UC.DI_UCTreeControl
                     { 
                         byte[] bytArr = (byte[])dt.Rows[0]["Element_Icon"];
                         MemoryStream strmImageStream = new System.IO.MemoryStream(bytArr);
-                        image = Image.FromStream(strmImageStream);
+                        using (Image streamImage = Image.FromStream(strmImageStream))
+                        {
+                            image = new Bitmap(streamImage);
+                        }
                         image.Tag = NId.ToString();
                         strmImageStream.Dispose();
 
