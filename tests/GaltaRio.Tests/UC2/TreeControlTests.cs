@@ -77,6 +77,17 @@ namespace GaltaRio.Tests.UC2
         }
 
         [Fact]
+        public void SearchFindsAnAreaThatIsTheLastChildlessChildOfItsParent()
+        {
+            using (Form form = new Form())
+            {
+                TreeControl tree = ShowAreaTree(form);
+                Assert.True(tree.SearchArea("TST002001"));
+                Assert.Equal("Southport", tree.SelectedText);
+            }
+        }
+
+        [Fact]
         public void AreaFormRefusesAnEmptyNameOrATakenIdAndEditsTheSelectedArea()
         {
             using (Form form = new Form())
