@@ -11,6 +11,7 @@ using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.UC.DI_UCDIImageEditor;
 using GaltaRio.UC.DI_UCImagePagesTrayControl;
 using GaltaRio.UC.DI_UCImageTrayControl;
+using GaltaRio.UC.DI_UCThumbnailViewerControl;
 using GaltaRio.UC.DI_UCVideoFrameControl;
 using SpreadsheetGear;
 using Xunit;
@@ -161,6 +162,46 @@ namespace GaltaRio.Tests.UC4
                 Assert.All(frames.VideoFrames, f => Assert.True(File.Exists(f.SelectedFilePathWithPath)));
                 Assert.Empty(frames.GetCheckedItem());
                 Assert.Equal(6, frames.Controls.Find("pnlMain", false).Single().Controls.Cast<Control>().Count(c => c.Name.StartsWith("Frame")));
+            }
+        }
+
+        [Fact]
+        public void DeletingTwoCheckedFramesDropsThoseTwoAndTheirCopies()
+        {
+            // No language file open (another test may have left one without the confirmation's text, which then
+            // shows no message and reads as Cancel).
+            GaltaRio.Lib.DI_LibBAL.Utility.DILanguage.Open(string.Empty);
+            string folder = NewFolder("video-delete");
+            string kept = Path.Combine(folder, "clip");
+            Directory.CreateDirectory(kept);
+            VideoFrameCollection saved = new VideoFrameCollection();
+            saved.Add(new VideoFrame(Picture(kept, "a.png", 40, 30, Color.Green), "", "", new FrameEffect(), 0, 0, new Size(500, 600), 3, ""));
+            saved.Add(new VideoFrame(Picture(kept, "b.png", 40, 30, Color.Blue), "", "", new FrameEffect(), 1, 0, new Size(500, 600), 3, ""));
+            saved.Add(new VideoFrame(Picture(kept, "c.png", 40, 30, Color.Red), "", "", new FrameEffect(), 2, 0, new Size(500, 600), 3, ""));
+            saved.Save(Path.Combine(kept, "clip.xml"));
+            string temp = NewFolder("video-delete-temp");
+            using (Form form = new Form { Width = 900, Height = 300 })
+            {
+                VideoFrameControl frames = new VideoFrameControl { Dock = DockStyle.Fill, TempFolderPath = temp };
+                frames.EditableVideoFilePath = Path.Combine(folder, "clip.wmv");
+                ImageList defaultImage = new ImageList();
+                defaultImage.Images.Add(ImageFileNames.REPLICATE_DEFAULT_IMAGE, new Bitmap(57, 42));
+                frames.TransitionDefaultImage = defaultImage;
+                frames.TransitionImageList = new ImageList();
+                form.Controls.Add(frames);
+                form.Show();
+                frames.LoadVideoFrameControl(new ImageTrayControl(), VideoMode.Edit);
+                string[] copies = frames.VideoFrames.Select(f => f.SelectedFilePathWithPath).ToArray();
+
+                Control strip = frames.Controls.Find("pnlMain", false).Single();
+                foreach (ThumbnailViewerControl frame in strip.Controls.OfType<ThumbnailViewerControl>().Where(c => c.Tag.ToString() == "0" || c.Tag.ToString() == "1"))
+                {
+                    frame.ThumbnailSelected = true;
+                }
+                new GaltaRio.Tests.UC2.ModalDialogs { MessageButton = "OK" }.Answer(() => frames.DeleteSelectedFrame(Path.GetDirectoryName(copies[0])));
+
+                Assert.Equal(new[] { copies[2] }, frames.VideoFrames.Select(f => f.SelectedFilePathWithPath));
+                Assert.Equal(new[] { false, false, true }, copies.Select(File.Exists));
             }
         }
     }
