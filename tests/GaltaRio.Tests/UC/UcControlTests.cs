@@ -416,6 +416,22 @@ namespace GaltaRio.Tests.UC
         }
 
         [Fact]
+        public void SelectionListKeepsTheFilesOfAFolderSetBeforeItIsShown()
+        {
+            foreach (string name in new[] { "b.xml", "a.xml" })
+                File.WriteAllText(Path.Combine(folder, name), "");
+            DI_SelectionList list = new DI_SelectionList();
+            list.diprop_MultiSelect = true;
+            list.diprop_Extension = ".XML";
+            list.diprop_Address = folder;
+            using (Form form = Shown(list))
+            {
+                ListView available = Find<ListView>(list, "lstAvl");
+                Assert.Equal(new[] { "a.xml", "b.xml" }, available.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t));
+            }
+        }
+
+        [Fact]
         public void FileSelectionShowsTheFilesOfTheKindChosenInTheRecentFolder()
         {
             foreach (string name in new[] { "census.mdb", "survey.xls", "notes.txt" })
