@@ -629,7 +629,7 @@ namespace GaltaRio.UC.DI_UCThumbnailViewerControl
                 btnThumbnail.BackColor = Color.White;
                 // FileMode.Open throws if the file has disappeared since the existence check, and
                 // the catch below then leaves the tile without an image.
-                System.IO.FileStream fStream = new System.IO.FileStream(_ThumbnailImagePath, System.IO.FileMode.Open);
+                System.IO.FileStream fStream = new System.IO.FileStream(_ThumbnailImagePath, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 using (Bitmap fileBmp = new Bitmap(fStream))
                 {
                     img = new Bitmap(fileBmp);
