@@ -229,7 +229,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             {
                 // FileMode.Open throws when the file does not exist, which ends up as the null
                 // result.
-                FileStream streamImage = new FileStream(ImagePath, FileMode.Open);
+                FileStream streamImage = new FileStream(ImagePath, FileMode.Open, FileAccess.Read);
                 Bitmap loadedImage = new Bitmap(streamImage);
                 Bitmap image = new Bitmap(loadedImage);
                 loadedImage.Dispose();
