@@ -1313,8 +1313,11 @@ namespace GaltaRio.UC.DI_UCReportingPanel
             {
                 if (File.Exists(Path.Combine(Path.GetDirectoryName(presentationPath), Path.GetFileNameWithoutExtension(presentationPath) + ".png")) && !createNewThumbnail)
                 {
-                    FileStream file = new FileStream(Path.Combine(Path.GetDirectoryName(presentationPath), Path.GetFileNameWithoutExtension(presentationPath) + ".png"), FileMode.Open);
-                    image = new Bitmap(file);
+                    FileStream file = new FileStream(Path.Combine(Path.GetDirectoryName(presentationPath), Path.GetFileNameWithoutExtension(presentationPath) + ".png"), FileMode.Open, FileAccess.Read);
+                    using (Bitmap fileImage = new Bitmap(file))
+                    {
+                        image = new Bitmap(fileImage);
+                    }
                     file.Close();
                 }
                 else
@@ -1336,8 +1339,11 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                     {
                         if (CreateThumbnailEventInvoker != null)
                         {
-                            FileStream file = new FileStream(Path.Combine(Path.GetDirectoryName(presentationPath), Path.GetFileNameWithoutExtension(presentationPath) + ".png"), FileMode.Open);
-                            image = new Bitmap(file);
+                            FileStream file = new FileStream(Path.Combine(Path.GetDirectoryName(presentationPath), Path.GetFileNameWithoutExtension(presentationPath) + ".png"), FileMode.Open, FileAccess.Read);
+                            using (Bitmap fileImage = new Bitmap(file))
+                            {
+                                image = new Bitmap(fileImage);
+                            }
                             file.Close();
                         }
                     }
