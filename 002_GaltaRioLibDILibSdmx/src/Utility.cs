@@ -1267,7 +1267,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
                 foreach (DataRow drLng in dtLanguages.Rows)
                 {
                     currntlngcode = "_" + drLng["Language_Code"].ToString();
-                    if (currntlngcode != defaultlngcode)
+                    if (currntlngcode != defaultlngcode && dtRes != null)
                     {
                        
                             DIQueries queries = new DIQueries(diConn.DIDataSetDefault(), currntlngcode);
@@ -1414,7 +1414,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
                 foreach (DataRow drLng in dtLanguages.Rows)
                 {
                     currntlngcode = "_" + drLng["Language_Code"].ToString();
-                    if (currntlngcode != defaultlngcode)
+                    if (currntlngcode != defaultlngcode && dtRes != null)
                     {
                         DIQueries queries = new DIQueries(diConn.DIDataSetDefault(), currntlngcode);
 
@@ -1564,7 +1564,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
                 foreach (DataRow drLng in dtLanguages.Rows)
                 {
                     currntlngcode = "_" + drLng["Language_Code"].ToString();
-                    if (currntlngcode != defaultlngcode)
+                    if (currntlngcode != defaultlngcode && dtRes != null)
                     {
                        
                             tempqueries = new DIQueries(diConn.DIDataSetDefault(), currntlngcode);
@@ -1859,7 +1859,7 @@ namespace GaltaRio.Lib.DI_LibSdmx
                 foreach (DataRow drLng in dtLanguages.Rows)
                 {
                     currntlngcode = "_" + drLng["Language_Code"].ToString();
-                    if (currntlngcode != defaultlngcode)
+                    if (currntlngcode != defaultlngcode && dtRes != null)
                     {
                         DIQueries queries = new DIQueries(diConn.DIDataSetDefault(), currntlngcode);
                         dtRes.Columns.Add(currntlngcode.TrimStart('_'));
