@@ -176,7 +176,7 @@ public class OrganisationType : XmlCommonBase
 		} 
 	}
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 	public string Id
 	{
 	    get
@@ -197,7 +197,7 @@ public class OrganisationType : XmlCommonBase
 		    }
 	}
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 	public string Version
 	{
 	    get
@@ -242,7 +242,7 @@ public class OrganisationType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 	public string Urn
 	{
 	    get
@@ -281,7 +281,7 @@ public class OrganisationType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 	public string Uri
 	{
 	    get
@@ -318,7 +318,7 @@ public class OrganisationType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.Boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 	public bool IsExternalReference
 	{
 	    get
@@ -355,7 +355,7 @@ public class OrganisationType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("parentOrganisation", "", "IsValidParentOrganisation", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("parentOrganisation", "", "IsValidParentOrganisation", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 	public string ParentOrganisation
 	{
 	    get
@@ -397,7 +397,7 @@ public class OrganisationType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 	public string ValidFrom
 	{
 	    get
@@ -434,7 +434,7 @@ public class OrganisationType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 	public string ValidTo
 	{
 	    get
@@ -711,7 +711,7 @@ public class OrganisationSchemeRefType : XmlCommonBase
 	/// <summary>
 	/// URN uses Collapse, while the identifier elements below use Preserve.
 	/// </summary>
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 	public string URN
 	{
 	    get
@@ -752,7 +752,7 @@ public class OrganisationSchemeRefType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 	public string AgencyID
 	{
 	    get
@@ -796,7 +796,7 @@ public class OrganisationSchemeRefType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("OrganisationSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidOrganisationSchemeID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("OrganisationSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidOrganisationSchemeID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 	public string OrganisationSchemeID
 	{
 	    get
@@ -837,7 +837,7 @@ public class OrganisationSchemeRefType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 	public string Version
 	{
 	    get
@@ -963,7 +963,7 @@ public class ObsValueType : XmlCommonBase
 		} 
 	}
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("value", "", "IsValidValue", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.Double, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("value", "", "IsValidValue", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_r8, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 	public double Value
 	{
 	    get
@@ -1001,7 +1001,7 @@ public class ObsValueType : XmlCommonBase
 		} 
 	}	
 
-	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("startTime", "", "IsValidStartTime", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.DateTime, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+	[LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("startTime", "", "IsValidStartTime", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_datetime, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 	public LiquidTechnologies.Runtime.Net20.XmlDateTime StartTime
 	{
 	    get

@@ -11,26 +11,19 @@ namespace LiquidTechnologies.Runtime.Net20
 	public class Conversions
 	{
 		/// <summary>
-		/// The XML data type of a value. The generated code spells each kind many ways; each kind has one
-		/// value and the other spellings are aliases of it. The reader and writer pick the conversion from
-		/// the property's own type, so the kind is descriptive only.
+		/// The XML data type of a value. The reader and writer pick the conversion from the property's own
+		/// type, so the kind is descriptive only.
 		/// </summary>
 		public enum ConversionType
 		{
-			Unknown = 0,
-			Double = 10,
-			BigInteger = 11, PosInteger = BigInteger, XsdPosInt = BigInteger, type_integer = BigInteger,
-			DateTime = 12, Date = DateTime, DatetimeType = DateTime, XmlDateTime = DateTime, ctDateTime = DateTime,
-			kCtDate = DateTime, type_dateTime = DateTime, xsd_dateTime = DateTime,
-			Year = 13, XmlGYear = Year, type_gYear = Year,
-			XsdDuration = 14,
-			String = 22, STRING = String, Str = String, StringType = String, StringRestricted = String, XmlString = String,
-			CT_string = String, ct_string = String, ctString = String, kCtString = String, type_string = String,
-			xsd_string = String, string_conv = String, CONVERSION_CLR_STRING = String, type_normalizedString = String,
-			Token = String, TokenType = String, NCName = String, XmlNCName = String, SimpleXsd = String, Auto = String,
-			CONTENT = String, Preserve = String,
-			Boolean = 23, BOOL = Boolean, Bool = Boolean, BooleanType = Boolean, XmlBoolean = Boolean, boolType = Boolean,
-			ct_boolean = Boolean, type_boolean = Boolean, CONVERSION_CLR_BOOLEAN = Boolean,
+			type_none = 0,
+			type_r8 = 10,
+			type_integer = 11,
+			type_datetime = 12,
+			type_year = 13,
+			type_duration = 14,
+			type_string = 22,
+			type_boolean = 23,
 		}
 
 		/// <summary>Applies the whitespace rule to a string value.</summary>

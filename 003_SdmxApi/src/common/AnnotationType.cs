@@ -61,7 +61,7 @@ public class AnnotationType : XmlCommonBase
 	/// <summary>
 	/// The optional AnnotationTitle element
 	/// </summary>
-	[ElementInfoSeqPrimOpt("AnnotationTitle","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common","IsValidAnnotationTitle",Conversions.ConversionType.Token,null,WhitespaceUtils.WhitespaceRule.Preserve,"",-1,-1,"","","","",-1)]
+	[ElementInfoSeqPrimOpt("AnnotationTitle","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common","IsValidAnnotationTitle",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,"",-1,-1,"","","","",-1)]
 	public string AnnotationTitle{
 		                          // Reading an unset optional element throws rather than returning
 		                          // the stored empty string, so callers check
@@ -94,7 +94,7 @@ public class AnnotationType : XmlCommonBase
 		    }
 		}
 	}
-	[ElementInfoSeqPrimOpt("AnnotationType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common","IsValidAnnotationType",Conversions.ConversionType.Token,null,WhitespaceUtils.WhitespaceRule.Preserve,"",-1,-1,"","","","",-1)]
+	[ElementInfoSeqPrimOpt("AnnotationType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common","IsValidAnnotationType",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,"",-1,-1,"","","","",-1)]
 	public string AnnotationTypeA{
 		                          get{if(!m_IsValidAnnotationType)throw new LtInvalidStateException( "The Property AnnotationType is not valid. Set AnnotationTypeValid = true" );return m_AnnotationType;}
 		                          set{
@@ -119,7 +119,7 @@ public class AnnotationType : XmlCommonBase
 		    }
 		}
 	}
-	[ElementInfoSeqPrimOpt("AnnotationURL","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common","IsValidAnnotationURL",Conversions.ConversionType.Token,null,WhitespaceUtils.WhitespaceRule.Collapse,"",-1,-1,"","","","",-1)]
+	[ElementInfoSeqPrimOpt("AnnotationURL","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common","IsValidAnnotationURL",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Collapse,"",-1,-1,"","","","",-1)]
 	public string AnnotationURL{
 		                          get{if(!m_IsValidAnnotationURL)throw new LtInvalidStateException( "The Property AnnotationURL is not valid. Set AnnotationURLValid = true" );return m_AnnotationURL;}
 		                          set{

@@ -60,7 +60,7 @@ namespace SdmxApi.common {
     //
     // XML Attribute declaration [startTime]
     //
-    [AttributeInfoPrimitive("startTime", "", Conversions.ConversionType.xsd_dateTime, null, WhitespaceUtils.WhitespaceRule.Collapse, (string)null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("startTime", "", Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.Collapse, (string)null, "", -1, -1, "", "", "", "", -1)]
     public XmlDateTime StartTime{
         get {
             // This returns the stored instance itself, so a change made through the result changes
@@ -76,7 +76,7 @@ namespace SdmxApi.common {
     //
     // XML Attribute declaration [endTime]
     //
-    [AttributeInfoPrimitive("endTime", "", Conversions.ConversionType.xsd_dateTime, null, WhitespaceUtils.WhitespaceRule.Collapse, (string)null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("endTime", "", Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.Collapse, (string)null, "", -1, -1, "", "", "", "", -1)]
     public XmlDateTime EndTime{
         get {
             return m_EndTime;

@@ -63,7 +63,7 @@ namespace SdmxApi.common
 		/// 	</xs:annotation>
 		/// </xs:attribute>
 		/// </summary>
-		[AttributeInfoPrimitive("isIncluded", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("isIncluded", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsIncluded
 		{
 			get
@@ -86,7 +86,7 @@ namespace SdmxApi.common
 		/// 	</xs:annotation>
 		/// </xs:element>
 		/// </summary>
-		[ElementInfoSeqPrimMnd("ComponentRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.NCName, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("ComponentRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ComponentRef
 		{
 			get

@@ -61,7 +61,7 @@ namespace SdmxApi.common {
     //
     // XML Attribute declaration [lang]
     //
-    [AttributeInfoPrimitive("lang", "http://www.w3.org/XML/1998/namespace", "IsValidLang", Conversions.ConversionType.xsd_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "en", "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("lang", "http://www.w3.org/XML/1998/namespace", "IsValidLang", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "en", "", -1, -1, "", "", "", "", -1)]
     public string Lang{
         get {
             // This cannot throw in practice, because nothing in this class ever sets the flag to

@@ -179,7 +179,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     #region Properties for XML Attributes
 
     /// <summary> XSD attribute is "keyFamilyURI" </summary>
-    [AttributeInfoPrimitiveAttribute("keyFamilyURI", @"", "IsValidKeyFamilyURI", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("keyFamilyURI", @"", "IsValidKeyFamilyURI", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string KeyFamilyURI
@@ -216,7 +216,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "datasetID" </summary>
-    [AttributeInfoPrimitiveAttribute("datasetID", @"", "IsValidDatasetID", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("datasetID", @"", "IsValidDatasetID", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DatasetID
@@ -255,7 +255,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "dataProviderSchemeAgencyId" </summary>
-    [AttributeInfoPrimitiveAttribute("dataProviderSchemeAgencyId", @"", "IsValidDataProviderSchemeAgencyId", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("dataProviderSchemeAgencyId", @"", "IsValidDataProviderSchemeAgencyId", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataProviderSchemeAgencyId
@@ -288,7 +288,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "dataProviderSchemeId" </summary>
-    [AttributeInfoPrimitiveAttribute("dataProviderSchemeId", @"", "IsValidDataProviderSchemeId", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("dataProviderSchemeId", @"", "IsValidDataProviderSchemeId", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataProviderSchemeId
@@ -319,7 +319,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "dataProviderID" </summary>
-    [AttributeInfoPrimitiveAttribute("dataProviderID", @"", "IsValidDataProviderID", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("dataProviderID", @"", "IsValidDataProviderID", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataProviderID
@@ -350,7 +350,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "dataflowAgencyID" </summary>
-    [AttributeInfoPrimitiveAttribute("dataflowAgencyID", @"", "IsValidDataflowAgencyID", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("dataflowAgencyID", @"", "IsValidDataflowAgencyID", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataflowAgencyID
@@ -381,7 +381,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "dataflowID" </summary>
-    [AttributeInfoPrimitiveAttribute("dataflowID", @"", "IsValidDataflowID", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("dataflowID", @"", "IsValidDataflowID", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataflowID
@@ -444,7 +444,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "reportingBeginDate" </summary>
-    [AttributeInfoPrimitiveAttribute("reportingBeginDate", @"", "IsValidReportingBeginDate", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("reportingBeginDate", @"", "IsValidReportingBeginDate", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ReportingBeginDate
@@ -474,7 +474,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "reportingEndDate" </summary>
-    [AttributeInfoPrimitiveAttribute("reportingEndDate", @"", "IsValidReportingEndDate", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("reportingEndDate", @"", "IsValidReportingEndDate", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ReportingEndDate
@@ -502,7 +502,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "validFromDate" </summary>
-    [AttributeInfoPrimitiveAttribute("validFromDate", @"", "IsValidValidFromDate", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("validFromDate", @"", "IsValidValidFromDate", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ValidFromDate
@@ -530,7 +530,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "validToDate" </summary>
-    [AttributeInfoPrimitiveAttribute("validToDate", @"", "IsValidValidToDate", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("validToDate", @"", "IsValidValidToDate", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ValidToDate
@@ -558,7 +558,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "publicationYear" </summary>
-    [AttributeInfoPrimitiveAttribute("publicationYear", @"", "IsValidPublicationYear", Conversions.ConversionType.type_gYear, null, 
+    [AttributeInfoPrimitiveAttribute("publicationYear", @"", "IsValidPublicationYear", Conversions.ConversionType.type_year, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public XmlDateTime PublicationYear
@@ -592,7 +592,7 @@ public class DataSet : XmlCommonBase, IDataSetType
     }
 
     /// <summary> XSD attribute is "publicationPeriod" </summary>
-    [AttributeInfoPrimitiveAttribute("publicationPeriod", @"", "IsValidPublicationPeriod", Conversions.ConversionType.kCtString, null, 
+    [AttributeInfoPrimitiveAttribute("publicationPeriod", @"", "IsValidPublicationPeriod", Conversions.ConversionType.type_string, null, 
     WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string PublicationPeriod

@@ -131,7 +131,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("keyFamilyURI",
 			"",
 			"IsValidKeyFamilyURI",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
@@ -188,7 +188,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("datasetID",
 			"",
 			"IsValidDatasetID",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
@@ -241,7 +241,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("dataProviderSchemeAgencyId",
 			"",
 			"IsValidDataProviderSchemeAgencyId",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
@@ -288,7 +288,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("dataProviderSchemeId",
 			"",
 			"IsValidDataProviderSchemeId",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
@@ -335,7 +335,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("dataProviderID",
 			"",
 			"IsValidDataProviderID",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
@@ -382,7 +382,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("dataflowAgencyID",
 			"",
 			"IsValidDataflowAgencyID",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
@@ -429,7 +429,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("dataflowID",
 			"",
 			"IsValidDataflowID",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
@@ -525,7 +525,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("reportingBeginDate",
 			"",
 			"IsValidReportingBeginDate",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
@@ -571,7 +571,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("reportingEndDate",
 			"",
 			"IsValidReportingEndDate",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
@@ -617,7 +617,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("validFromDate",
 			"",
 			"IsValidValidFromDate",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
@@ -663,7 +663,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("validToDate",
 			"",
 			"IsValidValidToDate",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
@@ -709,7 +709,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("publicationYear",
 			"",
 			"IsValidPublicationYear",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_gYear,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_year,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
@@ -761,7 +761,7 @@ namespace SdmxApi.cross
 		[AttributeInfoPrimitive("publicationPeriod",
 			"",
 			"IsValidPublicationPeriod",
-			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.ctString,
+			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
 			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]

@@ -148,7 +148,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the keyFamilyURI attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("keyFamilyURI", "", "IsValidKeyFamilyURI", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("keyFamilyURI", "", "IsValidKeyFamilyURI", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string KeyFamilyURI {
             get {
                 // Reading an attribute that was never set, or was switched off through
@@ -190,7 +190,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the datasetID attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("datasetID", "", "IsValidDatasetID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("datasetID", "", "IsValidDatasetID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
         public string DatasetID {
             get {
                 if(!m_IsValidDatasetID) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property datasetID is not valid. Set datasetIDValid = true");
@@ -227,7 +227,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the dataProviderSchemeAgencyId attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataProviderSchemeAgencyId", "", "IsValidDataProviderSchemeAgencyId", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataProviderSchemeAgencyId", "", "IsValidDataProviderSchemeAgencyId", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
         public string DataProviderSchemeAgencyId {
             get {
                 if(!m_IsValidDataProviderSchemeAgencyId) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property dataProviderSchemeAgencyId is not valid. Set dataProviderSchemeAgencyIdValid = true");
@@ -262,7 +262,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the dataProviderSchemeId attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataProviderSchemeId", "", "IsValidDataProviderSchemeId", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataProviderSchemeId", "", "IsValidDataProviderSchemeId", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
         public string DataProviderSchemeId {
             get {
                 if(!m_IsValidDataProviderSchemeId) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property dataProviderSchemeId is not valid. Set dataProviderSchemeIdValid = true");
@@ -296,7 +296,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the dataProviderID attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataProviderID", "", "IsValidDataProviderID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataProviderID", "", "IsValidDataProviderID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
         public string DataProviderID {
             get {
                 if(!m_IsValidDataProviderID) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property dataProviderID is not valid. Set dataProviderIDValid = true");
@@ -330,7 +330,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the dataflowAgencyID attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataflowAgencyID", "", "IsValidDataflowAgencyID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataflowAgencyID", "", "IsValidDataflowAgencyID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
         public string DataflowAgencyID {
             get {
                 if(!m_IsValidDataflowAgencyID) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property dataflowAgencyID is not valid. Set dataflowAgencyIDValid = true");
@@ -365,7 +365,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the dataflowID attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataflowID", "", "IsValidDataflowID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("dataflowID", "", "IsValidDataflowID", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
         public string DataflowID {
             get {
                 if(!m_IsValidDataflowID) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property dataflowID is not valid. Set dataflowIDValid = true");
@@ -437,7 +437,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the reportingBeginDate attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("reportingBeginDate", "", "IsValidReportingBeginDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("reportingBeginDate", "", "IsValidReportingBeginDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ReportingBeginDate {
             get {
                 if(!m_IsValidReportingBeginDate) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property reportingBeginDate is not valid. Set reportingBeginDateValid = true");
@@ -471,7 +471,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the reportingEndDate attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("reportingEndDate", "", "IsValidReportingEndDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("reportingEndDate", "", "IsValidReportingEndDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ReportingEndDate {
             get {
                 if(!m_IsValidReportingEndDate) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property reportingEndDate is not valid. Set reportingEndDateValid = true");
@@ -504,7 +504,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the validFromDate attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validFromDate", "", "IsValidValidFromDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validFromDate", "", "IsValidValidFromDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ValidFromDate {
             get {
                 if(!m_IsValidValidFromDate) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property validFromDate is not valid. Set validFromDateValid = true");
@@ -536,7 +536,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the validToDate attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validToDate", "", "IsValidValidToDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validToDate", "", "IsValidValidToDate", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ValidToDate {
             get {
                 if(!m_IsValidValidToDate) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property validToDate is not valid. Set validToDateValid = true");
@@ -569,7 +569,7 @@ namespace SdmxApi.generic {
         /// A LiquidTechnologies.Runtime.Net20.XmlDateTime containing the value of the publicationYear attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("publicationYear", "", "IsValidPublicationYear", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.Year, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("publicationYear", "", "IsValidPublicationYear", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_year, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public global::LiquidTechnologies.Runtime.Net20.XmlDateTime PublicationYear {
             get { 
                 if(!m_IsValidPublicationYear) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property publicationYear is not valid. Set publicationYearValid = true");
@@ -607,7 +607,7 @@ namespace SdmxApi.generic {
         /// A string containing the value of the publicationPeriod attribute.  Not this is a proxy for the underlying attribute.
         /// </summary>
         /// <exception>LiquidTechnologies.Runtime.Net20.LtInvalidStateException is thrown if the property is not set</exception>
-        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("publicationPeriod", "", "IsValidPublicationPeriod", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("publicationPeriod", "", "IsValidPublicationPeriod", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string PublicationPeriod {
             get {
                 if(!m_IsValidPublicationPeriod) throw new global::LiquidTechnologies.Runtime.Net20.LtInvalidStateException("The Property publicationPeriod is not valid. Set publicationPeriodValid = true");
@@ -640,7 +640,7 @@ namespace SdmxApi.generic {
         /// <summary>
         /// A string containing the value of the KeyFamilyRef element in the XSD
         /// </summary>
-        [global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+        [global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
         public string KeyFamilyRef {
             // KeyFamilyRef is a mandatory element, so it has no validity flag. It reads as ""
             // until set and never throws.

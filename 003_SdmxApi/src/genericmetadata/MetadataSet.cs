@@ -137,7 +137,7 @@ namespace SdmxApi.genericmetadata
 				return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata";
 			}
 		}
-		[AttributeInfoPrimitive("metadataStructureURI", "", "IsValidMetadataStructureURI", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("metadataStructureURI", "", "IsValidMetadataStructureURI", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public string MetadataStructureURI
 		{
 			get
@@ -181,7 +181,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("datasetID", "", "IsValidDatasetID", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("datasetID", "", "IsValidDatasetID", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string DatasetID
 		{
 			get
@@ -224,7 +224,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("dataProviderSchemeAgencyId", "", "IsValidDataProviderSchemeAgencyId", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataProviderSchemeAgencyId", "", "IsValidDataProviderSchemeAgencyId", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataProviderSchemeAgencyId
 		{
 			get
@@ -263,7 +263,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("dataProviderSchemeId", "", "IsValidDataProviderSchemeId", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataProviderSchemeId", "", "IsValidDataProviderSchemeId", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataProviderSchemeId
 		{
 			get
@@ -301,7 +301,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("dataProviderID", "", "IsValidDataProviderID", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataProviderID", "", "IsValidDataProviderID", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataProviderID
 		{
 			get
@@ -339,7 +339,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("dataflowAgencyID", "", "IsValidDataflowAgencyID", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataflowAgencyID", "", "IsValidDataflowAgencyID", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataflowAgencyID
 		{
 			get
@@ -377,7 +377,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("dataflowID", "", "IsValidDataflowID", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataflowID", "", "IsValidDataflowID", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Preserve,  null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataflowID
 		{
 			get
@@ -451,7 +451,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("reportingBeginDate", "", "IsValidReportingBeginDate", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("reportingBeginDate", "", "IsValidReportingBeginDate", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public string ReportingBeginDate
 		{
 			get
@@ -489,7 +489,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("reportingEndDate", "", "IsValidReportingEndDate", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("reportingEndDate", "", "IsValidReportingEndDate", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public string ReportingEndDate
 		{
 			get
@@ -525,7 +525,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("validFromDate", "", "IsValidValidFromDate", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("validFromDate", "", "IsValidValidFromDate", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidFromDate
 		{
 			get
@@ -561,7 +561,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("validToDate", "", "IsValidValidToDate", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("validToDate", "", "IsValidValidToDate", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidToDate
 		{
 			get
@@ -597,7 +597,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_gYear,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_year,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime PublicationYear
 		{
 			get
@@ -634,7 +634,7 @@ namespace SdmxApi.genericmetadata
 				}
 			}
 		}
-		[AttributeInfoPrimitive("publicationPeriod", "", "IsValidPublicationPeriod", Conversions.ConversionType.String,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("publicationPeriod", "", "IsValidPublicationPeriod", Conversions.ConversionType.type_string,  null, WhitespaceUtils.WhitespaceRule.Collapse,  null, "", -1, -1, "", "", "", "", -1)]
 		public string PublicationPeriod
 		{
 			get
@@ -686,7 +686,7 @@ namespace SdmxApi.genericmetadata
 		/// A mandatory element with no presence flag. It reads as "" until set, and the getter
 		/// never throws.
 		/// </summary>
-		[ElementInfoSeqPrimMnd("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata",  Conversions.ConversionType.String,  null,  WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata",  Conversions.ConversionType.type_string,  null,  WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string MetadataStructureRef
 		{
 			get
@@ -705,7 +705,7 @@ namespace SdmxApi.genericmetadata
 
 			}
 		}
-		[ElementInfoSeqPrimMnd("MetadataStructureAgencyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata",  Conversions.ConversionType.String,  null,  WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("MetadataStructureAgencyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata",  Conversions.ConversionType.type_string,  null,  WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string MetadataStructureAgencyRef
 		{
 			get
@@ -723,7 +723,7 @@ namespace SdmxApi.genericmetadata
 
 			}
 		}
-		[ElementInfoSeqPrimMnd("ReportRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata",  Conversions.ConversionType.String,  null,  WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("ReportRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata",  Conversions.ConversionType.type_string,  null,  WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ReportRef
 		{
 			get

@@ -86,7 +86,7 @@ namespace SdmxApi.genericmetadata
 			get { return m_Values; }
 		}
 
-		[ElementInfoSeqPrimOpt("StartTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", "IsValidStartTime", Conversions.ConversionType.type_dateTime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("StartTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", "IsValidStartTime", Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime StartTime
 		{
 			get {if(!m_IsValidStartTime) throw new LtInvalidStateException("The Property StartTime is not valid. Set StartTimeValid = true"); return m_StartTime; }

@@ -116,7 +116,7 @@ namespace SdmxApi.message
     //
     // element Telephone
     //
-    [ElementInfoChoicePrimOptAttribute("Telephone", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidTelephone", Conversions.ConversionType.Preserve  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
+    [ElementInfoChoicePrimOptAttribute("Telephone", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidTelephone", Conversions.ConversionType.type_string  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
     public string Telephone
     {
       get
@@ -158,7 +158,7 @@ namespace SdmxApi.message
     //
     // element Fax
     //
-    [ElementInfoChoicePrimOptAttribute("Fax", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidFax", Conversions.ConversionType.Preserve  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
+    [ElementInfoChoicePrimOptAttribute("Fax", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidFax", Conversions.ConversionType.type_string  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
     public string Fax
     {
       get
@@ -196,7 +196,7 @@ namespace SdmxApi.message
     //
     // element X400
     //
-    [ElementInfoChoicePrimOptAttribute("X400", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidX400", Conversions.ConversionType.Preserve  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
+    [ElementInfoChoicePrimOptAttribute("X400", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidX400", Conversions.ConversionType.type_string  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
     public string X400
     {
       get
@@ -233,7 +233,7 @@ namespace SdmxApi.message
     //
     // element URI
     //
-    [ElementInfoChoicePrimOptAttribute("URI", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidURI", Conversions.ConversionType.Preserve  ,  null, WhitespaceUtils.WhitespaceRule.Collapse ,  "",-1,-1 , "","","","",-1)]
+    [ElementInfoChoicePrimOptAttribute("URI", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidURI", Conversions.ConversionType.type_string  ,  null, WhitespaceUtils.WhitespaceRule.Collapse ,  "",-1,-1 , "","","","",-1)]
     public string URI
     {
       get
@@ -271,7 +271,7 @@ namespace SdmxApi.message
     //
     // element Email
     //
-    [ElementInfoChoicePrimOptAttribute("Email", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidEmail", Conversions.ConversionType.Preserve  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
+    [ElementInfoChoicePrimOptAttribute("Email", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidEmail", Conversions.ConversionType.type_string  ,  null, WhitespaceUtils.WhitespaceRule.Preserve ,  "",-1,-1 , "","","","",-1)]
     public string Email
     {
       get

@@ -155,7 +155,7 @@ namespace SdmxApi.message
 
 
 		//Data Type:Mandatory
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ID
 		{
 			get
@@ -174,7 +174,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Mandatory
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("Test", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.BooleanType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("Test", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public bool Test
 		{
 			get
@@ -188,7 +188,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Truncated", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidTruncated", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.BooleanType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Truncated", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidTruncated", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public bool Truncated
 		{
 			get
@@ -231,7 +231,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Mandatory
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("Prepared", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("Prepared", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string Prepared
 		{
 			get
@@ -260,7 +260,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidKeyFamilyRef", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidKeyFamilyRef", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string KeyFamilyRef
 		{
 			get
@@ -298,7 +298,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("KeyFamilyAgency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidKeyFamilyAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("KeyFamilyAgency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidKeyFamilyAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string KeyFamilyAgency
 		{
 			get
@@ -330,7 +330,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("DataSetAgency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidDataSetAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("DataSetAgency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidDataSetAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string DataSetAgency
 		{
 			get
@@ -362,7 +362,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("DataSetID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidDataSetID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("DataSetID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidDataSetID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string DataSetID
 		{
 			get
@@ -429,7 +429,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Extracted", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidExtracted", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.DatetimeType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Extracted", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidExtracted", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_datetime, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public LiquidTechnologies.Runtime.Net20.XmlDateTime Extracted
 		{
 			get
@@ -466,7 +466,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ReportingBegin", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidReportingBegin", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ReportingBegin", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidReportingBegin", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string ReportingBegin
 		{
 			get
@@ -500,7 +500,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Optional
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ReportingEnd", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidReportingEnd", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.TokenType, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ReportingEnd", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", "IsValidReportingEnd", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string ReportingEnd
 		{
 			get

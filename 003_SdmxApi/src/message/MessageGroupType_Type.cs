@@ -147,7 +147,7 @@ namespace SdmxApi.message {
         /// The id attribute is optional. Whether it is written is governed by IsValidId, not by the
         /// string being empty.
         /// </summary>
-        [AttributeInfoPrimitive("id", "", "IsValidId", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("id", "", "IsValidId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string Id {
             // Reading an id that was never set, or was switched off, throws rather than returning
             // "".

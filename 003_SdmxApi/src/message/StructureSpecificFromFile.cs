@@ -123,7 +123,7 @@ public class Header : XmlCommonBase {
   #region source wrappers
   
   [ElementInfoSeqPrimMnd("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+    Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
   public string ID {
     get {return m_ID; }
 
@@ -141,7 +141,7 @@ public class Header : XmlCommonBase {
   
   
   [ElementInfoSeqPrimMnd("Test", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public bool Test {
     get {return m_Test; }
 
@@ -153,7 +153,7 @@ public class Header : XmlCommonBase {
   
   
   [ElementInfoSeqPrimOpt("Truncated", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidTruncated", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidTruncated", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public bool Truncated {
     // Reading an optional value that was never set or was cleared throws rather than returning a
     // default, so callers must check IsValidTruncated first.
@@ -196,7 +196,7 @@ public class Header : XmlCommonBase {
   
   
   [ElementInfoSeqPrimMnd("Prepared", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public string Prepared {
     get {return m_Prepared; }
 
@@ -225,7 +225,7 @@ public class Header : XmlCommonBase {
   
   
   [ElementInfoSeqPrimOpt("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidKeyFamilyRef", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidKeyFamilyRef", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public string KeyFamilyRef {
     get {
       if (!m_IsValidKeyFamilyRef) {
@@ -255,7 +255,7 @@ public class Header : XmlCommonBase {
 
   
   [ElementInfoSeqPrimOpt("KeyFamilyAgency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidKeyFamilyAgency", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidKeyFamilyAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public string KeyFamilyAgency {
     get {
       if (!m_IsValidKeyFamilyAgency) {
@@ -283,7 +283,7 @@ public class Header : XmlCommonBase {
 
   
   [ElementInfoSeqPrimOpt("DataSetAgency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidDataSetAgency", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidDataSetAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public string DataSetAgency {
     get {
       if (!m_IsValidDataSetAgency) {
@@ -311,7 +311,7 @@ public class Header : XmlCommonBase {
 
   
   [ElementInfoSeqPrimOpt("DataSetID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidDataSetID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidDataSetID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public string DataSetID {
     get {
       if (!m_IsValidDataSetID) {
@@ -369,7 +369,7 @@ public class Header : XmlCommonBase {
 
   
   [ElementInfoSeqPrimOpt("Extracted", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidExtracted", Conversions.ConversionType.XmlDateTime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidExtracted", Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public XmlDateTime Extracted {
     get {
       if (!m_IsValidExtracted) {
@@ -402,7 +402,7 @@ public class Header : XmlCommonBase {
 
   
   [ElementInfoSeqPrimOpt("ReportingBegin", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidReportingBegin", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidReportingBegin", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public string ReportingBegin {
     get {
       if (!m_IsValidReportingBegin) {
@@ -430,7 +430,7 @@ public class Header : XmlCommonBase {
 
   
   [ElementInfoSeqPrimOpt("ReportingEnd", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
-    "IsValidReportingEnd", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    "IsValidReportingEnd", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
   public string ReportingEnd {
     get {
       if (!m_IsValidReportingEnd) {
@@ -589,7 +589,7 @@ public class GroupType : XmlCommonBase {
   /// <summary>
   /// The type attribute has no namespace, unlike the elements of this class.
   /// </summary>
-  [AttributeInfoPrimitive("type", "", Conversions.ConversionType.String, 
+  [AttributeInfoPrimitive("type", "", Conversions.ConversionType.type_string, 
     null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
   public string Type {
     get {return m_Type; }

@@ -688,7 +688,7 @@ namespace SdmxApi.metadatareport {
         /// <summary>
         /// A specification of the year of the publication period
         /// </summary>
-        [AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_gYear, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", - 1, - 1, "", "", "", "", - 1)]
+        [AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_year, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", - 1, - 1, "", "", "", "", - 1)]
         public XmlDateTime PublicationYear {
             get {
                 if (!m_IsValidPublicationYear) {

@@ -53,7 +53,7 @@ namespace  SdmxApi.query {
 		}
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query";}}
 		
-		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", Conversions.ConversionType.String , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
+		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
 		public string AgencyID {
 			// Throws while the flag is false. Check IsValidAgencyID before reading.
 			get { if (!m_IsValidAgencyID) throw new LtInvalidStateException("The Property AgencyID is not valid. Set AgencyIDValid = true"); return m_AgencyID ;}
@@ -67,7 +67,7 @@ namespace  SdmxApi.query {
 			set { if (value != m_IsValidAgencyID) { AgencyID = "" ; m_IsValidAgencyID = value;}}
 		}
 		
-		[ElementInfoSeqPrimOpt("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", Conversions.ConversionType.String , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
+		[ElementInfoSeqPrimOpt("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
 		public string ID {
 			get { if (!m_IsValidID) throw new LtInvalidStateException("The Property ID is not valid. Set IDValid = true"); return m_ID ;}
 			set { value = WhitespaceUtils.Preserve(value); m_IsValidID = true; m_ID = value;}
@@ -78,7 +78,7 @@ namespace  SdmxApi.query {
 			set { if (value != m_IsValidID) { ID = "" ; m_IsValidID = value;}}
 		}
 		
-		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", Conversions.ConversionType.String , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
+		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
 		public string Version {
 			get { if (!m_IsValidVersion) throw new LtInvalidStateException("The Property Version is not valid. Set VersionValid = true"); return m_Version ;}
 			set { value = WhitespaceUtils.Preserve(value); m_IsValidVersion = true; m_Version = value;}

@@ -108,7 +108,7 @@ Registration.iRegistrationIndicator = 0;
 		/// </summary>
 		[global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive(@"ID", "", 
 			"IsValidID", 
-			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.STRING, 
+			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, 
 			null, 
 			global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE, 
 			null, 
@@ -159,7 +159,7 @@ Registration.iRegistrationIndicator = 0;
 		/// </summary>
 		[global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive(@"agencyID", "", 
 			"IsValidAgencyID", 
-			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.STRING, 
+			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, 
 			null, 
 			global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE, 
 			null, 
@@ -209,7 +209,7 @@ Registration.iRegistrationIndicator = 0;
 		/// </summary>
 		[global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive(@"CategoryScheme", "", 
 			"IsValidCategoryScheme", 
-			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.STRING, 
+			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, 
 			null, 
 			global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE, 
 			null, 
@@ -258,7 +258,7 @@ Registration.iRegistrationIndicator = 0;
 		/// </summary>
 		[global::LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive(@"version", "", 
 			"IsValidVersion", 
-			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.STRING, 
+			global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, 
 			null, 
 			global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE, 
 			null, 

@@ -117,7 +117,7 @@ namespace  SdmxApi.query {
 		}
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query";}}
 		
-		[ElementInfoChoicePrimOpt("KeyFamily", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidKeyFamily", Conversions.ConversionType.String , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
+		[ElementInfoChoicePrimOpt("KeyFamily", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidKeyFamily", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
 		public string KeyFamily {
 			// Reading while the flag is false throws instead of returning "". Callers must check
 			// IsValidKeyFamily first.
@@ -181,7 +181,7 @@ namespace  SdmxApi.query {
 			m_Category = value;}}
 		}
 		
-		[ElementInfoChoicePrimOpt("Concept", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidConcept", Conversions.ConversionType.String , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
+		[ElementInfoChoicePrimOpt("Concept", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidConcept", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
 		public string Concept {
 			get { if (!m_IsValidConcept) throw new LtInvalidStateException("The Property Concept is not valid. Set ConceptValid = true"); return m_Concept ;}
 			// Same order as KeyFamily: clear the siblings first, then mark this member valid.
@@ -193,7 +193,7 @@ namespace  SdmxApi.query {
 			set { if (value != m_IsValidConcept) { Concept = "" ; m_IsValidConcept = value;}}
 		}
 		
-		[ElementInfoChoicePrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", Conversions.ConversionType.String , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
+		[ElementInfoChoicePrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
 		public string AgencyID {
 			get { if (!m_IsValidAgencyID) throw new LtInvalidStateException("The Property AgencyID is not valid. Set AgencyIDValid = true"); return m_AgencyID ;}
 			set { value = WhitespaceUtils.Preserve(value); ClearChoice("AgencyID"); m_IsValidAgencyID = true; m_AgencyID = value;}
@@ -203,7 +203,7 @@ namespace  SdmxApi.query {
 			set { if (value != m_IsValidAgencyID) { AgencyID = "" ; m_IsValidAgencyID = value;}}
 		}
 		
-		[ElementInfoChoicePrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", Conversions.ConversionType.String , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
+		[ElementInfoChoicePrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve , "", -1, -1, "", "", "", "", -1)]	
 		public string Version {
 			get { if (!m_IsValidVersion) throw new LtInvalidStateException("The Property Version is not valid. Set VersionValid = true"); return m_Version ;}
 			set { value = WhitespaceUtils.Preserve(value); ClearChoice("Version"); m_IsValidVersion = true; m_Version = value;}

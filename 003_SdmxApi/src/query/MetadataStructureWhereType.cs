@@ -164,7 +164,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("KeyFamily", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidKeyFamily", // Validity
-            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.SimpleXsd, // Conversion Type
+            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
             global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
             "", // Pattern
@@ -217,7 +217,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("MetadataStructure", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataStructure", // Validity
-            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.SimpleXsd, // Conversion Type
+            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
             global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
             "", // Pattern
@@ -260,7 +260,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("StructureSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidStructureSet", // Validity
-            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.SimpleXsd, // Conversion Type
+            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
             global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
             "", // Pattern
@@ -419,7 +419,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("Concept", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidConcept", // Validity
-            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.SimpleXsd, // Conversion Type
+            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
             global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
             "", // Pattern
@@ -466,7 +466,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", // Validity
-            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.SimpleXsd, // Conversion Type
+            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
             global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
             "", // Pattern
@@ -509,7 +509,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", // Validity
-            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.SimpleXsd, // Conversion Type
+            global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
             global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
             "", // Pattern

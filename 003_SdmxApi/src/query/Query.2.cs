@@ -260,7 +260,7 @@ namespace SdmxApi.query
         /// Member DataSet which is a choice
         /// </summary>
         [ElementInfoChoicePrimOpt("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidDataSet",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string DataSet
         {
@@ -304,7 +304,7 @@ namespace SdmxApi.query
         /// Member KeyFamily which is a choice
         /// </summary>
         [ElementInfoChoicePrimOpt("KeyFamily", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidKeyFamily",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string KeyFamily
         {
@@ -426,7 +426,7 @@ namespace SdmxApi.query
         /// Member Concept which is a choice
         /// </summary>
         [ElementInfoChoicePrimOpt("Concept", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidConcept",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Concept
         {
@@ -469,7 +469,7 @@ namespace SdmxApi.query
         /// Member DataProvider which is a choice
         /// </summary>
         [ElementInfoChoicePrimOpt("DataProvider", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidDataProvider",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string DataProvider
         {
@@ -510,7 +510,7 @@ namespace SdmxApi.query
         /// Member Dataflow which is a choice
         /// </summary>
         [ElementInfoChoicePrimOpt("Dataflow", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidDataflow",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Dataflow
         {
@@ -551,7 +551,7 @@ namespace SdmxApi.query
         /// Member Version which is a choice
         /// </summary>
         [ElementInfoChoicePrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Version
         {
@@ -716,7 +716,7 @@ namespace SdmxApi.query
         /// <summary>
         /// Member Id which is an attribute
         /// </summary>
-        [AttributeInfoPrimitive("id", "", "IsValidId", Conversions.ConversionType.String, null, 
+        [AttributeInfoPrimitive("id", "", "IsValidId", Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)] 
         public string Id
         {

@@ -72,7 +72,7 @@ namespace SdmxApi.query
 		}
 
 		//Attribute ID property
-		[AttributeInfoPrimitive("id", "", "IsValidId", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("id", "", "IsValidId", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public String Id
 		{
 			get

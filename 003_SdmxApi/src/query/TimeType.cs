@@ -88,7 +88,7 @@ namespace SdmxApi.query
     }
 
 	
-    [ElementInfoChoicePrimOptAttribute("Time", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidTime", ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoChoicePrimOptAttribute("Time", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidTime", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
     public string Time
     {
       get 

@@ -82,7 +82,7 @@ namespace SdmxApi.registry {
     //
     // XML Element declaration [URN]
     //
-    [ElementInfoSeqPrimOpt(@"URN", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", @"IsValidURN", Conversions.ConversionType.xsd_string, null, WhitespaceUtils.WhitespaceRule.Collapse, @"",-1,-1,@"",@"",@"",@"",-1)]
+    [ElementInfoSeqPrimOpt(@"URN", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", @"IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, @"",-1,-1,@"",@"",@"",@"",-1)]
     public string URN{
         get {
             // Reading an absent optional value throws rather than returning "". Check IsValidURN
@@ -109,7 +109,7 @@ namespace SdmxApi.registry {
     //
     // XML Element declaration [OrganisationSchemeAgencyID]
     //
-    [ElementInfoSeqPrimMnd(@"OrganisationSchemeAgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.xsd_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1,@"",@"",@"",@"",-1)]
+    [ElementInfoSeqPrimMnd(@"OrganisationSchemeAgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1,@"",@"",@"",@"",-1)]
     public string OrganisationSchemeAgencyID{
         get {
             return m_OrganisationSchemeAgencyID;
@@ -126,7 +126,7 @@ namespace SdmxApi.registry {
     //
     // XML Element declaration [OrganisationSchemeID]
     //
-    [ElementInfoSeqPrimMnd(@"OrganisationSchemeID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.xsd_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1,@"",@"",@"",@"",-1)]
+    [ElementInfoSeqPrimMnd(@"OrganisationSchemeID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1,@"",@"",@"",@"",-1)]
     public string OrganisationSchemeID{
         get {
             return m_OrganisationSchemeID;
@@ -142,7 +142,7 @@ namespace SdmxApi.registry {
     //
     // XML Element declaration [AgencyID]
     //
-    [ElementInfoSeqPrimMnd(@"AgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.xsd_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1,@"",@"",@"",@"",-1)]
+    [ElementInfoSeqPrimMnd(@"AgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1,@"",@"",@"",@"",-1)]
     public string AgencyID{
         get {
             return m_AgencyID;
@@ -158,7 +158,7 @@ namespace SdmxApi.registry {
     //
     // XML Element declaration [Version]
     //
-    [ElementInfoSeqPrimOpt(@"Version", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", @"IsValidVersion", Conversions.ConversionType.xsd_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"",-1,-1,@"",@"",@"",@"",-1)]
+    [ElementInfoSeqPrimOpt(@"Version", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", @"IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"",-1,-1,@"",@"",@"",@"",-1)]
     public string Version{
         get {
             // An absent Version throws on read. Unlike URN, whitespace in Version is kept as

@@ -109,7 +109,7 @@ namespace SdmxApi.registry {
     /// <summary>
     /// Property for accessing the member element    
     /// </summary>
-    [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
     public string URN {
       get {
         // Reading an absent element throws instead of returning the leftover empty string. Check
@@ -145,7 +145,7 @@ namespace SdmxApi.registry {
       }
     }
     
-    [ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
     public string AgencyID {
       get {
         if (m_IsValidAgencyID == false)
@@ -179,7 +179,7 @@ namespace SdmxApi.registry {
       }
     }
     
-    [ElementInfoSeqPrimOptAttribute("DataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOptAttribute("DataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
     public string DataflowID {
       get {
         if (m_IsValidDataflowID == false)
@@ -212,7 +212,7 @@ namespace SdmxApi.registry {
       }
     }
     
-    [ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
     public string Version {
       get {
         if (m_IsValidVersion == false)

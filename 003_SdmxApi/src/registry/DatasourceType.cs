@@ -60,7 +60,7 @@ namespace SdmxApi.registry {
         /// Optional element. Whether it is emitted depends on IsValidSimpleDatasource, not on the
         /// string's content.
         /// </summary>
-        [ElementInfoSeqPrimOpt("SimpleDatasource", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidSimpleDatasource", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOpt("SimpleDatasource", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidSimpleDatasource", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public string SimpleDatasource {
             get {
                 // Throws until a value has been assigned or the flag has been turned on. An unset

@@ -118,7 +118,7 @@ namespace SdmxApi.registry
         /// Member URN which is in sequence
         /// </summary>
         [ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public string URN
         {
@@ -167,7 +167,7 @@ namespace SdmxApi.registry
         /// Member AgencyID which is in sequence
         /// </summary>
         [ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string AgencyID
         {
@@ -211,7 +211,7 @@ namespace SdmxApi.registry
         /// Member HierarchicalCodelistID which is in sequence
         /// </summary>
         [ElementInfoSeqPrimOpt("HierarchicalCodelistID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidHierarchicalCodelistID",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string HierarchicalCodelistID
         {
@@ -253,7 +253,7 @@ namespace SdmxApi.registry
         /// Member Version which is in sequence
         /// </summary>
         [ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion",
-            Conversions.ConversionType.String, null, 
+            Conversions.ConversionType.type_string, null, 
             WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Version
         {

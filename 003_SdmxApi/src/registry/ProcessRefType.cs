@@ -91,7 +91,7 @@ namespace  SdmxApi.registry
 		#endregion 
 
 		#region Property URN
-		[ElementInfoSeqPrimOptAttribute("URN", Namespaces.registry, "IsValidURN", Conversions.ConversionType.String,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("URN", Namespaces.registry, "IsValidURN", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
 		public string URN
 		{
 			get
@@ -136,7 +136,7 @@ namespace  SdmxApi.registry
 		/// <summary>
 		///An agency identifier conforming to the IdentifiableType id pattern.
 		///</summary>
-		[ElementInfoSeqPrimOptAttribute("AgencyID", Namespaces.registry, "IsValidAgencyID", Conversions.ConversionType.String,null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("AgencyID", Namespaces.registry, "IsValidAgencyID", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string AgencyID
 		{
 			get
@@ -184,7 +184,7 @@ namespace  SdmxApi.registry
 		/// <summary>
 		///A process identifier conforming to the IdentifiableType id pattern.
 		///</summary>
-		[ElementInfoSeqPrimOptAttribute("ProcessID", Namespaces.registry, "IsValidProcessID", Conversions.ConversionType.String,null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("ProcessID", Namespaces.registry, "IsValidProcessID", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ProcessID
 		{
 			get
@@ -229,7 +229,7 @@ namespace  SdmxApi.registry
 		/// <summary>
 		///A version identifier conforming to the SDMX versionType pattern.
 		///</summary>
-		[ElementInfoSeqPrimOptAttribute("Version", Namespaces.registry, "IsValidVersion", Conversions.ConversionType.String,null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("Version", Namespaces.registry, "IsValidVersion", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{
 			get

@@ -332,7 +332,7 @@ namespace SdmxApi.query {
         /// <value>
         /// The id.
         /// </value>
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("id", "", "IsValidId", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("id", "", "IsValidId", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Id
         {
             get
@@ -549,7 +549,7 @@ namespace SdmxApi.registry {
         /// <value>
         /// The URN.
         /// </value>
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public string URN
         {
             get
@@ -609,7 +609,7 @@ namespace SdmxApi.registry {
         /// <value>
         /// The organisation scheme agency ID.
         /// </value>
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("OrganisationSchemeAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("OrganisationSchemeAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string OrganisationSchemeAgencyID
         {
             // The three IDs are mandatory and have no validity flag. Reading one that was never
@@ -635,7 +635,7 @@ namespace SdmxApi.registry {
         /// <value>
         /// The organisation scheme ID.
         /// </value>
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("OrganisationSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("OrganisationSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string OrganisationSchemeID
         {
             get
@@ -658,7 +658,7 @@ namespace SdmxApi.registry {
         /// <value>
         /// The data provider ID.
         /// </value>
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("DataProviderID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimMndAttribute("DataProviderID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string DataProviderID
         {
             get
@@ -680,7 +680,7 @@ namespace SdmxApi.registry {
         /// <value>
         /// The version.
         /// </value>
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string Version
         {
             get

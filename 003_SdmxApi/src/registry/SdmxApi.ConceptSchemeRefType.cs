@@ -67,7 +67,7 @@ namespace SdmxApi.registry
 		protected string m_URN;
 		protected bool m_IsValidURN;
 
-		[ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.NCName, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string URN
 		{
 			get
@@ -121,7 +121,7 @@ namespace SdmxApi.registry
 		/// 	</xs:annotation>
 		/// </xs:element>
 		/// </summary>
-		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.NCName, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string AgencyID
 		{
 			get
@@ -173,7 +173,7 @@ namespace SdmxApi.registry
 		/// 	</xs:annotation>
 		/// </xs:element>
 		/// </summary>
-		[ElementInfoSeqPrimOpt("ConceptSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidConceptSchemeID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.NCName, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("ConceptSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidConceptSchemeID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ConceptSchemeID
 		{
 			get
@@ -223,7 +223,7 @@ namespace SdmxApi.registry
 		/// 	</xs:annotation>
 		/// </xs:element>
 		/// </summary>
-		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.NCName, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{
 			get

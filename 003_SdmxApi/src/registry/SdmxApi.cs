@@ -114,7 +114,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
         public string URN
         {
             get
@@ -161,7 +161,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("OrganisationSchemeAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidOrganisationSchemeAgencyID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("OrganisationSchemeAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidOrganisationSchemeAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string OrganisationSchemeAgencyID
         {
             get
@@ -205,7 +205,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("OrganisationSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidOrganisationSchemeID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("OrganisationSchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidOrganisationSchemeID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string OrganisationSchemeID
         {
             get
@@ -241,7 +241,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("DataProviderID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataProviderID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("DataProviderID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataProviderID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string DataProviderID
         {
             get
@@ -281,7 +281,7 @@ namespace SdmxApi.registry {
         /// The version fields have no pattern and no restriction check, unlike the ID fields next
         /// to them.
         /// </summary>
-        [ElementInfoSeqPrimOptAttribute("DataProviderVersion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataProviderVersion", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("DataProviderVersion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataProviderVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string DataProviderVersion
         {
             get
@@ -316,7 +316,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("DataflowAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowAgencyID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("DataflowAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string DataflowAgencyID
         {
             get
@@ -352,7 +352,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("DataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("DataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string DataflowID
         {
             get
@@ -388,7 +388,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("DataflowVersion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowVersion", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("DataflowVersion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidDataflowVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
         public string DataflowVersion
         {
             get
@@ -548,7 +548,7 @@ namespace SdmxApi.structure {
             }
         }
 
-        [AttributeInfoPrimitiveAttribute("organisationAlias", "", "IsValidOrganisationAlias", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("organisationAlias", "", "IsValidOrganisationAlias", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string OrganisationAlias
         {
             get
@@ -586,7 +586,7 @@ namespace SdmxApi.structure {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("OrganisationID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("OrganisationID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string OrganisationID
         {
             get
@@ -603,7 +603,7 @@ namespace SdmxApi.structure {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("TargetOrganisationID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("TargetOrganisationID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string TargetOrganisationID
         {
             get
@@ -706,7 +706,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("EventTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.DateTime, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("EventTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
         public XmlDateTime EventTime
         {
             get
@@ -721,7 +721,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("ObjectURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("ObjectURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
         public string ObjectURN
         {
             get
@@ -736,7 +736,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("SubscriptionURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("SubscriptionURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
         public string SubscriptionURN
         {
             get

@@ -63,7 +63,7 @@ namespace SdmxApi.registry
 		}
 
 		//indexer property for the element StartDate
-		[ElementInfoSeqPrimMnd("StartDate", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.DateTime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("StartDate", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime StartDate
 		{
 			get
@@ -80,7 +80,7 @@ namespace SdmxApi.registry
 		}
 
 		//indexer property for the element EndDate
-		[ElementInfoSeqPrimMnd("EndDate", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.DateTime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("EndDate", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime EndDate
 		{
 			get

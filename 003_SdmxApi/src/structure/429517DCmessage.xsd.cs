@@ -175,7 +175,7 @@ namespace SdmxApi.structure {
     "isSequence", 
     "", 
     "IsValidIsSequence", 
-    Conversions.ConversionType.Bool, 
+    Conversions.ConversionType.type_boolean, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -216,7 +216,7 @@ namespace SdmxApi.structure {
     "minLength", 
     "", 
     "IsValidMinLength", 
-    Conversions.ConversionType.BigInteger, 
+    Conversions.ConversionType.type_integer, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -257,7 +257,7 @@ namespace SdmxApi.structure {
     "maxLength", 
     "", 
     "IsValidMaxLength", 
-    Conversions.ConversionType.BigInteger, 
+    Conversions.ConversionType.type_integer, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -294,7 +294,7 @@ namespace SdmxApi.structure {
     "startValue", 
     "", 
     "IsValidStartValue", 
-    Conversions.ConversionType.Double, 
+    Conversions.ConversionType.type_r8, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -333,7 +333,7 @@ namespace SdmxApi.structure {
     "endValue", 
     "", 
     "IsValidEndValue", 
-    Conversions.ConversionType.Double, 
+    Conversions.ConversionType.type_r8, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -370,7 +370,7 @@ namespace SdmxApi.structure {
     "interval", 
     "", 
     "IsValidInterval", 
-    Conversions.ConversionType.Double, 
+    Conversions.ConversionType.type_r8, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -407,7 +407,7 @@ namespace SdmxApi.structure {
     "timeInterval", 
     "", 
     "IsValidTimeInterval", 
-    Conversions.ConversionType.XsdDuration, 
+    Conversions.ConversionType.type_duration, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -448,7 +448,7 @@ namespace SdmxApi.structure {
     "decimals", 
     "", 
     "IsValidDecimals", 
-    Conversions.ConversionType.BigInteger, 
+    Conversions.ConversionType.type_integer, 
     null, 
     WhitespaceUtils.WhitespaceRule.Collapse, 
     null, "", -1, -1, "", "", "", "", -1)]
@@ -489,7 +489,7 @@ namespace SdmxApi.structure {
     "pattern", 
     "", 
     "IsValidPattern", 
-    Conversions.ConversionType.String, 
+    Conversions.ConversionType.type_string, 
     null, 
     WhitespaceUtils.WhitespaceRule.Preserve, 
     null, "", -1, -1, "", "", "", "", -1)]

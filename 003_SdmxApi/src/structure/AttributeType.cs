@@ -138,9 +138,9 @@ using LiquidTechnologies.Runtime.Net20;
 				// entry held to the same identifier pattern used for the reference attributes.
 				// There is no property setter, so callers change the collection's contents in
 				// place.
-				m_AttachmentGroups = new XmlSimpleTypeCollection<string>("AttachmentGroup","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.String , 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve , new PrimitiveRestrictions("([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1));
+				m_AttachmentGroups = new XmlSimpleTypeCollection<string>("AttachmentGroup","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string , 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve , new PrimitiveRestrictions("([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1));
 
-				m_AttachmentMeasures = new XmlSimpleTypeCollection<string>("AttachmentMeasure","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.String , 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve , new PrimitiveRestrictions("([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1));
+				m_AttachmentMeasures = new XmlSimpleTypeCollection<string>("AttachmentMeasure","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string , 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve , new PrimitiveRestrictions("([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1));
 
 				m_Annotations = null;
 
@@ -217,7 +217,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}	
 		
-		[AttributeInfoPrimitive("conceptRef", "", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("conceptRef", "", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
 		public string ConceptRef {
 			get {
 				return m_ConceptRef;
@@ -233,7 +233,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "", -1, -1, "", "", "", "", -1)]		
 		public string ConceptVersion {
 			get {
 				
@@ -270,7 +270,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
 		public string ConceptAgency {
 			get {
 				
@@ -305,7 +305,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
 		public string ConceptSchemeRef {
 			get {
 				
@@ -335,7 +335,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
 		public string ConceptSchemeAgency {
 			get {
 				
@@ -365,7 +365,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("codelist", "", "IsValidCodelist", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("codelist", "", "IsValidCodelist", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
 		public string Codelist {
 			get {
 				
@@ -395,7 +395,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "", -1, -1, "", "", "", "", -1)]		
 		public string CodelistVersion {
 			get {
 				
@@ -423,7 +423,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", Conversions.ConversionType.String , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", Conversions.ConversionType.type_string , (string)null, WhitespaceUtils.WhitespaceRule.Preserve , (string)null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]		
 		public string CodelistAgency {
 			get {
 				
@@ -475,7 +475,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("isTimeFormat", "", "IsValidIsTimeFormat", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("isTimeFormat", "", "IsValidIsTimeFormat", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
 		public bool IsTimeFormat {
 			get {
 				
@@ -500,7 +500,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[AttributeInfoPrimitive("crossSectionalAttachDataSet", "", "IsValidCrossSectionalAttachDataSet", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("crossSectionalAttachDataSet", "", "IsValidCrossSectionalAttachDataSet", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
 		public bool CrossSectionalAttachDataSet {
 			get {
 				
@@ -529,7 +529,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("crossSectionalAttachGroup", "", "IsValidCrossSectionalAttachGroup", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("crossSectionalAttachGroup", "", "IsValidCrossSectionalAttachGroup", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
 		public bool CrossSectionalAttachGroup {
 			get {
 				
@@ -555,7 +555,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("crossSectionalAttachSection", "", "IsValidCrossSectionalAttachSection", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("crossSectionalAttachSection", "", "IsValidCrossSectionalAttachSection", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
 		public bool CrossSectionalAttachSection {
 			get {
 				
@@ -581,7 +581,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("crossSectionalAttachObservation", "", "IsValidCrossSectionalAttachObservation", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("crossSectionalAttachObservation", "", "IsValidCrossSectionalAttachObservation", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , (string)null, "", -1, -1, "", "", "", "", -1)]		
 		public bool CrossSectionalAttachObservation {
 			get {
 				
@@ -607,7 +607,7 @@ using LiquidTechnologies.Runtime.Net20;
 			}
 
 
-		[AttributeInfoPrimitive("isEntityAttribute", "", "IsValidIsEntityAttribute", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("isEntityAttribute", "", "IsValidIsEntityAttribute", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
 		public bool IsEntityAttribute {
 			get {
 				
@@ -632,7 +632,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[AttributeInfoPrimitive("isNonObservationalTimeAttribute", "", "IsValidIsNonObservationalTimeAttribute", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("isNonObservationalTimeAttribute", "", "IsValidIsNonObservationalTimeAttribute", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
 		public bool IsNonObservationalTimeAttribute {
 			get {
 				
@@ -654,7 +654,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[AttributeInfoPrimitive("isCountAttribute", "", "IsValidIsCountAttribute", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("isCountAttribute", "", "IsValidIsCountAttribute", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
 		public bool IsCountAttribute {
 			get {
 				
@@ -676,7 +676,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[AttributeInfoPrimitive("isFrequencyAttribute", "", "IsValidIsFrequencyAttribute", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("isFrequencyAttribute", "", "IsValidIsFrequencyAttribute", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
 		public bool IsFrequencyAttribute {
 			get {
 				
@@ -698,7 +698,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[AttributeInfoPrimitive("isIdentityAttribute", "", "IsValidIsIdentityAttribute", Conversions.ConversionType.Boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
+		[AttributeInfoPrimitive("isIdentityAttribute", "", "IsValidIsIdentityAttribute", Conversions.ConversionType.type_boolean , (string)null, WhitespaceUtils.WhitespaceRule.Collapse , "false", "", -1, -1, "", "", "", "", -1)]		
 		public bool IsIdentityAttribute {
 			get {
 				

@@ -159,7 +159,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the URN field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("URN","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidURN",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("URN","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidURN",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1 ,"","","","",-1)]
       public System.String URN
       {
          get
@@ -203,7 +203,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the CodelistAliasRef field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("CodelistAliasRef","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidCodelistAliasRef",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("CodelistAliasRef","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidCodelistAliasRef",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1 ,-1 ,"","","","",-1)]
       public System.String CodelistAliasRef
       {
          get
@@ -245,7 +245,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the CodeID field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("CodeID","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidCodeID",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-|.| )*", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("CodeID","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidCodeID",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-|.| )*", -1 ,-1 ,"","","","",-1)]
       public System.String CodeID
       {
          get
@@ -296,7 +296,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the LevelRef field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("LevelRef","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidLevelRef",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("LevelRef","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidLevelRef",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1 ,-1 ,"","","","",-1)]
       public System.String LevelRef
       {
          get
@@ -335,7 +335,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the NodeAliasID field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("NodeAliasID","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidNodeAliasID",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("NodeAliasID","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidNodeAliasID",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"", -1 ,-1 ,"","","","",-1)]
       public System.String NodeAliasID
       {
          get
@@ -372,7 +372,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the Version field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Version","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidVersion",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("Version","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidVersion",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"", -1 ,-1 ,"","","","",-1)]
       public System.String Version
       {
          get
@@ -410,7 +410,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the ValidFrom field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ValidFrom","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidValidFrom",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ValidFrom","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidValidFrom",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1 ,"","","","",-1)]
       public System.String ValidFrom
       {
          get
@@ -448,7 +448,7 @@ namespace SdmxApi.structure
       /// <SUMMARY>
       /// Returns or sets the ValidTo field.
       /// </SUMMARY>
-      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ValidTo","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidValidTo",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1 ,"","","","",-1)]
+      [LiquidTechnologies.Runtime.Net20.ElementInfoSeqPrimOptAttribute("ValidTo","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure","IsValidValidTo",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1 ,"","","","",-1)]
       public System.String ValidTo
       {
          get

@@ -118,7 +118,7 @@ namespace SdmxApi.structure
         /// The pattern limits id to letters, digits and the characters * @ _ $ -, and an empty id
         /// is allowed. Restriction index 0 refers to this pattern.
         /// </summary>
-        [AttributeInfoPrimitive("id", "", ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("id", "", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string Id 
         { 
             get 

@@ -77,7 +77,7 @@ namespace SdmxApi.structure
             /// A value matching the same pattern as id. It is optional, tracked by
             /// IsValidComponentAlias.
             /// </summary>
-            [AttributeInfoPrimitive("componentAlias", "","IsValidComponentAlias",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("componentAlias", "","IsValidComponentAlias",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
             public String ComponentAlias
             {
                   get
@@ -116,7 +116,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute preferredLanguage
-            [AttributeInfoPrimitive("preferredLanguage", "","IsValidPreferredLanguage",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Collapse, "en", "", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("preferredLanguage", "","IsValidPreferredLanguage",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse, "en", "", -1, -1, "", "", "", "", -1)]
             public String PreferredLanguage
             {
                   get
@@ -150,7 +150,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Element MapConceptRef
-            [ElementInfoSeqPrimMnd("MapConceptRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+            [ElementInfoSeqPrimMnd("MapConceptRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
             public String MapConceptRef
             {
                   get
@@ -168,7 +168,7 @@ namespace SdmxApi.structure
             #endregion
 
             #region Element MapTargetConceptRef
-            [ElementInfoSeqPrimMnd("MapTargetConceptRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+            [ElementInfoSeqPrimMnd("MapTargetConceptRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve,@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
             public String MapTargetConceptRef
             {
                   get

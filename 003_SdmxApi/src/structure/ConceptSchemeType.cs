@@ -154,7 +154,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
     public string Id {
       get {
         return m_Id;
@@ -176,7 +176,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("agencyID", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("agencyID", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
     public string AgencyID {
       get {
         return m_AgencyID;
@@ -195,7 +195,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
     public string Version {
       get {
         // An absent version throws rather than returning an empty string.
@@ -228,7 +228,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public string Uri {
       get {
         if (m_IsValidUri == false)
@@ -262,7 +262,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public string Urn {
       get {
         if (m_IsValidUrn == false)
@@ -293,7 +293,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public bool IsExternalReference {
       get {
         // An absent flag throws, so false from this getter means "set to false", not "missing".
@@ -322,7 +322,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public bool IsFinal {
       get {
         if (m_IsValidIsFinal == false)
@@ -351,7 +351,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public string ValidFrom {
       get {
         if (m_IsValidValidFrom == false)
@@ -384,7 +384,7 @@ namespace SdmxApi.structure {
     /// <summary>
     /// Property for accessing the member attribute
     /// </summary>    
-    [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public string ValidTo {
       get {
         if (m_IsValidValidTo == false)

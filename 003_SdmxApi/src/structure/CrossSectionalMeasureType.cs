@@ -125,7 +125,7 @@ namespace SdmxApi.structure
 		/// Pattern allows only letters, digits and * @ _ $ -; an empty string matches because of
 		/// the trailing *.
 		/// </summary>
-		[AttributeInfoPrimitive("conceptRef", "", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("conceptRef", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ConceptRef
 		{
 			get {
@@ -146,7 +146,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// No pattern is given for the version, so its setter runs no restriction check.
 		/// </summary>
-		[AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string ConceptVersion
 		{
 			// Reading an absent optional attribute throws instead of returning the empty default;
@@ -183,7 +183,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ConceptAgency
 		{
 			get {
@@ -216,7 +216,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ConceptSchemeRef
 		{
 			get {
@@ -245,7 +245,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string ConceptSchemeAgency
 		{
 			get {
@@ -273,7 +273,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[AttributeInfoPrimitive("codelist", "", "IsValidCodelist", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("codelist", "", "IsValidCodelist", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string Codelist
 		{
 			get {
@@ -303,7 +303,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string CodelistVersion
 		{
 			get {
@@ -330,7 +330,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string CodelistAgency
 		{
 			get {
@@ -362,7 +362,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// A required attribute, so it has no IsValid flag and reads back as empty until it is set.
 		/// </summary>
-		[AttributeInfoPrimitive("measureDimension", "", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("measureDimension", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string MeasureDimension
 		{
 			get {
@@ -380,7 +380,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// Required like measureDimension; an empty string passes the pattern.
 		/// </summary>
-		[AttributeInfoPrimitive("code", "", Conversions.ConversionType.type_normalizedString, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("code", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string Code
 		{
 			get {

@@ -152,7 +152,7 @@ namespace SdmxApi.structure
     // id attribute id. 
     // m_Id accessible via complexType property Id.
     //
-    [AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1 , "","","","",-1)]
     public string Id 
     {
       get 
@@ -175,7 +175,7 @@ namespace SdmxApi.structure
     // version attribute id. 
     // m_Version accessible via complexType property Version.
     //
-    [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Preserve, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve, null, "",-1,-1 , "","","","",-1)]
     public string Version 
     {
       get 
@@ -217,7 +217,7 @@ namespace SdmxApi.structure
     // urn attribute id. 
     // m_Urn accessible via complexType property Urn.
     //
-    [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
     public string Urn 
     {
       get 
@@ -254,7 +254,7 @@ namespace SdmxApi.structure
     // uri attribute id. 
     // m_Uri accessible via complexType property Uri.
     //
-    [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
     public string Uri 
     {
       get 
@@ -289,7 +289,7 @@ namespace SdmxApi.structure
     // agencyID attribute id. 
     // m_AgencyID accessible via complexType property AgencyID.
     //
-    [AttributeInfoPrimitiveAttribute("agencyID", "", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("agencyID", "", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*",-1,-1 , "","","","",-1)]
     public string AgencyID 
     {
       get 
@@ -310,7 +310,7 @@ namespace SdmxApi.structure
     // isFinal attribute id. 
     // m_IsFinal accessible via complexType property IsFinal.
     //
-    [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.Boolean , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
     public bool IsFinal 
     {
       get 
@@ -348,7 +348,7 @@ namespace SdmxApi.structure
     // isExternalReference attribute id. 
     // m_IsExternalReference accessible via complexType property IsExternalReference.
     //
-    [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.Boolean , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.type_boolean , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
     public bool IsExternalReference 
     {
       get 
@@ -382,7 +382,7 @@ namespace SdmxApi.structure
     // validFrom attribute id. 
     // m_ValidFrom accessible via complexType property ValidFrom.
     //
-    [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
     public string ValidFrom 
     {
       get 
@@ -417,7 +417,7 @@ namespace SdmxApi.structure
     // validTo attribute id. 
     // m_ValidTo accessible via complexType property ValidTo.
     //
-    [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", Conversions.ConversionType.Preserve , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
+    [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", Conversions.ConversionType.type_string , null, WhitespaceUtils.WhitespaceRule.Collapse, null, "",-1,-1 , "","","","",-1)]
     public string ValidTo 
     {
       get 

@@ -147,7 +147,7 @@ namespace SdmxApi.structure
             /// The pattern allows only letters, digits and the characters * @ _ $ -, repeated any
             /// number of times. Because of the star, an empty string also matches.
             /// </summary>
-            [AttributeInfoPrimitive("id", "",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("id", "",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
             public String Id
             {
                   get
@@ -168,7 +168,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute agencyID
-            [AttributeInfoPrimitive("agencyID", "",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("agencyID", "",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
             public String AgencyID
             {
                   get
@@ -184,7 +184,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute version
-            [AttributeInfoPrimitive("version", "","IsValidVersion",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("version", "","IsValidVersion",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve,null, @"", -1, -1, "", "", "", "", -1)]
             public String Version
             {
                   get
@@ -227,7 +227,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute urn
-            [AttributeInfoPrimitive("urn", "","IsValidUrn",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("urn", "","IsValidUrn",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
             public String Urn
             {
                   get
@@ -263,7 +263,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute uri
-            [AttributeInfoPrimitive("uri", "","IsValidUri",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("uri", "","IsValidUri",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
             public String Uri
             {
                   get
@@ -297,7 +297,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute isExternalReference
-            [AttributeInfoPrimitive("isExternalReference", "","IsValidIsExternalReference",Conversions.ConversionType.BooleanType,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("isExternalReference", "","IsValidIsExternalReference",Conversions.ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
             public System.Boolean IsExternalReference
             {
                   get
@@ -334,7 +334,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute isFinal
-            [AttributeInfoPrimitive("isFinal", "","IsValidIsFinal",Conversions.ConversionType.BooleanType,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("isFinal", "","IsValidIsFinal",Conversions.ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
             public System.Boolean IsFinal
             {
                   get
@@ -371,7 +371,7 @@ namespace SdmxApi.structure
             /// The validity dates are held as plain strings. The setter checks no date format; it
             /// only collapses whitespace.
             /// </summary>
-            [AttributeInfoPrimitive("validFrom", "","IsValidValidFrom",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("validFrom", "","IsValidValidFrom",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
             public String ValidFrom
             {
                   get
@@ -405,7 +405,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Attribute validTo
-            [AttributeInfoPrimitive("validTo", "","IsValidValidTo",Conversions.ConversionType.StringType,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("validTo", "","IsValidValidTo",Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse,null, @"", -1, -1, "", "", "", "", -1)]
             public String ValidTo
             {
                   get

@@ -145,7 +145,7 @@ namespace SdmxApi.structure
         /// The pattern is checked by CheckAttributeRestriction(0, ...), where 0 refers to this
         /// attribute's restriction.
         /// </summary>
-        [AttributeInfoPrimitive("id", "", Conversions.ConversionType.StringRestricted,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-|.| )*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("id", "", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-|.| )*", -1, -1, "", "", "", "", -1)]
         public string Id
         {
             get
@@ -164,7 +164,7 @@ namespace SdmxApi.structure
         #endregion
 
         #region Urn Property
-        [AttributeInfoPrimitive("urn", "", "IsValidUrn", Conversions.ConversionType.StringRestricted,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("urn", "", "IsValidUrn", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string Urn
         {
             get
@@ -208,7 +208,7 @@ namespace SdmxApi.structure
         #endregion
 
         #region Version Property
-        [AttributeInfoPrimitive("version", "", "IsValidVersion", Conversions.ConversionType.StringRestricted,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("version", "", "IsValidVersion", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Version
         {
             get
@@ -246,7 +246,7 @@ namespace SdmxApi.structure
         #endregion
 
         #region IsFinal Property
-        [AttributeInfoPrimitive("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.Boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool IsFinal
         {
             get
@@ -283,7 +283,7 @@ namespace SdmxApi.structure
         #endregion
 
         #region ValidFrom Property
-        [AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.StringRestricted,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ValidFrom
         {
             get
@@ -319,7 +319,7 @@ namespace SdmxApi.structure
         #endregion
 
         #region ValidTo Property
-        [AttributeInfoPrimitive("validTo", "", "IsValidValidTo", Conversions.ConversionType.StringRestricted,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("validTo", "", "IsValidValidTo", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ValidTo
         {
             get

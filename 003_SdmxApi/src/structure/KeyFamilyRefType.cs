@@ -79,7 +79,7 @@ namespace SdmxApi.structure {
         /// These are elements in sequence, so the serializer writes only those whose IsValid flag
         /// is true, in declaration order.
         /// </summary>
-        [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string URN
 		{
 			get
@@ -119,7 +119,7 @@ namespace SdmxApi.structure {
 			}
 		}
 
-		[ElementInfoSeqPrimOptAttribute("KeyFamilyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidKeyFamilyID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("KeyFamilyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidKeyFamilyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string KeyFamilyID
 		{
 			get
@@ -163,7 +163,7 @@ namespace SdmxApi.structure {
 			}
 		}
 
-		[ElementInfoSeqPrimOptAttribute("KeyFamilyAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidKeyFamilyAgencyID", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("KeyFamilyAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidKeyFamilyAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string KeyFamilyAgencyID
 		{
 			get
@@ -204,7 +204,7 @@ namespace SdmxApi.structure {
 			}
 		}
 
-		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{
 			get

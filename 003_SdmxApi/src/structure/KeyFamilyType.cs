@@ -134,7 +134,7 @@ namespace SdmxApi.structure
 
         #region Attribute Properties
 
-        [AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string Id
         {
 
@@ -156,7 +156,7 @@ namespace SdmxApi.structure
         }
 
 
-        [AttributeInfoPrimitiveAttribute("agencyID", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("agencyID", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string AgencyID
         {
 
@@ -181,7 +181,7 @@ namespace SdmxApi.structure
         /// The third attribute argument names IsValidVersion, so the serializer writes version only
         /// while that flag is true.
         /// </summary>
-        [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string Version
         {
 
@@ -230,7 +230,7 @@ namespace SdmxApi.structure
         }
 
 
-        [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string Uri
         {
 
@@ -274,7 +274,7 @@ namespace SdmxApi.structure
         }
 
 
-        [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string Urn
         {
 
@@ -316,7 +316,7 @@ namespace SdmxApi.structure
         }
 
 
-        [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool IsFinal
         {
 
@@ -358,7 +358,7 @@ namespace SdmxApi.structure
         }
 
 
-        [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.Boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool IsExternalReference
         {
 
@@ -400,7 +400,7 @@ namespace SdmxApi.structure
         }
 
 
-        [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ValidFrom
         {
 
@@ -444,7 +444,7 @@ namespace SdmxApi.structure
         }
 
 
-        [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public string ValidTo
         {
 

@@ -38,7 +38,7 @@ namespace SdmxApi.structure
         // Public Properties
 
 
-            [AttributeInfoPrimitive( "conceptRef", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
+            [AttributeInfoPrimitive( "conceptRef", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
             public string ConceptRef
             {
             get
@@ -64,7 +64,7 @@ namespace SdmxApi.structure
             /// </summary>
             protected bool m_IsValidConceptVersion;
 
-            [AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1,-1,"","","","",-1)]
+            [AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1,-1,"","","","",-1)]
             public string ConceptVersion
                 {
                 get
@@ -114,7 +114,7 @@ namespace SdmxApi.structure
 
             protected bool m_IsValidConceptAgency;
 
-            [AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
+            [AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
             public string ConceptAgency
                 {
                 get
@@ -155,7 +155,7 @@ namespace SdmxApi.structure
 
             protected bool m_IsValidConceptSchemeRef;
 
-            [AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
+            [AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
             public string ConceptSchemeRef
                 {
                 get
@@ -194,7 +194,7 @@ namespace SdmxApi.structure
 
             protected bool m_IsValidConceptSchemeAgency;
 
-            [AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
+            [AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
             public string ConceptSchemeAgency
                 {
                 get
@@ -233,7 +233,7 @@ namespace SdmxApi.structure
 
             protected bool m_IsValidRepresentationScheme;
 
-            [AttributeInfoPrimitive("representationScheme", "", "IsValidRepresentationScheme", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
+            [AttributeInfoPrimitive("representationScheme", "", "IsValidRepresentationScheme", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
             public string RepresentationScheme
                 {
                 get
@@ -272,7 +272,7 @@ namespace SdmxApi.structure
 
             protected bool m_IsValidRepresentationSchemeAgency;
 
-            [AttributeInfoPrimitive("representationSchemeAgency", "", "IsValidRepresentationSchemeAgency", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
+            [AttributeInfoPrimitive("representationSchemeAgency", "", "IsValidRepresentationSchemeAgency", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1,"","","","",-1)]
             public string RepresentationSchemeAgency
                 {
                 get

@@ -133,7 +133,7 @@ namespace SdmxApi.structure
         /// The pattern limits id to letters, digits and the characters * @ _ $ -; a value of any
         /// other kind is rejected by CheckAttributeRestriction.
         /// </summary>
-        [AttributeInfoPrimitive("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, WhitespaceUtils.WhitespaceRule.Preserve, null,
+        [AttributeInfoPrimitive("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null,
             "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string Id
         {
@@ -150,7 +150,7 @@ namespace SdmxApi.structure
         /// <summary>
         /// The third argument names the IsValid property the runtime checks before writing version.
         /// </summary>
-        [AttributeInfoPrimitive("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, WhitespaceUtils.WhitespaceRule.Preserve,
+        [AttributeInfoPrimitive("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve,
             null, "", -1, -1, "", "", "", "", -1)]
         public string Version
         {
@@ -193,7 +193,7 @@ namespace SdmxApi.structure
         /// Urn uses the Collapse rule: runs of whitespace become single spaces and leading and
         /// trailing space is trimmed, unlike the Preserve rule on id.
         /// </summary>
-        [AttributeInfoPrimitive("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, WhitespaceUtils.WhitespaceRule.Collapse, null,
+        [AttributeInfoPrimitive("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null,
             "", -1, -1, "", "", "", "", -1)]
         public string Urn
         {
@@ -226,7 +226,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [AttributeInfoPrimitive("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, WhitespaceUtils.WhitespaceRule.Collapse, null,
+        [AttributeInfoPrimitive("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null,
             "", -1, -1, "", "", "", "", -1)]
         public string Uri
         {
@@ -259,7 +259,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [AttributeInfoPrimitive("agencyID", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, WhitespaceUtils.WhitespaceRule.Preserve, null,
+        [AttributeInfoPrimitive("agencyID", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null,
             "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string AgencyID
         {
@@ -274,7 +274,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [AttributeInfoPrimitive("isFinal", "", "IsValidIsFinal", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlBoolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "",
+        [AttributeInfoPrimitive("isFinal", "", "IsValidIsFinal", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "",
             "", "", "", -1)]
         public bool IsFinal
         {
@@ -309,7 +309,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlBoolean, null,
+        [AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null,
             WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool IsExternalReference
         {
@@ -347,7 +347,7 @@ namespace SdmxApi.structure
         /// validFrom is kept as a collapsed string, not parsed as a date, so no date format is
         /// checked here.
         /// </summary>
-        [AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, WhitespaceUtils.WhitespaceRule.Collapse,
+        [AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse,
             null, "", -1, -1, "", "", "", "", -1)]
         public string ValidFrom
         {
@@ -380,7 +380,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [AttributeInfoPrimitive("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, WhitespaceUtils.WhitespaceRule.Collapse, null,
+        [AttributeInfoPrimitive("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null,
             "", -1, -1, "", "", "", "", -1)]
         public string ValidTo
         {

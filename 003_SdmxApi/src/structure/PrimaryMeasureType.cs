@@ -141,7 +141,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the conceptRef attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptRef", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptRef", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", 
       -1, -1, null, null, null, null, -1)]
     public string ConceptRef
@@ -164,7 +164,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the conceptVersion attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, null, 
       -1, -1, null, null, null, null, -1)]
     public string ConceptVersion
@@ -192,7 +192,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the conceptAgency attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", 
       -1, -1, null, null, null, null, -1)]
     public string ConceptAgency
@@ -220,7 +220,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the conceptSchemeRef attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", 
       -1, -1, null, null, null, null, -1)]
     public string ConceptSchemeRef
@@ -247,7 +247,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the conceptSchemeAgency attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", 
       -1, -1, null, null, null, null, -1)]
     public string ConceptSchemeAgency
@@ -274,7 +274,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the codelist attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("codelist", "", "IsValidCodelist", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("codelist", "", "IsValidCodelist", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", 
       -1, -1, null, null, null, null, -1)]
     public string Codelist
@@ -301,7 +301,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the codelistVersion attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, null, 
       -1, -1, null, null, null, null, -1)]
     public string CodelistVersion
@@ -324,7 +324,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the value of the codelistAgency attribute as a string.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString, null, 
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, 
       LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", 
       -1, -1, null, null, null, null, -1)]
     public string CodelistAgency

@@ -99,7 +99,7 @@ namespace SdmxApi.structure
     /// The id value is checked against the character pattern here. An empty string matches the
     /// pattern, because the pattern allows zero characters.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("id","",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("id","",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string Id
     {
       get
@@ -115,7 +115,7 @@ namespace SdmxApi.structure
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("urn","","IsValidUrn",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("urn","","IsValidUrn",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
     public string Urn
     {
       get
@@ -153,7 +153,7 @@ namespace SdmxApi.structure
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("uri","","IsValidUri",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("uri","","IsValidUri",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
     public string Uri
     {
       get
@@ -188,7 +188,7 @@ namespace SdmxApi.structure
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("target","",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.XmlString,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("target","",LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string Target
     {
       get

@@ -71,7 +71,7 @@ namespace SdmxApi.structure {
 
 		#region Attribute Properties
 
-		[AttributeInfoPrimitiveAttribute("representationScheme", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "",  "", "", -1)]
+		[AttributeInfoPrimitiveAttribute("representationScheme", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "",  "", "", -1)]
 		public string RepresentationScheme
 		{
 
@@ -94,7 +94,7 @@ namespace SdmxApi.structure {
 		}
 
 
-		[AttributeInfoPrimitiveAttribute("representationSchemeAgency", "", Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "",  "", "", -1)]
+		[AttributeInfoPrimitiveAttribute("representationSchemeAgency", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "",  "", "", -1)]
 		public string RepresentationSchemeAgency
 		{
 

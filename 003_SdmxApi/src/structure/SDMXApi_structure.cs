@@ -39,7 +39,7 @@ public class GroupType : XmlCommonBase {
    }
 
    protected override string TargetNamespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";}}
-   [AttributeInfoPrimitive("id", "", Conversions.ConversionType.Auto, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+   [AttributeInfoPrimitive("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
    public string Id {get { return m_Id;} set {value = WhitespaceUtils.Preserve(value); CheckAttributeRestriction(0, value); m_Id = value; }}
 
    [ElementInfoSeqClsMndAttribute("GroupType_Choice", "", XmlElementType.PseudoElement, typeof(GroupType_Choice), true)]
@@ -89,7 +89,7 @@ public class CodeMapType : XmlCommonBase {
    }
 
    protected override string TargetNamespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";}}
-   [AttributeInfoPrimitive("CodeAlias", "", "IsValidCodeAlias",  Conversions.ConversionType.Auto, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+   [AttributeInfoPrimitive("CodeAlias", "", "IsValidCodeAlias",  Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
    public string CodeAlias {get {if (m_IsValidCodeAlias == false) throw new LtInvalidStateException("The Property CodeAlias is not valid. Set CodeAliasValid = true"); return m_CodeAlias;} set {CheckAttributeRestriction(0, value); value = WhitespaceUtils.Preserve(value); m_IsValidCodeAlias = true; m_CodeAlias = value; }}
    /// <summary>
    /// Toggling validity resets the stored alias to an empty string first; because that assignment
@@ -98,10 +98,10 @@ public class CodeMapType : XmlCommonBase {
    /// </summary>
    public bool IsValidCodeAlias {get { return m_IsValidCodeAlias;} set { if(value != m_IsValidCodeAlias) {CodeAlias = "";  m_IsValidCodeAlias = value;}}}
 
-   [ElementInfoSeqPrimMndAttribute("MapCodeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.Auto, null, WhitespaceUtils.WhitespaceRule.Preserve,  "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+   [ElementInfoSeqPrimMndAttribute("MapCodeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve,  "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
    public string MapCodeRef {get {return m_MapCodeRef;} set {value = WhitespaceUtils.Preserve(value); CheckElementRestriction(0, value); m_MapCodeRef = value ;}}
 
-   [ElementInfoSeqPrimMndAttribute("MapTargetCodeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.Auto, null, WhitespaceUtils.WhitespaceRule.Preserve,  "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+   [ElementInfoSeqPrimMndAttribute("MapTargetCodeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve,  "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
    public string MapTargetCodeRef {get {return m_MapTargetCodeRef;} set {value = WhitespaceUtils.Preserve(value); CheckElementRestriction(1, value); m_MapTargetCodeRef = value ;}}
 
    public override string Namespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";}}

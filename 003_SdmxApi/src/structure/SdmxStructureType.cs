@@ -95,7 +95,7 @@ namespace SdmxApi.structure
 		}
 
 		//Attribute ID property
-		[AttributeInfoPrimitive("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public String Id
 		{
 			get
@@ -113,7 +113,7 @@ namespace SdmxApi.structure
 			}
 		}
 		//Attribute URN property
-		[AttributeInfoPrimitive("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public String Urn
 		{
 			get
@@ -152,7 +152,7 @@ namespace SdmxApi.structure
 		}
 
 		//Attribute URI property
-		[AttributeInfoPrimitive("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.String, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public String Uri
 		{
 			get

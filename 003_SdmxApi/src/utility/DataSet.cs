@@ -612,7 +612,7 @@ public class DataSet : SdmxApi.XmlCommonBase, SdmxApi.utility.IDataSetType
   /// <summary>
   /// publicationYear is converted as gYear, so only the year part of the date is written to XML.
   /// </summary>
-  [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_gYear, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
+  [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_year, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
   public XmlDateTime PublicationYear
   {
     get
