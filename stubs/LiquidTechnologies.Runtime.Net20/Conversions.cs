@@ -77,17 +77,12 @@ namespace LiquidTechnologies.Runtime.Net20
 	/// <summary>XML whitespace handling (xs:whiteSpace).</summary>
 	public class WhitespaceUtils
 	{
-		/// <summary>One value per rule; the other spellings in the generated code are aliases.</summary>
+		/// <summary>The xs:whiteSpace rules.</summary>
 		public enum WhitespaceRule
 		{
-			Unspecified = 0,
-			Preserve = 1, PRESERVE = Preserve, preserve = Preserve, preserved = Preserve, PreserveWhitespace = Preserve,
-			WhitespacePreserve = Preserve, WSR_PRESERVE = Preserve, WSR_Preserve = Preserve, WS_PRESERVE = Preserve,
-			kWsPreserve = Preserve, wsPreserve = Preserve, xo_whitespace_preserve = Preserve,
+			Preserve = 1,
 			Replace = 2,
-			Collapse = 3, COLLAPSE = Collapse, collapse = Collapse, CollapseAndTrim = Collapse, CollapseWS = Collapse,
-			CollapseWhitespace = Collapse, WhitespaceCollapse = Collapse, WSR_COLLAPSE = Collapse, WSR_Collapse = Collapse,
-			WS_COLLAPSE = Collapse, kWsCollapse = Collapse, xo_whitespace_collapse = Collapse,
+			Collapse = 3,
 		}
 
 		/// <summary>Keeps the value as it is.</summary>

@@ -81,7 +81,7 @@ namespace SdmxApi.common
 			m_ConstraintType = value;
 		}}
 
-		[ElementInfoSeqPrimMndAttribute("ConstraintID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMndAttribute("ConstraintID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public String ConstraintID { get
 		{
 			return m_ConstraintID;

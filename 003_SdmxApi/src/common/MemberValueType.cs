@@ -64,7 +64,7 @@ namespace SdmxApi.common
 		/// Value is mandatory, so it has no validity flag and an unset value is written as an empty
 		/// element.
 		/// </summary>
-		[ElementInfoSeqPrimMnd("Value", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_PRESERVE  , "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("Value", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve  , "", -1, -1, "", "", "", "", -1)]
 		public string Value
 		{
 			get { return m_Value; }

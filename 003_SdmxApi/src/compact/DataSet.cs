@@ -180,7 +180,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "keyFamilyURI" </summary>
     [AttributeInfoPrimitiveAttribute("keyFamilyURI", @"", "IsValidKeyFamilyURI", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
+    WhitespaceUtils.WhitespaceRule.Collapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string KeyFamilyURI
     {
@@ -217,7 +217,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "datasetID" </summary>
     [AttributeInfoPrimitiveAttribute("datasetID", @"", "IsValidDatasetID", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
+    WhitespaceUtils.WhitespaceRule.Preserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DatasetID
     {
@@ -256,7 +256,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "dataProviderSchemeAgencyId" </summary>
     [AttributeInfoPrimitiveAttribute("dataProviderSchemeAgencyId", @"", "IsValidDataProviderSchemeAgencyId", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
+    WhitespaceUtils.WhitespaceRule.Preserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataProviderSchemeAgencyId
     {
@@ -289,7 +289,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "dataProviderSchemeId" </summary>
     [AttributeInfoPrimitiveAttribute("dataProviderSchemeId", @"", "IsValidDataProviderSchemeId", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
+    WhitespaceUtils.WhitespaceRule.Preserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataProviderSchemeId
     {
@@ -320,7 +320,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "dataProviderID" </summary>
     [AttributeInfoPrimitiveAttribute("dataProviderID", @"", "IsValidDataProviderID", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
+    WhitespaceUtils.WhitespaceRule.Preserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataProviderID
     {
@@ -351,7 +351,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "dataflowAgencyID" </summary>
     [AttributeInfoPrimitiveAttribute("dataflowAgencyID", @"", "IsValidDataflowAgencyID", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
+    WhitespaceUtils.WhitespaceRule.Preserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataflowAgencyID
     {
@@ -382,7 +382,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "dataflowID" </summary>
     [AttributeInfoPrimitiveAttribute("dataflowID", @"", "IsValidDataflowID", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsPreserve           ,
+    WhitespaceUtils.WhitespaceRule.Preserve           ,
     null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", @"", -1)]
     public string DataflowID
     {
@@ -445,7 +445,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "reportingBeginDate" </summary>
     [AttributeInfoPrimitiveAttribute("reportingBeginDate", @"", "IsValidReportingBeginDate", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
+    WhitespaceUtils.WhitespaceRule.Collapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ReportingBeginDate
     {
@@ -475,7 +475,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "reportingEndDate" </summary>
     [AttributeInfoPrimitiveAttribute("reportingEndDate", @"", "IsValidReportingEndDate", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
+    WhitespaceUtils.WhitespaceRule.Collapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ReportingEndDate
     {
@@ -503,7 +503,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "validFromDate" </summary>
     [AttributeInfoPrimitiveAttribute("validFromDate", @"", "IsValidValidFromDate", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
+    WhitespaceUtils.WhitespaceRule.Collapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ValidFromDate
     {
@@ -531,7 +531,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "validToDate" </summary>
     [AttributeInfoPrimitiveAttribute("validToDate", @"", "IsValidValidToDate", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
+    WhitespaceUtils.WhitespaceRule.Collapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string ValidToDate
     {
@@ -559,7 +559,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "publicationYear" </summary>
     [AttributeInfoPrimitiveAttribute("publicationYear", @"", "IsValidPublicationYear", Conversions.ConversionType.type_year, null, 
-    WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
+    WhitespaceUtils.WhitespaceRule.Collapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public XmlDateTime PublicationYear
     {
@@ -593,7 +593,7 @@ public class DataSet : XmlCommonBase, IDataSetType
 
     /// <summary> XSD attribute is "publicationPeriod" </summary>
     [AttributeInfoPrimitiveAttribute("publicationPeriod", @"", "IsValidPublicationPeriod", Conversions.ConversionType.type_string, null, 
-    WhitespaceUtils.WhitespaceRule.kWsCollapse           ,
+    WhitespaceUtils.WhitespaceRule.Collapse           ,
     null, "", -1, -1, "", "", "", @"", -1)]
     public string PublicationPeriod
     {

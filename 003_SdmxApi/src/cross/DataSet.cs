@@ -133,7 +133,7 @@ namespace SdmxApi.cross
 			"IsValidKeyFamilyURI",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
+			WhitespaceUtils.WhitespaceRule.Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string KeyFamilyURI
@@ -190,7 +190,7 @@ namespace SdmxApi.cross
 			"IsValidDatasetID",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
+			WhitespaceUtils.WhitespaceRule.Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string DatasetID
@@ -243,7 +243,7 @@ namespace SdmxApi.cross
 			"IsValidDataProviderSchemeAgencyId",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
+			WhitespaceUtils.WhitespaceRule.Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string DataProviderSchemeAgencyId
@@ -290,7 +290,7 @@ namespace SdmxApi.cross
 			"IsValidDataProviderSchemeId",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
+			WhitespaceUtils.WhitespaceRule.Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string DataProviderSchemeId
@@ -337,7 +337,7 @@ namespace SdmxApi.cross
 			"IsValidDataProviderID",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
+			WhitespaceUtils.WhitespaceRule.Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string DataProviderID
@@ -384,7 +384,7 @@ namespace SdmxApi.cross
 			"IsValidDataflowAgencyID",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
+			WhitespaceUtils.WhitespaceRule.Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string DataflowAgencyID
@@ -431,7 +431,7 @@ namespace SdmxApi.cross
 			"IsValidDataflowID",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Preserve,
+			WhitespaceUtils.WhitespaceRule.Preserve,
 			null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string DataflowID
@@ -527,7 +527,7 @@ namespace SdmxApi.cross
 			"IsValidReportingBeginDate",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
+			WhitespaceUtils.WhitespaceRule.Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string ReportingBeginDate
@@ -573,7 +573,7 @@ namespace SdmxApi.cross
 			"IsValidReportingEndDate",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
+			WhitespaceUtils.WhitespaceRule.Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string ReportingEndDate
@@ -619,7 +619,7 @@ namespace SdmxApi.cross
 			"IsValidValidFromDate",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
+			WhitespaceUtils.WhitespaceRule.Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string ValidFromDate
@@ -665,7 +665,7 @@ namespace SdmxApi.cross
 			"IsValidValidToDate",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
+			WhitespaceUtils.WhitespaceRule.Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string ValidToDate
@@ -711,7 +711,7 @@ namespace SdmxApi.cross
 			"IsValidPublicationYear",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_year,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
+			WhitespaceUtils.WhitespaceRule.Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public LiquidTechnologies.Runtime.Net20.XmlDateTime PublicationYear
@@ -763,7 +763,7 @@ namespace SdmxApi.cross
 			"IsValidPublicationPeriod",
 			LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string,
 			null,
-			WhitespaceUtils.WhitespaceRule.WSR_Collapse,
+			WhitespaceUtils.WhitespaceRule.Collapse,
 			null, "", -1, -1, "", "", "", "", -1)]
 		#endregion
 		public string PublicationPeriod

@@ -172,7 +172,7 @@ namespace SdmxApi.generic
 
 		#region KeyFamilyURI
 
-		[AttributeInfoPrimitive("keyFamilyURI", "", "IsValidKeyFamilyURI", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("keyFamilyURI", "", "IsValidKeyFamilyURI", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string KeyFamilyURI
 		{
 			get
@@ -214,7 +214,7 @@ namespace SdmxApi.generic
 
 		#region DatasetID
 
-		[AttributeInfoPrimitive("datasetID", "", "IsValidDatasetID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("datasetID", "", "IsValidDatasetID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public string DatasetID
 		{
 			get
@@ -254,7 +254,7 @@ namespace SdmxApi.generic
 
 		#region DataProviderSchemeAgencyId
 
-		[AttributeInfoPrimitive("dataProviderSchemeAgencyId", "", "IsValidDataProviderSchemeAgencyId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataProviderSchemeAgencyId", "", "IsValidDataProviderSchemeAgencyId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataProviderSchemeAgencyId
 		{
 			get
@@ -292,7 +292,7 @@ namespace SdmxApi.generic
 
 		#region DataProviderSchemeId
 
-		[AttributeInfoPrimitive("dataProviderSchemeId", "", "IsValidDataProviderSchemeId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataProviderSchemeId", "", "IsValidDataProviderSchemeId", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataProviderSchemeId
 		{
 			get
@@ -327,7 +327,7 @@ namespace SdmxApi.generic
 
 		#region DataProviderID
 
-		[AttributeInfoPrimitive("dataProviderID", "", "IsValidDataProviderID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataProviderID", "", "IsValidDataProviderID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataProviderID
 		{
 			get
@@ -362,7 +362,7 @@ namespace SdmxApi.generic
 
 		#region DataflowAgencyID
 
-		[AttributeInfoPrimitive("dataflowAgencyID", "", "IsValidDataflowAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataflowAgencyID", "", "IsValidDataflowAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataflowAgencyID
 		{
 			get
@@ -397,7 +397,7 @@ namespace SdmxApi.generic
 
 		#region DataflowID
 
-		[AttributeInfoPrimitive("dataflowID", "", "IsValidDataflowID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("dataflowID", "", "IsValidDataflowID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public string DataflowID
 		{
 			get
@@ -467,7 +467,7 @@ namespace SdmxApi.generic
 
 		#region ReportingBeginDate
 
-		[AttributeInfoPrimitive("reportingBeginDate", "", "IsValidReportingBeginDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("reportingBeginDate", "", "IsValidReportingBeginDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string ReportingBeginDate
 		{
 			get
@@ -501,7 +501,7 @@ namespace SdmxApi.generic
 
 		#region ReportingEndDate
 
-		[AttributeInfoPrimitive("reportingEndDate", "", "IsValidReportingEndDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("reportingEndDate", "", "IsValidReportingEndDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string ReportingEndDate
 		{
 			get
@@ -535,7 +535,7 @@ namespace SdmxApi.generic
 
 		#region ValidFromDate
 
-		[AttributeInfoPrimitive("validFromDate", "", "IsValidValidFromDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("validFromDate", "", "IsValidValidFromDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidFromDate
 		{
 			get
@@ -569,7 +569,7 @@ namespace SdmxApi.generic
 
 		#region ValidToDate
 
-		[AttributeInfoPrimitive("validToDate", "", "IsValidValidToDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("validToDate", "", "IsValidValidToDate", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidToDate
 		{
 			get
@@ -603,7 +603,7 @@ namespace SdmxApi.generic
 
 		#region PublicationYear
 
-		[AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_year, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("publicationYear", "", "IsValidPublicationYear", Conversions.ConversionType.type_year, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime PublicationYear
 		{
 			get
@@ -641,7 +641,7 @@ namespace SdmxApi.generic
 
 		#region PublicationPeriod
 
-		[AttributeInfoPrimitive("publicationPeriod", "", "IsValidPublicationPeriod", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("publicationPeriod", "", "IsValidPublicationPeriod", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string PublicationPeriod
 		{
 			get
@@ -678,7 +678,7 @@ namespace SdmxApi.generic
 		/// <summary>
 		/// A mandatory element with no IsValid flag. It defaults to "" and is always written.
 		/// </summary>
-		[ElementInfoSeqPrimMnd("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMnd("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 		public string KeyFamilyRef
 		{
 			get { return this.m_KeyFamilyRef; }

@@ -89,7 +89,7 @@ namespace SdmxApi.generic
 				return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic";
 			}
 		}
-		[ElementInfoSeqPrimMnd("Time", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.COLLAPSE,"", -1 ,-1,"","","","", -1 )]
+		[ElementInfoSeqPrimMnd("Time", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1,"","","","", -1 )]
 		public string Time
 		{
 			set

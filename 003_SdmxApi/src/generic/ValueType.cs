@@ -75,7 +75,7 @@ namespace SdmxApi.generic {
 		protected string m_Concept;
 		protected bool m_IsValidConcept;
                 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("concept", "", "IsValidConcept", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("concept", "", "IsValidConcept", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string Concept {
 			get {
 			if(m_IsValidConcept == false)
@@ -110,7 +110,7 @@ namespace SdmxApi.generic {
 		protected string m_Value;
 		protected bool m_IsValidValue;
                 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("value", "", "IsValidValue", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("value", "", "IsValidValue", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Value {
 			get {
 			if(m_IsValidValue == false)
@@ -140,7 +140,7 @@ namespace SdmxApi.generic {
 		protected LiquidTechnologies.Runtime.Net20.XmlDateTime m_StartTime;
 		protected bool m_IsValidStartTime;
                 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("startTime", "", "IsValidStartTime", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_datetime, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("startTime", "", "IsValidStartTime", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_datetime, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public LiquidTechnologies.Runtime.Net20.XmlDateTime StartTime {
 			get {
 			if(m_IsValidStartTime == false)

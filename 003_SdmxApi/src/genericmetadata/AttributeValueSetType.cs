@@ -54,7 +54,7 @@ namespace SdmxApi.genericmetadata
 
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata";} }
 
-		[ElementInfoSeqPrimMndAttribute("TargetRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMndAttribute("TargetRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public String TargetRef { get
 		{
 			return m_TargetRef;

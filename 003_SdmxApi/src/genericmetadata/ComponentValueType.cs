@@ -66,7 +66,7 @@ namespace SdmxApi.genericmetadata
 			m_Object = value;
 		}}
 
-		[AttributeInfoPrimitive("component", "", "IsValidComponent", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("component", "", "IsValidComponent", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public String Component { get
 		{
 			if(!m_IsValidComponent) throw new LtInvalidStateException("The Property component is not valid. Set componentValid = true");

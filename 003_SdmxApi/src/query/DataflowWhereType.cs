@@ -82,7 +82,7 @@ namespace SdmxApi.query
 		/// This element has no pattern restriction, unlike the generic IDs, so any preserved string
 		/// is accepted.
 		/// </summary>
-		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string AgencyID
 		{
 			get
@@ -119,7 +119,7 @@ namespace SdmxApi.query
 
 		#region ID
 
-		[ElementInfoSeqPrimOpt("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string ID
 		{
 			get
@@ -153,7 +153,7 @@ namespace SdmxApi.query
 
 		#region Version
 
-		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{
 			get

@@ -60,7 +60,7 @@ namespace SdmxApi.query
 
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query";} }
 
-		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public String AgencyID { get
 		{
 			if(!m_IsValidAgencyID) throw new LtInvalidStateException("The Property AgencyID is not valid. Set AgencyIDValid = true");
@@ -90,7 +90,7 @@ namespace SdmxApi.query
 			}
 		}}
 
-		[ElementInfoSeqPrimOptAttribute("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public String ID { get
 		{
 			if(!m_IsValidID) throw new LtInvalidStateException("The Property ID is not valid. Set IDValid = true");
@@ -116,7 +116,7 @@ namespace SdmxApi.query
 			}
 		}}
 
-		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public String Version { get
 		{
 			if(!m_IsValidVersion) throw new LtInvalidStateException("The Property Version is not valid. Set VersionValid = true");

@@ -166,7 +166,7 @@ namespace SdmxApi.query
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("KeyFamily", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidKeyFamily", // Validity
             global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
-            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
+            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, //Whitespace Rule
             "", // Pattern
             -1, // Minlength
             -1, // MaxLength
@@ -219,7 +219,7 @@ namespace SdmxApi.query
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("MetadataStructure", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataStructure", // Validity
             global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
-            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
+            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, //Whitespace Rule
             "", // Pattern
             -1, // Minlength
             -1, // MaxLength
@@ -262,7 +262,7 @@ namespace SdmxApi.query
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("StructureSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidStructureSet", // Validity
             global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
-            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
+            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, //Whitespace Rule
             "", // Pattern
             -1, // Minlength
             -1, // MaxLength
@@ -421,7 +421,7 @@ namespace SdmxApi.query
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("Concept", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidConcept", // Validity
             global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
-            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
+            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, //Whitespace Rule
             "", // Pattern
             -1, // Minlength
             -1, // MaxLength
@@ -468,7 +468,7 @@ namespace SdmxApi.query
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", // Validity
             global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
-            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
+            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, //Whitespace Rule
             "", // Pattern
             -1, // Minlength
             -1, // MaxLength
@@ -511,7 +511,7 @@ namespace SdmxApi.query
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", // Validity
             global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
             null, // casttotype
-            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
+            global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, //Whitespace Rule
             "", // Pattern
             -1, // Minlength
             -1, // MaxLength

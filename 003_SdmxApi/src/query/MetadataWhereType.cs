@@ -138,7 +138,7 @@ namespace SdmxApi.query
 
 		#region Public Properties
 
-		[ElementInfoChoicePrimOpt("MetadataSet", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataSet", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoChoicePrimOpt("MetadataSet", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataSet", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string MetadataSet
 		{
 			get
@@ -175,7 +175,7 @@ namespace SdmxApi.query
 		}
 
 
-		[ElementInfoChoicePrimOpt("MetadataStructure", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataStructure", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoChoicePrimOpt("MetadataStructure", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataStructure", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string MetadataStructure
 		{
 			get
@@ -287,7 +287,7 @@ namespace SdmxApi.query
 			}
 		}
 
-		[ElementInfoChoicePrimOpt("Concept", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidConcept", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoChoicePrimOpt("Concept", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidConcept", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Concept
 		{
 			get
@@ -321,7 +321,7 @@ namespace SdmxApi.query
 		}
 
 
-		[ElementInfoChoicePrimOpt("DataProvider", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidDataProvider", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoChoicePrimOpt("DataProvider", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidDataProvider", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string DataProvider
 		{
 			get
@@ -353,7 +353,7 @@ namespace SdmxApi.query
 		}
 
 
-		[ElementInfoChoicePrimOpt("Metadataflow", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataflow", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoChoicePrimOpt("Metadataflow", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidMetadataflow", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Metadataflow
 		{
 			get
@@ -385,7 +385,7 @@ namespace SdmxApi.query
 		}
 
 
-		[ElementInfoChoicePrimOpt("Version", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoChoicePrimOpt("Version", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{
 			get

@@ -116,7 +116,7 @@ namespace SdmxApi.query {
 		protected override string TargetNamespace {
 			get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query"; }
 		}
-		[AttributeInfoPrimitive("defaultLimit", "", "IsValidDefaultLimit", Conversions.ConversionType.type_integer, null, WhitespaceUtils.WhitespaceRule.Unspecified, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("defaultLimit", "", "IsValidDefaultLimit", Conversions.ConversionType.type_integer, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public BigInteger DefaultLimit {
 			get {
 				if (m_IsValidDefaultLimit == false) {

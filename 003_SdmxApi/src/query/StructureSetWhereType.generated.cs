@@ -62,7 +62,7 @@ namespace SdmxApi.query
 
     protected bool m_IsValidAgencyID;
     protected string m_AgencyID = "";
-    [ElementInfoSeqPrimOpt( "AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt( "AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
     public string AgencyID
     {
       get 
@@ -102,7 +102,7 @@ namespace SdmxApi.query
     }
     protected bool m_IsValidID;
     protected string m_ID = "";
-    [ElementInfoSeqPrimOpt( "ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt( "ID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
     public string ID
     {
       get 
@@ -137,7 +137,7 @@ namespace SdmxApi.query
     }
     protected bool m_IsValidVersion;
     protected string m_Version = "";
-    [ElementInfoSeqPrimOpt( "Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt( "Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
     public string Version
     {
       get 

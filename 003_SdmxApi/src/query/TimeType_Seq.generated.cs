@@ -57,7 +57,7 @@ namespace SdmxApi.query
     }
 
     protected string m_StartTime = "";
-    [ElementInfoSeqPrimMnd("StartTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimMnd("StartTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
     public string StartTime
     {
       get 
@@ -75,7 +75,7 @@ namespace SdmxApi.query
 
     protected bool m_IsValidEndTime;
     protected string m_EndTime = "";
-    [ElementInfoSeqPrimOpt( "EndTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidEndTime", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt( "EndTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", "IsValidEndTime", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
     public string EndTime
     {
       get 

@@ -74,7 +74,7 @@ namespace SdmxApi.registry
 
 		#region Public Properties
 
-		[ElementInfoSeqPrimOpt("URN", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("URN", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string URN
 		{
 			// Reading a field that was never set throws rather than returning the empty string.
@@ -117,7 +117,7 @@ namespace SdmxApi.registry
 		/// The pattern allows letters, digits and the listed symbols, and the empty string matches
 		/// it. That lets IsValidAgencyID reset the value to empty without failing the check.
 		/// </summary>
-		[ElementInfoSeqPrimOpt("AgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("AgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string AgencyID
 		{
 			get
@@ -153,7 +153,7 @@ namespace SdmxApi.registry
 		}
 
 
-		[ElementInfoSeqPrimOpt("OrganisationSchemeID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidOrganisationSchemeID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("OrganisationSchemeID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidOrganisationSchemeID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string OrganisationSchemeID
 		{
 			get
@@ -187,7 +187,7 @@ namespace SdmxApi.registry
 		}
 
 
-		[ElementInfoSeqPrimOpt("Version", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOpt("Version", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{
 			get

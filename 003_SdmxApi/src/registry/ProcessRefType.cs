@@ -91,7 +91,7 @@ namespace  SdmxApi.registry
 		#endregion 
 
 		#region Property URN
-		[ElementInfoSeqPrimOptAttribute("URN", Namespaces.registry, "IsValidURN", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("URN", Namespaces.registry, "IsValidURN", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string URN
 		{
 			get

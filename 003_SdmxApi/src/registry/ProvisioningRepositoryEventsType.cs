@@ -49,13 +49,13 @@ namespace SdmxApi.registry
             	// Each list allows zero to unbounded entries (0, -1), so an empty list is valid
             	// and writes nothing. Only ProvisionAgreementID items carry a character pattern,
             	// made of letters, digits and the symbols listed.
-            	m_ProvisionAgreementIDs = new XmlSimpleTypeCollection<string>("ProvisionAgreementID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.PRESERVE, new PrimitiveRestrictions(@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1, "", "", "", "",-1));
+            	m_ProvisionAgreementIDs = new XmlSimpleTypeCollection<string>("ProvisionAgreementID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions(@"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1,-1, "", "", "", "",-1));
             	// The remaining lists pass an empty pattern, so their items are not checked
             	// against any character set.
-            	m_DataProviderIDs = new XmlSimpleTypeCollection<string>("DataProviderID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.PRESERVE, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
-            	m_DataflowIDs = new XmlSimpleTypeCollection<string>("DataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.PRESERVE, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
-            	m_MetadataflowIDs = new XmlSimpleTypeCollection<string>("MetadataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.PRESERVE, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
-            	m_AllEventsIDs = new XmlSimpleTypeCollection<string>("AllEventsID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.PRESERVE, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
+            	m_DataProviderIDs = new XmlSimpleTypeCollection<string>("DataProviderID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
+            	m_DataflowIDs = new XmlSimpleTypeCollection<string>("DataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
+            	m_MetadataflowIDs = new XmlSimpleTypeCollection<string>("MetadataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
+            	m_AllEventsIDs = new XmlSimpleTypeCollection<string>("AllEventsID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, 0, -1, null, WhitespaceUtils.WhitespaceRule.Preserve, new PrimitiveRestrictions(@"", -1,-1, "", "", "", "",-1));
             }
 
             // Creates a new instance object of this type and sets it with the same values as this instance

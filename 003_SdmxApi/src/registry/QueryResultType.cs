@@ -100,7 +100,7 @@ namespace SdmxApi.registry
                             /// <summary>
                             /// Gets or sets this attribute.
                             /// </summary>
-            [AttributeInfoPrimitive("timeSeriesMatch", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+            [AttributeInfoPrimitive("timeSeriesMatch", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
             public bool TimeSeriesMatch {
                get {
                     return m_TimeSeriesMatch;

@@ -75,7 +75,7 @@ namespace SdmxApi.registry
 
     #region Public Properties
 
-    [AttributeInfoPrimitive(@"resolveReferences", "", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.WhitespaceCollapse, null, "", -1, -1, @"", @"", @"", @"", -1)]
+    [AttributeInfoPrimitive(@"resolveReferences", "", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, @"", @"", @"", @"", -1)]
     public bool ResolveReferences
     {
       get { return m_ResolveReferences;}

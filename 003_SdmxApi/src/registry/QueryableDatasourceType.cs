@@ -81,7 +81,7 @@ namespace  SdmxApi.registry
 		#endregion 
 
 		#region Property IsRESTDatasource
-		[AttributeInfoPrimitiveAttribute("isRESTDatasource", "", Conversions.ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.CollapseWS, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute("isRESTDatasource", "", Conversions.ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsRESTDatasource
 		{
 			get
@@ -94,7 +94,7 @@ namespace  SdmxApi.registry
 		#endregion
 
 		#region Property IsWebServiceDatasource
-		[AttributeInfoPrimitiveAttribute("isWebServiceDatasource", "", Conversions.ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.CollapseWS, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute("isWebServiceDatasource", "", Conversions.ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsWebServiceDatasource
 		{
 			get
@@ -107,7 +107,7 @@ namespace  SdmxApi.registry
 		#endregion
 
 		#region Property DataUrl
-		[ElementInfoSeqPrimMndAttribute("DataUrl", Namespaces.registry, Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimMndAttribute("DataUrl", Namespaces.registry, Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string DataUrl
 		{
 			get
@@ -129,7 +129,7 @@ namespace  SdmxApi.registry
 		/// <summary>
 		///This optional element contains a URL for retrieving the WSDL describing the web services defined at the indicated URL. If the data type is indicated to be such that it can be retrieved by a web service at the indicated URL, then the WSDL must be valid for that web service.
 		///</summary>
-		[ElementInfoSeqPrimOptAttribute("WSDLUrl", Namespaces.registry, "IsValidWSDLUrl", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("WSDLUrl", Namespaces.registry, "IsValidWSDLUrl", Conversions.ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string WSDLUrl
 		{
 			get

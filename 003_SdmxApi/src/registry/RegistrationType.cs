@@ -98,7 +98,7 @@ namespace  SdmxApi.registry
 		#endregion 
 
 		#region Property LastUpdated
-		[ElementInfoSeqPrimOptAttribute("LastUpdated", Namespaces.registry, "IsValidLastUpdated", Conversions.ConversionType.type_datetime,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("LastUpdated", Namespaces.registry, "IsValidLastUpdated", Conversions.ConversionType.type_datetime,null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime LastUpdated
 		{
 			get
@@ -144,7 +144,7 @@ namespace  SdmxApi.registry
 		#endregion
 
 		#region Property ValidFrom
-		[ElementInfoSeqPrimOptAttribute("ValidFrom", Namespaces.registry, "IsValidValidFrom", Conversions.ConversionType.type_datetime,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("ValidFrom", Namespaces.registry, "IsValidValidFrom", Conversions.ConversionType.type_datetime,null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime ValidFrom
 		{
 			get
@@ -184,7 +184,7 @@ namespace  SdmxApi.registry
 		#endregion
 
 		#region Property ValidTo
-		[ElementInfoSeqPrimOptAttribute("ValidTo", Namespaces.registry, "IsValidValidTo", Conversions.ConversionType.type_datetime,null, WhitespaceUtils.WhitespaceRule.CollapseWS, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("ValidTo", Namespaces.registry, "IsValidValidTo", Conversions.ConversionType.type_datetime,null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public XmlDateTime ValidTo
 		{
 			get

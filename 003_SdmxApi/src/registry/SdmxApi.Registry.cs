@@ -177,7 +177,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [AttributeInfoPrimitiveAttribute("externalDependencies", "", "IsValidExternalDependencies", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.wsPreserve, null, "", -1, -1, "", "", "", "",
+        [AttributeInfoPrimitiveAttribute("externalDependencies", "", "IsValidExternalDependencies", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "",
            -1)]
         public bool ExternalDependencies
         {
@@ -261,7 +261,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.wsPreserve, null, "", -1, -1, "", "", "", "",
+        [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "",
            -1)]
         public bool IsFinal
         {

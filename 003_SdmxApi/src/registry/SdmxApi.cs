@@ -114,7 +114,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public string URN
         {
             get
@@ -130,7 +130,7 @@ namespace SdmxApi.registry {
             }
             set
             {
-                // Collapse matches the CollapseAndTrim rule in the attribute above, so runs of
+                // Collapse matches the Collapse rule in the attribute above, so runs of
                 // spaces, tabs and line breaks are stored as single spaces. This setter has no
                 // restriction check because the attribute carries no pattern.
                 value = WhitespaceUtils.Collapse(value);
@@ -706,7 +706,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("EventTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("EventTime", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_datetime, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public XmlDateTime EventTime
         {
             get
@@ -721,7 +721,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("ObjectURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("ObjectURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public string ObjectURN
         {
             get
@@ -730,13 +730,13 @@ namespace SdmxApi.registry {
             }
             set
             {
-                // Both URNs follow the CollapseAndTrim rule, so "  a   b " is stored as "a b".
+                // Both URNs follow the Collapse rule, so "  a   b " is stored as "a b".
                 value = WhitespaceUtils.Collapse(value);
                 this.m_ObjectURN = value;
             }
         }
 
-        [ElementInfoSeqPrimMndAttribute("SubscriptionURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.CollapseAndTrim, "", -1, -1, "", "", "", "", -1)]
+        [ElementInfoSeqPrimMndAttribute("SubscriptionURN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
         public string SubscriptionURN
         {
             get

@@ -99,7 +99,7 @@ namespace SdmxApi.registry
 		/// <summary>
 		/// A URN for the referenced artefact
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string URN
 		{			get
 			{
@@ -137,7 +137,7 @@ namespace SdmxApi.registry
 		/// <summary>
 		/// Identifies the maintenance agency of an external artefact
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string AgencyID
 		{			get
 			{
@@ -172,7 +172,7 @@ namespace SdmxApi.registry
 		/// <summary>
 		/// Identifies the StructureSet of an external artefact
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("StructureSetID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidStructureSetID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("StructureSetID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidStructureSetID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string StructureSetID
 		{			get
 			{
@@ -210,7 +210,7 @@ namespace SdmxApi.registry
 		/// A version number and/or timestamp (in ISO 8601 combined date/time
 		/// format) Will be added to the agencyID to produce a unique value
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{			get
 			{

@@ -20,7 +20,7 @@ protected string m_URN;
 /// <summary>
 /// Whitespace is collapsed before storing, and assigning a value marks the element present.
 /// </summary>
-[ElementInfoSeqPrimOpt( "URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse, "", -1, -1, "","","","",-1 )]
+[ElementInfoSeqPrimOpt( "URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "","","","",-1 )]
 public string URN
 {
  get { 
@@ -54,7 +54,7 @@ protected bool m_IsValidCategorySchemeID;
 protected string m_CategorySchemeID;
 
 
-[ElementInfoSeqPrimOpt( "CategorySchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "","","","",-1 )]
+[ElementInfoSeqPrimOpt( "CategorySchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "","","","",-1 )]
 public string CategorySchemeID
 {
  get { 
@@ -89,7 +89,7 @@ protected bool m_IsValidCategorySchemeAgencyID;
 protected string m_CategorySchemeAgencyID;
 
 
-[ElementInfoSeqPrimOpt( "CategorySchemeAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "","","","",-1 )]
+[ElementInfoSeqPrimOpt( "CategorySchemeAgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "","","","",-1 )]
 public string CategorySchemeAgencyID
 {
  get { 
@@ -125,7 +125,7 @@ protected string m_CategorySchemeVersion;
 /// <summary>
 /// Version has no pattern, so any string is accepted, with whitespace preserved.
 /// </summary>
-[ElementInfoSeqPrimOpt( "CategorySchemeVersion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, "", -1, -1, "","","","",-1 )]
+[ElementInfoSeqPrimOpt( "CategorySchemeVersion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "","","","",-1 )]
 public string CategorySchemeVersion
 {
  get { 

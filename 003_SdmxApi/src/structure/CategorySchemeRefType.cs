@@ -105,7 +105,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// A URN for the referenced artefact
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public string URN
 		{			get
 			{
@@ -147,7 +147,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// Identifies the maintenance agency of an external artefact
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string AgencyID
 		{			get
 			{
@@ -184,7 +184,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// Identifies the CategoryScheme of an external artefact
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("CategorySchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("CategorySchemeID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCategorySchemeID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string CategorySchemeID
 		{			get
 			{
@@ -221,7 +221,7 @@ namespace SdmxApi.structure
 		/// A version number and/or timestamp (in ISO 8601 combined date/time
 		/// format) Will be added to the agencyID to produce a unique value
 		/// </summary>
-		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{			get
 			{

@@ -136,7 +136,7 @@ namespace SdmxApi.structure {
         /// The pattern restricts the id to letters, digits and the characters * @ _ $ -. An empty
         /// string matches because of the trailing *.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string Id {
 			get { return m_Id; }
 			set {
@@ -153,7 +153,7 @@ namespace SdmxApi.structure {
     #region agencyID
         protected string m_AgencyID;
                 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("agencyID", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("agencyID", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string AgencyID {
 			get { return m_AgencyID; }
 			set {
@@ -170,7 +170,7 @@ namespace SdmxApi.structure {
         protected string m_Version;
         protected bool m_IsValidVersion;
 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.preserve, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
 		public string Version {
             get {
 			// Reading an unset optional attribute throws instead of returning a default. Callers
@@ -212,7 +212,7 @@ namespace SdmxApi.structure {
         /// urn and uri use the collapse rule, so runs of whitespace become single spaces and
         /// leading and trailing whitespace is removed. For example, " a  b " is stored as "a b".
         /// </summary>
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string Urn {
             get {
 			if(m_IsValidUrn == false)
@@ -242,7 +242,7 @@ namespace SdmxApi.structure {
         protected string m_Uri;
         protected bool m_IsValidUri;
 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string Uri {
             get {
 			if(m_IsValidUri == false)
@@ -276,7 +276,7 @@ namespace SdmxApi.structure {
         protected bool m_IsExternalReference;
         protected bool m_IsValidIsExternalReference;
 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsExternalReference {
             get {
 			if(m_IsValidIsExternalReference == false)
@@ -307,7 +307,7 @@ namespace SdmxApi.structure {
         protected bool m_IsFinal;
         protected bool m_IsValidIsFinal;
 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsFinal {
             get {
 			if(m_IsValidIsFinal == false)
@@ -340,7 +340,7 @@ namespace SdmxApi.structure {
         /// validFrom and validTo are stored as collapsed strings with no date parsing or range
         /// check. Nothing here compares them with each other.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidFrom {
             get {
 			if(m_IsValidValidFrom == false)
@@ -370,7 +370,7 @@ namespace SdmxApi.structure {
         protected string m_ValidTo;
         protected bool m_IsValidValidTo;
 
-        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+        [LiquidTechnologies.Runtime.Net20.AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidTo {
             get {
 			if(m_IsValidValidTo == false)

@@ -116,7 +116,7 @@ protected override string TargetNamespace
 /// The pattern only admits letters, digits and * @ _ $ -, with zero or more repeats, so an empty id
 /// passes. CheckAttributeRestriction index 0 refers to this rule.
 /// </summary>
-[AttributeInfoPrimitive("id", "", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "","","","",-1 )]
+[AttributeInfoPrimitive("id", "", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "","","","",-1 )]
 public string Id
 {
  get { return m_Id; }
@@ -128,7 +128,7 @@ public string Id
  }
 }
 
-[AttributeInfoPrimitive("version", "", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, null, "", -1, -1, "","","","",-1 )]
+[AttributeInfoPrimitive("version", "", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "","","","",-1 )]
 public string Version
 {
  // An optional attribute is treated as absent until IsValidVersion is true. Reading it while
@@ -163,7 +163,7 @@ public bool IsValidVersion
 get { return m_IsValidVersion; }
 }
 
-[AttributeInfoPrimitive("urn", "", "IsValidUrn", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "","","","",-1 )]
+[AttributeInfoPrimitive("urn", "", "IsValidUrn", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "","","","",-1 )]
 public string Urn
 {
  get { 
@@ -192,7 +192,7 @@ public bool IsValidUrn
 get { return m_IsValidUrn; }
 }
 
-[AttributeInfoPrimitive("uri", "", "IsValidUri", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "","","","",-1 )]
+[AttributeInfoPrimitive("uri", "", "IsValidUri", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "","","","",-1 )]
 public string Uri
 {
  get { 
@@ -219,7 +219,7 @@ public bool IsValidUri
 get { return m_IsValidUri; }
 }
 
-[AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "","","","",-1 )]
+[AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "","","","",-1 )]
 public bool IsExternalReference
 {
  get { 

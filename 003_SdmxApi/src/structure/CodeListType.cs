@@ -125,7 +125,7 @@ namespace SdmxApi.structure
         #region attribute id
 
         [AttributeInfoPrimitiveAttribute("id",
-                        "", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve,
+                        "", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve,
                         null,                         "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",                         -1, -1, @"", @"", @"", @"", -1)]
         public string Id
         {
@@ -145,7 +145,7 @@ namespace SdmxApi.structure
         #region attribute agencyID
 
         [AttributeInfoPrimitiveAttribute("agencyID",
-                        "", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve,
+                        "", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve,
                         null,                         "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",                         -1, -1, @"", @"", @"", @"", -1)]
         public string AgencyID
         {
@@ -163,7 +163,7 @@ namespace SdmxApi.structure
         #region attribute version
 
         [AttributeInfoPrimitiveAttribute("version",
-                        "", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve,
+                        "", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve,
                         null,                         "",                         -1, -1, @"", @"", @"", @"", -1)]
         public string Version
         {
@@ -204,7 +204,7 @@ namespace SdmxApi.structure
         #region attribute uri
 
         [AttributeInfoPrimitiveAttribute("uri",
-                        "", "IsValidUri", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse,
+                        "", "IsValidUri", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse,
                         null,                         "",                         -1, -1, @"", @"", @"", @"", -1)]
         public string Uri
         {
@@ -241,7 +241,7 @@ namespace SdmxApi.structure
         #region attribute urn
 
         [AttributeInfoPrimitiveAttribute("urn",
-                        "", "IsValidUrn", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse,
+                        "", "IsValidUrn", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse,
                         null,                         "",                         -1, -1, @"", @"", @"", @"", -1)]
         public string Urn
         {
@@ -276,7 +276,7 @@ namespace SdmxApi.structure
         #region attribute isExternalReference
 
         [AttributeInfoPrimitiveAttribute("isExternalReference",
-                        "", "IsValidIsExternalReference", ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.collapse,
+                        "", "IsValidIsExternalReference", ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse,
                         null,                         "",                         -1, -1, @"", @"", @"", @"", -1)]
         public bool IsExternalReference
         {
@@ -312,7 +312,7 @@ namespace SdmxApi.structure
         #region attribute isFinal
 
         [AttributeInfoPrimitiveAttribute("isFinal",
-                        "", "IsValidIsFinal", ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.collapse,
+                        "", "IsValidIsFinal", ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse,
                         null,                         "",                         -1, -1, @"", @"", @"", @"", -1)]
         public bool IsFinal
         {
@@ -345,7 +345,7 @@ namespace SdmxApi.structure
         #region attribute validFrom
 
         [AttributeInfoPrimitiveAttribute("validFrom",
-                        "", "IsValidValidFrom", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse,
+                        "", "IsValidValidFrom", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse,
                         null,                         "",                         -1, -1, @"", @"", @"", @"", -1)]
         public string ValidFrom
         {
@@ -380,7 +380,7 @@ namespace SdmxApi.structure
         #region attribute validTo
 
         [AttributeInfoPrimitiveAttribute("validTo",
-                        "", "IsValidValidTo", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse,
+                        "", "IsValidValidTo", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse,
                         null,                         "",                         -1, -1, @"", @"", @"", @"", -1)]
         public string ValidTo
         {

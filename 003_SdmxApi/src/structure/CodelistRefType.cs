@@ -126,7 +126,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// URN is the only string here with the COLLAPSE rule. The others use PRESERVE.
 		/// </summary>
-		[ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.COLLAPSE,"", -1 ,-1,"","","","", -1 )]
+		[ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Collapse,"", -1 ,-1,"","","","", -1 )]
 		public string URN
 		{
 			get
@@ -160,7 +160,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1 ,-1,"","","","", -1 )]
+		[ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1 ,-1,"","","","", -1 )]
 		public string AgencyID
 		{
 			get
@@ -192,7 +192,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[ElementInfoSeqPrimOpt("CodelistID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCodelistID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1 ,-1,"","","","", -1 )]
+		[ElementInfoSeqPrimOpt("CodelistID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidCodelistID", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1 ,-1,"","","","", -1 )]
 		public string CodelistID
 		{
 			get
@@ -222,7 +222,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE,"", -1 ,-1,"","","","", -1 )]
+		[ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"", -1 ,-1,"","","","", -1 )]
 		public string Version
 		{
 			get
@@ -251,7 +251,7 @@ namespace SdmxApi.structure
 				}
 			}
 		}
-		[ElementInfoSeqPrimOpt("Alias", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAlias", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PRESERVE,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1 ,-1,"","","","", -1 )]
+		[ElementInfoSeqPrimOpt("Alias", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAlias", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null,LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1 ,-1,"","","","", -1 )]
 		public string Alias
 		{
 			get

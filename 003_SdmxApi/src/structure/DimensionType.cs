@@ -172,24 +172,24 @@ namespace SdmxApi.structure
 
       // The default comes from the same string-to-boolean conversion the attribute metadata uses,
       // so the in-memory default matches the schema default of "false".
-      m_IsMeasureDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse);
+      m_IsMeasureDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.Collapse);
       // Defaulted attributes start out present, so reading IsMeasureDimension on a new object
       // returns false instead of throwing.
       m_IsValidIsMeasureDimension=true;
 
-      m_IsFrequencyDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse);
+      m_IsFrequencyDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.Collapse);
       m_IsValidIsFrequencyDimension=true;
 
-      m_IsEntityDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse);
+      m_IsEntityDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.Collapse);
       m_IsValidIsEntityDimension=true;
 
-      m_IsCountDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse);
+      m_IsCountDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.Collapse);
       m_IsValidIsCountDimension=true;
 
-      m_IsNonObservationTimeDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse);
+      m_IsNonObservationTimeDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.Collapse);
       m_IsValidIsNonObservationTimeDimension=true;
 
-      m_IsIdentityDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse);
+      m_IsIdentityDimension=Conversions.booleanFromString("false",WhitespaceUtils.WhitespaceRule.Collapse);
       m_IsValidIsIdentityDimension=true;
 
       // Attachment flags have no schema default, so they start absent. Reading them before a set
@@ -263,7 +263,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// conceptRef Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("conceptRef","",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("conceptRef","",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string ConceptRef
     {
       get  { return m_ConceptRef; }
@@ -284,7 +284,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// conceptVersion Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("conceptVersion","","IsValidConceptVersion",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("conceptVersion","","IsValidConceptVersion",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"",-1,-1,"","","","",-1)]
     public string ConceptVersion
     {
       get 
@@ -329,7 +329,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// conceptAgency Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("conceptAgency","","IsValidConceptAgency",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("conceptAgency","","IsValidConceptAgency",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string ConceptAgency
     {
       get 
@@ -372,7 +372,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// conceptSchemeRef Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("conceptSchemeRef","","IsValidConceptSchemeRef",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("conceptSchemeRef","","IsValidConceptSchemeRef",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string ConceptSchemeRef
     {
       get 
@@ -411,7 +411,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// conceptSchemeAgency Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("conceptSchemeAgency","","IsValidConceptSchemeAgency",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("conceptSchemeAgency","","IsValidConceptSchemeAgency",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string ConceptSchemeAgency
     {
       get 
@@ -450,7 +450,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// codelist Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("codelist","","IsValidCodelist",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("codelist","","IsValidCodelist",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string Codelist
     {
       get 
@@ -489,7 +489,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// codelistVersion Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("codelistVersion","","IsValidCodelistVersion",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("codelistVersion","","IsValidCodelistVersion",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"",-1,-1,"","","","",-1)]
     public string CodelistVersion
     {
       get 
@@ -526,7 +526,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// codelistAgency Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("codelistAgency","","IsValidCodelistAgency",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("codelistAgency","","IsValidCodelistAgency",Conversions.ConversionType.type_string,null,WhitespaceUtils.WhitespaceRule.Preserve,null,"([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*",-1,-1,"","","","",-1)]
     public string CodelistAgency
     {
       get 
@@ -565,7 +565,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// isMeasureDimension Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("isMeasureDimension","","IsValidIsMeasureDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,"false","",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("isMeasureDimension","","IsValidIsMeasureDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,"false","",-1,-1,"","","","",-1)]
     public bool IsMeasureDimension
     {
       get 
@@ -602,7 +602,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// isFrequencyDimension Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("isFrequencyDimension","","IsValidIsFrequencyDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,"false","",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("isFrequencyDimension","","IsValidIsFrequencyDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,"false","",-1,-1,"","","","",-1)]
     public bool IsFrequencyDimension
     {
       get 
@@ -635,7 +635,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// isEntityDimension Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("isEntityDimension","","IsValidIsEntityDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,"false","",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("isEntityDimension","","IsValidIsEntityDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,"false","",-1,-1,"","","","",-1)]
     public bool IsEntityDimension
     {
       get 
@@ -668,7 +668,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// isCountDimension Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("isCountDimension","","IsValidIsCountDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,"false","",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("isCountDimension","","IsValidIsCountDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,"false","",-1,-1,"","","","",-1)]
     public bool IsCountDimension
     {
       get 
@@ -701,7 +701,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// isNonObservationTimeDimension Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("isNonObservationTimeDimension","","IsValidIsNonObservationTimeDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,"false","",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("isNonObservationTimeDimension","","IsValidIsNonObservationTimeDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,"false","",-1,-1,"","","","",-1)]
     public bool IsNonObservationTimeDimension
     {
       get 
@@ -734,7 +734,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// isIdentityDimension Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("isIdentityDimension","","IsValidIsIdentityDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,"false","",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("isIdentityDimension","","IsValidIsIdentityDimension",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,"false","",-1,-1,"","","","",-1)]
     public bool IsIdentityDimension
     {
       get 
@@ -767,7 +767,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// crossSectionalAttachDataSet Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("crossSectionalAttachDataSet","","IsValidCrossSectionalAttachDataSet",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,null,"",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("crossSectionalAttachDataSet","","IsValidCrossSectionalAttachDataSet",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
     public bool CrossSectionalAttachDataSet
     {
       get 
@@ -805,7 +805,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// crossSectionalAttachGroup Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("crossSectionalAttachGroup","","IsValidCrossSectionalAttachGroup",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,null,"",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("crossSectionalAttachGroup","","IsValidCrossSectionalAttachGroup",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
     public bool CrossSectionalAttachGroup
     {
       get 
@@ -840,7 +840,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// crossSectionalAttachSection Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("crossSectionalAttachSection","","IsValidCrossSectionalAttachSection",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,null,"",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("crossSectionalAttachSection","","IsValidCrossSectionalAttachSection",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
     public bool CrossSectionalAttachSection
     {
       get 
@@ -875,7 +875,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// crossSectionalAttachObservation Attribute. 
     /// </summary>
-    [AttributeInfoPrimitive("crossSectionalAttachObservation","","IsValidCrossSectionalAttachObservation",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.xo_whitespace_collapse,null,"",-1,-1,"","","","",-1)]
+    [AttributeInfoPrimitive("crossSectionalAttachObservation","","IsValidCrossSectionalAttachObservation",Conversions.ConversionType.type_boolean,null,WhitespaceUtils.WhitespaceRule.Collapse,null,"",-1,-1,"","","","",-1)]
     public bool CrossSectionalAttachObservation
     {
       get 

@@ -41,7 +41,7 @@ namespace SdmxApi.structure
             Registration.iRegistrationIndicator = 0;
             // The collection requires at least one item (minimum 1, no maximum), and each item
             // must match the identifier pattern of letters, digits and * @ _ $ -.
-            m_DimensionRefs = new global::SdmxApi.XmlSimpleTypeCollection<string>("DimensionRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, 1, -1, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, new LiquidTechnologies.Runtime.Net20.PrimitiveRestrictions("([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1));
+            m_DimensionRefs = new global::SdmxApi.XmlSimpleTypeCollection<string>("DimensionRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, 1, -1, null, LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, new LiquidTechnologies.Runtime.Net20.PrimitiveRestrictions("([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1));
             // Adding the first item through the collection switches the choice to DimensionRefs
             // and clears AttachmentConstraintRef.
             m_DimensionRefs.OnCollectionChange += DimensionRefs_OnChange;
@@ -103,7 +103,7 @@ namespace SdmxApi.structure
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoicePrimOpt("AttachmentConstraintRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAttachmentConstraintRef", // Validity
        global::LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, // Conversion Type
        null, // casttotype
-       global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.PreserveWhitespace, //Whitespace Rule
+       global::LiquidTechnologies.Runtime.Net20.WhitespaceUtils.WhitespaceRule.Preserve, //Whitespace Rule
        "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", // Pattern
        -1, // Minlength
        -1, // MaxLength

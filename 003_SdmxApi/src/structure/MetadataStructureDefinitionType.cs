@@ -187,7 +187,7 @@ namespace SdmxApi.structure
 		protected override string TargetNamespace
 		{ get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure"; } }
 
-		[AttributeInfoPrimitive("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_PRESERVE  , null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve  , null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string Id
 		{
 			get { return m_Id; }
@@ -202,7 +202,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[AttributeInfoPrimitive("agencyID", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_PRESERVE  , null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("agencyID", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve  , null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string AgencyID
 		{
 			get { return m_AgencyID; }
@@ -221,7 +221,7 @@ namespace SdmxApi.structure
 		/// Optional attributes pair a value with an IsValid flag; the getter throws
 		/// LtInvalidStateException until the value is set or the flag is turned on.
 		/// </summary>
-		[AttributeInfoPrimitive("version", "", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_PRESERVE  , null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("version", "", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve  , null, "", -1, -1, "", "", "", "", -1)]
 		public string Version
 		{
 			get 
@@ -258,7 +258,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[AttributeInfoPrimitive("urn", "", "IsValidUrn", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_COLLAPSE  , null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("urn", "", "IsValidUrn", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse  , null, "", -1, -1, "", "", "", "", -1)]
 		public string Urn
 		{
 			get 
@@ -292,7 +292,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[AttributeInfoPrimitive("uri", "", "IsValidUri", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_COLLAPSE  , null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("uri", "", "IsValidUri", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse  , null, "", -1, -1, "", "", "", "", -1)]
 		public string Uri
 		{
 			get 
@@ -324,7 +324,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.WS_COLLAPSE  , null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("isExternalReference", "", "IsValidIsExternalReference", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse  , null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsExternalReference
 		{
 			get 
@@ -359,7 +359,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[AttributeInfoPrimitive("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.WS_COLLAPSE  , null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("isFinal", "", "IsValidIsFinal", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse  , null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsFinal
 		{
 			get 
@@ -390,7 +390,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_COLLAPSE  , null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("validFrom", "", "IsValidValidFrom", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse  , null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidFrom
 		{
 			get 
@@ -422,7 +422,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[AttributeInfoPrimitive("validTo", "", "IsValidValidTo", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WS_COLLAPSE  , null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitive("validTo", "", "IsValidValidTo", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse  , null, "", -1, -1, "", "", "", "", -1)]
 		public string ValidTo
 		{
 			get 

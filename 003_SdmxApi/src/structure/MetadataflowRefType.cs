@@ -67,7 +67,7 @@ namespace SdmxApi.structure
 
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";} }
 
-		[ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_COLLAPSE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
 		public String URN { get
 		{
 			// Reading before a value is set, or after the flag is cleared, throws instead of
@@ -98,7 +98,7 @@ namespace SdmxApi.structure
 			}
 		}}
 
-		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public String AgencyID { get
 		{
 			if(!m_IsValidAgencyID) throw new LtInvalidStateException("The Property AgencyID is not valid. Set AgencyIDValid = true");
@@ -128,7 +128,7 @@ namespace SdmxApi.structure
 			}
 		}}
 
-		[ElementInfoSeqPrimOptAttribute("MetadataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidMetadataflowID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("MetadataflowID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidMetadataflowID", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public String MetadataflowID { get
 		{
 			if(!m_IsValidMetadataflowID) throw new LtInvalidStateException("The Property MetadataflowID is not valid. Set MetadataflowIDValid = true");
@@ -155,7 +155,7 @@ namespace SdmxApi.structure
 			}
 		}}
 
-		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WSR_PRESERVE, "", -1, -1, "", "", "", "", -1)]
+		[ElementInfoSeqPrimOptAttribute("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
 		public String Version { get
 		{
 			if(!m_IsValidVersion) throw new LtInvalidStateException("The Property Version is not valid. Set VersionValid = true");

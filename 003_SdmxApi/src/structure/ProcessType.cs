@@ -135,7 +135,7 @@ namespace SdmxApi.structure
 
 
 	        // Gets/sets the 'id' attribute
-	        [AttributeInfoPrimitiveAttribute("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("id", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 	        public String Id
 	        {
 	            get 
@@ -152,7 +152,7 @@ namespace SdmxApi.structure
 	            }
 	        }
 	        // Gets/sets the 'version' attribute
-	        [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("version", "", "IsValidVersion", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"", -1, -1, "", "", "", "", -1)]
 	        public String Version
 	        {
 	            get 
@@ -192,7 +192,7 @@ namespace SdmxApi.structure
                 }
 	        }
 	        // Gets/sets the 'uri' attribute
-	        [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, @"", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("uri", "", "IsValidUri", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, @"", -1, -1, "", "", "", "", -1)]
 	        public String Uri
 	        {
 	            get 
@@ -226,7 +226,7 @@ namespace SdmxApi.structure
                 }
 	        }
 	        // Gets/sets the 'urn' attribute
-	        [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, @"", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("urn", "", "IsValidUrn", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, @"", -1, -1, "", "", "", "", -1)]
 	        public String Urn
 	        {
 	            get 
@@ -258,7 +258,7 @@ namespace SdmxApi.structure
                 }
 	        }
 	        // Gets/sets the 'isExternalReference' attribute
-	        [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, @"", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("isExternalReference", "", "IsValidIsExternalReference", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, @"", -1, -1, "", "", "", "", -1)]
 	        public Boolean IsExternalReference
 	        {
 	            get 
@@ -291,7 +291,7 @@ namespace SdmxApi.structure
                 }
 	        }
 	        // Gets/sets the 'agencyID' attribute
-	        [AttributeInfoPrimitiveAttribute("agencyID", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("agencyID", "", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, "", "", "", "", -1)]
 	        public String AgencyID
 	        {
 	            get 
@@ -309,7 +309,7 @@ namespace SdmxApi.structure
 	            }
 	        }
 	        // Gets/sets the 'isFinal' attribute
-	        [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, @"", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("isFinal", "", "IsValidIsFinal", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, @"", -1, -1, "", "", "", "", -1)]
 	        public Boolean IsFinal
 	        {
 	            get 
@@ -342,7 +342,7 @@ namespace SdmxApi.structure
                 }
 	        }
 	        // Gets/sets the 'validFrom' attribute
-	        [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, @"", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("validFrom", "", "IsValidValidFrom", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, @"", -1, -1, "", "", "", "", -1)]
 	        public String ValidFrom
 	        {
 	            get 
@@ -376,7 +376,7 @@ namespace SdmxApi.structure
                 }
 	        }
 	        // Gets/sets the 'validTo' attribute
-	        [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, @"", -1, -1, "", "", "", "", -1)]
+	        [AttributeInfoPrimitiveAttribute("validTo", "", "IsValidValidTo", LiquidTechnologies.Runtime.Net20.Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, @"", -1, -1, "", "", "", "", -1)]
 	        public String ValidTo
 	        {
 	            get 

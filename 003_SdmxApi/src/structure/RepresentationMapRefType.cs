@@ -103,7 +103,7 @@ namespace SdmxApi.structure
     #region Public Interface for Simple Content Elements
 
     /// <summary> Represents the Agency owning the referenced Representation Map.</summary>
-    [ElementInfoSeqPrimMndAttribute(@"RepresentationMapAgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WhitespacePreserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, @"", @"", @"", @"", -1)]
+    [ElementInfoSeqPrimMndAttribute(@"RepresentationMapAgencyID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, @"", @"", @"", @"", -1)]
     public string RepresentationMapAgencyID
     {
       get { return m_RepresentationMapAgencyID;	}
@@ -114,7 +114,7 @@ namespace SdmxApi.structure
     }
 
     /// <summary> Represents the identifier of the Representation Map.</summary>
-    [ElementInfoSeqPrimMndAttribute(@"RepresentationMapID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.WhitespacePreserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, @"", @"", @"", @"", -1)]
+    [ElementInfoSeqPrimMndAttribute(@"RepresentationMapID", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, @"([A-Z]|[a-z]|\*|@|[0-9]|_|$|\-)*", -1, -1, @"", @"", @"", @"", -1)]
     public string RepresentationMapID
     {
       get { return m_RepresentationMapID;	}

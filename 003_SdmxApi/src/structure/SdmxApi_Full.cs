@@ -170,7 +170,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("conceptRef", "", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("conceptRef", "", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string ConceptRef
         {
             get { return m_ConceptRef; }
@@ -187,7 +187,7 @@ namespace SdmxApi.structure
                 m_ConceptRef = value; } 
         }
         
-        [AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("conceptVersion", "", "IsValidConceptVersion", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string ConceptVersion
         {
             // Reading an optional attribute that was never set or was switched off throws
@@ -218,7 +218,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("conceptAgency", "", "IsValidConceptAgency", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string ConceptAgency
         {
             get { if (!IsValidConceptAgency) throw new LtInvalidStateException("The Property conceptAgency is not valid. Set conceptAgencyValid = true"); return m_ConceptAgency; }
@@ -252,7 +252,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("conceptSchemeRef", "", "IsValidConceptSchemeRef", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string ConceptSchemeRef
         {
             get { if (!IsValidConceptSchemeRef) throw new LtInvalidStateException("The Property conceptSchemeRef is not valid. Set conceptSchemeRefValid = true"); return m_ConceptSchemeRef; }
@@ -279,7 +279,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("conceptSchemeAgency", "", "IsValidConceptSchemeAgency", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string ConceptSchemeAgency
         {
             get { if (!IsValidConceptSchemeAgency) throw new LtInvalidStateException("The Property conceptSchemeAgency is not valid. Set conceptSchemeAgencyValid = true"); return m_ConceptSchemeAgency; }
@@ -306,7 +306,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("codelist", "", "IsValidCodelist", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("codelist", "", "IsValidCodelist", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string Codelist
         {
             get { if (!IsValidCodelist) throw new LtInvalidStateException("The Property codelist is not valid. Set codelistValid = true"); return m_Codelist; }
@@ -333,7 +333,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("codelistVersion", "", "IsValidCodelistVersion", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "", -1, -1, "", "", "", "", -1)]
         public string CodelistVersion
         {
             get { if (!IsValidCodelistVersion) throw new LtInvalidStateException("The Property codelistVersion is not valid. Set codelistVersionValid = true"); return m_CodelistVersion; }
@@ -359,7 +359,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.PreserveWhitespace, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("codelistAgency", "", "IsValidCodelistAgency", ConversionType.type_string,null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
         public string CodelistAgency
         {
             get { if (!IsValidCodelistAgency) throw new LtInvalidStateException("The Property codelistAgency is not valid. Set codelistAgencyValid = true"); return m_CodelistAgency; }
@@ -388,7 +388,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("crossSectionalAttachDataSet", "", "IsValidCrossSectionalAttachDataSet", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.CollapseWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("crossSectionalAttachDataSet", "", "IsValidCrossSectionalAttachDataSet", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool CrossSectionalAttachDataSet
         {
             get { if (!IsValidCrossSectionalAttachDataSet) throw new LtInvalidStateException("The Property crossSectionalAttachDataSet is not valid. Set crossSectionalAttachDataSetValid = true"); return m_CrossSectionalAttachDataSet; }
@@ -414,7 +414,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("crossSectionalAttachGroup", "", "IsValidCrossSectionalAttachGroup", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.CollapseWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("crossSectionalAttachGroup", "", "IsValidCrossSectionalAttachGroup", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool CrossSectionalAttachGroup
         {
             get { if (!IsValidCrossSectionalAttachGroup) throw new LtInvalidStateException("The Property crossSectionalAttachGroup is not valid. Set crossSectionalAttachGroupValid = true"); return m_CrossSectionalAttachGroup; }
@@ -435,7 +435,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("crossSectionalAttachSection", "", "IsValidCrossSectionalAttachSection", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.CollapseWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("crossSectionalAttachSection", "", "IsValidCrossSectionalAttachSection", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool CrossSectionalAttachSection
         {
             get { if (!IsValidCrossSectionalAttachSection) throw new LtInvalidStateException("The Property crossSectionalAttachSection is not valid. Set crossSectionalAttachSectionValid = true"); return m_CrossSectionalAttachSection; }
@@ -456,7 +456,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [AttributeInfoPrimitive("crossSectionalAttachObservation", "", "IsValidCrossSectionalAttachObservation", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.CollapseWhitespace, null, "", -1, -1, "", "", "", "", -1)]
+        [AttributeInfoPrimitive("crossSectionalAttachObservation", "", "IsValidCrossSectionalAttachObservation", ConversionType.type_boolean,null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
         public bool CrossSectionalAttachObservation
         {
             get { if (!IsValidCrossSectionalAttachObservation) throw new LtInvalidStateException("The Property crossSectionalAttachObservation is not valid. Set crossSectionalAttachObservationValid = true"); return m_CrossSectionalAttachObservation; }

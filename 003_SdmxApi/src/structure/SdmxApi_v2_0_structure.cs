@@ -71,7 +71,7 @@ namespace SdmxApi.structure {
     /// The id may contain only ASCII letters, digits and * @ _ $ -; CheckAttributeRestriction(0,
     /// ...) enforces this pattern on assignment.
     /// </summary>
-    [AttributeInfoPrimitive("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|\u0024|\\-)*", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|\u0024|\\-)*", -1, -1, "", "", "", "", -1)]
     public string Id {
       get { return m_Id; }
       set {
@@ -83,7 +83,7 @@ namespace SdmxApi.structure {
       }
     }
     
-    [AttributeInfoPrimitive("urn", "", "IsValidUrn", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse, null, "", -1, -1, "", "", "", "", -1)]
+    [AttributeInfoPrimitive("urn", "", "IsValidUrn", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
     public string Urn {
       get { 
         // Reading the urn while it is marked invalid throws, so callers must check IsValidUrn
@@ -120,7 +120,7 @@ namespace SdmxApi.structure {
       get { return m_Descriptions; }
     }
 
-    [ElementInfoSeqPrimMnd("Order", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_integer, null, WhitespaceUtils.WhitespaceRule.collapse, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimMnd("Order", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", Conversions.ConversionType.type_integer, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
     public BigInteger Order {
       get { return m_Order;}
       set { m_Order = value; }
@@ -218,7 +218,7 @@ namespace SdmxApi.structure {
       get { return  @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure"; }
     }
 
-    [ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.collapse, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt("URN", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidURN", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Collapse, "", -1, -1, "", "", "", "", -1)]
     public  string URN {
       get { 
         if (m_IsValidURN == false)
@@ -241,7 +241,7 @@ namespace SdmxApi.structure {
       }        
     }
 
-    [ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|\u0024|\\-)*", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt("AgencyID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidAgencyID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|\u0024|\\-)*", -1, -1, "", "", "", "", -1)]
     public  string AgencyID {
       get { 
         if (m_IsValidAgencyID == false)
@@ -266,7 +266,7 @@ namespace SdmxApi.structure {
       }        
     }
 
-    [ElementInfoSeqPrimOpt("HierarchicalCodelistID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidHierarchicalCodelistID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|\u0024|\\-)*", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt("HierarchicalCodelistID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidHierarchicalCodelistID", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "([A-Z]|[a-z]|\\*|@|[0-9]|_|\u0024|\\-)*", -1, -1, "", "", "", "", -1)]
     public  string HierarchicalCodelistID {
       get { 
         if (m_IsValidHierarchicalCodelistID == false)
@@ -287,7 +287,7 @@ namespace SdmxApi.structure {
       }        
     }
 
-    [ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.preserve, "", -1, -1, "", "", "", "", -1)]
+    [ElementInfoSeqPrimOpt("Version", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", "IsValidVersion", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, "", -1, -1, "", "", "", "", -1)]
     public  string Version {
       get { 
         if (m_IsValidVersion == false)

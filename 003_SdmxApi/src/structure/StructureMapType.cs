@@ -120,7 +120,7 @@ namespace SdmxApi.structure
 		/// original, and cannot be registered from a StructureMaps in the
 		/// registry
 		/// </summary>
-		[AttributeInfoPrimitiveAttribute("isExtension", "", "IsValidIsExtension", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.COLLAPSE, null, "", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute("isExtension", "", "IsValidIsExtension", Conversions.ConversionType.type_boolean, null, WhitespaceUtils.WhitespaceRule.Collapse, null, "", -1, -1, "", "", "", "", -1)]
 		public bool IsExtension
 		{
 			get
@@ -157,7 +157,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// The identifier of the StructureMap (must be unique within agency)
 		/// </summary>
-		[AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.PRESERVE, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
+		[AttributeInfoPrimitiveAttribute("id", "", Conversions.ConversionType.type_string, null, WhitespaceUtils.WhitespaceRule.Preserve, null, "([A-Z]|[a-z]|\\*|@|[0-9]|_|$|\\-)*", -1, -1, "", "", "", "", -1)]
 		public string Id
 		{
 			get
