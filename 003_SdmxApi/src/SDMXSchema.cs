@@ -14,7 +14,7 @@ namespace structure
 /// can always be read and starts as an empty string. Every other attribute throws on read until it
 /// is set or its IsValid flag is turned on.
 /// </summary>
-[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.ComplexType, "OrganisationType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "OrganisationType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class OrganisationType : XmlCommonBase
 {
 	protected string m_Id;
@@ -476,7 +476,7 @@ public class OrganisationType : XmlCommonBase
 	/// Live collection with no setter; callers add and remove items on it directly. Its fourth
 	/// constructor argument in Init is 1, while Descriptions and OtherContacts use 0.
 	/// </summary>
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType)]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<SdmxApi.common.TextType> Names
 	{
 		get
@@ -486,7 +486,7 @@ public class OrganisationType : XmlCommonBase
 	}
 
 	
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType)]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 	{
 		get
@@ -495,7 +495,7 @@ public class OrganisationType : XmlCommonBase
 		}
 	}
 
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("MaintenanceContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType, typeof(ContactType))]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("MaintenanceContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(ContactType))]
 	public ContactType MaintenanceContact
 	{
 		get
@@ -517,7 +517,7 @@ public class OrganisationType : XmlCommonBase
 			}
 		}
 	}
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("CollectorContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType, typeof(ContactType))]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("CollectorContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(ContactType))]
 	public ContactType CollectorContact
 	{
 		get
@@ -535,7 +535,7 @@ public class OrganisationType : XmlCommonBase
 			}
 		}
 	}
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("DisseminatorContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType, typeof(ContactType))]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("DisseminatorContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(ContactType))]
 	public ContactType DisseminatorContact
 	{
 		get
@@ -553,7 +553,7 @@ public class OrganisationType : XmlCommonBase
 			}
 		}
 	}
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("ReporterContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType, typeof(ContactType))]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("ReporterContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(ContactType))]
 	public ContactType ReporterContact
 	{
 		get
@@ -572,7 +572,7 @@ public class OrganisationType : XmlCommonBase
 		}
 	}
 	
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("OtherContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType)]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("OtherContact", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<ContactType> OtherContacts
 	{
 		get
@@ -585,7 +585,7 @@ public class OrganisationType : XmlCommonBase
 	/// Same rule as the contact slots: null removes the element, and any other value is renamed to
 	/// "Annotations" and kept by reference.
 	/// </summary>
-	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexType, typeof(SdmxApi.common.AnnotationsType))]
+	[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 	public SdmxApi.common.AnnotationsType Annotations
 	{
 		get
@@ -629,7 +629,7 @@ namespace structure
 /// Reference to an organisation scheme. All four values are optional child elements, each with its
 /// own IsValid flag, and each throws on read until it is set.
 /// </summary>
-[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.ComplexType, "OrganisationSchemeRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "OrganisationSchemeRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class OrganisationSchemeRefType : XmlCommonBase
 {
 	protected bool m_IsValidURN;
@@ -900,7 +900,7 @@ namespace generic
 /// One observation value in the generic namespace: a double plus an optional start time. Each has
 /// its own IsValid flag.
 /// </summary>
-[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.ComplexType, "ObsValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
+[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ObsValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
 public class ObsValueType : XmlCommonBase
 {
 	protected bool m_IsValidValue;

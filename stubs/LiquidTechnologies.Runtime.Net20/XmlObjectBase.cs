@@ -22,32 +22,23 @@ namespace LiquidTechnologies.Runtime.Net20
 	/// <summary>Base of the generated classes.</summary>
 	public abstract class XmlObjectBase : XmlObjectInterface, ICloneable
 	{
-		/// <summary>The kind of group a class stands for; one value per kind, the other spellings are aliases.</summary>
+		/// <summary>The kind of group a class stands for.</summary>
 		public enum XmlElementGroupType
 		{
-			None = 0, none = None, NotAGroup = None, XmlNOGROUP = None, xo_grp_none = None, GROUP_UNDEFINED = None,
-			XOBNoEltGrp = None, Regular = None, Root = None, ComplexType = None, Element = None, ELEMENT = None,
-			Sequence = 1, SEQUENCE = Sequence, XmlSequence = Sequence, SequenceGroup = Sequence, XELEM_SEQUENCE_ORDERED = Sequence,
-			xegRefGroup = Sequence,
-			Choice = 2, CHOICE = Choice, GROUP_CHOICE = Choice, UnnamedChoice = Choice, XOBEltGrp = Choice,
+			None = 0,
+			Sequence = 1,
+			Choice = 2,
 		}
 
 		/// <summary>
-		/// Whether an element has a tag of its own or is a pseudo element (a group that writes no tag); one
-		/// value per kind, the other spellings are aliases. The reader and writer tell pseudo elements by
-		/// their generated names (a '_' in the class name, or no namespace), so this is descriptive only.
+		/// Whether an element has a tag of its own or is a pseudo element (a group that writes no tag). The
+		/// reader and writer tell pseudo elements by their generated names (a '_' in the class name, or no
+		/// namespace), so this is descriptive only.
 		/// </summary>
 		public enum XmlElementType
 		{
-			Element = 0, ELEMENT = Element, XmlElement = Element, XELEM_ELEMENT = Element, Normal = Element, Named = Element,
-			ComplexType = Element, COMPLEX = Element, COMPLEX_NO_SIMPLE_CONTENT = Element, CONTENT_COMPLEX = Element,
-			Class = Element, Cls = Element, ComplexElement = Element, ComplexInline = Element, Concrete = Element,
-			Definition = Element, Global = Element, Instance = Element, LocalElement = Element, Member = Element,
-			None = Element, NotNillable = Element, Object = Element, Undefined = Element, xeDefault = Element,
-			xo_normal = Element, XOBStandard = Element, NotRoot = Element, Optional = Element, Abstract = Element,
-			Anonymous = Element, NotAType = Element, Set = Element,
-			PseudoElement = 1, PSEUDO_ELEMENT = PseudoElement, Pseudo = PseudoElement, XmlPseudoElement = PseudoElement,
-			Seq = PseudoElement, Choice = PseudoElement, ChoiceGroup = PseudoElement, Group = PseudoElement, XOBChoice = PseudoElement,
+			Element = 0,
+			PseudoElement = 1,
 		}
 
 		/// <summary>The element name this object is written under.</summary>

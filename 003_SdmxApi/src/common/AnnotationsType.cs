@@ -9,7 +9,7 @@ namespace SdmxApi.common
 	/// <summary>
 	/// Container for all annotations referencing a particular artefact
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.ELEMENT, XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT, "AnnotationsType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", 
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "AnnotationsType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", 
 	                  true, // ignoreable
 	                  false  //ignorecase
 	)]
@@ -70,7 +70,7 @@ namespace SdmxApi.common
 		/// A reference to additional information about the artefact
 		/// being referenced
 		/// </summary>
-		[ElementInfoSeqClsColAttribute("Annotation", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT)]
+		[ElementInfoSeqClsColAttribute("Annotation", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<AnnotationType> Annotations
 		{
 			get

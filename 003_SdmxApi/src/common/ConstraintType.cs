@@ -9,7 +9,7 @@ namespace SdmxApi.common
 	/// A constraint: its kind, a mandatory ID, and optional cube regions, key sets, concept set,
 	/// release calendar and reference period.
 	/// </summary>
-	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.None, "ConstraintType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
+	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.Element, "ConstraintType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
 	public class ConstraintType : XmlCommonBase
 	{
 		protected Enumerations.ConstraintTypeType  m_ConstraintType;
@@ -95,13 +95,13 @@ namespace SdmxApi.common
 			m_ConstraintID = value;
 		}}
 
-		[ElementInfoSeqClsColAttribute("CubeRegion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("CubeRegion", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.Element)]
 		public XmlObjectCollection<CubeRegionType> CubeRegions { get
 		{
 			return m_CubeRegions;
 		}}
 
-		[ElementInfoSeqClsOptAttribute("MetadataConceptSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.None, typeof(MetadataConceptSetType))]
+		[ElementInfoSeqClsOptAttribute("MetadataConceptSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.Element, typeof(MetadataConceptSetType))]
 		public MetadataConceptSetType MetadataConceptSet { get
 		{
 			return m_MetadataConceptSet;
@@ -118,13 +118,13 @@ namespace SdmxApi.common
 			}
 		}}
 
-		[ElementInfoSeqClsColAttribute("KeySet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("KeySet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.Element)]
 		public XmlObjectCollection<KeySetType> KeySets { get
 		{
 			return m_KeySets;
 		}}
 
-		[ElementInfoSeqClsOptAttribute("ReleaseCalendar", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.None, typeof(ReleaseCalendarType))]
+		[ElementInfoSeqClsOptAttribute("ReleaseCalendar", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.Element, typeof(ReleaseCalendarType))]
 		public ReleaseCalendarType ReleaseCalendar { get
 		{
 			return m_ReleaseCalendar;
@@ -139,7 +139,7 @@ namespace SdmxApi.common
 			}
 		}}
 
-		[ElementInfoSeqClsOptAttribute("ReferencePeriod", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.None, typeof(ReferencePeriodType))]
+		[ElementInfoSeqClsOptAttribute("ReferencePeriod", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", XmlElementType.Element, typeof(ReferencePeriodType))]
 		public ReferencePeriodType ReferencePeriod { get
 		{
 			return m_ReferencePeriod;

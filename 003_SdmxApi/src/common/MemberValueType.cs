@@ -9,7 +9,7 @@ namespace SdmxApi.common
 	/// <summary>
 	/// This type represents a single value of a member within a member selection. Note that this structure is used by SDMX-ML Key, KeyFamily, Dataflow, and QueryStructure messages (not all messages contain all elements). For most messages, the More element is used to indicate whether the value of the member is exclusive or inclusive. In the Dataflow message, the Operator attribute is used to indicate the actions to be performed on the value. There is no indication as to whether the value is exclusive or inlcusive because only the exclusive members are contained in a Dataflow, and in a QueryStructure only constraints on inclusive members are returned.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.XELEM_SEQUENCE_ORDERED, XmlObjectBase.XmlElementType.XELEM_ELEMENT, "MemberValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "MemberValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
 	public class MemberValueType : XmlCommonBase
 	{
 		// ----------------------------------------

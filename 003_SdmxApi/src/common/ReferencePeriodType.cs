@@ -18,7 +18,7 @@ namespace SdmxApi.common {
     // :endTime
     //
 
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "ReferencePeriodType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ReferencePeriodType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
     
     public class ReferencePeriodType : XmlCommonBase {
         #region Member Declarations

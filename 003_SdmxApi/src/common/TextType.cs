@@ -16,7 +16,7 @@ namespace SdmxApi.common {
     //
     // http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common:lang
     //
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "TextType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "TextType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/common", true, false)]
     
     public class TextType : XmlCommonBase {
         #region Member Declarations

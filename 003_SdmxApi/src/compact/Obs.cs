@@ -16,7 +16,7 @@ namespace SdmxApi.compact
   /// <summary>
   /// Class for all data conforming to SDMX element "Obs" and SDMX TYPE "ObsType".
   /// </summary>
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.NotAGroup, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexInline, "Obs", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/compact", true, true)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "Obs", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/compact", true, true)]
   public class Obs : global::SdmxApi.XmlCommonBase, SdmxApi.compact.IObsType
   {
     #region Public Constants

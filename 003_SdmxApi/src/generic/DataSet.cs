@@ -11,7 +11,7 @@ namespace SdmxApi.generic
 	/// with an IsValid flag that decides whether it is present, because the empty string is a legal
 	/// value and cannot mark absence.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.XmlElement, "DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", false, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", false, false)]
 	public class DataSet : XmlCommonBase
 	{	
 
@@ -696,7 +696,7 @@ namespace SdmxApi.generic
 
 		#region Attributes
 
-		[ElementInfoSeqClsOpt("Attributes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlObjectBase.XmlElementType.XmlElement, typeof(ValuesType))]
+		[ElementInfoSeqClsOpt("Attributes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlObjectBase.XmlElementType.Element, typeof(ValuesType))]
 		public ValuesType Attributes
 		{
 			get { return m_Attributes; }
@@ -722,7 +722,7 @@ namespace SdmxApi.generic
 		/// This is a pseudo-element. Each choice writes its own chosen child directly into the
 		/// sequence, with no wrapper tag.
 		/// </summary>
-		[ElementInfoSeqClsCol("DataSet_Choice", "", XmlObjectBase.XmlElementType.XmlPseudoElement)]
+		[ElementInfoSeqClsCol("DataSet_Choice", "", XmlObjectBase.XmlElementType.PseudoElement)]
 		public XmlObjectCollection<DataSet_Choice> DataSet_Choices
 		{
 			get { return m_DataSet_Choices; }
@@ -732,7 +732,7 @@ namespace SdmxApi.generic
 
 		#region Annotations
 
-		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlObjectBase.XmlElementType.XmlElement, typeof(SdmxApi.common.AnnotationsType))]
+		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get { return m_Annotations; }

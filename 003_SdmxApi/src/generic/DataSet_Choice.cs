@@ -11,7 +11,7 @@ namespace SdmxApi.generic
 	/// Holds either a list of groups or a list of series, never both. The choice is driven by
 	/// changes to the collections rather than by setters.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.GROUP_CHOICE, XmlObjectBase.XmlElementType.PseudoElement, "DataSet_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", false, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "DataSet_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", false, false)]
 	public class DataSet_Choice : XmlCommonBase
 	{
 		#region Constructors
@@ -84,7 +84,7 @@ namespace SdmxApi.generic
 
 		#region Public Properties
 
-		[ElementInfoChoiceClsCol("Group", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.ELEMENT)]
+		[ElementInfoChoiceClsCol("Group", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Element)]
 		public XmlObjectCollection<GroupType> Groups
 		{
 			get { return m_Groups; }
@@ -103,7 +103,7 @@ namespace SdmxApi.generic
 			}
 		}
 
-		[ElementInfoChoiceClsCol("Series", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.ELEMENT)]
+		[ElementInfoChoiceClsCol("Series", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Element)]
 		public XmlObjectCollection<SeriesType> Seriess
 		{
 			get { return m_Seriess; }

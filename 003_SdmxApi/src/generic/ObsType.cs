@@ -4,7 +4,7 @@ using LiquidTechnologies.Runtime.Net20;
 namespace SdmxApi.generic
 {
 	//ObsType defines the data structure for observed values in a GenericDataSet..
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.SequenceGroup, XmlObjectBase.XmlElementType.Named,"ObsType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic",true,false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element,"ObsType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic",true,false)]
 	public class ObsType: XmlCommonBase
 	{
 
@@ -103,7 +103,7 @@ namespace SdmxApi.generic
 				return m_Time;
 			}
 		}
-		[ElementInfoSeqClsOpt("ObsValue", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Named, typeof(ObsValueType))]
+		[ElementInfoSeqClsOpt("ObsValue", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Element, typeof(ObsValueType))]
 		public ObsValueType ObsValue
 		{
 			set
@@ -121,7 +121,7 @@ namespace SdmxApi.generic
 				return m_ObsValue;
 			}
 		}
-		[ElementInfoSeqClsOpt("Attributes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Named, typeof(ValuesType))]
+		[ElementInfoSeqClsOpt("Attributes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Element, typeof(ValuesType))]
 		public ValuesType Attributes
 		{
 			set
@@ -139,7 +139,7 @@ namespace SdmxApi.generic
 				return m_Attributes;
 			}
 		}
-		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Named, typeof(common.AnnotationsType))]
+		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", XmlElementType.Element, typeof(common.AnnotationsType))]
 		public common.AnnotationsType Annotations
 		{
 			set

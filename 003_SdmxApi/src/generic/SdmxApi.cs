@@ -4,7 +4,7 @@ namespace SdmxApi.generic
 	/// One series in a generic data message. SeriesKey is mandatory. Attributes and Annotations are
 	/// optional and null when absent. There can be any number of observations.
 	/// </summary>
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.xegRefGroup, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.xeDefault, "SeriesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "SeriesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
 	public class SeriesType : global::SdmxApi.XmlCommonBase
 	{
 		protected SdmxApi.generic.SeriesKeyType m_SeriesKey;
@@ -66,7 +66,7 @@ namespace SdmxApi.generic
 			}
 		}
 		
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMnd("SeriesKey", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.xeDefault, typeof(SdmxApi.generic.SeriesKeyType), true)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMnd("SeriesKey", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.generic.SeriesKeyType), true)]
 		public SdmxApi.generic.SeriesKeyType SeriesKey
 		{
 			get
@@ -84,7 +84,7 @@ namespace SdmxApi.generic
 			}
 		}
 		
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Attributes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.xeDefault, typeof(SdmxApi.generic.ValuesType))]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Attributes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.generic.ValuesType))]
 		public SdmxApi.generic.ValuesType Attributes
 		{
 			get
@@ -109,7 +109,7 @@ namespace SdmxApi.generic
 		/// There is no setter. Callers add to or remove from this collection, and it is never null
 		/// after Init.
 		/// </summary>
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("Obs", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.xeDefault)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsCol("Obs", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public global::SdmxApi.XmlObjectCollection<SdmxApi.generic.ObsType> Obss
 		{
 			get
@@ -118,7 +118,7 @@ namespace SdmxApi.generic
 			}
 		}
 		
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.xeDefault, typeof(SdmxApi.common.AnnotationsType))]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get
@@ -160,7 +160,7 @@ namespace SdmxApi.structure
 	/// Optional reference to a metadata structure. Each string has a paired IsValid flag that
 	/// records whether it is present, because an empty string alone cannot mark absence.
 	/// </summary>
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.xegRefGroup, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.xeDefault, "MetadataStructureRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "MetadataStructureRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class MetadataStructureRefType : global::SdmxApi.XmlCommonBase
 	{
 		protected bool m_IsValidURN;
@@ -395,7 +395,7 @@ namespace SdmxApi.registry
 	/// Registry-side variant of the structure reference. It has the same flag rules, but here the
 	/// agency ID comes before the structure ID and takes restriction index 1.
 	/// </summary>
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.xegRefGroup, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.xeDefault, "MetadataStructureRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "MetadataStructureRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
 	public class MetadataStructureRefType : global::SdmxApi.XmlCommonBase
 	{
 		protected bool m_IsValidURN;

@@ -10,7 +10,7 @@ namespace SdmxApi.generic
     /// <summary>
     /// Binds this class to the SeriesKeyType complex type in the generic namespace.
     /// </summary>
-    [XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.None, "SeriesKeyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
+    [XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "SeriesKeyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
     public class SeriesKeyType : XmlCommonBase
     {
         protected global::SdmxApi.XmlObjectCollection<SdmxApi.generic.ValueType> m_Values;
@@ -56,7 +56,7 @@ namespace SdmxApi.generic
             }
         }
         
-        [ElementInfoSeqClsCol("Value", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.None)]
+        [ElementInfoSeqClsCol("Value", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
         public global::SdmxApi.XmlObjectCollection<SdmxApi.generic.ValueType> Values
         {
             get

@@ -3,7 +3,7 @@ namespace SdmxApi.generic {
     /// Binds ValueType in the generic namespace. It holds three optional attributes, and each has a
     /// validity flag.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.XmlSequence, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.XmlElement, "ValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
+    [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "ValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/generic", true, false)]
     public class ValueType : XmlCommonBase {
     #region Constructors
         

@@ -9,7 +9,7 @@ namespace SdmxApi.genericmetadata
 	/// Reported attribute values for one target: a mandatory target reference, mandatory target
 	/// values and at least one reported attribute.
 	/// </summary>
-	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.None, "AttributeValueSetType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true, false)]
+	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.Element, "AttributeValueSetType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true, false)]
 	public class AttributeValueSetType : XmlCommonBase
 	{
 		protected String  m_TargetRef;
@@ -66,7 +66,7 @@ namespace SdmxApi.genericmetadata
 			m_TargetRef = value;
 		}}
 
-		[ElementInfoSeqClsMndAttribute("TargetValues", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlElementType.None, typeof(TargetValuesType), true)]
+		[ElementInfoSeqClsMndAttribute("TargetValues", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlElementType.Element, typeof(TargetValuesType), true)]
 		public TargetValuesType TargetValues { get
 		{
 			return m_TargetValues;
@@ -80,7 +80,7 @@ namespace SdmxApi.genericmetadata
 			m_TargetValues = value;
 		}}
 
-		[ElementInfoSeqClsColAttribute("ReportedAttribute", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("ReportedAttribute", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlElementType.Element)]
 		public XmlObjectCollection<ReportedAttributeType> ReportedAttributes { get
 		{
 			return m_ReportedAttributes;

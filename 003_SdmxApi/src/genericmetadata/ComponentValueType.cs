@@ -9,7 +9,7 @@ namespace SdmxApi.genericmetadata
 	/// A reported component value: an "object" kind attribute, an optional "component" attribute
 	/// and the element's text.
 	/// </summary>
-	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.None, "ComponentValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true, false)]
+	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.Element, "ComponentValueType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true, false)]
 	public class ComponentValueType : XmlCommonBase
 	{
 		protected Enumerations.ObjectIDType  m_Object;

@@ -3,7 +3,7 @@ using LiquidTechnologies.Runtime.Net20;
 namespace SdmxApi.genericmetadata
 {
 // MetadataSet 
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Global, "MetadataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "MetadataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true, false)]
 	public class MetadataSet : XmlCommonBase
 	{
 		/// <summary>
@@ -674,7 +674,7 @@ namespace SdmxApi.genericmetadata
 		/// Read-only: callers change the contents, never the collection itself, so the bounds set
 		/// in Init always apply.
 		/// </summary>
-		[ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Global)]
+		[ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Names
 		{
 			get
@@ -741,7 +741,7 @@ namespace SdmxApi.genericmetadata
 
 			}
 		}
-		[ElementInfoSeqClsCol("AttributeValueSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Global)]
+		[ElementInfoSeqClsCol("AttributeValueSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<AttributeValueSetType> AttributeValueSets
 		{
 			get
@@ -749,7 +749,7 @@ namespace SdmxApi.genericmetadata
 				return m_AttributeValueSets;
 			}
 		}
-		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Global, typeof(SdmxApi.common.AnnotationsType))]
+		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get

@@ -9,7 +9,7 @@ namespace SdmxApi.genericmetadata
 	/// Represents one reported metadata attribute. It holds a concept id, text values, an optional
 	/// start time, and ReportedAttribute children of the same type, so the attributes form a tree.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.SequenceGroup, XmlObjectBase.XmlElementType.LocalElement,  "ReportedAttributeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true,  false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element,  "ReportedAttributeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", true,  false)]
 	public class ReportedAttributeType : XmlCommonBase
 	{
 	    protected String m_ConceptID;
@@ -80,7 +80,7 @@ namespace SdmxApi.genericmetadata
 			}
 		}
 
-		[ElementInfoSeqClsCol("Value", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.LocalElement)]
+		[ElementInfoSeqClsCol("Value", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Values
 		{
 			get { return m_Values; }
@@ -108,13 +108,13 @@ namespace SdmxApi.genericmetadata
 			set { if(value == m_IsValidStartTime) return; StartTime = new XmlDateTime(XmlDateTime.DateType.dateTime); m_IsValidStartTime = value; }
 		}
 
-		[ElementInfoSeqClsCol("ReportedAttribute", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.LocalElement)]
+		[ElementInfoSeqClsCol("ReportedAttribute", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<ReportedAttributeType> ReportedAttributes
 		{
 			get { return m_ReportedAttributes; }
 		}
 
-		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.LocalElement, typeof(SdmxApi.common.AnnotationsType))]
+		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get { return m_Annotations; }

@@ -7,7 +7,7 @@ namespace SdmxApi.message
       /// Compact data message: a mandatory Header from the message namespace and a mandatory
       /// DataSet from the compact namespace.
       /// </summary>
-      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Root, XmlObjectBase.XmlElementType.Normal, "CompactDataType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
+      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "CompactDataType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
       public class CompactDataType : XmlCommonBase, IMessageType
       {
             protected HeaderType m_Header;
@@ -61,7 +61,7 @@ namespace SdmxApi.message
 
             #region Properties
             #region Element Header
-            [ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlElementType.Normal, typeof(HeaderType), true)]
+            [ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlElementType.Element, typeof(HeaderType), true)]
              public HeaderType Header
              {
                   get
@@ -85,7 +85,7 @@ namespace SdmxApi.message
             /// the compact ClassFactory, which supplies the concrete object when the element is
             /// read.
             /// </summary>
-            [ElementInfoSeqAbsClsMnd("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/compact", XmlElementType.Normal, typeof(SdmxApi.compact.ClassFactory), "IDataSetTypeCreateObject")]
+            [ElementInfoSeqAbsClsMnd("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/compact", XmlElementType.Element, typeof(SdmxApi.compact.ClassFactory), "IDataSetTypeCreateObject")]
              public IDataSetType DataSet
              {
                   get

@@ -119,7 +119,7 @@ namespace SdmxApi.message {
     /// <summary>
     /// Property for accessing the member element    
     /// </summary>    
-    [ElementInfoSeqClsColAttribute("ContactType_Choice", "", XmlObjectBase.XmlElementType.Choice)]
+    [ElementInfoSeqClsColAttribute("ContactType_Choice", "", XmlObjectBase.XmlElementType.PseudoElement)]
     public XmlObjectCollection<SdmxApi.message.ContactType_Choice> ContactType_Choices {
       // Choice entries are cloned one by one in Clone, like the text collections.
       get {

@@ -6,7 +6,7 @@ namespace SdmxApi.message
     /// Cross-sectional data message: a mandatory Header followed by a mandatory DataSet in the
     /// cross namespace.
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Type: Sequence
+    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Type: Sequence
       "CrossSectionalData",
       "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",
       //--- Ref Affects them
@@ -67,7 +67,7 @@ namespace SdmxApi.message
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", //Namespace
-           global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+           global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
        typeof(SdmxApi.message.HeaderType), true)]
         public SdmxApi.message.HeaderType Header
         {
@@ -84,7 +84,7 @@ namespace SdmxApi.message
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqAbsClsMnd("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/cross", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.cross.ClassFactory), "IDataSetTypeCreateObject")]
         public SdmxApi.cross.IDataSetType DataSet
         {

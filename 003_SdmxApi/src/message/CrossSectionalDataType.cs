@@ -5,7 +5,7 @@ namespace SdmxApi.message {
 	/// CrossSectionalDataType - Do not alter this file.
 	///
 	/// </summary>
-	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.SEQUENCE, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.COMPLEX, @"CrossSectionalDataType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
+	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, @"CrossSectionalDataType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
 	public class CrossSectionalDataType : XmlCommonBase, IMessageType {
 
 		#region Scalar member declarations 
@@ -108,7 +108,7 @@ Registration.iRegistrationIndicator = 0;
 		#region Properties
 
 		
-		[global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMnd(@"Header", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.COMPLEX, typeof(global::SdmxApi.message.HeaderType), true)]
+		[global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMnd(@"Header", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(global::SdmxApi.message.HeaderType), true)]
 		public global::SdmxApi.message.HeaderType Header {
             get {
             	return m_Header;
@@ -126,7 +126,7 @@ Registration.iRegistrationIndicator = 0;
 			}
         }
 		
-		[global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqAbsClsMndAttribute("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/cross", global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.COMPLEX, typeof(global::SdmxApi.cross.ClassFactory), "IDataSetTypeCreateObject")]
+		[global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqAbsClsMndAttribute("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/cross", global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(global::SdmxApi.cross.ClassFactory), "IDataSetTypeCreateObject")]
 		public IDataSetType DataSet {
             get {
             	return m_DataSet;

@@ -10,7 +10,7 @@ namespace SdmxApi.message
 	/// Describes the root GenericMetadata message element in the message namespace; its body is a
 	/// header followed by one metadata set.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "GenericMetadata", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "GenericMetadata", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
 	public class GenericMetadata : XmlCommonBase, IMessageType
 	{
 		#region Member Variables
@@ -73,7 +73,7 @@ namespace SdmxApi.message
 		#endregion
 
 		#region Header Property
-		[ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Class, typeof(HeaderType), true)]
+		[ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(HeaderType), true)]
 		public HeaderType Header
 		{
 			get
@@ -95,7 +95,7 @@ namespace SdmxApi.message
 		/// The MetadataSet element belongs to the genericmetadata namespace, not the message
 		/// namespace of its parent.
 		/// </summary>
-		[ElementInfoSeqClsMnd("MetadataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Class, typeof(SdmxApi.genericmetadata.MetadataSet), true)]
+		[ElementInfoSeqClsMnd("MetadataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/genericmetadata", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.genericmetadata.MetadataSet), true)]
 		public SdmxApi.genericmetadata.MetadataSet MetadataSet
 		{
 			get

@@ -3,7 +3,7 @@ using System;
 namespace SdmxApi.message
 {
 	//CLASS: HeaderType
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, "HeaderType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, false)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "HeaderType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, false)]
 	public class HeaderType : XmlCommonBase
 	{
 		//Class Constructors
@@ -224,7 +224,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Array,Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Names
 		{
 			get { return m_Names; }
@@ -246,14 +246,14 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Array,Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Sender", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Sender", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<PartyType> Senders
 		{
 			get { return m_Senders; }
 		}
 
 		//Data Type:Array,Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Receiver", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Receiver", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<PartyType> Receivers
 		{
 			get { return m_Receivers; }
@@ -532,7 +532,7 @@ namespace SdmxApi.message
 		}
 
 		//Data Type:Array,Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Source", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Source", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Sources
 		{
 			get { return m_Sources; }

@@ -6,7 +6,7 @@ namespace SdmxApi.message {
     /// A choice group: at most one of the six collections is meant to hold items at a time.
     /// _validElement records which one, by its property name, or "" when none is selected.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Group, "MessageGroupType_Type", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", false, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "MessageGroupType_Type", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", false, false)]
     public  class MessageGroupType_Type : XmlCommonBase {
         
         protected bool m_IsValidId;

@@ -8,7 +8,7 @@ namespace SdmxApi.message
     /// Message in the message namespace wrapping one required header and one required query; the
     /// last flag here differs from the other types shown and is passed straight to the runtime.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.none, XmlObjectBase.XmlElementType.NotRoot, "QueryMessage", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "QueryMessage", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
     public class QueryMessage : XmlCommonBase, IMessageType
     {
         #region Attribute/Element Definitions / CTOR/INIT
@@ -90,7 +90,7 @@ namespace SdmxApi.message
         /// This mapping passes true in the last position while the query mapping passes false; the
         /// meaning of that flag belongs to the runtime.
         /// </summary>
-        [ElementInfoSeqClsMndAttribute("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.NotNillable, typeof(HeaderType), true)]
+        [ElementInfoSeqClsMndAttribute("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(HeaderType), true)]
         public HeaderType Header
         {
             get { return m_Header;}
@@ -105,7 +105,7 @@ namespace SdmxApi.message
 				m_Header = value;}
         }
 
-        [ElementInfoSeqClsMndAttribute("Query", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.NotNillable, typeof(SdmxApi.query.QueryType), false)]
+        [ElementInfoSeqClsMndAttribute("Query", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.query.QueryType), false)]
         public SdmxApi.query.QueryType Query
         {
             get { return m_Query;}

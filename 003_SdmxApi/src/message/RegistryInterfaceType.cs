@@ -21,7 +21,7 @@ namespace SdmxApi.message {
     // Occ: http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message:Header : Min=1, Max=1, Unbounded=false
     // Occ: http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message:RegistryInterfaceTypeData : Min=1, Max=1, Unbounded=false
     //
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "RegistryInterfaceType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", false, true)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "RegistryInterfaceType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", false, true)]
     
     public class RegistryInterfaceType : XmlCommonBase, IMessageType {
         #region Member Declarations
@@ -66,7 +66,7 @@ namespace SdmxApi.message {
     //
     // XML Element declaration [Header]
     //
-    [ElementInfoSeqClsMnd("Header", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.None, typeof(HeaderType), true)]
+    [ElementInfoSeqClsMnd("Header", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(HeaderType), true)]
     public HeaderType Header{
         get {
             return m_Header;
@@ -82,7 +82,7 @@ namespace SdmxApi.message {
     //
     // XML Element declaration [RegistryInterfaceTypeData]
     //
-    [ElementInfoSeqClsMnd("RegistryInterfaceTypeData", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Instance, typeof(RegistryInterfaceType_Type), false)]
+    [ElementInfoSeqClsMnd("RegistryInterfaceTypeData", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(RegistryInterfaceType_Type), false)]
     public RegistryInterfaceType_Type RegistryInterfaceTypeData{
         get {
             return m_RegistryInterfaceTypeData;
@@ -122,7 +122,7 @@ public override XmlObjectBase GetBase (){ return this; }
 // Occ: http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message:Header : Min=1, Max=1, Unbounded=false
 // Occ: http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message:RegistryInterfaceTypeData : Min=1, Max=1, Unbounded=false
 //
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "RegistryInterface", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", false, true)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "RegistryInterface", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", false, true)]
 
     
   public class RegistryInterface : XmlCommonBase, IMessageType {
@@ -168,7 +168,7 @@ public override XmlObjectBase GetBase (){ return this; }
     //
     // XML Element declaration [Header]
     //
-    [ElementInfoSeqClsMnd("Header", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.None, typeof(HeaderType), true)]
+    [ElementInfoSeqClsMnd("Header", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(HeaderType), true)]
     public HeaderType Header{
         get {
             return m_Header;
@@ -183,7 +183,7 @@ public override XmlObjectBase GetBase (){ return this; }
     //
     // XML Element declaration [RegistryInterfaceTypeData]
     //
-    [ElementInfoSeqClsMnd("RegistryInterfaceTypeData", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Instance, typeof(RegistryInterfaceType_Type), false)]
+    [ElementInfoSeqClsMnd("RegistryInterfaceTypeData", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(RegistryInterfaceType_Type), false)]
     public RegistryInterfaceType_Type RegistryInterfaceTypeData{
         get {
             return m_RegistryInterfaceTypeData;

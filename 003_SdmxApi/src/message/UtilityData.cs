@@ -16,7 +16,7 @@ namespace SdmxApi.message
   /// &lt;/xs:complexType&gt;<br />
   /// &lt;/xs:element&gt;<br />
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.None, "UtilityData", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "UtilityData", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", true, true)]
   public class UtilityData : XmlCommonBase, IMessageType, XmlObjectInterface, ICloneable
   {
     protected HeaderType m_Header;
@@ -96,7 +96,7 @@ namespace SdmxApi.message
     /// <summary>
     /// &lt;xs:element name="Header" type="HeaderType"/&gt;<br />
     /// </summary>
-    [ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.None, typeof(HeaderType), true)]
+    [ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlObjectBase.XmlElementType.Element, typeof(HeaderType), true)]
     public HeaderType Header
     {
       get
@@ -119,7 +119,7 @@ namespace SdmxApi.message
     /// <summary>
     /// &lt;xs:element ref="util:DataSet"/&gt;<br />
     /// </summary>
-    [ElementInfoSeqAbsClsMnd("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/utility", XmlObjectBase.XmlElementType.None, typeof(SdmxApi.utility.ClassFactory), "IDataSetTypeCreateObject")]
+    [ElementInfoSeqAbsClsMnd("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/utility", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.utility.ClassFactory), "IDataSetTypeCreateObject")]
     public SdmxApi.utility.IDataSetType DataSet
     {
       get

@@ -4,7 +4,7 @@ using LiquidTechnologies.Runtime.Net20;
 namespace SdmxApi.message
 {
 	//The UtilityDataType provides the structure of the SDMXML utility data. It refers to the UtilityHeaderType and the UtilityDataSetType.
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.SequenceGroup, XmlObjectBase.XmlElementType.Named,"UtilityDataType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",true,true)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element,"UtilityDataType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message",true,true)]
 	public class UtilityDataType: XmlCommonBase,IMessageType
 	{
 
@@ -65,7 +65,7 @@ namespace SdmxApi.message
 				return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message";
 			}
 		}
-		[ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlElementType.Named, typeof(HeaderType), true)]
+		[ElementInfoSeqClsMnd("Header", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/message", XmlElementType.Element, typeof(HeaderType), true)]
 		public HeaderType Header
 		{
 			set
@@ -84,7 +84,7 @@ namespace SdmxApi.message
 		/// DataSet is declared as an abstract element, and its concrete type is created through the
 		/// ClassFactory method named in the attribute.
 		/// </summary>
-		[ElementInfoSeqAbsClsMnd("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/utility", XmlElementType.Named, typeof(utility.ClassFactory), "IDataSetTypeCreateObject")]
+		[ElementInfoSeqAbsClsMnd("DataSet", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/utility", XmlElementType.Element, typeof(utility.ClassFactory), "IDataSetTypeCreateObject")]
 		public utility.IDataSetType DataSet
 		{
 			set

@@ -52,7 +52,7 @@ namespace SdmxApi.query
   /// &lt;/xs:complexType&gt;<br />
   /// &lt;/xs:element&gt;<br />
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.None, "AgencyWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Element, "AgencyWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
   public class AgencyWhereType : XmlCommonBase
   {
     protected XmlSimpleTypeCollection<string> m_KeyFamilys;
@@ -332,7 +332,7 @@ namespace SdmxApi.query
     ///        Codelist objects will be returned for the specified ID’s<br />
     /// &lt;/xs:element&gt;<br />
     /// </summary>
-    [ElementInfoChoiceClsCol("Codelist", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoChoiceClsCol("Codelist", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<CodelistType> Codelists
     {
       get
@@ -354,7 +354,7 @@ namespace SdmxApi.query
     /// <summary>
     /// &lt;xs:element name="Category" type="CategoryType" minOccurs="0" maxOccurs="unbounded"/&gt;<br />
     /// </summary>
-    [ElementInfoChoiceClsCol("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoChoiceClsCol("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<CategoryType> Categorys
     {
       get
@@ -424,7 +424,7 @@ namespace SdmxApi.query
     /// <summary>
     /// &lt;xs:element name="Or" type="OrType" minOccurs="0" maxOccurs="unbounded"/&gt;<br />
     /// </summary>
-    [ElementInfoChoiceClsCol("Or", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoChoiceClsCol("Or", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<OrType> Ors
     {
       get
@@ -446,7 +446,7 @@ namespace SdmxApi.query
     /// <summary>
     /// &lt;xs:element name="And" type="AndType" minOccurs="0" maxOccurs="unbounded"/&gt;<br />
     /// </summary>
-    [ElementInfoChoiceClsCol("And", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoChoiceClsCol("And", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<AndType> Ands
     {
       get

@@ -8,7 +8,7 @@ namespace SdmxApi.query
 	using LiquidTechnologies.Runtime.Net20;
 
 	#region Class AndType
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.ComplexType, XmlObjectBase.XmlElementType.Normal, "AndType",
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "AndType",
 		"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
 	public class AndType : XmlCommonBase
 	{
@@ -150,42 +150,42 @@ namespace SdmxApi.query
 		}
 
 
-		[ElementInfoSeqClsCol("Dimension", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("Dimension", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<DimensionType> Dimensions
 		{
 			get { return m_Dimensions; }
 		}
 
 
-		[ElementInfoSeqClsCol("StructureComponent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("StructureComponent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<StructureComponentType> StructureComponents
 		{
 			get { return m_StructureComponents; }
 		}
 
 
-		[ElementInfoSeqClsCol("Attribute", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("Attribute", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<AttributeType> Attributes
 		{
 			get { return m_Attributes; }
 		}
 
 
-		[ElementInfoSeqClsCol("Codelist", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("Codelist", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<CodelistType> Codelists
 		{
 			get { return m_Codelists; }
 		}
 
 
-		[ElementInfoSeqClsCol("Time", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("Time", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<TimeType> Times
 		{
 			get { return m_Times; }
 		}
 
 
-		[ElementInfoSeqClsCol("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<CategoryType> Categorys
 		{
 			get { return m_Categorys; }
@@ -234,14 +234,14 @@ namespace SdmxApi.query
 		}
 
 
-		[ElementInfoSeqClsCol("Or", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("Or", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<OrType> Ors
 		{
 			get { return m_Ors; }
 		}
 
 
-		[ElementInfoSeqClsCol("And", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("And", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element)]
 		public XmlObjectCollection<AndType> Ands
 		{
 			get { return m_Ands; }

@@ -6,7 +6,7 @@ namespace SdmxApi.query
   //
   // complexType AttributeType (Global) 
   //
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "AttributeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "AttributeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
   public class AttributeType : XmlCommonBase
   {
     public const string TargetNamespaceURI = "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query";

@@ -5,7 +5,7 @@ namespace SdmxApi.query {
 	/// CategoryType - Do not alter this file.
 	///
 	/// </summary>
-	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.SEQUENCE, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.COMPLEX, @"CategoryType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
+	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, @"CategoryType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
 	public class CategoryType : XmlCommonBase {
 
 		#region Scalar member declarations 

@@ -10,7 +10,7 @@ namespace SdmxApi.query
     /// Choice group. At most one of Codelist, AgencyID, Version, Or or And holds a value at a time,
     /// and ChoiceSelectedElement names which one.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Undefined, "CodelistWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Element, "CodelistWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
     public class CodelistWhereType : XmlCommonBase
     {
         #region Private Fields ***********************************************
@@ -114,7 +114,7 @@ namespace SdmxApi.query
         }
 
         //--- Choice Property ---
-        [ElementInfoChoiceClsOpt("Codelist", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Undefined, typeof(CodelistType))]
+        [ElementInfoChoiceClsOpt("Codelist", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Element, typeof(CodelistType))]
         public CodelistType Codelist 
         { 
             get 
@@ -199,7 +199,7 @@ namespace SdmxApi.query
         public bool IsValidVersion{ get { return m_IsValidVersion; } set { if (value != m_IsValidVersion) { Version = ""; m_IsValidVersion = value; } } }
 
         //--- Choice Property ---
-        [ElementInfoChoiceClsOpt("Or", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Undefined, typeof(OrType))]
+        [ElementInfoChoiceClsOpt("Or", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Element, typeof(OrType))]
         public OrType Or 
         { 
             get 
@@ -221,7 +221,7 @@ namespace SdmxApi.query
         }
 
         //--- Choice Property ---
-        [ElementInfoChoiceClsOpt("And", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Undefined, typeof(AndType))]
+        [ElementInfoChoiceClsOpt("And", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlObjectBase.XmlElementType.Element, typeof(AndType))]
         public AndType And 
         { 
             get 

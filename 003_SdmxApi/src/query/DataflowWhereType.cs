@@ -10,7 +10,7 @@ namespace SdmxApi.query
 	/// A named complex type in the query namespace. It serves as a filter in which each of agency,
 	/// id and version is an optional child element that is written only when its flag is true.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.XmlElement, "DataflowWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "DataflowWhereType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
 	public class DataflowWhereType : XmlCommonBase
 	{	
 

@@ -6,7 +6,7 @@ namespace SdmxApi.query
     /// Models an xs:choice: at most one of the members below holds a value at a time. Every setter
     /// clears all the others through ClearChoice before storing its own value.
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Choice, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Type: Choice
+    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Choice, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Type: Choice
       "MetadataStructureWhereType",
       "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query",
       //--- Ref Affects them
@@ -303,7 +303,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoiceClsOpt("Dimension", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.query.DimensionType))]
         public SdmxApi.query.DimensionType Dimension
         {
@@ -330,7 +330,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoiceClsOpt("StructureComponent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.query.StructureComponentType))]
         public SdmxApi.query.StructureComponentType StructureComponent
         {
@@ -353,7 +353,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoiceClsOpt("Attribute", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.query.AttributeType))]
         public SdmxApi.query.AttributeType Attribute
         {
@@ -375,7 +375,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoiceClsOpt("Codelist", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.query.CodelistType))]
         public SdmxApi.query.CodelistType Codelist
         {
@@ -397,7 +397,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoiceClsOpt("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.query.CategoryType))]
         public SdmxApi.query.CategoryType Category
         {
@@ -552,7 +552,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoiceClsOpt("Or", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.query.OrType))]
         public SdmxApi.query.OrType Or
         {
@@ -576,7 +576,7 @@ namespace SdmxApi.query
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoChoiceClsOpt("And", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", //Namespace
-            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+            global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
             typeof(SdmxApi.query.AndType))]
         public SdmxApi.query.AndType And
         {

@@ -10,7 +10,7 @@ namespace SdmxApi.query
 	/// The filter is a choice, so at most one of its options holds a value at a time. Assigning any
 	/// option wipes the others.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.GROUP_CHOICE, XmlObjectBase.XmlElementType.ELEMENT, "MetadataWhereType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Element, "MetadataWhereType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", true, false)]
 	public class MetadataWhereType : XmlCommonBase
 	{
 		#region Constructors
@@ -207,7 +207,7 @@ namespace SdmxApi.query
 		}
 
 
-		[ElementInfoChoiceClsOpt("StructureComponent", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.ELEMENT, typeof(StructureComponentType))]
+		[ElementInfoChoiceClsOpt("StructureComponent", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element, typeof(StructureComponentType))]
 		public StructureComponentType StructureComponent
 		{
 			get { return m_StructureComponent; }
@@ -227,7 +227,7 @@ namespace SdmxApi.query
 			}
 		}
 
-		[ElementInfoChoiceClsOpt("Attribute", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.ELEMENT, typeof(AttributeType))]
+		[ElementInfoChoiceClsOpt("Attribute", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element, typeof(AttributeType))]
 		public AttributeType Attribute
 		{
 			get { return m_Attribute; }
@@ -242,7 +242,7 @@ namespace SdmxApi.query
 			}
 		}
 
-		[ElementInfoChoiceClsOpt("Codelist", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.ELEMENT, typeof(CodelistType))]
+		[ElementInfoChoiceClsOpt("Codelist", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element, typeof(CodelistType))]
 		public CodelistType Codelist
 		{
 			get { return m_Codelist; }
@@ -257,7 +257,7 @@ namespace SdmxApi.query
 			}
 		}
 
-		[ElementInfoChoiceClsOpt("Time", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.ELEMENT, typeof(TimeType))]
+		[ElementInfoChoiceClsOpt("Time", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element, typeof(TimeType))]
 		public TimeType Time
 		{
 			get { return m_Time; }
@@ -272,7 +272,7 @@ namespace SdmxApi.query
 			}
 		}
 
-		[ElementInfoChoiceClsOpt("Category", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.ELEMENT, typeof(CategoryType))]
+		[ElementInfoChoiceClsOpt("Category", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element, typeof(CategoryType))]
 		public CategoryType Category
 		{
 			get { return m_Category; }
@@ -421,7 +421,7 @@ namespace SdmxApi.query
 		/// Or and And hold nested conditions. Like the other options, assigning one discards the
 		/// current choice, so a filter cannot carry both Or and And.
 		/// </summary>
-		[ElementInfoChoiceClsOpt("Or", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.ELEMENT, typeof(OrType))]
+		[ElementInfoChoiceClsOpt("Or", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element, typeof(OrType))]
 		public OrType Or
 		{
 			get { return m_Or; }
@@ -436,7 +436,7 @@ namespace SdmxApi.query
 			}
 		}
 
-		[ElementInfoChoiceClsOpt("And", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.ELEMENT, typeof(AndType))]
+		[ElementInfoChoiceClsOpt("And", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", XmlElementType.Element, typeof(AndType))]
 		public AndType And
 		{
 			get { return m_And; }

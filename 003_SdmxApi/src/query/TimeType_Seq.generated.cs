@@ -8,7 +8,7 @@ namespace SdmxApi.query
   /// Pseudo element grouping a mandatory StartTime and an optional EndTime in sequence; it has no
   /// element of its own in the query namespace.
   /// </summary>
-  [XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Pseudo, "TimeType_Seq", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", false, false)]
+  [XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.PseudoElement, "TimeType_Seq", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/query", false, false)]
   public class TimeType_Seq : XmlCommonBase
   {
     public TimeType_Seq() 

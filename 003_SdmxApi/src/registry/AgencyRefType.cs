@@ -20,7 +20,7 @@ namespace SdmxApi.registry {
     // http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry:AgencyID
     // http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry:Version
     //
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "AgencyRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "AgencyRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
     
     public class AgencyRefType : XmlCommonBase {
         #region Member Declarations

@@ -5,7 +5,7 @@ namespace SdmxApi.registry {
 	/// CodelistRefType - Do not alter this file.
 	///
 	/// </summary>
-	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.SEQUENCE, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.COMPLEX, @"CodelistRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, @"CodelistRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
 	public class CodelistRefType : XmlCommonBase {
 
 		#region Scalar member declarations 

@@ -8,7 +8,7 @@ namespace SdmxApi.registry
   /// <summary>
   /// Class for the SDMX element "MetadataRegistrationEventsType".
   /// </summary>
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.NotAGroup, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexInline, "MetadataRegistrationEventsType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "MetadataRegistrationEventsType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
   public class MetadataRegistrationEventsType : global::SdmxApi.XmlCommonBase
   {
     #region Public Constants

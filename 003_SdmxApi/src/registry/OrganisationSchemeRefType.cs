@@ -10,7 +10,7 @@ namespace SdmxApi.registry
 	/// Maps this class to the registry OrganisationSchemeRefType element. Its four fields are an
 	/// optional sequence, so any mix of them may be set at once.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.GROUP_UNDEFINED, XmlObjectBase.XmlElementType.ELEMENT, "OrganisationSchemeRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "OrganisationSchemeRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
 	public class OrganisationSchemeRefType : XmlCommonBase
 	{
 		#region Constructors

@@ -9,7 +9,7 @@ namespace  SdmxApi.registry
 	/// <summary>
 	///This is the complex type that describes reference by unique URN or traditional ID, Agency ID and version combination.
 	///</summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.ComplexElement, "ProcessRefType", Namespaces.registry, true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ProcessRefType", Namespaces.registry, true, false)]
 	public class ProcessRefType : XmlCommonBase
 	{
 		#region Private fields

@@ -8,7 +8,7 @@ namespace  SdmxApi.registry
 	/// <summary>
 	///This is the choice between the DataflowRef and MetadataflowRef elements.
 	///</summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.UnnamedChoice, XmlObjectBase.XmlElementType.ChoiceGroup, "ProvisionAgreementType_Choice", Namespaces.registry, false, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "ProvisionAgreementType_Choice", Namespaces.registry, false, false)]
 	public class ProvisionAgreementType_Choice : XmlCommonBase
 	{
 		#region Private fields
@@ -90,7 +90,7 @@ namespace  SdmxApi.registry
 		/// <summary>
 		///This mandatory element holds the reference to the dataflow.
 		///</summary>
-		[ElementInfoChoiceClsOptAttribute("DataflowRef",  Namespaces.registry, XmlObjectBase.XmlElementType.ComplexElement, typeof(SdmxApi.registry.DataflowRefType))]
+		[ElementInfoChoiceClsOptAttribute("DataflowRef",  Namespaces.registry, XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.registry.DataflowRefType))]
 		public DataflowRefType DataflowRef
 		{
 			get
@@ -119,7 +119,7 @@ namespace  SdmxApi.registry
 		/// <summary>
 		///This mandatory element holds the reference to the metadataflow.
 		///</summary>
-		[ElementInfoChoiceClsOptAttribute("MetadataflowRef",  Namespaces.registry, XmlObjectBase.XmlElementType.ComplexElement, typeof(SdmxApi.registry.MetadataflowRefType))]
+		[ElementInfoChoiceClsOptAttribute("MetadataflowRef",  Namespaces.registry, XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.registry.MetadataflowRefType))]
 		public MetadataflowRefType MetadataflowRef
 		{
 			get

@@ -7,7 +7,7 @@ namespace SdmxApi.registry
     /// members are mandatory and are created in Init, so a new instance is never missing either
     /// child.
     /// </summary>
-    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Type: Sequence
+    [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Type: Sequence
       "ProvisioningStatusType",
       "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",
       //--- Ref Affects them
@@ -82,7 +82,7 @@ namespace SdmxApi.registry
         }
 
         [global::LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsMnd("StatusMessage", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", //Namespace
-           global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, // Normal Type
+           global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, // Normal Type
        typeof(SdmxApi.registry.StatusMessageType), false)]
         public SdmxApi.registry.StatusMessageType StatusMessage
         {

@@ -17,7 +17,7 @@ namespace SdmxApi.registry
       ///<br/>
       
       /// </summary>
-      [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Choice, "ProvisioningStatusType_Choice", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
+      [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "ProvisioningStatusType_Choice", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
       public class ProvisioningStatusType_Choice : XmlCommonBase
       {
             /// <summary>

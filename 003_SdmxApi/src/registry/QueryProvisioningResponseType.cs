@@ -8,7 +8,7 @@ namespace SdmxApi.registry
     /// Element type in the registry namespace, not a document root; the object model treats the
     /// four reference lists as optional and the status message as required.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.none, XmlObjectBase.XmlElementType.NotRoot, "QueryProvisioningResponseType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "QueryProvisioningResponseType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
     public class QueryProvisioningResponseType : XmlCommonBase
     {
 
@@ -101,25 +101,25 @@ namespace SdmxApi.registry
                  return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry";
             }
         }
-        [ElementInfoSeqClsColAttribute("ProvisionAgreement", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.NotNillable)]
+        [ElementInfoSeqClsColAttribute("ProvisionAgreement", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<ProvisionAgreementType> ProvisionAgreements
         {
             get { return m_ProvisionAgreements; }
         }
 
-        [ElementInfoSeqClsColAttribute("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.NotNillable)]
+        [ElementInfoSeqClsColAttribute("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<DataflowRefType> DataflowRefs
         {
             get { return m_DataflowRefs; }
         }
 
-        [ElementInfoSeqClsColAttribute("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.NotNillable)]
+        [ElementInfoSeqClsColAttribute("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<MetadataflowRefType> MetadataflowRefs
         {
             get { return m_MetadataflowRefs; }
         }
 
-        [ElementInfoSeqClsColAttribute("DataProviderRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.NotNillable)]
+        [ElementInfoSeqClsColAttribute("DataProviderRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<DataProviderRefType> DataProviderRefs
         {
             get { return m_DataProviderRefs; }
@@ -129,7 +129,7 @@ namespace SdmxApi.registry
         /// The status message is required: the setter rejects null and renames the value so it
         /// serialises as StatusMessage whatever element name it was built with.
         /// </summary>
-        [ElementInfoSeqClsMndAttribute("StatusMessage", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.NotNillable, typeof(StatusMessageType), false)]
+        [ElementInfoSeqClsMndAttribute("StatusMessage", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(StatusMessageType), false)]
         public StatusMessageType StatusMessage
         {
             get { return m_StatusMessage;}

@@ -6,7 +6,7 @@ namespace SdmxApi.registry
 	/// <summary>
 	/// Registration query request: a mandatory query type followed by a choice of what to query.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Normal, "QueryRegistrationRequestType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "QueryRegistrationRequestType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
 	public class QueryRegistrationRequestType : XmlCommonBase
 	{
 		protected Enumerations.QueryTypeType m_QueryType;

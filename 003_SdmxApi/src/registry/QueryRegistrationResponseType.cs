@@ -6,7 +6,7 @@ namespace SdmxApi.registry
 	/// <summary>
 	/// Response holding the results of a registration query as a list of QueryResult elements.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Normal, "QueryRegistrationResponseType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "QueryRegistrationResponseType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
 	public class QueryRegistrationResponseType : XmlCommonBase
 	{
 		protected XmlObjectCollection<QueryResultType> m_QueryResults;
@@ -49,7 +49,7 @@ namespace SdmxApi.registry
 		/// The collection is read-only as a property; callers add and remove results on it and
 		/// cannot replace it.
 		/// </summary>
-		[ElementInfoSeqClsCol("QueryResult", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("QueryResult", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<QueryResultType> QueryResults { get { return m_QueryResults; } }
 
 		public override String Namespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry"; } }

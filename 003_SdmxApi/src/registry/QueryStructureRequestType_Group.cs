@@ -123,7 +123,7 @@ namespace SdmxApi.registry
 
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry"; } }
 
-		[ElementInfoChoiceClsOpt("AgencyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(AgencyRefType))]
+		[ElementInfoChoiceClsOpt("AgencyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(AgencyRefType))]
 		public AgencyRefType AgencyRef
 		{
 			get
@@ -149,7 +149,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("DataProviderRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(DataProviderRefType))]
+		[ElementInfoChoiceClsOpt("DataProviderRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(DataProviderRefType))]
 		public DataProviderRefType DataProviderRef
 		{
 			get
@@ -171,7 +171,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(DataflowRefType))]
+		[ElementInfoChoiceClsOpt("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(DataflowRefType))]
 		public DataflowRefType DataflowRef
 		{
 			get
@@ -193,7 +193,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(MetadataflowRefType))]
+		[ElementInfoChoiceClsOpt("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(MetadataflowRefType))]
 		public MetadataflowRefType MetadataflowRef
 		{
 			get
@@ -215,7 +215,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("CodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(CodelistRefType))]
+		[ElementInfoChoiceClsOpt("CodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(CodelistRefType))]
 		public CodelistRefType CodelistRef
 		{
 			get
@@ -237,7 +237,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("CategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(CategorySchemeRefType))]
+		[ElementInfoChoiceClsOpt("CategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(CategorySchemeRefType))]
 		public CategorySchemeRefType CategorySchemeRef
 		{
 			get
@@ -259,7 +259,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("ConceptSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(ConceptSchemeRefType))]
+		[ElementInfoChoiceClsOpt("ConceptSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(ConceptSchemeRefType))]
 		public ConceptSchemeRefType ConceptSchemeRef
 		{
 			get
@@ -281,7 +281,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("OrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(OrganisationSchemeRefType))]
+		[ElementInfoChoiceClsOpt("OrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(OrganisationSchemeRefType))]
 		public OrganisationSchemeRefType OrganisationSchemeRef
 		{
 			get
@@ -307,7 +307,7 @@ namespace SdmxApi.registry
 		/// Same element name as the structure map choice but in the registry namespace, so the two
 		/// are written as different elements.
 		/// </summary>
-		[ElementInfoChoiceClsOpt("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(KeyFamilyRefType))]
+		[ElementInfoChoiceClsOpt("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(KeyFamilyRefType))]
 		public KeyFamilyRefType KeyFamilyRef
 		{
 			get
@@ -329,7 +329,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(MetadataStructureRefType))]
+		[ElementInfoChoiceClsOpt("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(MetadataStructureRefType))]
 		public MetadataStructureRefType MetadataStructureRef
 		{
 			get
@@ -351,7 +351,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("HierarchicalCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(HierarchicalCodelistRefType))]
+		[ElementInfoChoiceClsOpt("HierarchicalCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(HierarchicalCodelistRefType))]
 		public HierarchicalCodelistRefType HierarchicalCodelistRef
 		{
 			get
@@ -373,7 +373,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("StructureSetRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(StructureSetRefType))]
+		[ElementInfoChoiceClsOpt("StructureSetRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(StructureSetRefType))]
 		public StructureSetRefType StructureSetRef
 		{
 			get
@@ -395,7 +395,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("ProcessRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(ProcessRefType))]
+		[ElementInfoChoiceClsOpt("ProcessRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(ProcessRefType))]
 		public ProcessRefType ProcessRef
 		{
 			get
@@ -417,7 +417,7 @@ namespace SdmxApi.registry
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("ReportingTaxonomyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Normal, typeof(ReportingTaxonomyRefType))]
+		[ElementInfoChoiceClsOpt("ReportingTaxonomyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(ReportingTaxonomyRefType))]
 		public ReportingTaxonomyRefType ReportingTaxonomyRef
 		{
 			get

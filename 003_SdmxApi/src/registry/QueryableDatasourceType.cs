@@ -9,7 +9,7 @@ namespace  SdmxApi.registry
 	/// <summary>
 	///This is the complex type that describes queryable datasources.
 	///</summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.ComplexElement, "QueryableDatasourceType", Namespaces.registry, true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "QueryableDatasourceType", Namespaces.registry, true, false)]
 	public class QueryableDatasourceType : XmlCommonBase
 	{
 		#region Private fields

@@ -9,7 +9,7 @@ namespace  SdmxApi.registry
 	/// <summary>
 	///This is the complex type that describes registration information.
 	///</summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.ComplexElement, "RegistrationType", Namespaces.registry, false, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "RegistrationType", Namespaces.registry, false, false)]
 	public class RegistrationType : XmlCommonBase
 	{
 		#region Private fields
@@ -240,7 +240,7 @@ namespace  SdmxApi.registry
 		/// <summary>
 		///This mandatory element must contain an acceptable URL for retrieving the type of data indicated by the data type attribute. For example, if the type of data is "data", then the type of query used to retrieve the data must be of a type permitted by the services and data types available at the acceptable URL.
 		///</summary>
-		[ElementInfoSeqClsOptAttribute("Datasource",  Namespaces.registry, XmlObjectBase.XmlElementType.ComplexElement, typeof(SdmxApi.registry.DatasourceType))]
+		[ElementInfoSeqClsOptAttribute("Datasource",  Namespaces.registry, XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.registry.DatasourceType))]
 		public DatasourceType Datasource
 		{
 			get
@@ -264,7 +264,7 @@ namespace  SdmxApi.registry
 		#endregion
 
 		#region ChoiceGroup RegistrationType_Choice
-		[ElementInfoSeqClsMndAttribute("RegistrationType_Choice", "", XmlObjectBase.XmlElementType.ChoiceGroup, typeof(SdmxApi.registry.RegistrationType_Choice), false)]
+		[ElementInfoSeqClsMndAttribute("RegistrationType_Choice", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(SdmxApi.registry.RegistrationType_Choice), false)]
 		public RegistrationType_Choice RegistrationType_Choice
 		{
 			get

@@ -93,7 +93,7 @@ namespace SdmxApi.registry
 				return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry";
 			}
 		}
-		[ElementInfoChoiceClsOpt("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Named, typeof(DataflowRefType))]
+		[ElementInfoChoiceClsOpt("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(DataflowRefType))]
 		public DataflowRefType DataflowRef
 		{
 			set
@@ -112,7 +112,7 @@ namespace SdmxApi.registry
 				return m_DataflowRef;
 			}
 		}
-		[ElementInfoChoiceClsOpt("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Named, typeof(MetadataflowRefType))]
+		[ElementInfoChoiceClsOpt("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(MetadataflowRefType))]
 		public MetadataflowRefType MetadataflowRef
 		{
 			set
@@ -129,7 +129,7 @@ namespace SdmxApi.registry
 				return m_MetadataflowRef;
 			}
 		}
-		[ElementInfoChoiceClsOpt("ProvisionAgreementRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Named, typeof(ProvisionAgreementRefType))]
+		[ElementInfoChoiceClsOpt("ProvisionAgreementRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(ProvisionAgreementRefType))]
 		public ProvisionAgreementRefType ProvisionAgreementRef
 		{
 			set

@@ -112,7 +112,7 @@ namespace SdmxApi.registry
 		/// <summary>
 		/// Gets or sets this choice element. This element is not optional, so you must set it.
 		/// </summary>
-		[ElementInfoSeqClsMnd("ResultType_Choice", "", XmlObjectBase.XmlElementType.Choice, typeof(SdmxApi.registry.ResultType_Choice), false)]
+		[ElementInfoSeqClsMnd("ResultType_Choice", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(SdmxApi.registry.ResultType_Choice), false)]
 		public SdmxApi.registry.ResultType_Choice ResultType_Choice {
 			get {
 				return m_ResultType_Choice;

@@ -1,7 +1,7 @@
 using LiquidTechnologies.Runtime.Net20;
 
 namespace SdmxApi.registry {
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "SubmitProvisioningRequestType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "SubmitProvisioningRequestType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
 public class SubmitProvisioningRequestType : XmlCommonBase {
    protected XmlObjectCollection<SubmitProvisioningRequestType_Group> m_SubmitProvisioningRequestType_Groups;
 
@@ -90,15 +90,15 @@ public class NotifyRegistryEventType_Choice : XmlCommonBase {
    protected override string TargetNamespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry";}}
 
 
-   [ElementInfoChoiceClsOptAttribute("StructuralEvent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.None, typeof(StructuralEventType))]
+   [ElementInfoChoiceClsOptAttribute("StructuralEvent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(StructuralEventType))]
    public StructuralEventType StructuralEvent {get {return m_StructuralEvent;} set {ClearChoice(value == null ? "" : "StructuralEvent"); if (value == null) {m_StructuralEvent = null; return;} SetElementName(value, "StructuralEvent"); m_StructuralEvent = value; }}
 
 
-   [ElementInfoChoiceClsOptAttribute("ProvisioningEvent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.None, typeof(ProvisioningEventType))]
+   [ElementInfoChoiceClsOptAttribute("ProvisioningEvent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(ProvisioningEventType))]
    public ProvisioningEventType ProvisioningEvent {get {return m_ProvisioningEvent;} set {ClearChoice(value == null ? "" : "ProvisioningEvent"); if (value == null) {m_ProvisioningEvent = null; return;} SetElementName(value, "ProvisioningEvent"); m_ProvisioningEvent = value; }}
 
 
-   [ElementInfoChoiceClsOptAttribute("RegistrationEvent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.None, typeof(RegistrationEventType))]
+   [ElementInfoChoiceClsOptAttribute("RegistrationEvent", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(RegistrationEventType))]
    public RegistrationEventType RegistrationEvent {get {return m_RegistrationEvent;} set {ClearChoice(value == null ? "" : "RegistrationEvent"); if (value == null) {m_RegistrationEvent = null; return;} SetElementName(value, "RegistrationEvent"); m_RegistrationEvent = value; }}
 
    /// <summary>

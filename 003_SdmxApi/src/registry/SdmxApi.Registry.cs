@@ -8,7 +8,7 @@ namespace SdmxApi.registry
     /// references. Because ClearChoice runs in every reference setter, at most one reference is
     /// non-null at any time.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Element, XmlObjectBase.XmlElementType.Object, "SubmittedStructureType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "SubmittedStructureType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
     public class SubmittedStructureType : XmlCommonBase
     {
 
@@ -301,7 +301,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(DataflowRefType))]
+        [ElementInfoChoiceClsOptAttribute("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(DataflowRefType))]
         public DataflowRefType DataflowRef
         {
             get
@@ -329,7 +329,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(MetadataflowRefType))]
+        [ElementInfoChoiceClsOptAttribute("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(MetadataflowRefType))]
         public MetadataflowRefType MetadataflowRef
         {
             get
@@ -350,7 +350,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("CodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(CodelistRefType))]
+        [ElementInfoChoiceClsOptAttribute("CodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(CodelistRefType))]
         public CodelistRefType CodelistRef
         {
             get
@@ -371,7 +371,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("HierarchicalCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(HierarchicalCodelistRefType))]
+        [ElementInfoChoiceClsOptAttribute("HierarchicalCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(HierarchicalCodelistRefType))]
         public HierarchicalCodelistRefType HierarchicalCodelistRef
         {
             get
@@ -392,7 +392,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("CategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(CategorySchemeRefType))]
+        [ElementInfoChoiceClsOptAttribute("CategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(CategorySchemeRefType))]
         public CategorySchemeRefType CategorySchemeRef
         {
             get
@@ -413,7 +413,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("ConceptSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(ConceptSchemeRefType))]
+        [ElementInfoChoiceClsOptAttribute("ConceptSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(ConceptSchemeRefType))]
         public ConceptSchemeRefType ConceptSchemeRef
         {
             get
@@ -434,7 +434,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("OrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(OrganisationSchemeRefType))]
+        [ElementInfoChoiceClsOptAttribute("OrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(OrganisationSchemeRefType))]
         public OrganisationSchemeRefType OrganisationSchemeRef
         {
             get
@@ -455,7 +455,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(KeyFamilyRefType))]
+        [ElementInfoChoiceClsOptAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(KeyFamilyRefType))]
         public KeyFamilyRefType KeyFamilyRef
         {
             get
@@ -476,7 +476,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(MetadataStructureRefType))]
+        [ElementInfoChoiceClsOptAttribute("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(MetadataStructureRefType))]
         public MetadataStructureRefType MetadataStructureRef
         {
             get
@@ -497,7 +497,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("ProcessRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(ProcessRefType))]
+        [ElementInfoChoiceClsOptAttribute("ProcessRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(ProcessRefType))]
         public ProcessRefType ProcessRef
         {
             get
@@ -518,7 +518,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("StructureSetRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(StructureSetRefType))]
+        [ElementInfoChoiceClsOptAttribute("StructureSetRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(StructureSetRefType))]
         public StructureSetRefType StructureSetRef
         {
             get
@@ -539,7 +539,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoChoiceClsOptAttribute("ReportingTaxonomyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Object, typeof(ReportingTaxonomyRefType))]
+        [ElementInfoChoiceClsOptAttribute("ReportingTaxonomyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(ReportingTaxonomyRefType))]
         public ReportingTaxonomyRefType ReportingTaxonomyRef
         {
             get

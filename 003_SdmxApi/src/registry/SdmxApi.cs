@@ -7,7 +7,7 @@ namespace SdmxApi.registry {
     /// scheme, provider, dataflow and version parts, together with an optional datasource and
     /// constraint. Every string part is optional and has its own IsValid flag.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.ComplexType, "ProvisionAgreementRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ProvisionAgreementRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
     public class ProvisionAgreementRefType : XmlCommonBase
     {
         protected bool m_IsValidURN;
@@ -423,7 +423,7 @@ namespace SdmxApi.registry {
             }
         }
 
-        [ElementInfoSeqClsOptAttribute("Datasource", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.ComplexType, typeof(SdmxApi.registry.DatasourceType))]
+        [ElementInfoSeqClsOptAttribute("Datasource", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.registry.DatasourceType))]
         public SdmxApi.registry.DatasourceType Datasource
         {
             get
@@ -450,7 +450,7 @@ namespace SdmxApi.registry {
         }
 
         
-        [ElementInfoSeqClsOptAttribute("Constraint", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.ComplexType, typeof(SdmxApi.common.ConstraintType))]
+        [ElementInfoSeqClsOptAttribute("Constraint", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.ConstraintType))]
         public SdmxApi.common.ConstraintType Constraint
         {
             get
@@ -497,7 +497,7 @@ namespace SdmxApi.structure {
     /// Map from one organisation ID to a target organisation ID. The alias is an optional
     /// attribute; both IDs are mandatory elements and have no validity flag.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.ComplexType, "OrganisationMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "OrganisationMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     public class OrganisationMapType : XmlCommonBase
     {
         protected bool m_IsValidOrganisationAlias;
@@ -642,7 +642,7 @@ namespace SdmxApi.registry {
     /// Registry event notice: the time, the URNs of the object and of the subscription, an action,
     /// and a choice part. All of them are mandatory.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.ComplexType, "NotifyRegistryEventType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "NotifyRegistryEventType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
     public class NotifyRegistryEventType : XmlCommonBase
     {
         protected XmlDateTime m_EventTime;

@@ -13,7 +13,7 @@ namespace SdmxApi.registry
   /// &lt;/xs:complexType&gt;<br />
   /// &lt;/xs:element&gt;<br />
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.None, "StatusMessageType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "StatusMessageType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
   public class StatusMessageType : XmlCommonBase
   {
     /// <summary>
@@ -107,7 +107,7 @@ namespace SdmxApi.registry
     /// <summary>
     /// &lt;xs:element name="MessageText" type="common:TextType" maxOccurs="unbounded"/&gt;<br />
     /// </summary>
-    [ElementInfoSeqClsCol("MessageText", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoSeqClsCol("MessageText", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<SdmxApi.common.TextType> MessageTexts
     {
       get

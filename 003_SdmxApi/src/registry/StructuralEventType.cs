@@ -6,7 +6,7 @@ namespace SdmxApi.registry
   /// Describes a registry event carrying up to twelve optional sets of structural definitions. Each
   /// set is a single nullable child element, and null means the element is absent from the message.
   /// </summary>
-  [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(XmlElementGroupType.None,XmlElementType.ComplexType,@"StructuralEventType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",true,false)]
+  [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(XmlElementGroupType.None,XmlElementType.Element,@"StructuralEventType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",true,false)]
   public class StructuralEventType : XmlCommonBase
   //{{GENERATED_INIT
   {
@@ -122,7 +122,7 @@ namespace SdmxApi.registry
     /// Optional element in the sequence. The order of these properties follows the schema sequence
     /// used when the message is written.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"OrganisationSchemes","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.OrganisationSchemesType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"OrganisationSchemes","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.OrganisationSchemesType))]
     public SdmxApi.structure.OrganisationSchemesType OrganisationSchemes
     {
       get
@@ -144,7 +144,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Dataflows","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.DataflowsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Dataflows","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.DataflowsType))]
     public SdmxApi.structure.DataflowsType Dataflows
     {
       get
@@ -164,7 +164,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Metadataflows","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.MetadataflowsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Metadataflows","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.MetadataflowsType))]
     public SdmxApi.structure.MetadataflowsType Metadataflows
     {
       get
@@ -182,7 +182,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"CategorySchemes","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.CategorySchemesType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"CategorySchemes","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.CategorySchemesType))]
     public SdmxApi.structure.CategorySchemesType CategorySchemes
     {
       get
@@ -200,7 +200,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"CodeLists","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.CodeListsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"CodeLists","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.CodeListsType))]
     public SdmxApi.structure.CodeListsType CodeLists
     {
       get
@@ -220,7 +220,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"HierarchicalCodelists","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.HierarchicalCodelistsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"HierarchicalCodelists","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.HierarchicalCodelistsType))]
     public SdmxApi.structure.HierarchicalCodelistsType HierarchicalCodelists
     {
       get
@@ -238,7 +238,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Concepts","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.ConceptsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Concepts","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.ConceptsType))]
     public SdmxApi.structure.ConceptsType Concepts
     {
       get
@@ -256,7 +256,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"MetadataStructureDefinitions","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.MetadataStructureDefinitionsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"MetadataStructureDefinitions","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.MetadataStructureDefinitionsType))]
     public SdmxApi.structure.MetadataStructureDefinitionsType MetadataStructureDefinitions
     {
       get
@@ -274,7 +274,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"KeyFamilies","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.KeyFamiliesType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"KeyFamilies","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.KeyFamiliesType))]
     public SdmxApi.structure.KeyFamiliesType KeyFamilies
     {
       get
@@ -294,7 +294,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"StructureSets","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.StructureSetsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"StructureSets","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.StructureSetsType))]
     public SdmxApi.structure.StructureSetsType StructureSets
     {
       get
@@ -312,7 +312,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Processes","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.ProcessesType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Processes","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.ProcessesType))]
     public SdmxApi.structure.ProcessesType Processes
     {
       get
@@ -330,7 +330,7 @@ namespace SdmxApi.registry
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"ReportingTaxonomies","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.ComplexType,typeof(SdmxApi.structure.ReportingTaxonomiesType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"ReportingTaxonomies","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry",XmlElementType.Element,typeof(SdmxApi.structure.ReportingTaxonomiesType))]
     public SdmxApi.structure.ReportingTaxonomiesType ReportingTaxonomies
     {
       get

@@ -9,7 +9,7 @@ namespace SdmxApi.registry
 	/// <summary>
 	/// Type for a reference to a StructureSet
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.ELEMENT, XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT, "StructureSetRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", 
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "StructureSetRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", 
 	                  true, // ignoreable
 	                  false  //ignorecase
 	)]

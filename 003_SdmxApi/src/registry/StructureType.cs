@@ -6,7 +6,7 @@ namespace SdmxApi.registry
     /// Each property below is an optional element of this type; a null field means the element is
     /// absent rather than empty.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.XOBNoEltGrp, XmlObjectBase.XmlElementType.XOBStandard, "StructureType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "StructureType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
     public class StructureType : XmlCommonBase
     {
         protected SdmxApi.structure.OrganisationSchemesType m_OrganisationSchemes;
@@ -140,7 +140,7 @@ namespace SdmxApi.registry
         /// The attribute marks this as an optional class element within a sequence; the declared
         /// order of properties is the order they are written.
         /// </summary>
-        [ElementInfoSeqClsOpt("OrganisationSchemes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.OrganisationSchemesType))]
+        [ElementInfoSeqClsOpt("OrganisationSchemes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.OrganisationSchemesType))]
         public SdmxApi.structure.OrganisationSchemesType OrganisationSchemes
         {
             get
@@ -167,7 +167,7 @@ namespace SdmxApi.registry
         /// Same pattern as OrganisationSchemes: null clears the element, otherwise the value is
         /// renamed to "Dataflows" and stored by reference.
         /// </summary>
-        [ElementInfoSeqClsOpt("Dataflows", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.DataflowsType))]
+        [ElementInfoSeqClsOpt("Dataflows", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.DataflowsType))]
         public SdmxApi.structure.DataflowsType Dataflows
         {
             get
@@ -186,7 +186,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("Metadataflows", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.MetadataflowsType))]
+        [ElementInfoSeqClsOpt("Metadataflows", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.MetadataflowsType))]
         public SdmxApi.structure.MetadataflowsType Metadataflows
         {
             get
@@ -205,7 +205,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("CategorySchemes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.CategorySchemesType))]
+        [ElementInfoSeqClsOpt("CategorySchemes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.CategorySchemesType))]
         public SdmxApi.structure.CategorySchemesType CategorySchemes
         {
             get
@@ -227,7 +227,7 @@ namespace SdmxApi.registry
         /// <summary>
         /// Same pattern: null clears, otherwise renamed to "CodeLists" and stored by reference.
         /// </summary>
-        [ElementInfoSeqClsOpt("CodeLists", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.CodeListsType))]
+        [ElementInfoSeqClsOpt("CodeLists", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.CodeListsType))]
         public SdmxApi.structure.CodeListsType CodeLists
         {
             get
@@ -246,7 +246,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("HierarchicalCodelists", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.HierarchicalCodelistsType))]
+        [ElementInfoSeqClsOpt("HierarchicalCodelists", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.HierarchicalCodelistsType))]
         public SdmxApi.structure.HierarchicalCodelistsType HierarchicalCodelists
         {
             get
@@ -265,7 +265,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("Concepts", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.ConceptsType))]
+        [ElementInfoSeqClsOpt("Concepts", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.ConceptsType))]
         public SdmxApi.structure.ConceptsType Concepts
         {
             get
@@ -284,7 +284,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("MetadataStructureDefinitions", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.MetadataStructureDefinitionsType))]
+        [ElementInfoSeqClsOpt("MetadataStructureDefinitions", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.MetadataStructureDefinitionsType))]
         public SdmxApi.structure.MetadataStructureDefinitionsType MetadataStructureDefinitions
         {
             get
@@ -306,7 +306,7 @@ namespace SdmxApi.registry
         /// <summary>
         /// Same pattern: null clears, otherwise renamed to "KeyFamilies" and stored by reference.
         /// </summary>
-        [ElementInfoSeqClsOpt("KeyFamilies", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.KeyFamiliesType))]
+        [ElementInfoSeqClsOpt("KeyFamilies", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.KeyFamiliesType))]
         public SdmxApi.structure.KeyFamiliesType KeyFamilies
         {
             get
@@ -325,7 +325,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("StructureSets", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.StructureSetsType))]
+        [ElementInfoSeqClsOpt("StructureSets", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.StructureSetsType))]
         public SdmxApi.structure.StructureSetsType StructureSets
         {
             get
@@ -344,7 +344,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("Processes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.ProcessesType))]
+        [ElementInfoSeqClsOpt("Processes", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.ProcessesType))]
         public SdmxApi.structure.ProcessesType Processes
         {
             get
@@ -363,7 +363,7 @@ namespace SdmxApi.registry
             }
         }
 
-        [ElementInfoSeqClsOpt("ReportingTaxonomies", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.XOBStandard, typeof(SdmxApi.structure.ReportingTaxonomiesType))]
+        [ElementInfoSeqClsOpt("ReportingTaxonomies", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.ReportingTaxonomiesType))]
         public SdmxApi.structure.ReportingTaxonomiesType ReportingTaxonomies
         {
             get

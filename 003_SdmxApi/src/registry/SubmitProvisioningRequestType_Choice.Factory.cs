@@ -107,7 +107,7 @@ namespace SdmxApi.registry
 				return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry";
 			}
 		}
-		[ElementInfoChoiceClsOpt("ProvisionAgreement", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Named, typeof(ProvisionAgreementType))]
+		[ElementInfoChoiceClsOpt("ProvisionAgreement", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(ProvisionAgreementType))]
 		public ProvisionAgreementType ProvisionAgreement
 		{
 			set
@@ -127,7 +127,7 @@ namespace SdmxApi.registry
 				return m_ProvisionAgreement;
 			}
 		}
-		[ElementInfoChoiceClsOpt("DataProviderRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Named, typeof(DataProviderRefType))]
+		[ElementInfoChoiceClsOpt("DataProviderRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(DataProviderRefType))]
 		public DataProviderRefType DataProviderRef
 		{
 			set
@@ -144,7 +144,7 @@ namespace SdmxApi.registry
 				return m_DataProviderRef;
 			}
 		}
-		[ElementInfoChoiceClsOpt("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Named, typeof(DataflowRefType))]
+		[ElementInfoChoiceClsOpt("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(DataflowRefType))]
 		public DataflowRefType DataflowRef
 		{
 			set
@@ -165,7 +165,7 @@ namespace SdmxApi.registry
 		/// The element name is spelled "MetadatataflowRef" in the attribute, the field and the
 		/// selection string alike, so all three must stay in step.
 		/// </summary>
-		[ElementInfoChoiceClsOpt("MetadatataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Named, typeof(MetadataflowRefType))]
+		[ElementInfoChoiceClsOpt("MetadatataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(MetadataflowRefType))]
 		public MetadataflowRefType MetadatataflowRef
 		{
 			set

@@ -6,7 +6,7 @@ namespace SdmxApi.registry
 	using LiquidTechnologies.Runtime.Net20;
 
 	#region Class SubmitStructureRequestType
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.ComplexType, XmlObjectBase.XmlElementType.Normal, "SubmitStructureRequestType",
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "SubmitStructureRequestType",
 		"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", false, false)]
 	public class SubmitStructureRequestType : XmlCommonBase
 	{
@@ -57,7 +57,7 @@ namespace SdmxApi.registry
 			}
 		}
 
-		[ElementInfoSeqClsMnd("SubmitStructureRequestType_Choice", "", XmlElementType.Pseudo, typeof(SubmitStructureRequestType_Choice), false)]
+		[ElementInfoSeqClsMnd("SubmitStructureRequestType_Choice", "", XmlElementType.PseudoElement, typeof(SubmitStructureRequestType_Choice), false)]
 		public SubmitStructureRequestType_Choice SubmitStructureRequestType_Choice
 		{
 			get { return m_SubmitStructureRequestType_Choice; }
@@ -68,7 +68,7 @@ namespace SdmxApi.registry
 			}
 		}
 
-		[ElementInfoSeqClsCol("SubmittedStructure", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("SubmittedStructure", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element)]
 		public XmlObjectCollection<SubmittedStructureType> SubmittedStructures
 		{
 			get { return m_SubmittedStructures; }
@@ -89,7 +89,7 @@ namespace SdmxApi.registry
 	#endregion
 
 	#region Class SubmitRegistrationResponseType
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.ComplexType, XmlObjectBase.XmlElementType.Normal, "SubmitRegistrationResponseType",
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "SubmitRegistrationResponseType",
 		"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
 	public class SubmitRegistrationResponseType : XmlCommonBase
 	{
@@ -135,7 +135,7 @@ namespace SdmxApi.registry
 			}
 		}
 
-		[ElementInfoSeqClsCol("RegistrationStatus", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Normal)]
+		[ElementInfoSeqClsCol("RegistrationStatus", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element)]
 		public XmlObjectCollection<RegistrationStatusType> RegistrationStatuss
 		{
 			get { return m_RegistrationStatuss; }

@@ -9,7 +9,7 @@ namespace SdmxApi.registry
 	/// <summary>
 	/// Structure of the response from submitting structures
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.ELEMENT, XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT, "SubmitStructureResponseType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", 
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "SubmitStructureResponseType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", 
 	                  true, // ignoreable
 	                  false  //ignorecase
 	)]
@@ -69,7 +69,7 @@ namespace SdmxApi.registry
 		/// <summary>
 		/// One submission result for each registry asked to submission structures to
 		/// </summary>
-		[ElementInfoSeqClsColAttribute("SubmissionResult", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT)]
+		[ElementInfoSeqClsColAttribute("SubmissionResult", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SubmissionResultType> SubmissionResults
 		{
 			get

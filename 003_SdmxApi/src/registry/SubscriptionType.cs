@@ -8,7 +8,7 @@ namespace SdmxApi.registry
     /// The execution of one query that is stored in the registry to be performed at some time in the future when an element in the registry has changed.
     /// http://sdmx.org/wp-content/uploads/SDMXstructureMessages.pdf
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Normal, "SubscriptionType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "SubscriptionType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
     public class SubscriptionType : XmlCommonBase
     {
         /// <summary>
@@ -400,7 +400,7 @@ namespace SdmxApi.registry
         ///Facets: 
         ///Mandatory: true
         /// </summary>
-        [ElementInfoSeqClsMnd("ValidityPeriod", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Normal, typeof(ValidityPeriodType), true)]
+        [ElementInfoSeqClsMnd("ValidityPeriod", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(ValidityPeriodType), true)]
         public ValidityPeriodType ValidityPeriod
         {
             get
@@ -424,7 +424,7 @@ namespace SdmxApi.registry
         ///Component Type: Nested
         ///Facets: 
         /// </summary>
-        [ElementInfoSeqClsMnd("EventSelector", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Normal, typeof(EventSelectorType), false)]
+        [ElementInfoSeqClsMnd("EventSelector", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlElementType.Element, typeof(EventSelectorType), false)]
         public EventSelectorType EventSelector
         {
             get

@@ -15,7 +15,7 @@ namespace SdmxApi.structure
   /// &lt;/xs:complexType&gt;<br />
   /// &lt;/xs:element&gt;<br />
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.None, "AgenciesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "AgenciesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
   public class AgenciesType : XmlCommonBase
   {
     protected XmlObjectCollection<OrganisationType> m_Agencys;
@@ -85,7 +85,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// &lt;xs:element name="Agency" type="OrganisationType" maxOccurs="unbounded"/&gt;<br />
     /// </summary>
-    [ElementInfoSeqClsCol("Agency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoSeqClsCol("Agency", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<OrganisationType> Agencys
     {
       get

@@ -4,7 +4,7 @@ using System.Xml.Schema;
 
 using LiquidTechnologies.Runtime.Net20;
 
-[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.XmlNOGROUP, XmlObjectBase.XmlElementType.Concrete, "AttributeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "AttributeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 
 
 	public class AttributeType : XmlCommonBase
@@ -720,7 +720,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[ElementInfoSeqClsOpt("TextFormat","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Concrete, typeof(TextFormatType))]
+		[ElementInfoSeqClsOpt("TextFormat","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(TextFormatType))]
 
 		public TextFormatType TextFormat{
 			get{
@@ -753,7 +753,7 @@ using LiquidTechnologies.Runtime.Net20;
 				}
 			}
 
-		[ElementInfoSeqClsOpt("Annotations","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Concrete, typeof(SdmxApi.common.AnnotationsType))]
+		[ElementInfoSeqClsOpt("Annotations","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 
 		public SdmxApi.common.AnnotationsType Annotations{
 			get{

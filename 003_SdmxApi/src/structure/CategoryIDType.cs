@@ -6,7 +6,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// A pointer to a category referenced by another part of the Structure Message. The ID of the referenced category scheme and all parent categories must be provided.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Normal, "CategoryIDType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "CategoryIDType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     public class CategoryIDType : XmlCommonBase
     {
         /// <summary>
@@ -176,7 +176,7 @@ namespace SdmxApi.structure
         ///Component Type: CategoryIDType
         ///Mandatory: false
         /// </summary>
-        [ElementInfoSeqClsOpt("CategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal, typeof(CategoryIDType))]
+        [ElementInfoSeqClsOpt("CategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element, typeof(CategoryIDType))]
         public CategoryIDType CategoryID
         {
             get

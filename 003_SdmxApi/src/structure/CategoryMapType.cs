@@ -6,7 +6,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Maps two categories. This type is the building block of CategorySchemeMap.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Normal, "CategoryMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "CategoryMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     public class CategoryMapType : XmlCommonBase
     {
         /// <summary>
@@ -170,7 +170,7 @@ namespace SdmxApi.structure
         ///Facets: 
         ///Mandatory: true
         /// </summary>
-        [ElementInfoSeqClsMnd("CategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal, typeof(CategoryIDType), true)]
+        [ElementInfoSeqClsMnd("CategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element, typeof(CategoryIDType), true)]
         public CategoryIDType CategoryID
         {
             get
@@ -194,7 +194,7 @@ namespace SdmxApi.structure
         ///Facets: 
         ///Mandatory: true
         /// </summary>
-        [ElementInfoSeqClsMnd("TargetCategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal, typeof(CategoryIDType), true)]
+        [ElementInfoSeqClsMnd("TargetCategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element, typeof(CategoryIDType), true)]
         public CategoryIDType TargetCategoryID
         {
             get

@@ -10,7 +10,7 @@ namespace SdmxApi.structure
 /// Reference to a category: an optional URN, scheme id, agency and version elements, and an
 /// optional CategoryID path. Each string element carries its own presence flag.
 /// </summary>
-[XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Definition, "CategoryRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "CategoryRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class CategoryRefType :XmlCommonBase
 {
 protected bool m_IsValidURN;
@@ -155,7 +155,7 @@ get { return m_IsValidCategorySchemeVersion; }
 
 protected CategoryIDType m_CategoryID;
 
-[ElementInfoSeqClsOpt( "CategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Definition, typeof(CategoryIDType))]
+[ElementInfoSeqClsOpt( "CategoryID", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(CategoryIDType))]
 public CategoryIDType CategoryID
 {
  get { return m_CategoryID; }

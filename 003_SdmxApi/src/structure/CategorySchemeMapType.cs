@@ -13,7 +13,7 @@ namespace SdmxApi.structure
 /// Maps a source category scheme to a target one: an id, at least one name, optional descriptions,
 /// two mandatory scheme references, one or more category maps and optional annotations.
 /// </summary>
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None,XmlObjectBase.XmlElementType.Normal,"CategorySchemeMapType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None,XmlObjectBase.XmlElementType.Element,"CategorySchemeMapType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
 public class CategorySchemeMapType:XmlCommonBase// Class implements the structure/CategorySchemeMapType complex schema type
 {
 
@@ -104,17 +104,17 @@ public  string Id
 	}
 }
 // Elements 
-[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Normal)]
+[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element)]
 public  XmlObjectCollection<SdmxApi.common.TextType> Names
 { 
     get{ return m_Names; } 
 }
-[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Normal)]
+[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element)]
 public  XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 { 
     get{ return m_Descriptions; } 
 }
-[ElementInfoSeqClsMndAttribute("CategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Normal,typeof(CategorySchemeRefType),false)]
+[ElementInfoSeqClsMndAttribute("CategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element,typeof(CategorySchemeRefType),false)]
 public  CategorySchemeRefType CategorySchemeRef
 { 
 	get { return m_CategorySchemeRef; } 
@@ -129,7 +129,7 @@ public  CategorySchemeRefType CategorySchemeRef
 		m_CategorySchemeRef=value;
 	}
 }	
-[ElementInfoSeqClsMndAttribute("TargetCategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Normal,typeof(CategorySchemeRefType),false)]
+[ElementInfoSeqClsMndAttribute("TargetCategorySchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element,typeof(CategorySchemeRefType),false)]
 public  CategorySchemeRefType TargetCategorySchemeRef
 { 
 	get { return m_TargetCategorySchemeRef; } 
@@ -140,12 +140,12 @@ public  CategorySchemeRefType TargetCategorySchemeRef
 		m_TargetCategorySchemeRef=value;
 	}
 }	
-[ElementInfoSeqClsColAttribute("CategoryMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Normal)]
+[ElementInfoSeqClsColAttribute("CategoryMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element)]
 public  XmlObjectCollection<CategoryMapType> CategoryMaps
 { 
     get{ return m_CategoryMaps; } 
 }
-[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Normal,typeof(SdmxApi.common.AnnotationsType))]
+[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element,typeof(SdmxApi.common.AnnotationsType))]
 public  SdmxApi.common.AnnotationsType Annotations
 { 
 	get { return m_Annotations; } 

@@ -9,7 +9,7 @@ namespace SdmxApi.structure
 	/// <summary>
 	/// Type for a reference to an item in a CategoryScheme
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.ELEMENT, XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT, "CategorySchemeRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", 
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "CategorySchemeRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", 
 	                  true, // ignoreable
 	                  false  //ignorecase
 	)]

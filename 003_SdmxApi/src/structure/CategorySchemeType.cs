@@ -4,7 +4,7 @@ namespace SdmxApi.structure {
     /// Attributes are plain fields, and child elements are typed collections plus one optional
     /// Annotations object.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.XmlSequence, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.XmlElement, "CategorySchemeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Sequence, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "CategorySchemeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     public class CategorySchemeType : XmlCommonBase {
     #region Constructors
         
@@ -412,7 +412,7 @@ namespace SdmxApi.structure {
         /// Only a getter is exposed. Callers add to or remove from the collection created in Init
         /// and cannot replace it.
         /// </summary>
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.XmlElement)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public SdmxApi.XmlObjectCollection<SdmxApi.common.TextType> Names {
 			get { return m_Names; }
 		}
@@ -424,7 +424,7 @@ namespace SdmxApi.structure {
         protected SdmxApi.XmlObjectCollection<SdmxApi.common.TextType> m_Descriptions;
 
                 
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.XmlElement)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public SdmxApi.XmlObjectCollection<SdmxApi.common.TextType> Descriptions {
 			get { return m_Descriptions; }
 		}
@@ -436,7 +436,7 @@ namespace SdmxApi.structure {
         protected SdmxApi.XmlObjectCollection<SdmxApi.structure.CategoryType> m_Categorys;
 
                 
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.XmlElement)]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public SdmxApi.XmlObjectCollection<SdmxApi.structure.CategoryType> Categorys {
 			get { return m_Categorys; }
 		}
@@ -448,7 +448,7 @@ namespace SdmxApi.structure {
         protected SdmxApi.common.AnnotationsType m_Annotations;
 
                 
-        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.XmlElement, typeof(SdmxApi.common.AnnotationsType))]
+        [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure" , LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations {
             get { return m_Annotations; }
 			// A non-null value is renamed to "Annotations" before it is stored, so it serialises

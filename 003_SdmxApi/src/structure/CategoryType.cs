@@ -11,7 +11,7 @@ namespace SdmxApi.structure
 /// followed by a Name, Description, DataflowRef, MetadataflowRef, Category and Annotations
 /// sequence. Categories nest through Categorys.
 /// </summary>
-[XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Definition, "CategoryType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "CategoryType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class CategoryType :XmlCommonBase
 {
 protected string m_Id;
@@ -249,35 +249,35 @@ get { return m_IsValidIsExternalReference; }
 }
 
 
-[ElementInfoSeqClsCol( "Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Definition)]
+[ElementInfoSeqClsCol( "Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 public XmlObjectCollection<SdmxApi.common.TextType> Names
 {
  get { return m_Names; }
 }
 
 
-[ElementInfoSeqClsCol( "Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Definition)]
+[ElementInfoSeqClsCol( "Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 {
  get { return m_Descriptions; }
 }
 
 
-[ElementInfoSeqClsCol( "DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Definition)]
+[ElementInfoSeqClsCol( "DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 public XmlObjectCollection<DataflowRefType> DataflowRefs
 {
  get { return m_DataflowRefs; }
 }
 
 
-[ElementInfoSeqClsCol( "MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Definition)]
+[ElementInfoSeqClsCol( "MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 public XmlObjectCollection<MetadataflowRefType> MetadataflowRefs
 {
  get { return m_MetadataflowRefs; }
 }
 
 
-[ElementInfoSeqClsCol( "Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Definition)]
+[ElementInfoSeqClsCol( "Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 public XmlObjectCollection<CategoryType> Categorys
 {
  get { return m_Categorys; }
@@ -287,7 +287,7 @@ public XmlObjectCollection<CategoryType> Categorys
 /// Null removes the optional element. A non-null value gets its element name set to "Annotations",
 /// so it serializes under that tag whatever name it had before.
 /// </summary>
-[ElementInfoSeqClsOpt( "Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Definition, typeof(SdmxApi.common.AnnotationsType))]
+[ElementInfoSeqClsOpt( "Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 public SdmxApi.common.AnnotationsType Annotations
 {
  get { return m_Annotations; }

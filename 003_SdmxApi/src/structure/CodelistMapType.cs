@@ -11,7 +11,7 @@ namespace SdmxApi.structure
     /// Sequence type. Its members are written in field order: id attribute, Name, Description, the
     /// two choice groups, CodeMap, then Annotations.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Undefined, "CodelistMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "CodelistMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
     public class CodelistMapType : XmlCommonBase
     {
         #region Private Fields ***********************************************
@@ -136,7 +136,7 @@ namespace SdmxApi.structure
         }
 
         //--- Element Name ---
-        [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Undefined)]
+        [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SdmxApi.common.TextType> Names
         {
             // Read-only property. Callers add and remove items on the returned collection instead
@@ -148,7 +148,7 @@ namespace SdmxApi.structure
         }
 
         //--- Element Description ---
-        [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Undefined)]
+        [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
         {
             get
@@ -190,7 +190,7 @@ namespace SdmxApi.structure
         }
 
         //--- Element CodeMap ---
-        [ElementInfoSeqClsCol("CodeMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Undefined)]
+        [ElementInfoSeqClsCol("CodeMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<CodeMapType> CodeMaps
         {
             get
@@ -199,7 +199,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Undefined, typeof(SdmxApi.common.AnnotationsType))]
+        [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
         public SdmxApi.common.AnnotationsType Annotations 
         { 
             get 

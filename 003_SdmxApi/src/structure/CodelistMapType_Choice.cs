@@ -9,7 +9,7 @@ namespace SdmxApi.structure
     /// inside a codelist map.
     /// </summary>
     [XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Choice,
-                 LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Pseudo,
+                 LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.PseudoElement,
                  "CodelistMapType_Choice",
                  "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",
                  false, false)]

@@ -87,7 +87,7 @@ namespace SdmxApi.structure
         }
 
         //--- Choice Property ---
-        [ElementInfoChoiceClsOpt("TargetCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Undefined, typeof(CodelistRefType))]
+        [ElementInfoChoiceClsOpt("TargetCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(CodelistRefType))]
         public CodelistRefType TargetCodelistRef 
         { 
             get 
@@ -112,7 +112,7 @@ namespace SdmxApi.structure
         }
 
         //--- Choice Property ---
-        [ElementInfoChoiceClsOpt("TargetHierarchicalCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Undefined, typeof(HierarchicalCodelistRefType))]
+        [ElementInfoChoiceClsOpt("TargetHierarchicalCodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(HierarchicalCodelistRefType))]
         public HierarchicalCodelistRefType TargetHierarchicalCodelistRef 
         { 
             get 

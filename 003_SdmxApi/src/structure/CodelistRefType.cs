@@ -4,7 +4,7 @@ using LiquidTechnologies.Runtime.Net20;
 namespace SdmxApi.structure
 {
 	//Represents a reference to a codelist.
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.SequenceGroup, XmlObjectBase.XmlElementType.Named,"CodelistRefType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element,"CodelistRefType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
 	public class CodelistRefType: XmlCommonBase
 	{
 

@@ -7,7 +7,7 @@ namespace SdmxApi.structure
       /// Binds this class to ComponentMapType in the structure namespace. It maps one concept
       /// reference to a target concept reference, plus a mandatory choice part.
       /// </summary>
-      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Root, XmlObjectBase.XmlElementType.Normal, "ComponentMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ComponentMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
       public class ComponentMapType : XmlCommonBase
       {
             protected bool m_IsValidComponentAlias;

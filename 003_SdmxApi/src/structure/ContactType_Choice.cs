@@ -5,7 +5,7 @@ namespace SdmxApi.structure {
 	/// ContactType_Choice - Do not alter this file.
 	///
 	/// </summary>
-	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.CHOICE, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.PSEUDO_ELEMENT, @"ContactType_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+	        [global::LiquidTechnologies.Runtime.Net20.XmlObjectInfo(global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.Choice, global::LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.PseudoElement, @"ContactType_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
 	public class ContactType_Choice : XmlCommonBase {
 
 		#region Scalar member declarations 

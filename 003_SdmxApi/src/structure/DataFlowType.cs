@@ -7,7 +7,7 @@ namespace SdmxApi.structure
   //
   // complexType DataflowType (Global) 
   //
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "DataflowType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "DataflowType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
   public class DataflowType : XmlCommonBase
   {
     public const string TargetNamespaceURI = "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";
@@ -453,7 +453,7 @@ namespace SdmxApi.structure
     //
     // property Names.
     //
-    [ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Class)]
+    [ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection< SdmxApi.common.TextType > Names
     {
       // Collections have no setter; callers add to or remove from the existing instance.
@@ -464,7 +464,7 @@ namespace SdmxApi.structure
     //
     // property Descriptions.
     //
-    [ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Class)]
+    [ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection< SdmxApi.common.TextType > Descriptions
     {
       get { return m_Descriptions; }
@@ -475,7 +475,7 @@ namespace SdmxApi.structure
     // property KeyFamilyRef.
     // Type: KeyFamilyRefType
     //
-    [ElementInfoSeqClsOptAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Class , typeof(KeyFamilyRefType))]
+    [ElementInfoSeqClsOptAttribute("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element , typeof(KeyFamilyRefType))]
     public KeyFamilyRefType KeyFamilyRef
     {
       get
@@ -500,7 +500,7 @@ namespace SdmxApi.structure
     //
     // property CategoryRefs.
     //
-    [ElementInfoSeqClsColAttribute("CategoryRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Class)]
+    [ElementInfoSeqClsColAttribute("CategoryRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection< CategoryRefType > CategoryRefs
     {
       get { return m_CategoryRefs; }
@@ -511,7 +511,7 @@ namespace SdmxApi.structure
     // property Annotations.
     // Type: Annotations
     //
-    [ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Class , typeof(SdmxApi.common.AnnotationsType))]
+    [ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element , typeof(SdmxApi.common.AnnotationsType))]
     public SdmxApi.common.AnnotationsType Annotations
     {
       get

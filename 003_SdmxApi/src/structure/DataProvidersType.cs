@@ -6,7 +6,7 @@ namespace SdmxApi.structure
 	/// <summary>
 	/// A list of data providers; the collection is the whole content of this type.
 	/// </summary>
-	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.None, "DataProvidersType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.Element, "DataProvidersType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class DataProvidersType : XmlCommonBase
 	{
 		protected XmlObjectCollection<OrganisationType>  m_DataProviders;
@@ -43,7 +43,7 @@ namespace SdmxApi.structure
 
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";} }
 
-		[ElementInfoSeqClsColAttribute("DataProvider", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("DataProvider", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
 		public XmlObjectCollection<OrganisationType> DataProviders { get
 		{
 			return m_DataProviders;

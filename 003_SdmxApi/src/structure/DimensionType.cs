@@ -7,7 +7,7 @@ namespace SdmxApi.structure
   /// <summary>
   /// DimensionType Complex Type
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.xo_grp_none,XmlObjectBase.XmlElementType.xo_normal,"DimensionType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None,XmlObjectBase.XmlElementType.Element,"DimensionType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
   public class DimensionType: XmlCommonBase
   {
     ///<summary>
@@ -910,7 +910,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// TextFormat element. 
     /// </summary>
-    [ElementInfoSeqClsOpt("TextFormat", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.xo_normal,typeof(TextFormatType))]
+    [ElementInfoSeqClsOpt("TextFormat", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element,typeof(TextFormatType))]
     public TextFormatType TextFormat    
     {
       get {return m_TextFormat;}
@@ -931,7 +931,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Annotations element. 
     /// </summary>
-    [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.xo_normal,typeof(SdmxApi.common.AnnotationsType))]
+    [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element,typeof(SdmxApi.common.AnnotationsType))]
     public SdmxApi.common.AnnotationsType Annotations    
     {
       get {return m_Annotations;}

@@ -9,7 +9,7 @@ namespace SdmxApi.structure
       /// Optional attributes pair a value field with an IsValid flag that records whether the
       /// attribute is present.
       /// </summary>
-      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Root, XmlObjectBase.XmlElementType.Normal, "HierarchicalCodelistType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "HierarchicalCodelistType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
       public class HierarchicalCodelistType : XmlCommonBase
       {
             protected String m_Id;
@@ -439,7 +439,7 @@ namespace SdmxApi.structure
             }
             #endregion
             #region Element Names
-            [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal)]
+            [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
             public XmlObjectCollection<SdmxApi.common.TextType> Names
             {
                   get
@@ -450,7 +450,7 @@ namespace SdmxApi.structure
             #endregion
 
             #region Element Descriptions
-            [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal)]
+            [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
             public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
             {
                   get
@@ -461,7 +461,7 @@ namespace SdmxApi.structure
             #endregion
 
             #region Element CodelistRefs
-            [ElementInfoSeqClsCol("CodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal)]
+            [ElementInfoSeqClsCol("CodelistRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
             public XmlObjectCollection<CodelistRefType> CodelistRefs
             {
                   get
@@ -472,7 +472,7 @@ namespace SdmxApi.structure
             #endregion
 
             #region Element Hierarchys
-            [ElementInfoSeqClsCol("Hierarchy", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal)]
+            [ElementInfoSeqClsCol("Hierarchy", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
             public XmlObjectCollection<HierarchyType> Hierarchys
             {
                   get
@@ -486,7 +486,7 @@ namespace SdmxApi.structure
             /// <summary>
             /// Optional child element. The value may be null, which means Annotations is absent.
             /// </summary>
-            [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Normal, typeof(SdmxApi.common.AnnotationsType))]
+            [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
              public SdmxApi.common.AnnotationsType Annotations
              {
                   get

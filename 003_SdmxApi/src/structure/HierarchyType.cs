@@ -13,7 +13,7 @@ namespace SdmxApi.structure
     /// Maps this class to the HierarchyType element group in the structure namespace; the attribute
     /// and element info on each property drives how the runtime reads and writes it.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Class, "HierarchyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "HierarchyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     public class HierarchyType : XmlCommonBase
     {
         #region Member Variables
@@ -355,7 +355,7 @@ namespace SdmxApi.structure
         #endregion
 
         #region Names Property
-        [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Class)]
+        [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SdmxApi.common.TextType> Names
         {
             get
@@ -365,7 +365,7 @@ namespace SdmxApi.structure
         }
         #endregion
         #region Descriptions Property
-        [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Class)]
+        [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
         {
             get
@@ -375,7 +375,7 @@ namespace SdmxApi.structure
         }
         #endregion
         #region CodeRefs Property
-        [ElementInfoSeqClsCol("CodeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Class)]
+        [ElementInfoSeqClsCol("CodeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<CodeRefType> CodeRefs
         {
             get
@@ -385,7 +385,7 @@ namespace SdmxApi.structure
         }
         #endregion
         #region Levels Property
-        [ElementInfoSeqClsCol("Level", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Class)]
+        [ElementInfoSeqClsCol("Level", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<LevelType> Levels
         {
             get
@@ -399,7 +399,7 @@ namespace SdmxApi.structure
         /// Unlike the collections, this optional child is replaced by assignment, and a null value
         /// removes it.
         /// </summary>
-        [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Class, typeof(SdmxApi.common.AnnotationsType))]
+        [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
         public SdmxApi.common.AnnotationsType Annotations
         {
             get

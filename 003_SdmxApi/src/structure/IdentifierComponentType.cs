@@ -3,7 +3,7 @@ using System;
 namespace SdmxApi.structure
 {
 	//CLASS: IdentifierComponentType
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, "IdentifierComponentType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "IdentifierComponentType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class IdentifierComponentType : XmlCommonBase
 	{
 		//Class Constructors
@@ -187,14 +187,14 @@ namespace SdmxApi.structure
 		}
 
 		//Data Type:Array,Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Names
 		{
 			get { return m_Names; }
 		}
 
 		//Data Type:Array,Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal)]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 		{
 			get { return m_Descriptions; }
@@ -209,7 +209,7 @@ namespace SdmxApi.structure
 		}
 
 		//Data Type:Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute("RepresentationScheme", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, typeof(RepresentationSchemeType))]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute("RepresentationScheme", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(RepresentationSchemeType))]
 		public RepresentationSchemeType RepresentationScheme
 		{
 			get
@@ -232,7 +232,7 @@ namespace SdmxApi.structure
 		}
 
 		//Data Type:Class
-		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Normal, typeof(SdmxApi.common.AnnotationsType))]
+		[LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get

@@ -6,7 +6,7 @@ namespace SdmxApi.structure {
 	/// Binds this class to KeyFamilyRefType; every member is an optional child element with its own
 	/// IsValid flag.
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "KeyFamilyRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "KeyFamilyRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class KeyFamilyRefType : XmlCommonBase
 	{
 		protected bool m_IsValidURN = false; 

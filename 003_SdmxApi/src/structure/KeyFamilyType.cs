@@ -6,7 +6,7 @@ namespace SdmxApi.structure
     /// Binds this class to KeyFamilyType; optional attributes pair each value with an IsValid flag
     /// that records whether it is present.
     /// </summary>
-    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "KeyFamilyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "KeyFamilyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     public class KeyFamilyType : XmlCommonBase
     {
         protected string m_Id = "";
@@ -489,7 +489,7 @@ namespace SdmxApi.structure
 
 
         #region Element Properties
-        [ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None)]
+        [ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SdmxApi.common.TextType> Names
         {
             get
@@ -499,7 +499,7 @@ namespace SdmxApi.structure
         }
 
 
-        [ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None)]
+        [ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
         {
             get
@@ -509,7 +509,7 @@ namespace SdmxApi.structure
         }
 
 
-        [ElementInfoSeqClsOptAttribute("Components", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None, typeof(ComponentsType))]
+        [ElementInfoSeqClsOptAttribute("Components", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(ComponentsType))]
         public ComponentsType Components
         {
             get
@@ -531,7 +531,7 @@ namespace SdmxApi.structure
         }
 
 
-        [ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None, typeof(SdmxApi.common.AnnotationsType))]
+        [ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
         public SdmxApi.common.AnnotationsType Annotations
         {
             get

@@ -10,7 +10,7 @@ namespace SdmxApi.structure
 	/// <summary>
 	/// This object describes the content of a message, how it is constructed, and the data normally contained in it.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.XELEM_SEQUENCE_ORDERED, XmlObjectBase.XmlElementType.XELEM_ELEMENT, "MetadataStructureDefinitionType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element, "MetadataStructureDefinitionType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class MetadataStructureDefinitionType : XmlCommonBase
 	{
 		// ----------------------------------------
@@ -454,19 +454,19 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.XELEM_ELEMENT)]
+		[ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<common.TextType> Names
 		{
 			get { return m_Names; }
 		}
 
-		[ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.XELEM_ELEMENT)]
+		[ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<common.TextType> Descriptions
 		{
 			get { return m_Descriptions; }
 		}
 
-		[ElementInfoSeqClsOpt("TargetIdentifiers", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.XELEM_ELEMENT, typeof( SdmxApi.structure.TargetIdentifiersType))]
+		[ElementInfoSeqClsOpt("TargetIdentifiers", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof( SdmxApi.structure.TargetIdentifiersType))]
 		public SdmxApi.structure.TargetIdentifiersType TargetIdentifiers
 		{
 			get { return m_TargetIdentifiers; }
@@ -486,13 +486,13 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsCol("ReportStructure", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.XELEM_ELEMENT)]
+		[ElementInfoSeqClsCol("ReportStructure", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<ReportStructureType> ReportStructures
 		{
 			get { return m_ReportStructures; }
 		}
 
-		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.XELEM_ELEMENT, typeof( SdmxApi.common.AnnotationsType))]
+		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof( SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get { return m_Annotations; }

@@ -9,7 +9,7 @@ namespace SdmxApi.structure
 	/// A reference to a metadata flow. Every field is optional: each value has a validity flag, and
 	/// the value counts as present only while its flag is true.
 	/// </summary>
-	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.None, "MetadataflowRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfo(XmlElementGroupType.None, XmlElementType.Element, "MetadataflowRefType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class MetadataflowRefType : XmlCommonBase
 	{
 		protected String  m_URN;

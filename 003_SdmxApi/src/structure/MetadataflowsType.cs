@@ -6,7 +6,7 @@ namespace SdmxApi.structure {
 	/// Binds this class to MetadataflowsType, a list wrapper whose only content is the Metadataflow
 	/// elements.
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "MetadataflowsType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "MetadataflowsType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class MetadataflowsType : XmlCommonBase
 	{
 		protected XmlObjectCollection<MetadataflowType> m_Metadataflows;
@@ -67,7 +67,7 @@ namespace SdmxApi.structure {
 
 		#region Element Properties
 
-		[ElementInfoSeqClsColAttribute("Metadataflow", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("Metadataflow", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<MetadataflowType> Metadataflows
 		{
 			get

@@ -7,7 +7,7 @@ namespace SdmxApi.structure
 /// Maps one organisation scheme onto a target scheme. Names and organisation maps need at least one
 /// entry each; descriptions and annotations are optional.
 /// </summary>
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.none, XmlObjectBase.XmlElementType.NotRoot, "OrganisationSchemeMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "OrganisationSchemeMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class OrganisationSchemeMapType : XmlCommonBase
 {
 	public OrganisationSchemeMapType()
@@ -124,19 +124,19 @@ public class OrganisationSchemeMapType : XmlCommonBase
 			CheckAttributeRestriction(0, value);	
 			m_Id = value;}
 	}
-	[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable)]
+	[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<SdmxApi.common.TextType> Names
 	{
 		get { return m_Names; }
 	}
 
-	[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable)]
+	[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 	{
 		get { return m_Descriptions; }
 	}
 
-	[ElementInfoSeqClsMndAttribute("OrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable, typeof(OrganisationSchemeRefType), false)]
+	[ElementInfoSeqClsMndAttribute("OrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(OrganisationSchemeRefType), false)]
 	public OrganisationSchemeRefType OrganisationSchemeRef
 	{
 		get { return m_OrganisationSchemeRef;}
@@ -152,7 +152,7 @@ public class OrganisationSchemeMapType : XmlCommonBase
 	/// The target is a second reference of the same type, kept apart from the source scheme by its
 	/// element name.
 	/// </summary>
-	[ElementInfoSeqClsMndAttribute("TargetOrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable, typeof(OrganisationSchemeRefType), false)]
+	[ElementInfoSeqClsMndAttribute("TargetOrganisationSchemeRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(OrganisationSchemeRefType), false)]
 	public OrganisationSchemeRefType TargetOrganisationSchemeRef
 	{
 		get { return m_TargetOrganisationSchemeRef;}
@@ -164,13 +164,13 @@ public class OrganisationSchemeMapType : XmlCommonBase
 			m_TargetOrganisationSchemeRef = value;}
 	}
 
-	[ElementInfoSeqClsColAttribute("OrganisationMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable)]
+	[ElementInfoSeqClsColAttribute("OrganisationMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<OrganisationMapType> OrganisationMaps
 	{
 		get { return m_OrganisationMaps; }
 	}
 
-	[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable, typeof(SdmxApi.common.AnnotationsType))]
+	[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 	public SdmxApi.common.AnnotationsType Annotations
 	{
 		get { return m_Annotations;}

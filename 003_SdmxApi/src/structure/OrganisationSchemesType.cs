@@ -8,7 +8,7 @@ namespace  SdmxApi.structure
 	/// <summary>
 	///This is the complex type that describes a list of organisation schemes.
 	///</summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.NotAGroup, XmlObjectBase.XmlElementType.ComplexElement, "OrganisationSchemesType", Namespaces.structure, true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "OrganisationSchemesType", Namespaces.structure, true, false)]
 	public class OrganisationSchemesType : XmlCommonBase
 	{
 		#region Private fields
@@ -67,7 +67,7 @@ namespace  SdmxApi.structure
 		/// The collection is read-only as a property; callers add and remove items on the instance
 		/// it returns.
 		/// </summary>
-		[ElementInfoSeqClsColAttribute("OrganisationScheme",  Namespaces.structure, XmlObjectBase.XmlElementType.ComplexElement)]
+		[ElementInfoSeqClsColAttribute("OrganisationScheme",  Namespaces.structure, XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<OrganisationSchemeType> OrganisationSchemes
 		{
 			get

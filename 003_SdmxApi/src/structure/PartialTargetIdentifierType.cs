@@ -8,7 +8,7 @@ namespace SdmxApi.structure
 /// Partial target identifier: required names, optional descriptions, string component references
 /// and optional annotations, plus id, urn and uri attributes.
 /// </summary>
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.none, XmlObjectBase.XmlElementType.NotRoot, "PartialTargetIdentifierType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "PartialTargetIdentifierType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class PartialTargetIdentifierType : XmlCommonBase
 {
 	public PartialTargetIdentifierType()
@@ -167,13 +167,13 @@ public class PartialTargetIdentifierType : XmlCommonBase
 			}
 		}
 	}
-	[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable)]
+	[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<SdmxApi.common.TextType> Names
 	{
 		get { return m_Names; }
 	}
 
-	[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable)]
+	[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 	public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 	{
 		get { return m_Descriptions; }
@@ -185,7 +185,7 @@ public class PartialTargetIdentifierType : XmlCommonBase
 		get { return m_IdentifierComponentRefs; }
 	}
 
-	[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.NotNillable, typeof(SdmxApi.common.AnnotationsType))]
+	[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 	public SdmxApi.common.AnnotationsType Annotations
 	{
 		get { return m_Annotations;}

@@ -8,7 +8,7 @@ namespace SdmxApi.structure
   /// <summary>
   /// Class for the SDMX element "PrimaryMeasureType".
   /// </summary>
-	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.NotAGroup, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexInline, "PrimaryMeasureType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[LiquidTechnologies.Runtime.Net20.XmlObjectInfo(LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementGroupType.None, LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, "PrimaryMeasureType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
   public class PrimaryMeasureType : global::SdmxApi.XmlCommonBase
   {
     #region Public Constants
@@ -351,7 +351,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the TextFormat element .
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("TextFormat", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexInline, typeof(SdmxApi.structure.TextFormatType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("TextFormat", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.structure.TextFormatType))]
     public SdmxApi.structure.TextFormatType TextFormat
     {
       get { return m_TextFormat; }
@@ -370,7 +370,7 @@ namespace SdmxApi.structure
     /// <summary>
     /// Get/Set the Annotations element .
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.ComplexInline, typeof(SdmxApi.common.AnnotationsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", LiquidTechnologies.Runtime.Net20.XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
     public SdmxApi.common.AnnotationsType Annotations
     {
       get { return m_Annotations; }

@@ -8,7 +8,7 @@ namespace SdmxApi.structure
 	/// Binds a process step element: an id attribute, then Name, Description, Input, Output,
 	/// Computation, Transition, nested ProcessStep and an optional Annotations, in that sequence.
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "ProcessStepType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ProcessStepType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class ProcessStepType: XmlCommonBase
 	{
 		protected string m_Id;
@@ -137,7 +137,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
 		public XmlObjectCollection<common.TextType> Names
 		{
 			get
@@ -146,7 +146,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
 		public XmlObjectCollection<common.TextType> Descriptions
 		{
 			get
@@ -173,7 +173,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsColAttribute("Computation", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("Computation", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
 		public XmlObjectCollection<common.TextType> Computations
 		{
 			get
@@ -182,7 +182,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsColAttribute("Transition", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("Transition", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
 		public XmlObjectCollection<TransitionType> Transitions
 		{
 			get
@@ -191,7 +191,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsColAttribute("ProcessStep", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("ProcessStep", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
 		public XmlObjectCollection<ProcessStepType> ProcessSteps
 		{
 			get
@@ -200,7 +200,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None, typeof(common.AnnotationsType))]
+		[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element, typeof(common.AnnotationsType))]
 		public common.AnnotationsType Annotations
 		{
 			get

@@ -6,7 +6,7 @@ namespace SdmxApi.structure
 	/// <summary>
 	/// Binds the container of processes, which needs at least one Process child.
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "ProcessesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ProcessesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class ProcessesType: XmlCommonBase
 	{
 		/// <summary>
@@ -56,7 +56,7 @@ namespace SdmxApi.structure
 			}
 		}
 
-		[ElementInfoSeqClsColAttribute("Process", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+		[ElementInfoSeqClsColAttribute("Process", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
 		public XmlObjectCollection<ProcessType> Processs
 		{
 			get

@@ -7,7 +7,7 @@ namespace SdmxApi.structure
   /// Report layout within a metadata structure. It needs at least one Name and at least one
   /// MetadataAttribute, may have any number of Descriptions, and may have one Annotations element.
   /// </summary>
-  [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(XmlElementGroupType.None,XmlElementType.ComplexType,@"ReportStructureType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
+  [LiquidTechnologies.Runtime.Net20.XmlObjectInfoAttribute(XmlElementGroupType.None,XmlElementType.Element,@"ReportStructureType","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",true,false)]
   public class ReportStructureType : XmlCommonBase
   //{{GENERATED_INIT
   {
@@ -209,7 +209,7 @@ namespace SdmxApi.structure
     /// These collection properties have no setter. Callers change the contents of the collection
     /// itself.
     /// </summary>
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute(@"Name","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.ComplexType)]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute(@"Name","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.Element)]
     public XmlObjectCollection<SdmxApi.common.TextType> Names
     {
       get
@@ -218,7 +218,7 @@ namespace SdmxApi.structure
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute(@"Description","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.ComplexType)]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute(@"Description","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.Element)]
     public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
     {
       get
@@ -227,7 +227,7 @@ namespace SdmxApi.structure
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute(@"MetadataAttribute","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.ComplexType)]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsColAttribute(@"MetadataAttribute","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.Element)]
     public XmlObjectCollection<MetadataAttributeType> MetadataAttributes
     {
       get
@@ -236,7 +236,7 @@ namespace SdmxApi.structure
       }
     }
 
-    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Annotations","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.ComplexType,typeof(SdmxApi.common.AnnotationsType))]
+    [LiquidTechnologies.Runtime.Net20.ElementInfoSeqClsOptAttribute(@"Annotations","http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure",XmlElementType.Element,typeof(SdmxApi.common.AnnotationsType))]
     public SdmxApi.common.AnnotationsType Annotations
     {
       get

@@ -19,7 +19,7 @@ namespace SdmxApi.structure {
     //
     // Occ: http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure:ReportingTaxonomy : Min=1, Max=-1, Unbounded=true
     //
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "ReportingTaxonomiesType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "ReportingTaxonomiesType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     
     public class ReportingTaxonomiesType : XmlCommonBase {
         #region Member Declarations
@@ -58,7 +58,7 @@ namespace SdmxApi.structure {
     //
     // XML Element declaration [ReportingTaxonomy]
     //
-    [ElementInfoSeqClsCol("ReportingTaxonomy", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoSeqClsCol("ReportingTaxonomy", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<ReportingTaxonomyType> ReportingTaxonomys{
         // Read-only, so the collection and its minimum-of-one bound cannot be replaced, only
         // filled.

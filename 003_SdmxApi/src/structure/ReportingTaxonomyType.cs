@@ -10,7 +10,7 @@ namespace SdmxApi.structure
 	/// are kept as fields, child elements as collections, and Annotations as an optional single
 	/// child.
 	/// </summary>
-	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.SequenceGroup, XmlObjectBase.XmlElementType.LocalElement,  "ReportingTaxonomyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true,  false)]
+	[XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Element,  "ReportingTaxonomyType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true,  false)]
 	public class ReportingTaxonomyType : XmlCommonBase
 	{
 	    protected String m_Id;
@@ -303,37 +303,37 @@ namespace SdmxApi.structure
 			set { if(value == m_IsValidValidTo) return; ValidTo = ""; m_IsValidValidTo = value; }
 		}
 
-		[ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.LocalElement)]
+		[ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Names
 		{
 			get { return m_Names; }
 		}
 
-		[ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.LocalElement)]
+		[ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 		{
 			get { return m_Descriptions; }
 		}
 
-		[ElementInfoSeqClsCol("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.LocalElement)]
+		[ElementInfoSeqClsCol("DataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<DataflowRefType> DataflowRefs
 		{
 			get { return m_DataflowRefs; }
 		}
 
-		[ElementInfoSeqClsCol("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.LocalElement)]
+		[ElementInfoSeqClsCol("MetadataflowRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<MetadataflowRefType> MetadataflowRefs
 		{
 			get { return m_MetadataflowRefs; }
 		}
 
-		[ElementInfoSeqClsCol("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.LocalElement)]
+		[ElementInfoSeqClsCol("Category", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<CategoryType> Categorys
 		{
 			get { return m_Categorys; }
 		}
 
-		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.LocalElement, typeof(SdmxApi.common.AnnotationsType))]
+		[ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get { return m_Annotations; }

@@ -6,7 +6,7 @@ namespace SdmxApi.structure {
 	/// Binds this class to the RepresentationSchemeType schema type in the SDMX 2.0 structure
 	/// namespace; the serializer reads and writes the attribute-tagged properties below.
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "RepresentationSchemeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "RepresentationSchemeType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 	public class RepresentationSchemeType : XmlCommonBase
 	{
 		protected string m_RepresentationScheme = "";

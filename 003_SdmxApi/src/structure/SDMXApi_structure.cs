@@ -1,7 +1,7 @@
 using LiquidTechnologies.Runtime.Net20;
 
 namespace SdmxApi.structure {
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "GroupType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "GroupType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
 public class GroupType : XmlCommonBase {
    protected string m_Id;
    protected GroupType_Choice m_GroupType_Choice;
@@ -45,10 +45,10 @@ public class GroupType : XmlCommonBase {
    [ElementInfoSeqClsMndAttribute("GroupType_Choice", "", XmlElementType.PseudoElement, typeof(GroupType_Choice), true)]
    public GroupType_Choice GroupType_Choice {get {return m_GroupType_Choice;} set {Throw_IfPropertyIsNull(value, "GroupType_Choice"); m_GroupType_Choice = value;}}
 
-   [ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None)]
+   [ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element)]
    public XmlObjectCollection<SdmxApi.common.TextType> Descriptions {get {return m_Descriptions;}}
 
-   [ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None, typeof(SdmxApi.common.AnnotationsType))]
+   [ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
    public SdmxApi.common.AnnotationsType Annotations {get {return m_Annotations;} set {if( value == null ) {m_Annotations = null; return;}  SetElementName(value, "Annotations");  m_Annotations = value; }}
 
    public override string Namespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";}}
@@ -57,7 +57,7 @@ public class GroupType : XmlCommonBase {
 }
 
 namespace SdmxApi.structure {
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "CodeMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "CodeMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class CodeMapType : XmlCommonBase {
    protected bool m_IsValidCodeAlias;
    protected string m_CodeAlias;
@@ -110,7 +110,7 @@ public class CodeMapType : XmlCommonBase {
 }
 
 namespace SdmxApi.structure {
-[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "CategorySchemesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "CategorySchemesType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
 public class CategorySchemesType : XmlCommonBase {
    protected XmlObjectCollection<CategorySchemeType> m_CategorySchemes;
 
@@ -132,7 +132,7 @@ public class CategorySchemesType : XmlCommonBase {
 
    protected override string TargetNamespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";}}
 
-   [ElementInfoSeqClsColAttribute("CategoryScheme", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.None )]
+   [ElementInfoSeqClsColAttribute("CategoryScheme", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlElementType.Element )]
    public XmlObjectCollection<CategorySchemeType> CategorySchemes {get {return m_CategorySchemes;}}
 
    public override string Namespace {get {return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure";}}

@@ -13,7 +13,7 @@ namespace SdmxApi.structure
     /// concept reference, optional string and boolean attributes that each have a validity flag,
     /// and optional TextFormat and Annotations children.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "TimeDimensionType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "TimeDimensionType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     public class TimeDimensionType : XmlCommonBase
     {
         
@@ -477,7 +477,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [ElementInfoSeqClsOpt("TextFormat", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None, typeof(TextFormatType))]
+        [ElementInfoSeqClsOpt("TextFormat", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(TextFormatType))]
         public TextFormatType TextFormat
         {
             
@@ -500,7 +500,7 @@ namespace SdmxApi.structure
             }
         }
         
-        [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None, typeof(AnnotationsType))]
+        [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(AnnotationsType))]
         public AnnotationsType Annotations
         {
             
@@ -543,7 +543,7 @@ namespace SdmxApi.registry
     /// A registry request that carries one or more Subscription elements, held in a single
     /// collection created in Init.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "SubmitSubscriptionRequestType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "SubmitSubscriptionRequestType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", true, false)]
     public class SubmitSubscriptionRequestType : XmlCommonBase
     {
         
@@ -599,7 +599,7 @@ namespace SdmxApi.registry
         /// The property is read-only. Callers add or remove subscriptions through the returned
         /// collection, which keeps the bounds and element name fixed in Init.
         /// </summary>
-        [ElementInfoSeqClsCol("Subscription", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.None)]
+        [ElementInfoSeqClsCol("Subscription", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/registry", XmlObjectBase.XmlElementType.Element)]
         public XmlObjectCollection<SubscriptionType> Subscriptions
         {
             get { return m_Subscriptions;}

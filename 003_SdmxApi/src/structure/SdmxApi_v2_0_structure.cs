@@ -5,7 +5,7 @@ namespace SdmxApi.structure {
   /// One level of a hierarchy, with its id, optional urn, names, descriptions, order and optional
   /// coding format.
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Regular, XmlObjectBase.XmlElementType.Cls, "LevelType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "LevelType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
   public class LevelType:XmlCommonBase
   {
     protected string m_Id;
@@ -110,12 +110,12 @@ namespace SdmxApi.structure {
       }        
     }
     
-    [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Cls)]
+    [ElementInfoSeqClsCol("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<SdmxApi.common.TextType> Names {
       get { return m_Names; }
     }
     
-    [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Cls)]
+    [ElementInfoSeqClsCol("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<SdmxApi.common.TextType> Descriptions {
       get { return m_Descriptions; }
     }
@@ -125,7 +125,7 @@ namespace SdmxApi.structure {
       get { return m_Order;}
       set { m_Order = value; }
     }
-    [ElementInfoSeqClsOpt("CodingType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Cls, typeof(TextFormatType))]
+    [ElementInfoSeqClsOpt("CodingType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(TextFormatType))]
     public TextFormatType CodingType {
       get { return m_CodingType;}
       set {
@@ -139,7 +139,7 @@ namespace SdmxApi.structure {
         }        
       }
     }
-    [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Cls, typeof(SdmxApi.common.AnnotationsType))]
+    [ElementInfoSeqClsOpt("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
     public SdmxApi.common.AnnotationsType Annotations {
       get { return m_Annotations;}
       set {
@@ -163,7 +163,7 @@ namespace SdmxApi.structure {
   /// A reference to a hierarchical code list, given either as a URN or by agency, list id and
   /// version. Each part is optional and carries its own validity flag.
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Regular, XmlObjectBase.XmlElementType.Cls, "HierarchicalCodelistRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "HierarchicalCodelistRefType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
   public class HierarchicalCodelistRefType:XmlCommonBase
   {
     protected bool m_IsValidURN;
@@ -317,7 +317,7 @@ namespace SdmxApi.structure {
   /// <summary>
   /// Exactly one of two alternatives: a representation map reference, or the nested sequence.
   /// </summary>
-  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.Seq, "ComponentMapType_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+  [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "ComponentMapType_Choice", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
   public class ComponentMapType_Choice:XmlCommonBase
   {
     protected RepresentationMapRefType m_RepresentationMapRef;
@@ -368,7 +368,7 @@ namespace SdmxApi.structure {
       get { return  @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure"; }
     }
 
-    [ElementInfoChoiceClsOpt("RepresentationMapRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Cls, typeof(RepresentationMapRefType))]
+    [ElementInfoChoiceClsOpt("RepresentationMapRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(RepresentationMapRefType))]
     public RepresentationMapRefType RepresentationMapRef {
       get { return m_RepresentationMapRef;}
       set {
@@ -385,7 +385,7 @@ namespace SdmxApi.structure {
       }
     }
 
-    [ElementInfoChoiceClsOpt("ComponentMapType_Choice_Seq", "", XmlObjectBase.XmlElementType.Seq, typeof(ComponentMapType_Choice_Seq))]
+    [ElementInfoChoiceClsOpt("ComponentMapType_Choice_Seq", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(ComponentMapType_Choice_Seq))]
     public ComponentMapType_Choice_Seq ComponentMapType_Choice_Seq {
       get { return m_ComponentMapType_Choice_Seq;}
       set {

@@ -257,7 +257,7 @@ namespace SdmxApi.structure
 	}
 
 	 //class definition for the complex type ComponentMapType_Choice_Seq
-	[XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.Pseudo, "ComponentMapType_Choice_Seq", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+	[XmlObjectInfo( XmlObjectBase.XmlElementGroupType.Sequence, XmlObjectBase.XmlElementType.PseudoElement, "ComponentMapType_Choice_Seq", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
 	public class ComponentMapType_Choice_Seq : XmlCommonBase
 	{
 		 //instantiate the ComponentMapType_Choice_Seq class

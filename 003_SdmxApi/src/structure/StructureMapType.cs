@@ -10,7 +10,7 @@ namespace SdmxApi.structure
 	/// Defines a mapping between two concepts, two codelists or two concepts
 	/// which use codelists as their representation
 	/// </summary>
-	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.ELEMENT, XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT, "StructureMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", 
+	[XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "StructureMapType", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", 
 	                  false, // ignoreable
 	                  false  //ignorecase
 	)]
@@ -178,7 +178,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// The name (or description) of the StructureMap
 		/// </summary>
-		[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT)]
+		[ElementInfoSeqClsColAttribute("Name", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Names
 		{
 			get
@@ -190,7 +190,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// A free-format description of the StructureMap
 		/// </summary>
-		[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT)]
+		[ElementInfoSeqClsColAttribute("Description", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<SdmxApi.common.TextType> Descriptions
 		{
 			get
@@ -199,7 +199,7 @@ namespace SdmxApi.structure
 		} // Descriptions
 
 
-		[ElementInfoSeqClsMndAttribute("StructureMapType_Choice", "", XmlObjectBase.XmlElementType.PSEUDO_ELEMENT, typeof(StructureMapType_Choice), false)]
+		[ElementInfoSeqClsMndAttribute("StructureMapType_Choice", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(StructureMapType_Choice), false)]
 		public StructureMapType_Choice StructureMapType_Choice
 		{
 			get
@@ -215,7 +215,7 @@ namespace SdmxApi.structure
 		} // StructureMapType_Choice
 
 
-		[ElementInfoSeqClsMndAttribute("StructureMapType_ChoiceA", "", XmlObjectBase.XmlElementType.PSEUDO_ELEMENT, typeof(StructureMapType_ChoiceA), false)]
+		[ElementInfoSeqClsMndAttribute("StructureMapType_ChoiceA", "", XmlObjectBase.XmlElementType.PseudoElement, typeof(StructureMapType_ChoiceA), false)]
 		public StructureMapType_ChoiceA StructureMapType_ChoiceA
 		{
 			get
@@ -233,7 +233,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// A mapping within a StructureMap
 		/// </summary>
-		[ElementInfoSeqClsColAttribute("ComponentMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT)]
+		[ElementInfoSeqClsColAttribute("ComponentMap", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
 		public XmlObjectCollection<ComponentMapType> ComponentMaps
 		{
 			get
@@ -245,7 +245,7 @@ namespace SdmxApi.structure
 		/// <summary>
 		/// Additional attributes related to the StructureMap
 		/// </summary>
-		[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.COMPLEX_NO_SIMPLE_CONTENT, typeof(SdmxApi.common.AnnotationsType))]
+		[ElementInfoSeqClsOptAttribute("Annotations", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
 		public SdmxApi.common.AnnotationsType Annotations
 		{
 			get

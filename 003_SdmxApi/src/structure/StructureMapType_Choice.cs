@@ -62,7 +62,7 @@ namespace SdmxApi.structure
 
 		protected override string TargetNamespace { get { return "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure"; } }
 
-		[ElementInfoChoiceClsOpt("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Normal, typeof(KeyFamilyRefType))]
+		[ElementInfoChoiceClsOpt("KeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(KeyFamilyRefType))]
 		public KeyFamilyRefType KeyFamilyRef
 		{
 			get
@@ -88,7 +88,7 @@ namespace SdmxApi.structure
 			}
 		}
  
-		[ElementInfoChoiceClsOpt("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Normal, typeof(MetadataStructureRefType))]
+		[ElementInfoChoiceClsOpt("MetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(MetadataStructureRefType))]
 		public MetadataStructureRefType MetadataStructureRef
 		{
 			get

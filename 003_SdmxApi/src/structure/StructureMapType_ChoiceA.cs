@@ -6,7 +6,7 @@ namespace SdmxApi.structure
     /// A choice group: at most one of the two target references is set at a time, and _validElement
     /// names which one.
     /// </summary>
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.XOBEltGrp, XmlObjectBase.XmlElementType.XOBChoice, "StructureMapType_ChoiceA", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.Choice, XmlObjectBase.XmlElementType.PseudoElement, "StructureMapType_ChoiceA", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", false, false)]
     public class StructureMapType_ChoiceA : XmlCommonBase
     {
         protected KeyFamilyRefType m_TargetKeyFamilyRef;
@@ -78,7 +78,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [ElementInfoChoiceClsOpt("TargetKeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.XOBStandard, typeof(KeyFamilyRefType))]
+        [ElementInfoChoiceClsOpt("TargetKeyFamilyRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(KeyFamilyRefType))]
         public KeyFamilyRefType TargetKeyFamilyRef
         {
             get
@@ -100,7 +100,7 @@ namespace SdmxApi.structure
             }
         }
 
-        [ElementInfoChoiceClsOpt("TargetMetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.XOBStandard, typeof(MetadataStructureRefType))]
+        [ElementInfoChoiceClsOpt("TargetMetadataStructureRef", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(MetadataStructureRefType))]
         public MetadataStructureRefType TargetMetadataStructureRef
         {
             get

@@ -23,7 +23,7 @@ namespace SdmxApi.structure {
     // Occ: http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure:PartialTargetIdentifier : Min=0, Max=-1, Unbounded=true
     // Occ: http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure:Annotations : Min=0, Max=1, Unbounded=false
     //
-    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.None, "TargetIdentifiersType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
+    [XmlObjectInfo(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "TargetIdentifiersType", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", true, false)]
     
     public class TargetIdentifiersType : XmlCommonBase {
         #region Member Declarations
@@ -73,7 +73,7 @@ namespace SdmxApi.structure {
     //
     // XML Element declaration [FullTargetIdentifier]
     //
-    [ElementInfoSeqClsMnd("FullTargetIdentifier", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None, typeof(FullTargetIdentifierType), true)]
+    [ElementInfoSeqClsMnd("FullTargetIdentifier", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(FullTargetIdentifierType), true)]
     public FullTargetIdentifierType FullTargetIdentifier{
         get {
             return m_FullTargetIdentifier;
@@ -91,7 +91,7 @@ namespace SdmxApi.structure {
     //
     // XML Element declaration [PartialTargetIdentifier]
     //
-    [ElementInfoSeqClsCol("PartialTargetIdentifier", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None)]
+    [ElementInfoSeqClsCol("PartialTargetIdentifier", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element)]
     public XmlObjectCollection<PartialTargetIdentifierType> PartialTargetIdentifiers{
         // There is no setter. Callers change the collection in place, so the instance and its
         // bounds stay the ones created in Init.
@@ -102,7 +102,7 @@ namespace SdmxApi.structure {
     //
     // XML Element declaration [Annotations]
     //
-    [ElementInfoSeqClsOpt("Annotations", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.None, typeof(SdmxApi.common.AnnotationsType))]
+    [ElementInfoSeqClsOpt("Annotations", @"http://www.SDMX.org/resources/SDMXML/schemas/v2_0/structure", XmlObjectBase.XmlElementType.Element, typeof(SdmxApi.common.AnnotationsType))]
     public SdmxApi.common.AnnotationsType Annotations{
         get {
             return m_Annotations;

@@ -7,7 +7,7 @@ namespace SdmxApi.utility
       /// Empty marker element in the utility namespace. It has no attributes or children and is
       /// used through the IGroupType interface.
       /// </summary>
-      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.Root, XmlObjectBase.XmlElementType.Normal, "Group", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/utility", true, true)]
+      [XmlObjectInfoAttribute(XmlObjectBase.XmlElementGroupType.None, XmlObjectBase.XmlElementType.Element, "Group", "http://www.SDMX.org/resources/SDMXML/schemas/v2_0/utility", true, true)]
       public class Group : XmlCommonBase, IGroupType
       {
 
