@@ -933,7 +933,7 @@ public class ObsValueType : XmlCommonBase
 		m_IsValidValue = false;
 		
 		
-		m_StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.DateTime);
+		m_StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.dateTime);
 		m_IsValidStartTime = false;
 		
 	}
@@ -1036,7 +1036,7 @@ public class ObsValueType : XmlCommonBase
 				// The reset writes a fresh DateTime-kind timestamp through the setter before the
 				// flag takes the requested value. Turning the flag on therefore exposes that
 				// default timestamp.
-				StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.DateTime);
+				StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.dateTime);
 				
 				m_IsValidStartTime = value;
 			}

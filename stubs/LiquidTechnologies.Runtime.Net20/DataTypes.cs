@@ -9,12 +9,12 @@ namespace LiquidTechnologies.Runtime.Net20
 	/// <summary>An xs:dateTime, xs:date or xs:gYear value; empty until set.</summary>
 	public class XmlDateTime : ICloneable
 	{
-		/// <summary>One value per XML type; the other spellings are aliases.</summary>
+		/// <summary>The XML type of the value.</summary>
 		public enum DateType
 		{
-			DateTime = 0, dateTime = DateTime, XsDateTime = DateTime, XsdDateTime = DateTime,
-			Date = 1, xmlDate = Date,
-			GYear = 2, gYear = GYear, Year = GYear, XmlGYear = GYear, xdtGYear = GYear,
+			dateTime = 0,
+			date = 1,
+			gYear = 2,
 		}
 
 		System.DateTime _value;
@@ -45,7 +45,7 @@ namespace LiquidTechnologies.Runtime.Net20
 		internal static XmlDateTime Parse(string s)
 		{
 			XmlDateTime d;
-			if (s.Length == 0) return new XmlDateTime(DateType.DateTime);
+			if (s.Length == 0) return new XmlDateTime(DateType.dateTime);
 			string body = s, zone = "";
 			int z = s.IndexOf('Z') >= 0 ? s.IndexOf('Z') : (s.Length > 6 && (s[s.Length - 6] == '+' || s[s.Length - 6] == '-') && s[s.Length - 3] == ':' ? s.Length - 6 : -1);
 			if (z > 0) { body = s.Substring(0, z); zone = s.Substring(z); }
@@ -53,17 +53,17 @@ namespace LiquidTechnologies.Runtime.Net20
 			{
 				if (body.Contains("T"))
 				{
-					d = new XmlDateTime(DateType.DateTime);
+					d = new XmlDateTime(DateType.dateTime);
 					d._value = System.DateTime.Parse(body, CultureInfo.InvariantCulture, DateTimeStyles.None);
 				}
 				else if (body.Length > 4 && body.IndexOf('-', 1) > 0)
 				{
-					d = new XmlDateTime(DateType.Date);
+					d = new XmlDateTime(DateType.date);
 					d._value = System.DateTime.ParseExact(body, "yyyy-MM-dd", CultureInfo.InvariantCulture);
 				}
 				else
 				{
-					d = new XmlDateTime(DateType.GYear);
+					d = new XmlDateTime(DateType.gYear);
 					d._value = new System.DateTime(int.Parse(body, CultureInfo.InvariantCulture), 1, 1);
 				}
 			}
@@ -81,8 +81,8 @@ namespace LiquidTechnologies.Runtime.Net20
 			if (_empty) return "";
 			switch (Type)
 			{
-				case DateType.GYear: return _value.Year.ToString("0000", CultureInfo.InvariantCulture) + _zone;
-				case DateType.Date: return _value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + _zone;
+				case DateType.gYear: return _value.Year.ToString("0000", CultureInfo.InvariantCulture) + _zone;
+				case DateType.date: return _value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + _zone;
 				default: return _value.ToString(_value.Millisecond == 0 ? "yyyy-MM-ddTHH:mm:ss" : "yyyy-MM-ddTHH:mm:ss.fff", CultureInfo.InvariantCulture) + _zone;
 			}
 		}

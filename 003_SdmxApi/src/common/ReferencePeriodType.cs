@@ -39,8 +39,8 @@ namespace SdmxApi.common {
     /// </summary>
     protected override void Init() {
         Registration.iRegistrationIndicator = 0;
-        m_StartTime=new XmlDateTime(XmlDateTime.DateType.XsDateTime);
-        m_EndTime=new XmlDateTime(XmlDateTime.DateType.XsDateTime);
+        m_StartTime=new XmlDateTime(XmlDateTime.DateType.dateTime);
+        m_EndTime=new XmlDateTime(XmlDateTime.DateType.dateTime);
     }
     /// <summary>
     /// The times are cloned so that the copy does not share mutable XmlDateTime instances with this

@@ -121,7 +121,7 @@ public class DataSet : XmlCommonBase, IDataSetType
         m_IsValidValidToDate = false;
         // The value starts as an empty GYear. Its Type is kept for the object's whole lifetime,
         // because the setter reuses it and never replaces it.
-        m_PublicationYear = new XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.GYear);
+        m_PublicationYear = new XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.gYear);
         m_IsValidPublicationYear = false;
         m_PublicationPeriod = "";
         m_IsValidPublicationPeriod = false;
@@ -588,7 +588,7 @@ public class DataSet : XmlCommonBase, IDataSetType
         get {return m_IsValidPublicationYear;}
         // A toggle copies a fresh, empty GYear into the existing instance rather than swapping in
         // a new object.
-        set { if (value != m_IsValidPublicationYear) { PublicationYear = new XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.GYear); m_IsValidPublicationYear = value; } }
+        set { if (value != m_IsValidPublicationYear) { PublicationYear = new XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.gYear); m_IsValidPublicationYear = value; } }
     }
 
     /// <summary> XSD attribute is "publicationPeriod" </summary>

@@ -45,7 +45,7 @@ namespace SdmxApi.cross
 			m_IsValidValidToDate = false;
 			// This is created as a gYear instead of being left null, because the PublicationYear
 			// setter writes into this instance and reads its Type.
-			m_PublicationYear = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.xdtGYear);
+			m_PublicationYear = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.gYear);
 			m_IsValidPublicationYear = false;
 			m_PublicationPeriod = "";
 			m_IsValidPublicationPeriod = false;
@@ -741,7 +741,7 @@ namespace SdmxApi.cross
 			{
 				if (value != m_IsValidPublicationYear)
 				{
-					PublicationYear = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.xdtGYear);
+					PublicationYear = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.gYear);
 					// This assignment runs the PublicationYear setter, which marks the flag true.
 					// The next line then sets the real flag. Clearing the flag therefore also
 					// resets the value to an empty gYear, and swapping the two lines would leave

@@ -99,7 +99,7 @@ namespace SdmxApi.generic
 			m_IsValidValidToDate = false;
 			// The year keeps its gYear type from here on. The PublicationYear setter copies into
 			// this object using that stored type, so the type is never replaced.
-			m_PublicationYear = new XmlDateTime(XmlDateTime.DateType.XmlGYear);
+			m_PublicationYear = new XmlDateTime(XmlDateTime.DateType.gYear);
 			m_IsValidPublicationYear = false;
 			m_PublicationPeriod = "";
 			m_IsValidPublicationPeriod = false;
@@ -631,7 +631,7 @@ namespace SdmxApi.generic
 				{
 					// This reset builds a fresh gYear and copies it in, so the held object stays
 					// the same one.
-					this.PublicationYear = new XmlDateTime(XmlDateTime.DateType.XmlGYear);
+					this.PublicationYear = new XmlDateTime(XmlDateTime.DateType.gYear);
 					m_IsValidPublicationYear = value;
 				}
 			}

@@ -59,7 +59,7 @@ namespace SdmxApi.generic {
             m_IsValidValidToDate = false;
             // The year field is created once here and then only updated in place by the setter, so
             // it is never null.
-            m_PublicationYear = new global::LiquidTechnologies.Runtime.Net20.XmlDateTime(global::LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.Year);
+            m_PublicationYear = new global::LiquidTechnologies.Runtime.Net20.XmlDateTime(global::LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.gYear);
             m_IsValidPublicationYear = false;
             m_PublicationPeriod = "";
             m_IsValidPublicationPeriod = false;
@@ -597,7 +597,7 @@ namespace SdmxApi.generic {
                 if(value != m_IsValidPublicationYear) {
                     // Passing a fresh empty Year value resets the stored year. That setter sets
                     // the flag true, and the next line then applies the requested flag.
-                    PublicationYear = new global::LiquidTechnologies.Runtime.Net20.XmlDateTime(global::LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.Year); 
+                    PublicationYear = new global::LiquidTechnologies.Runtime.Net20.XmlDateTime(global::LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.gYear); 
                     m_IsValidPublicationYear = value; 
                 }
             }

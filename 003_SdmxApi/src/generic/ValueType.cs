@@ -33,7 +33,7 @@ namespace SdmxApi.generic {
 
             // startTime starts as an xmlDate-typed XmlDateTime. The setter keeps this type for
             // every later assignment.
-            m_StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.xmlDate);
+            m_StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.date);
             m_IsValidStartTime = false;
         }
         
@@ -161,7 +161,7 @@ namespace SdmxApi.generic {
 				{
 					// Resetting assigns a fresh empty xmlDate through the setter. That also sets
 					// the flag, and the next line then corrects it.
-					StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.xmlDate);	// To force - Attribute is no longer valid
+					StartTime = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.date);	// To force - Attribute is no longer valid
 					m_IsValidStartTime = value;
 				}
 			}

@@ -59,7 +59,7 @@ namespace SdmxApi.genericmetadata
 			m_IsValidValidToDate  = false;
 			// The year must stay an XmlDateTime of type Year. The PublicationYear setter keeps
 			// this instance and its type, and copies into it.
-			m_PublicationYear = new XmlDateTime(XmlDateTime.DateType.Year);
+			m_PublicationYear = new XmlDateTime(XmlDateTime.DateType.gYear);
 			m_IsValidPublicationYear  = false;
 			m_PublicationPeriod = "";
 			m_IsValidPublicationPeriod  = false;
@@ -629,7 +629,7 @@ namespace SdmxApi.genericmetadata
 				{
 					// Resets by copying an empty Year value into the existing instance, then
 					// applies the requested flag.
-					PublicationYear = new XmlDateTime(XmlDateTime.DateType.Year);
+					PublicationYear = new XmlDateTime(XmlDateTime.DateType.gYear);
 					m_IsValidPublicationYear = value;
 				}
 			}

@@ -86,7 +86,7 @@ namespace SdmxApi.message
 			m_IsValidDataSetAction = false;
 			// Extracted always holds an XmlDateTime object, even when absent, because its setter
 			// and Clone call members on it directly.
-			m_Extracted = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.DateTime);
+			m_Extracted = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.dateTime);
 			m_IsValidExtracted = false;
 			m_ReportingBegin = "";
 			m_IsValidReportingBegin = false;
@@ -459,7 +459,7 @@ namespace SdmxApi.message
 					// Toggling replaces the held date with a fresh DateTime-typed value through
 					// the setter before the flag is written, so a re-enabled Extracted starts from
 					// that fresh value instead of the old date.
-					Extracted = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.DateTime);
+					Extracted = new LiquidTechnologies.Runtime.Net20.XmlDateTime(LiquidTechnologies.Runtime.Net20.XmlDateTime.DateType.dateTime);
 				 	m_IsValidExtracted = value;
 				 }
 			}

@@ -57,7 +57,7 @@ public class Header : XmlCommonBase {
     this.m_IsValidDataSetID = false;
     this.m_DataSetAction = SdmxApi.common.Enumerations.ActionType.Append;
     this.m_IsValidDataSetAction = false;
-    this.m_Extracted = new XmlDateTime(XmlDateTime.DateType.XsdDateTime);
+    this.m_Extracted = new XmlDateTime(XmlDateTime.DateType.dateTime);
     this.m_IsValidExtracted = false;
     this.m_ReportingBegin = "";
     this.m_IsValidReportingBegin = false;
@@ -394,7 +394,7 @@ public class Header : XmlCommonBase {
         // A fresh XsdDateTime value is passed through the setter, which copies it into the
         // existing field rather than replacing the field, so the stored object keeps its date
         // type.
-        Extracted = new XmlDateTime(XmlDateTime.DateType.XsdDateTime);
+        Extracted = new XmlDateTime(XmlDateTime.DateType.dateTime);
         m_IsValidExtracted = value;
       }
     }

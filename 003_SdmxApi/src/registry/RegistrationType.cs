@@ -48,11 +48,11 @@ namespace  SdmxApi.registry
 			// Runs from both constructors, so every new instance, including the one built by
 			// Clone, starts from these defaults.
 			Registration.iRegistrationIndicator = 0;
-			this.m_LastUpdated = new XmlDateTime(XmlDateTime.DateType.DateTime);  
+			this.m_LastUpdated = new XmlDateTime(XmlDateTime.DateType.dateTime);  
             this.m_IsValidLastUpdated = false;
-			this.m_ValidFrom = new XmlDateTime(XmlDateTime.DateType.DateTime);  
+			this.m_ValidFrom = new XmlDateTime(XmlDateTime.DateType.dateTime);  
             this.m_IsValidValidFrom = false;
-			this.m_ValidTo = new XmlDateTime(XmlDateTime.DateType.DateTime);  
+			this.m_ValidTo = new XmlDateTime(XmlDateTime.DateType.dateTime);  
             this.m_IsValidValidTo = false;
 			// Action is mandatory and always has a value; a fresh instance defaults to Append.
 			this.m_Action = SdmxApi.common.Enumerations.ActionType.Append; 
@@ -134,7 +134,7 @@ namespace  SdmxApi.registry
 				// reset whichever way the flag moves.
 				if (value != this.m_IsValidLastUpdated)
 				{
-					this.LastUpdated = new XmlDateTime(XmlDateTime.DateType.DateTime);  
+					this.LastUpdated = new XmlDateTime(XmlDateTime.DateType.dateTime);  
 					this.m_IsValidLastUpdated = value;
 				}
 			}
@@ -174,7 +174,7 @@ namespace  SdmxApi.registry
 				// stored date with a fresh date-time value.
 				if (value != this.m_IsValidValidFrom)
 				{
-					this.ValidFrom = new XmlDateTime(XmlDateTime.DateType.DateTime);  
+					this.ValidFrom = new XmlDateTime(XmlDateTime.DateType.dateTime);  
 					this.m_IsValidValidFrom = value;
 				}
 			}
@@ -214,7 +214,7 @@ namespace  SdmxApi.registry
 				// fresh date-time value.
 				if (value != this.m_IsValidValidTo)
 				{
-					this.ValidTo = new XmlDateTime(XmlDateTime.DateType.DateTime);  
+					this.ValidTo = new XmlDateTime(XmlDateTime.DateType.dateTime);  
 					this.m_IsValidValidTo = value;
 				}
 			}

@@ -670,7 +670,7 @@ namespace SdmxApi.registry {
             Registration.iRegistrationIndicator = 0;
             // The event time starts as an XmlDateTime of type DateTime. The setter keeps that
             // type, so assigning a value with another date type has it stored as DateTime.
-            this.m_EventTime = new XmlDateTime(XmlDateTime.DateType.DateTime);
+            this.m_EventTime = new XmlDateTime(XmlDateTime.DateType.dateTime);
             this.m_ObjectURN = "";
             this.m_SubscriptionURN = "";
             // Append is only the starting default. EventAction is mandatory and always written, so

@@ -36,8 +36,8 @@ namespace SdmxApi.registry
 			Registration.iRegistrationIndicator = 0;
 
 			//initialise management structures
-			m_StartDate = new XmlDateTime(XmlDateTime.DateType.DateTime);
-			m_EndDate = new XmlDateTime(XmlDateTime.DateType.DateTime);
+			m_StartDate = new XmlDateTime(XmlDateTime.DateType.dateTime);
+			m_EndDate = new XmlDateTime(XmlDateTime.DateType.dateTime);
 		}
 
 		//clone this object

@@ -106,7 +106,7 @@ public class DataSet : SdmxApi.XmlCommonBase, SdmxApi.utility.IDataSetType
 
     // The year is kept as a GYear-typed XmlDateTime. Later assignments copy into this instance and
     // keep its type, so this object must exist before any setter runs.
-    m_PublicationYear = new XmlDateTime(XmlDateTime.DateType.GYear);
+    m_PublicationYear = new XmlDateTime(XmlDateTime.DateType.gYear);
     m_IsValidPublicationYear = false;
 
     m_PublicationPeriod = "";
@@ -642,7 +642,7 @@ public class DataSet : SdmxApi.XmlCommonBase, SdmxApi.utility.IDataSetType
       if (value != m_IsValidPublicationYear)
       {
         // Clear out the property
-        PublicationYear = new XmlDateTime(XmlDateTime.DateType.GYear);
+        PublicationYear = new XmlDateTime(XmlDateTime.DateType.gYear);
         m_IsValidPublicationYear = value;
       }
     }
