@@ -28,7 +28,6 @@ namespace GaltaRio.Lib.DI_LibExcel
             try
             {
                 object obj = NewLateBinding.LateGet(app, null, "Workbooks", new object[0], null, null, null);
-                string text = "Open";
                 object[] array = new object[1];
                 array[0] = SourceFilePath;
                 object[] array2 = array;
@@ -38,7 +37,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 };
                 // In a late-bound Open, the true copy-back flag lets Excel write the path argument
                 // back. When it does, the written value replaces the local path variable below.
-                object obj2 = NewLateBinding.LateGet(obj, null, text, array, null, null, array3);
+                object obj2 = NewLateBinding.LateGet(obj, null, "Open", array, null, null, array3);
                 if (array3[0])
                 {
                     SourceFilePath = (string)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(array2[0]), typeof(string));
@@ -96,10 +95,9 @@ namespace GaltaRio.Lib.DI_LibExcel
                 }
                 // The copy mode left by the extraction is cleared before the workbook is closed.
                 object obj4 = NewLateBinding.LateGet(obj3, null, "Application", new object[0], null, null, null);
-                string text2 = "CutCopyMode";
                 array = new object[1];
                 array[0] = false;
-                NewLateBinding.LateSetComplex(obj4, null, text2, array, null, null, false, true);
+                NewLateBinding.LateSetComplex(obj4, null, "CutCopyMode", array, null, null, false, true);
                 NewLateBinding.LateCall(obj3, null, "Close", new object[0], null, null, null, true);
                 NewLateBinding.LateCall(app, null, "Quit", new object[0], null, null, null, true);
             }
@@ -135,7 +133,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 clsExcel clsExcel = new clsExcel();
                 clsExcel.LoadExcel();
                 Microsoft.Office.Interop.Excel.Application app = clsExcel.ExcelApp;
-                string text = "Open";
                 object[] array = new object[1];
                 array[0] = presentationPath;
                 object[] array2 = array;
@@ -147,7 +144,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 try
                 {
                     object obj = NewLateBinding.LateGet(app, null, "Workbooks", new object[0], null, null, null);
-                    obj2 = NewLateBinding.LateGet(obj, null, text, array, null, null, array3);
+                    obj2 = NewLateBinding.LateGet(obj, null, "Open", array, null, null, array3);
                 }
                 catch
                 {
@@ -164,12 +161,11 @@ namespace GaltaRio.Lib.DI_LibExcel
                 try
                 {
                     object obj4 = obj3;
-                    string text2 = "Sheets";
                     object[] array4 = new object[1];
                     array4[0] = 1;
                     // The first sheet is selected and the workbook saved, so the file next opens
                     // on that sheet. A failure here is ignored and extraction still goes ahead.
-                    NewLateBinding.LateCall(NewLateBinding.LateGet(obj4, null, text2, array4, null, null, null), null, "Select", new object[0], null, null, null, true);
+                    NewLateBinding.LateCall(NewLateBinding.LateGet(obj4, null, "Sheets", array4, null, null, null), null, "Select", new object[0], null, null, null, true);
                     NewLateBinding.LateCall(obj3, null, "save", new object[0], null, null, null, true);
                 }
                 catch (Exception ex)
@@ -209,10 +205,9 @@ namespace GaltaRio.Lib.DI_LibExcel
                             }
                     }
                     object obj5 = NewLateBinding.LateGet(obj3, null, "Application", new object[0], null, null, null);
-                    string text3 = "CutCopyMode";
                     array = new object[1];
                     array[0] = false;
-                    NewLateBinding.LateSetComplex(obj5, null, text3, array, null, null, false, true);
+                    NewLateBinding.LateSetComplex(obj5, null, "CutCopyMode", array, null, null, false, true);
                     NewLateBinding.LateCall(obj3, null, "Close", new object[0], null, null, null, true);
                     NewLateBinding.LateCall(app, null, "Quit", new object[0], null, null, null, true);
                     // An empty ImageSize returns the image at full size. Any other size gives a
@@ -299,12 +294,11 @@ namespace GaltaRio.Lib.DI_LibExcel
                                 }
                         }
                         object obj = NewLateBinding.LateGet(workbook, null, "Application", new object[0], null, null, null);
-                        string text = "CutCopyMode";
                         object[] array = new object[]
                         {
                             false
                         };
-                        NewLateBinding.LateSetComplex(obj, null, text, array, null, null, false, true);
+                        NewLateBinding.LateSetComplex(obj, null, "CutCopyMode", array, null, null, false, true);
                         // A thumbnail is always made here, so ImageSize should hold the wanted
                         // width and height.
                         result = image.GetThumbnailImage(ImageSize.Width, ImageSize.Height, null, callbackData);
@@ -365,7 +359,6 @@ namespace GaltaRio.Lib.DI_LibExcel
             try
             {
                 obj = NewLateBinding.LateGet(workbook, null, "Charts", new object[0], null, null, null);
-                string text = "Item";
 
                 object[] array = new object[]
                 {
@@ -373,7 +366,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 };
                 // The first chart is selected so that ActiveChart and ActiveSheet below refer to
                 // it.
-                NewLateBinding.LateCall(NewLateBinding.LateGet(obj, null, text, array, null, null, null), null, "Select", new object[0], null, null, null, true);
+                NewLateBinding.LateCall(NewLateBinding.LateGet(obj, null, "Item", array, null, null, null), null, "Select", new object[0], null, null, null, true);
                 obj = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(workbook, null, "ActiveChart", new object[0], null, null, null));
 
                 // AutoScaleFont is turned off on the title, legend and tick labels before the
@@ -383,23 +376,21 @@ namespace GaltaRio.Lib.DI_LibExcel
                 if (flag)
                 {
                     object obj2 = NewLateBinding.LateGet(obj, null, "ChartTitle", new object[0], null, null, null);
-                    string text2 = "AutoScaleFont";
                     array = new object[]
                     {
                         false
                     };
-                    NewLateBinding.LateSetComplex(obj2, null, text2, array, null, null, false, true);
+                    NewLateBinding.LateSetComplex(obj2, null, "AutoScaleFont", array, null, null, false, true);
                 }
                 flag = Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasLegend", new object[0], null, null, null));
                 if (flag)
                 {
                     object obj3 = NewLateBinding.LateGet(obj, null, "Legend", new object[0], null, null, null);
-                    string text3 = "AutoScaleFont";
                     array = new object[]
                     {
                         false
                     };
-                    NewLateBinding.LateSetComplex(obj3, null, text3, array, null, null, false, true);
+                    NewLateBinding.LateSetComplex(obj3, null, "AutoScaleFont", array, null, null, false, true);
                 }
                 // Axis types 1, 2 and 3 are Excel's category, value and series axes. Each is
                 // handled in its own try because a chart may not support that axis type (the
@@ -408,27 +399,24 @@ namespace GaltaRio.Lib.DI_LibExcel
                 try
                 {
                     object chart = obj;
-                    string text4 = "HasAxis";
                     array = new object[]
                     {
                         1
                     };
-                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, text4, array, null, null, null));
+                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null));
                     if (flag)
                     {
                         object obj4 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
-                        string text5 = "Item";
                         object[] array2 = new object[]
                         {
                             1
                         };
-                        object obj5 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj4, null, text5, array2, null, null, null), null, "TickLabels", new object[0], null, null, null);
-                        string text6 = "AutoScaleFont";
+                        object obj5 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj4, null, "Item", array2, null, null, null), null, "TickLabels", new object[0], null, null, null);
                         array = new object[]
                         {
                             false
                         };
-                        NewLateBinding.LateSetComplex(obj5, null, text6, array, null, null, false, true);
+                        NewLateBinding.LateSetComplex(obj5, null, "AutoScaleFont", array, null, null, false, true);
                     }
                 }
                 catch (Exception ex)
@@ -440,27 +428,24 @@ namespace GaltaRio.Lib.DI_LibExcel
                 try
                 {
                     object chart = obj;
-                    string text7 = "HasAxis";
                     array = new object[]
                     {
                         2
                     };
-                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, text7, array, null, null, null));
+                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null));
                     if (flag)
                     {
                         object obj6 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
-                        string text8 = "Item";
                         object[] array3 = new object[]
                         {
                             2
                         };
-                        object obj7 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj6, null, text8, array3, null, null, null), null, "TickLabels", new object[0], null, null, null);
-                        string text9 = "AutoScaleFont";
+                        object obj7 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj6, null, "Item", array3, null, null, null), null, "TickLabels", new object[0], null, null, null);
                         array = new object[]
                         {
                             false
                         };
-                        NewLateBinding.LateSetComplex(obj7, null, text9, array, null, null, false, true);
+                        NewLateBinding.LateSetComplex(obj7, null, "AutoScaleFont", array, null, null, false, true);
                     }
                 }
                 catch (Exception ex)
@@ -473,27 +458,24 @@ namespace GaltaRio.Lib.DI_LibExcel
                 try
                 {
                     object chart = obj;
-                    string text10 = "HasAxis";
                     array = new object[]
                     {
                         3
                     };
-                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, text10, array, null, null, null));
+                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null));
                     if (flag)
                     {
                         object obj8 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
-                        string text11 = "Item";
                         object[] array4 = new object[]
                         {
                             3
                         };
-                        object obj9 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj8, null, text11, array4, null, null, null), null, "TickLabels", new object[0], null, null, null);
-                        string text12 = "AutoScaleFont";
+                        object obj9 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj8, null, "Item", array4, null, null, null), null, "TickLabels", new object[0], null, null, null);
                         array = new object[]
                         {
                             false
                         };
-                        NewLateBinding.LateSetComplex(obj9, null, text12, array, null, null, false, true);
+                        NewLateBinding.LateSetComplex(obj9, null, "AutoScaleFont", array, null, null, false, true);
                     }
                 }
                 catch (Exception ex)
@@ -511,12 +493,11 @@ namespace GaltaRio.Lib.DI_LibExcel
                     if (flag)
                     {
                         object obj10 = NewLateBinding.LateGet(obj, null, "PageSetup", new object[0], null, null, null);
-                        string text13 = "ChartSize";
                         object[] array5 = new object[]
                         {
                             Excel.XlObjectSize.xlScreenSize
                         };
-                        NewLateBinding.LateSetComplex(obj10, null, text13, array5, null, null, false, true);
+                        NewLateBinding.LateSetComplex(obj10, null, "ChartSize", array5, null, null, false, true);
                     }
                 }
                 catch (Exception ex)
@@ -534,21 +515,19 @@ namespace GaltaRio.Lib.DI_LibExcel
                     if (flag)
                     {
                         object obj11 = NewLateBinding.LateGet(obj, null, "ChartArea", new object[0], null, null, null);
-                        string text14 = "Width";
                         object[] array6 = new object[]
                         {
                             width
                         };
                         // The Width and Height of ChartArea are in points, and they are set only
                         // after font auto-scaling has been turned off above.
-                        NewLateBinding.LateSetComplex(obj11, null, text14, array6, null, null, false, true);
+                        NewLateBinding.LateSetComplex(obj11, null, "Width", array6, null, null, false, true);
                         obj11 = NewLateBinding.LateGet(obj, null, "ChartArea", new object[0], null, null, null);
-                        string text15 = "Height";
                         array6 = new object[]
                         {
                             height
                         };
-                        NewLateBinding.LateSetComplex(obj11, null, text15, array6, null, null, false, true);
+                        NewLateBinding.LateSetComplex(obj11, null, "Height", array6, null, null, false, true);
                     }
                 }
                 catch (Exception ex)
@@ -612,17 +591,15 @@ namespace GaltaRio.Lib.DI_LibExcel
                 if (flag)
                 {
                     object obj12 = NewLateBinding.LateGet(workbook, null, "Application", new object[0], null, null, null);
-                    string text16 = "CutCopyMode";
                     object[] array7 = new object[]
                     {
                         false
                     };
                     // CutCopyMode is reset before closing so Excel drops the pending copy left by
                     // the chart-area copy.
-                    NewLateBinding.LateSetComplex(obj12, null, text16, array7, null, null, false, true);
+                    NewLateBinding.LateSetComplex(obj12, null, "CutCopyMode", array7, null, null, false, true);
                     obj = false;
                     object workbookToClose = workbook;
-                    string text17 = "Close";
                     object[] array8 = new object[]
                     {
                         RuntimeHelpers.GetObjectValue(obj),
@@ -639,7 +616,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     // The first argument is SaveChanges = false, so the font-scaling, chart-size
                     // and chart-area changes made above are never written back to the file. The
                     // workbook is closed even when it was reused, so the next call reopens it.
-                    NewLateBinding.LateCall(workbookToClose, null, text17, array9, null, null, array10, true);
+                    NewLateBinding.LateCall(workbookToClose, null, "Close", array9, null, null, array10, true);
                     if (array10[0])
                     {
                         obj = RuntimeHelpers.GetObjectValue(array8[0]);
