@@ -58,8 +58,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                             // The comparison is binary, so it is case-sensitive and matches only
                             // the name that ImageFormat.ToString returns for the WMF format. Every
                             // other format takes the bitmap path.
-                            bool flag = Operators.CompareString(ImageFormat.ToString(), "Wmf", false) == 0;
-                            if (flag)
+                            if (Operators.CompareString(ImageFormat.ToString(), "Wmf", false) == 0)
                             {
                                 Excel.Workbook workbook2 = (Excel.Workbook)obj3;
                                 System.Drawing.Image image2 = clsExcel.ExtractWMFFullImageForGraph(ref workbook2);
@@ -88,8 +87,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 }
                 // If no image was produced, for example because the presentation type matched no
                 // case, nothing is written to the destination path.
-                bool flag2 = !Information.IsNothing(ImageSource);
-                if (flag2)
+                if (!Information.IsNothing(ImageSource))
                 {
                     ImageSource.Save(DestinationFilePath, ImageFormat);
                 }
@@ -121,8 +119,7 @@ namespace GaltaRio.Lib.DI_LibExcel
         {
             IntPtr callbackData = default(IntPtr);
             System.Drawing.Image result = null;
-            bool flag = File.Exists(presentationPath);
-            if (flag)
+            if (File.Exists(presentationPath))
             {
                 Thread currentThread = Thread.CurrentThread;
                 CultureInfo currentCulture = currentThread.CurrentCulture;
@@ -212,8 +209,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     NewLateBinding.LateCall(app, null, "Quit", new object[0], null, null, null, true);
                     // An empty ImageSize returns the image at full size. Any other size gives a
                     // thumbnail stretched to exactly that width and height.
-                    bool flag2 = ImageSize.IsEmpty;
-                    if (flag2)
+                    if (ImageSize.IsEmpty)
                     {
                         result = image;
                     }
@@ -260,8 +256,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // The culture switch is inside the try so that the finally block restores the
                 // caller's culture on every path.
                 currentThread.CurrentCulture = new CultureInfo("en-US");
-                bool flag = File.Exists(presentationPath);
-                if (flag)
+                if (File.Exists(presentationPath))
                 {
                     workbook = clsExcel.ExcelApp.Workbooks.Open(presentationPath, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                     try
@@ -372,8 +367,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // AutoScaleFont is turned off on the title, legend and tick labels before the
                 // chart area is resized below. This keeps text at its set point size instead of
                 // growing or shrinking with the new width and height.
-                bool flag = Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasTitle", new object[0], null, null, null));
-                if (flag)
+                if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasTitle", new object[0], null, null, null)))
                 {
                     object obj2 = NewLateBinding.LateGet(obj, null, "ChartTitle", new object[0], null, null, null);
                     array = new object[]
@@ -382,8 +376,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     };
                     NewLateBinding.LateSetComplex(obj2, null, "AutoScaleFont", array, null, null, false, true);
                 }
-                flag = Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasLegend", new object[0], null, null, null));
-                if (flag)
+                if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasLegend", new object[0], null, null, null)))
                 {
                     object obj3 = NewLateBinding.LateGet(obj, null, "Legend", new object[0], null, null, null);
                     array = new object[]
@@ -403,8 +396,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     {
                         1
                     };
-                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null));
-                    if (flag)
+                    if (Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null)))
                     {
                         object obj4 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array2 = new object[]
@@ -432,8 +424,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     {
                         2
                     };
-                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null));
-                    if (flag)
+                    if (Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null)))
                     {
                         object obj6 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array3 = new object[]
@@ -462,8 +453,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     {
                         3
                     };
-                    flag = Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null));
-                    if (flag)
+                    if (Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null)))
                     {
                         object obj8 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array4 = new object[]
@@ -489,8 +479,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     // ChartSize is set to screen size only when it differs, so the copied picture
                     // follows the on-screen chart rather than the page layout. Failures are
                     // ignored because not every chart sheet accepts this property.
-                    flag = Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(NewLateBinding.LateGet(obj, null, "PageSetup", new object[0], null, null, null), null, "ChartSize", new object[0], null, null, null), Excel.XlObjectSize.xlScreenSize, false);
-                    if (flag)
+                    if (Operators.ConditionalCompareObjectNotEqual(NewLateBinding.LateGet(NewLateBinding.LateGet(obj, null, "PageSetup", new object[0], null, null, null), null, "ChartSize", new object[0], null, null, null), Excel.XlObjectSize.xlScreenSize, false))
                     {
                         object obj10 = NewLateBinding.LateGet(obj, null, "PageSetup", new object[0], null, null, null);
                         object[] array5 = new object[]
@@ -511,8 +500,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                     // Both width and height must be positive for the chart area to be resized. If
                     // either is zero or negative, the chart keeps its own size and the picture is
                     // returned at that size.
-                    flag = (width > 0 && height > 0 && true);
-                    if (flag)
+                    if (width > 0 && height > 0 && true)
                     {
                         object obj11 = NewLateBinding.LateGet(obj, null, "ChartArea", new object[0], null, null, null);
                         object[] array6 = new object[]
@@ -542,8 +530,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 NewLateBinding.LateCall(NewLateBinding.LateGet(NewLateBinding.LateGet(workbook, null, "ActiveSheet", new object[0], null, null, null), null, "ChartArea", new object[0], null, null, null), null, "Copy", new object[0], null, null, null, true);
                 dataObject = Clipboard.GetDataObject();
                 // If the clipboard holds no bitmap, result stays null and no exception is raised.
-                flag = dataObject.GetDataPresent(DataFormats.Bitmap);
-                if (flag)
+                if (dataObject.GetDataPresent(DataFormats.Bitmap))
                 {
                     bitmap = (Bitmap)Clipboard.GetDataObject().GetData(DataFormats.Bitmap.ToString(), true);
                     graphics = Graphics.FromImage(bitmap);
@@ -555,8 +542,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                             0
                         }, null, null, null, true);
 
-                    flag = (width > 0 && height > 0 && true);
-                    if (flag)
+                    if (width > 0 && height > 0 && true)
                     {
                         // The thumbnail is stretched to exactly width by height without keeping
                         // the aspect ratio. For example, a 600x400 bitmap requested at 300x300
@@ -587,8 +573,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // The clipboard is cleared on every path so the copied chart is not left behind
                 // for other applications.
                 Clipboard.Clear();
-                bool flag = !Information.IsNothing(RuntimeHelpers.GetObjectValue(workbook));
-                if (flag)
+                if (!Information.IsNothing(RuntimeHelpers.GetObjectValue(workbook)))
                 {
                     object obj12 = NewLateBinding.LateGet(workbook, null, "Application", new object[0], null, null, null);
                     object[] array7 = new object[]
