@@ -102,7 +102,6 @@ namespace GaltaRio.Lib.DI_LibExcel
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 NewLateBinding.LateCall(app, null, "Quit", new object[0], null, null, null, true);
                 ProjectData.ClearProjectError();
             }
@@ -168,7 +167,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
                 System.Drawing.Image image = null;
@@ -223,7 +221,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     NewLateBinding.LateCall(obj3, null, "Close", new object[0], null, null, null, true);
                     NewLateBinding.LateCall(app, null, "Quit", new object[0], null, null, null, true);
                     ProjectData.ClearProjectError();
@@ -301,7 +298,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        Exception ex2 = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -309,7 +305,6 @@ namespace GaltaRio.Lib.DI_LibExcel
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 ProjectData.ClearProjectError();
             }
             finally
@@ -414,7 +409,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex2 = ex;
                     ProjectData.ClearProjectError();
                 }
                 try
@@ -442,7 +436,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex3 = ex;
                     ProjectData.ClearProjectError();
                 }
 
@@ -471,7 +464,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex4 = ex;
                     ProjectData.ClearProjectError();
                 }
                 try
@@ -492,7 +484,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex5 = ex;
                     ProjectData.ClearProjectError();
                 }
                 try
@@ -521,7 +512,6 @@ namespace GaltaRio.Lib.DI_LibExcel
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
-                    Exception ex6 = ex;
                     ProjectData.ClearProjectError();
                 }
                 // The chart area is copied to the Windows clipboard and read back as a bitmap.
@@ -560,7 +550,6 @@ namespace GaltaRio.Lib.DI_LibExcel
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex8 = ex;
                 result = null;
                 ProjectData.ClearProjectError();
 
