@@ -386,12 +386,11 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // one axis must not skip the others.
                 try
                 {
-                    object chart = obj;
                     array = new object[]
                     {
                         1
                     };
-                    if (Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null)))
+                    if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasAxis", array, null, null, null)))
                     {
                         object obj4 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array2 = new object[]
@@ -413,12 +412,11 @@ namespace GaltaRio.Lib.DI_LibExcel
                 }
                 try
                 {
-                    object chart = obj;
                     array = new object[]
                     {
                         2
                     };
-                    if (Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null)))
+                    if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasAxis", array, null, null, null)))
                     {
                         object obj6 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array3 = new object[]
@@ -441,12 +439,11 @@ namespace GaltaRio.Lib.DI_LibExcel
 
                 try
                 {
-                    object chart = obj;
                     array = new object[]
                     {
                         3
                     };
-                    if (Conversions.ToBoolean(NewLateBinding.LateGet(chart, null, "HasAxis", array, null, null, null)))
+                    if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasAxis", array, null, null, null)))
                     {
                         object obj8 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array4 = new object[]
