@@ -22,8 +22,8 @@ namespace GaltaRio.Lib.DI_LibExcel
             System.Drawing.Graphics g1;
             Bitmap bmp;
             Image objImage = null;
-            string strTopCell; 
-            string strBottomCell;
+            string strLastColumn; 
+            string strLastRow;
             string strCopyRange;
             System.Windows.Forms.IDataObject data;
 
@@ -32,11 +32,11 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // Find("*") searching backwards by columns gives the last used column, and by rows
                 // the last used row. Each address splits on "$" into column and row. For "$D$12"
                 // the parts are "", "D" and "12",
-                // so strTopCell is "D", strBottomCell is "12" and the copy range is "$D$12". On an
+                // so strLastColumn is "D", strLastRow is "12" and the copy range is "$D$12". On an
                 // empty sheet Find returns nothing, the call throws, and the method returns null.
-                strTopCell = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByColumns).Rows.Address, "$", -1, CompareMethod.Binary)[1];
-                strBottomCell = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByRows).Rows.Address, "$", -1, CompareMethod.Binary)[2];
-                strCopyRange = "$" + strTopCell + "$" + strBottomCell;
+                strLastColumn = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByColumns).Rows.Address, "$", -1, CompareMethod.Binary)[1];
+                strLastRow = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByRows).Rows.Address, "$", -1, CompareMethod.Binary)[2];
+                strCopyRange = "$" + strLastColumn + "$" + strLastRow;
 
                 var oSheet = ((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet;
                 // The range runs from A1 to the last used cell, so the image always starts at the

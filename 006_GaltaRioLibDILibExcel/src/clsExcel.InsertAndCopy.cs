@@ -310,7 +310,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // The address of the found cell looks like "$D$12", so splitting on "$" gives "",
                 // "D", "12" and parts[1] carries the column letter.
                 string[] parts = Strings.Split(address, "$", -1, CompareMethod.Binary);
-                string row = parts[1];
+                string lastColumn = parts[1];
                 object rg1_2 = NewLateBinding.LateGet(xlApp.ActiveSheet, null, "Cells", new object[0], null, null, null);
                 address = Conversions.ToString(NewLateBinding.LateGet(NewLateBinding.LateGet(NewLateBinding.LateGet(rg1_2, null, "Find", new object[]
                 {
@@ -326,8 +326,8 @@ namespace GaltaRio.Lib.DI_LibExcel
                 parts = Strings.Split(address, "$", -1, CompareMethod.Binary);
                 // This search goes by rows, so parts[2] holds the row of the last filled row; the
                 // two pieces are joined into the end address of the range that starts at A1.
-                string col = parts[2];
-                address = "$" + row + "$" + col;
+                string lastRow = parts[2];
+                address = "$" + lastColumn + "$" + lastRow;
                 object firstCell = RuntimeHelpers.GetObjectValue(NewLateBinding.LateGet(xlApp.ActiveSheet, null, "Cells", new object[]
                 {
                     1,
