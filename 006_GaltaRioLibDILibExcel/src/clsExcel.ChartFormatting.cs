@@ -34,11 +34,11 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // the parts are "", "D" and "12",
                 // so strLastColumn is "D", strLastRow is "12" and the copy range is "$D$12". On an
                 // empty sheet Find returns nothing, the call throws, and the method returns null.
-                strLastColumn = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByColumns).Rows.Address, "$", -1, CompareMethod.Binary)[1];
-                strLastRow = Strings.Split(((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByRows).Rows.Address, "$", -1, CompareMethod.Binary)[2];
+                strLastColumn = Strings.Split(excelFile.ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByColumns).Rows.Address, "$", -1, CompareMethod.Binary)[1];
+                strLastRow = Strings.Split(excelFile.ActiveSheet.Cells.Find(What: "*", SearchDirection: Microsoft.Office.Interop.Excel.XlSearchDirection.xlPrevious, SearchOrder: Microsoft.Office.Interop.Excel.XlSearchOrder.xlByRows).Rows.Address, "$", -1, CompareMethod.Binary)[2];
                 strCopyRange = "$" + strLastColumn + "$" + strLastRow;
 
-                var oSheet = ((Microsoft.Office.Interop.Excel.Workbook)excelFile).ActiveSheet;
+                var oSheet = excelFile.ActiveSheet;
                 // The range runs from A1 to the last used cell, so the image always starts at the
                 // sheet's top-left corner.
                 object x = oSheet.Cells[1, 1], y = strCopyRange;
@@ -48,7 +48,7 @@ namespace GaltaRio.Lib.DI_LibExcel
                 // from this copy.
                 System.Windows.Forms.Clipboard.Clear();
 
-                ((Microsoft.Office.Interop.Excel.Workbook)excelFile).Application.Selection.Copy();
+                excelFile.Application.Selection.Copy();
 
                 data = Clipboard.GetDataObject();
                 // The image is returned only when the copy put a bitmap on the clipboard.
