@@ -388,14 +388,14 @@ namespace GaltaRio.Lib.DI_LibExcel
                 {
                     array = new object[]
                     {
-                        1
+                        xlCategory
                     };
                     if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasAxis", array, null, null, null)))
                     {
                         object obj4 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array2 = new object[]
                         {
-                            1
+                            xlCategory
                         };
                         object obj5 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj4, null, "Item", array2, null, null, null), null, "TickLabels", new object[0], null, null, null);
                         array = new object[]
@@ -414,14 +414,14 @@ namespace GaltaRio.Lib.DI_LibExcel
                 {
                     array = new object[]
                     {
-                        2
+                        xlValue
                     };
                     if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasAxis", array, null, null, null)))
                     {
                         object obj6 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array3 = new object[]
                         {
-                            2
+                            xlValue
                         };
                         object obj7 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj6, null, "Item", array3, null, null, null), null, "TickLabels", new object[0], null, null, null);
                         array = new object[]
@@ -441,14 +441,14 @@ namespace GaltaRio.Lib.DI_LibExcel
                 {
                     array = new object[]
                     {
-                        3
+                        xlSeriesAxis
                     };
                     if (Conversions.ToBoolean(NewLateBinding.LateGet(obj, null, "HasAxis", array, null, null, null)))
                     {
                         object obj8 = NewLateBinding.LateGet(obj, null, "Axes", new object[0], null, null, null);
                         object[] array4 = new object[]
                         {
-                            3
+                            xlSeriesAxis
                         };
                         object obj9 = NewLateBinding.LateGet(NewLateBinding.LateGet(obj8, null, "Item", array4, null, null, null), null, "TickLabels", new object[0], null, null, null);
                         array = new object[]
