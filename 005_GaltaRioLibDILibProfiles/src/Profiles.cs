@@ -1175,7 +1175,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
 
             string sQuery = string.Empty, strTimeperiodIds = string.Empty, strIUSNIds = string.Empty,
                 strAreaNIds = string.Empty;
-            bool bwrbreak = false;
+            bool stopMonthWalk = false;
             string strTimeperiodTemp = timeperiod;
 
             int iYear = Convert.ToDateTime(timeperiod).Year;
@@ -1245,13 +1245,13 @@ namespace GaltaRio.Lib.DI_LibProfiles
 
                             if (!strRetTimeperiod.Contains(iID))
                             {
-                                bwrbreak = true;
+                                stopMonthWalk = true;
                                 break;
                             }
                         }
                     }
 
-                    if (bwrbreak)
+                    if (stopMonthWalk)
                     {
                         break;
                     }
