@@ -41,7 +41,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         public event LaunchDataWizardDelegate LaunchDataWizardEvent;
 
         /// <summary>
-        /// The events the home page raises (DIWizard1.6.cs) for the host: the gallery, reports,
+        /// The events the home page raises (DIWizard1.HomePage.cs) for the host: the gallery, reports,
         /// about page and tour, a preview opened as a presentation, a gallery search, the data
         /// wizard and the database browser.
         /// </summary>
