@@ -104,7 +104,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                     pnlDataviewToolbar.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.INDICATOR_TOOLBAR));
                 }
 
-                //Defect#321: This call is required when determining the navigation order when switching of tabs by clicking on the tab without useing the Prev/Next button call
+                //This call is required when determining the navigation order when switching of tabs by clicking on the tab without useing the Prev/Next button call
                 this.DIDataWizard.RemoveFromHistory(DIWizardBAL.DIWizardPanel.PanelType.Indicator, true);
 
                 // Only the indicator branch swaps the tab order. The area branch resets the tabs
@@ -157,7 +157,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                     pnlDataviewToolbar.BackgroundImage = Image.FromFile(Path.Combine(AdaptationImageFolderPath, ImageFileName1.INDICATOR_TOOLBAR));
                 }
 
-                //Defect#321: This call is required when determining the navigation order when switching of tabs by clicking on the tab without useing the Prev/Next button call
+                //This call is required when determining the navigation order when switching of tabs by clicking on the tab without useing the Prev/Next button call
                 this.DIDataWizard.RemoveFromHistory(DIWizardBAL.DIWizardPanel.PanelType.Area, false);
 
                 SwapTabOrder();
@@ -323,9 +323,9 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         /// </summary>
         private void lvwTimePeriod_ItemSelected()
         {
-            //Defect#614 Uncheck only in case the selection has value...
+            //Uncheck only in case the selection has value...
 
-            //Defect#901: Separate the check and uncheck when controls initialises
+            //Separate the check and uncheck when controls initialises
             if (!string.IsNullOrEmpty(_UserPreference.UserSelection.TimePeriodNIds))
             {
                 // An explicit time period selection overrides the "most recent data" option. The
@@ -581,7 +581,6 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             WaitControl.ShowWaitAnimator();
 
             //Reload timeperiod...
-            //Defect #155
             LoadTimePeriods = true;
             ResetDataView();
 
@@ -709,7 +708,6 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         /// <param name="e">Args</param>
         private void chkPreviewRecommendedSource_CheckedChanged(object sender, EventArgs e)
         {
-            //Defect#130
             chkRecSources.Checked = chkPreviewRecommendedSource.Checked;
 
             ShowCount();
