@@ -20,7 +20,7 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
     {
         LinkingWindow frmLinkingWindow = null;
         string LastDXMBrowsedLocation = string.Empty;
-        ToolTip Tooltip1 = new ToolTip();
+        ToolTip ButtonToolTip = new ToolTip();
 
         /// <summary>
         /// To process the input files both in SPO Files and Dissemination Files.
@@ -410,18 +410,18 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                             else if (selectedTableInfo.DenominatorTable.Select("DenominatorCol='" + CellIndex + "'").Length > 0)
                             {
                                 //Mouse is Currently on the Numerator Column
-                                string ShadeeDColumn = string.Empty;
+                                string shadedColumns = string.Empty;
                                 // A denominator column can serve several applied columns. Their
                                 // names are joined with commas.
                                 foreach (DataRow Dr in selectedTableInfo.DenominatorTable.Select("DenominatorCol='" + CellIndex + "'"))
                                 {
-                                    if (!string.IsNullOrEmpty(ShadeeDColumn))
+                                    if (!string.IsNullOrEmpty(shadedColumns))
                                     {
-                                        ShadeeDColumn += ",";
+                                        shadedColumns += ",";
                                     }
-                                    ShadeeDColumn += selectedTableInfo.GetCompleteColumnName(Convert.ToInt32(Dr["AppliedCol"]));
+                                    shadedColumns += selectedTableInfo.GetCompleteColumnName(Convert.ToInt32(Dr["AppliedCol"]));
                                 }
-                                StatusString = Utility.DenominatorForString + ": " + ShadeeDColumn;
+                                StatusString = Utility.DenominatorForString + ": " + shadedColumns;
                             }
                             RaiseStatusBarTextChangedEvent(StatusString);
                         }
@@ -829,8 +829,8 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
 
             if (cmbSPOFiles.SelectedItem != null)
             {
-                CrossTabInputFileInfo spoConvertedFilepath = InputFiles[cmbSPOFiles.SelectedIndex];
-                for (int i = 0; i < spoConvertedFilepath.Tables.Count; i++)
+                CrossTabInputFileInfo selectedFile = InputFiles[cmbSPOFiles.SelectedIndex];
+                for (int i = 0; i < selectedFile.Tables.Count; i++)
                 {
                     cmbTables.Items.Add("Table " + (i + 1).ToString());
                 }
@@ -892,15 +892,15 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
         {
             if (cmbTables.SelectedItem != null && cmbSPOFiles.SelectedItem != null)
             {
-                CrossTabTableInfo spoConvertedFilepath = InputFiles[cmbSPOFiles.SelectedIndex].Tables[cmbTables.SelectedIndex];
-                lblTblCaption.Text = spoConvertedFilepath.Caption;
+                CrossTabTableInfo selectedTableInfo = InputFiles[cmbSPOFiles.SelectedIndex].Tables[cmbTables.SelectedIndex];
+                lblTblCaption.Text = selectedTableInfo.Caption;
 
                 // Each header table is paired with a blank copy. The second grid of each pair
                 // shows the mapped values next to the source labels.
-                dgCol1.DataSource = spoConvertedFilepath.ColumnsHeaderTable;
-                dgCol2.DataSource = spoConvertedFilepath.BlankColumnsHeaderTable;
-                dgRow1.DataSource = spoConvertedFilepath.RowsHeaderTable;
-                dgRow2.DataSource = spoConvertedFilepath.BlankRowsHeaderTable;
+                dgCol1.DataSource = selectedTableInfo.ColumnsHeaderTable;
+                dgCol2.DataSource = selectedTableInfo.BlankColumnsHeaderTable;
+                dgRow1.DataSource = selectedTableInfo.RowsHeaderTable;
+                dgRow2.DataSource = selectedTableInfo.BlankRowsHeaderTable;
                 SetGridAppearance(dgCol1, true, false);
                 SetGridAppearance(dgCol2, true, false);
                 SetGridAppearance(dgRow1, true, false);
@@ -908,16 +908,16 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
 
                 // Runs before the grid setup in the try below, so the Default tab values are
                 // loaded even if loading the grid fails.
-                SetDefaultTabValues(spoConvertedFilepath);
+                SetDefaultTabValues(selectedTableInfo);
 
                 dgRow2.DisplayLayout.Override.ColumnAutoSizeMode = ColumnAutoSizeMode.AllRowsInBand;
                 dgRow2.DisplayLayout.Override.RowSizing = RowSizing.AutoFree;
 
                 try
                 {
-                    dgSPO.DataSource = spoConvertedFilepath.CompleteCrossTabTable;
-                    SetUGridForTableCaption(spoConvertedFilepath);
-                    SetGridForDenominatorCols(spoConvertedFilepath);
+                    dgSPO.DataSource = selectedTableInfo.CompleteCrossTabTable;
+                    SetUGridForTableCaption(selectedTableInfo);
+                    SetGridForDenominatorCols(selectedTableInfo);
 
                     try
                     {
@@ -936,7 +936,7 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                     //Refreshes the datilayout to display the updated data
                     dgCol1.Refresh();
                     dgCol2.Refresh();
-                    ResetSPOGridAppearenceForDenominator(spoConvertedFilepath);
+                    ResetSPOGridAppearenceForDenominator(selectedTableInfo);
                 }
                 catch (Exception ex)
                 {
@@ -944,7 +944,7 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                 }
 
                 // Runs outside the try, so cells are coloured even after an error was shown.
-                ScanSPOTableNChangeCellsColor(spoConvertedFilepath);
+                ScanSPOTableNChangeCellsColor(selectedTableInfo);
                 RaiseCrossTabClickedEvent(true);
             }
         }
@@ -1009,7 +1009,7 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
 
         private bool ScanNChangeCellsColor(CrossTabTableInfo selectedTableInfo, int rowIndex, int colIndex)
         {
-            Mapping mapp;
+            Mapping cellMapping;
             bool visible = false;//Default return value is False, since we have nothing to scan'
             int CellRow, CellCol;
             try
@@ -1021,10 +1021,10 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                     visible = false;
 
                     //To check whether the cell is referenced or unmapped
-                    mapp = selectedTableInfo.GetCellMapping(rowIndex, colIndex, _DBDatabase);
+                    cellMapping = selectedTableInfo.GetCellMapping(rowIndex, colIndex, _DBDatabase);
 
                     //If The cell is not referenced or not mapped either completely or partialy then change its color
-                    if (mapp == null || mapp.IsVaildMappedValues() == false)
+                    if (cellMapping == null || cellMapping.IsVaildMappedValues() == false)
                     {
                         visible = true;
                     }
@@ -1065,10 +1065,10 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
         /// </summary>
         private void SetGridForDenominatorCols(CrossTabTableInfo selectedTableInfo)
         {
-            Infragistics.Win.Appearance oAp = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance denominatorAppearance = new Infragistics.Win.Appearance();
             int CellIndex = 0;
 
-            oAp.BackColor = CrossTabSource.DenominatorColumnColor;
+            denominatorAppearance.BackColor = CrossTabSource.DenominatorColumnColor;
 
             foreach (DataRow dr in selectedTableInfo.DenominatorTable.Rows)
             {
@@ -1080,9 +1080,9 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                 // shading.
                 for (int RowIndex = selectedTableInfo.ColumnsHeaderTable.Rows.Count; RowIndex < dgSPO.Rows.Count; RowIndex++)
                 {
-                    // One Appearance object is shared by every shaded cell. Changing oAp later
+                    // One Appearance object is shared by every shaded cell. Changing denominatorAppearance later
                     // would change all of them together.
-                    dgSPO.Rows[RowIndex].Cells[CellIndex].Appearance = oAp;
+                    dgSPO.Rows[RowIndex].Cells[CellIndex].Appearance = denominatorAppearance;
                 }
             }
 
@@ -1110,8 +1110,8 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                 dgSPO.Rows[RowIndex].Appearance = captionAppearance;
                 // FontData belongs to the captionAppearance that all header rows share, so setting
                 // Bold here affects each of those rows.
-                Infragistics.Win.FontData Fd = dgSPO.Rows[RowIndex].Appearance.FontData;
-                Fd.Bold = Infragistics.Win.DefaultableBoolean.True;
+                Infragistics.Win.FontData fontData = dgSPO.Rows[RowIndex].Appearance.FontData;
+                fontData.Bold = Infragistics.Win.DefaultableBoolean.True;
             }
             // One-based count of the first data row. The check keeps Rows[rowIndex - 1] in range,
             // and rowIndex - 1 is the first data row.
@@ -2011,7 +2011,7 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
             {
                 rowIndex = dgSPO.Selected.Cells[0].Row.Index;
                 columnIndex = dgSPO.Selected.Cells[0].Column.Index;
-                frmMappedDataInfo FMap;
+                frmMappedDataInfo mappedDataInfo;
                 CrossTabTableInfo selectedTableInfo = GetSelectedTableInfo();
                 // Converts grid coordinates to data coordinates. Selecting a header cell gives
                 // negative indexes, and GetCellMapping is handed those as they are.
@@ -2021,8 +2021,8 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                 mapped = selectedTableInfo.GetCellMapping(rowIndex, columnIndex, _DBDatabase);
                 if (mapped != null)
                 {
-                    FMap = new frmMappedDataInfo();
-                    FMap.ShowDialog(mapped, Convert.ToString(dgSPO.Selected.Cells[0].Value));
+                    mappedDataInfo = new frmMappedDataInfo();
+                    mappedDataInfo.ShowDialog(mapped, Convert.ToString(dgSPO.Selected.Cells[0].Value));
                 }
             }
         }
@@ -2080,11 +2080,11 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
 
             // The old tooltip is disposed and replaced, so calling this more than once does not
             // stack tooltips.
-            if (Tooltip1 != null)
+            if (ButtonToolTip != null)
             {
-                Tooltip1.Dispose();
+                ButtonToolTip.Dispose();
             }
-            Tooltip1 = new ToolTip();
+            ButtonToolTip = new ToolTip();
             //Tabs
             lblSelectSPOFile.Text = DILanguage.GetLanguageString("SELECTFILE");
 
@@ -2112,9 +2112,9 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
             tbRows.Text = DILanguage.GetLanguageString("ROWS");
             tbSPO.Text = _MappingTabControlName;
 
-            Tooltip1.SetToolTip(btnArea, DILanguage.GetLanguageString("AREA"));
-            Tooltip1.SetToolTip(btnSource, DILanguage.GetLanguageString("SOURCE"));
-            Tooltip1.SetToolTip(btnTime, DILanguage.GetLanguageString("TIME"));
+            ButtonToolTip.SetToolTip(btnArea, DILanguage.GetLanguageString("AREA"));
+            ButtonToolTip.SetToolTip(btnSource, DILanguage.GetLanguageString("SOURCE"));
+            ButtonToolTip.SetToolTip(btnTime, DILanguage.GetLanguageString("TIME"));
 
         }
 
