@@ -406,20 +406,20 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
         /// </summary>
         private void UpdateDefaultCellMap()
         {
-            Mapping genearlMapping;
+            Mapping iusDefaultCellMap;
 
             if (LinkingWindowType == LinkingWindowType.Normal)
-                genearlMapping = NormalLinkIUSControl1.DefaultCellMap;
+                iusDefaultCellMap = NormalLinkIUSControl1.DefaultCellMap;
             else
-                genearlMapping = CrossTabLinkIUSControl1.DefaultCellMap;
+                iusDefaultCellMap = CrossTabLinkIUSControl1.DefaultCellMap;
 
 
             #region " -- Set Indicator -- "
 
-            if (!string.IsNullOrEmpty(genearlMapping.IndicatorGID))
+            if (!string.IsNullOrEmpty(iusDefaultCellMap.IndicatorGID))
             {
-                this.DefaultCellMap.IndicatorGID = genearlMapping.IndicatorGID;
-                this.DefaultCellMap.IndicatorName = genearlMapping.IndicatorName;
+                this.DefaultCellMap.IndicatorGID = iusDefaultCellMap.IndicatorGID;
+                this.DefaultCellMap.IndicatorName = iusDefaultCellMap.IndicatorName;
             }
             else
             {
@@ -430,10 +430,10 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
 
             #region " -- Set Unit -- "
 
-            if (!string.IsNullOrEmpty(genearlMapping.UnitGID))
+            if (!string.IsNullOrEmpty(iusDefaultCellMap.UnitGID))
             {
-                this.DefaultCellMap.UnitGID = genearlMapping.UnitGID;
-                this.DefaultCellMap.UnitName = genearlMapping.UnitName;
+                this.DefaultCellMap.UnitGID = iusDefaultCellMap.UnitGID;
+                this.DefaultCellMap.UnitName = iusDefaultCellMap.UnitName;
             }
             else
             {
@@ -444,11 +444,11 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
 
             #region " -- Set Subgroups -- "
 
-            if (!string.IsNullOrEmpty(genearlMapping.SubgroupValGID))
+            if (!string.IsNullOrEmpty(iusDefaultCellMap.SubgroupValGID))
             {
-                this.DefaultCellMap.SubgroupValGID = genearlMapping.SubgroupValGID;
-                this.DefaultCellMap.SubgroupVal = genearlMapping.SubgroupVal;
-                this.DefaultCellMap.Subgroups = genearlMapping.Subgroups;
+                this.DefaultCellMap.SubgroupValGID = iusDefaultCellMap.SubgroupValGID;
+                this.DefaultCellMap.SubgroupVal = iusDefaultCellMap.SubgroupVal;
+                this.DefaultCellMap.Subgroups = iusDefaultCellMap.Subgroups;
             }
             else
             {
