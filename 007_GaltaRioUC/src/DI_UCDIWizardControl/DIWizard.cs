@@ -42,7 +42,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         {
             InitializeComponent();
 
-            WizardPanels1 = new List<DIWizardPanel>();
+            WizardPanels = new List<DIWizardPanel>();
         }
 
         private const string INDICATOR = "Indicator";
@@ -55,9 +55,9 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         private const string TIMEPERIODFILTER = "TimeperiodFilter";
 
         private DIConnection DbConnection;
-        private DIQueries DbQueris;
+        private DIQueries DbQueries;
         private DataWizard DIDataWizard;
-        private List<DIWizardPanel> WizardPanels1;
+        private List<DIWizardPanel> WizardPanels;
         private DataWizard.DIDataWizardType WizardType;
         private DataWizardPanel.PanelType CurrentPage;
         private UserSelection TempUserSelection;
@@ -190,7 +190,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             this.Font = new Font(pref.Language.FontName, (float)pref.Language.FontSize, pref.Language.FontStyle);
 
             DbConnection = dIConnection;
-            DbQueris = dIQueries;
+            DbQueries = dIQueries;
             UserPreference = pref;
             
             DIDataWizard = new DataWizard(dIConnection, dIQueries, ref pref, this._StockFolderPath);
@@ -233,7 +233,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                                 iPanel.LoadDIWizardPanel(this._ImageFolderPath, DIDataWizard.DIWizardPanels[0]);
                                 iPanel.Size = new Size(this.Size.Width, 90);
                                 iPanel.Dock = DockStyle.Fill;
-                                WizardPanels1.Add(iPanel);
+                                WizardPanels.Add(iPanel);
                                 break;
                             case DataWizardPanel.PanelType.AreaPanel:
                                 DIWizardPanel aPanel = new DIWizardPanel();
@@ -241,7 +241,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                                 aPanel.LoadDIWizardPanel(this._ImageFolderPath, DIDataWizard.DIWizardPanels[1]);
                                 aPanel.Size = new Size(this.Size.Width, 90);
                                 aPanel.Dock = DockStyle.Fill;
-                                WizardPanels1.Add(aPanel);
+                                WizardPanels.Add(aPanel);
                                 break;
                             case DataWizardPanel.PanelType.TimePeriodPanel:
                                 DIWizardPanel tPanel = new DIWizardPanel();
@@ -249,7 +249,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                                 tPanel.LoadDIWizardPanel(this._ImageFolderPath, DIDataWizard.DIWizardPanels[2]);
                                 tPanel.Size = new Size(this.Size.Width, 90);
                                 tPanel.Dock = DockStyle.Fill;
-                                WizardPanels1.Add(tPanel);
+                                WizardPanels.Add(tPanel);
                                 break;
                             case DataWizardPanel.PanelType.SourcePanel:
                                 DIWizardPanel sPanel = new DIWizardPanel();
@@ -260,7 +260,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                                 sPanel.LoadDIWizardPanel(this._ImageFolderPath, DIDataWizard.DIWizardPanels[3]);
                                 sPanel.Size = new Size(this.Size.Width, 90);
                                 sPanel.Dock = DockStyle.Fill;
-                                WizardPanels1.Add(sPanel);
+                                WizardPanels.Add(sPanel);
                                 break;
                         }
                         break;
@@ -274,7 +274,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             gPanel.LoadDIWizardPanel(this._ImageFolderPath, DIDataWizard.DIWizardPanels[4]);
             gPanel.Size = new Size(this.Size.Width, 90);
             gPanel.Dock = DockStyle.Fill;
-            WizardPanels1.Add(gPanel);
+            WizardPanels.Add(gPanel);
 
             RenderPanel();
         }
@@ -321,9 +321,9 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             for (int i = 0; i < 5; i++)
             {
-                this.pnlWizard.Controls.Remove(this.WizardPanels1[i]);
+                this.pnlWizard.Controls.Remove(this.WizardPanels[i]);
             }
-            this.WizardPanels1.Clear();
+            this.WizardPanels.Clear();
             this.CreatePanels();
         }
 
@@ -433,11 +433,11 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             // the list opens pre-checked.
             if (DIDataWizard.AutoSelectRecords != null && DIDataWizard.AutoSelectRecords.ContainsKey(DataWizardPanel.PanelType.IndicatorPanel))
             {
-                this.lvwIndicator.LoadListViewControl(ListViewType.Indicator, this.DbConnection, this.DbQueris, true, this.UserPreference, DIDataWizard.GetNids(DataWizardPanel.PanelType.IndicatorPanel));
+                this.lvwIndicator.LoadListViewControl(ListViewType.Indicator, this.DbConnection, this.DbQueries, true, this.UserPreference, DIDataWizard.GetNids(DataWizardPanel.PanelType.IndicatorPanel));
             }
             else
             {
-                this.lvwIndicator.LoadListViewControl(ListViewType.Indicator, this.DbConnection, this.DbQueris, true, this.UserPreference);
+                this.lvwIndicator.LoadListViewControl(ListViewType.Indicator, this.DbConnection, this.DbQueries, true, this.UserPreference);
             }
 
             this.lvwIndicator.ClearFilterString();
@@ -461,7 +461,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                     this.trvIndicator.DITreeControl.AreaTreeDisplay = DI_UCTreeControl.TreeDisplayType.Name;
                     this.trvIndicator.GlobalColor = ColorTranslator.FromHtml(this.UserPreference.General.GlobalColor);
 
-                    this.trvIndicator.LoadTreeSelectionControl(this.DbConnection, this.DbQueris, this._LanguageFilePath, Path.Combine(this._StockFolderPath, "Temp"), this.UserPreference);
+                    this.trvIndicator.LoadTreeSelectionControl(this.DbConnection, this.DbQueries, this._LanguageFilePath, Path.Combine(this._StockFolderPath, "Temp"), this.UserPreference);
                     this.trvIndicator.HideIUSButtonOnly();                                    
                 }
 
@@ -490,11 +490,11 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             if (DIDataWizard.AutoSelectRecords != null && DIDataWizard.AutoSelectRecords.ContainsKey(DataWizardPanel.PanelType.AreaPanel))
             {
-                this.lvwArea.LoadListViewControl(ListViewType.Area, this.DbConnection, this.DbQueris, true, this.UserPreference, this.DIDataWizard.AutoSelectRecords[DataWizardPanel.PanelType.AreaPanel]);
+                this.lvwArea.LoadListViewControl(ListViewType.Area, this.DbConnection, this.DbQueries, true, this.UserPreference, this.DIDataWizard.AutoSelectRecords[DataWizardPanel.PanelType.AreaPanel]);
             }
             else
             {
-                this.lvwArea.LoadListViewControl(ListViewType.Area, this.DbConnection, this.DbQueris, true, this.UserPreference);
+                this.lvwArea.LoadListViewControl(ListViewType.Area, this.DbConnection, this.DbQueries, true, this.UserPreference);
             }
 
             this.lvwArea.ClearFilterString();
@@ -516,11 +516,11 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             if (DIDataWizard.AutoSelectRecords != null && DIDataWizard.AutoSelectRecords.ContainsKey(DataWizardPanel.PanelType.TimePeriodPanel))
             {
-                this.lvwTimePeriod.LoadListViewControl(ListViewType.TimePeriod, this.DbConnection, this.DbQueris, true, this.UserPreference, this.DIDataWizard.AutoSelectRecords[DataWizardPanel.PanelType.TimePeriodPanel]);
+                this.lvwTimePeriod.LoadListViewControl(ListViewType.TimePeriod, this.DbConnection, this.DbQueries, true, this.UserPreference, this.DIDataWizard.AutoSelectRecords[DataWizardPanel.PanelType.TimePeriodPanel]);
             }
             else
             {
-                this.lvwTimePeriod.LoadListViewControl(ListViewType.TimePeriod, this.DbConnection, this.DbQueris, true, this.UserPreference);
+                this.lvwTimePeriod.LoadListViewControl(ListViewType.TimePeriod, this.DbConnection, this.DbQueries, true, this.UserPreference);
             }
 
             this.lvwTimePeriod.ClearFilterString();
@@ -542,11 +542,11 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             if (DIDataWizard.AutoSelectRecords != null && DIDataWizard.AutoSelectRecords.ContainsKey(DataWizardPanel.PanelType.SourcePanel))
             {
-                this.lvwSource.LoadListViewControl(ListViewType.Source, this.DbConnection, this.DbQueris, true, this.UserPreference, this.DIDataWizard.AutoSelectRecords[DataWizardPanel.PanelType.SourcePanel]);
+                this.lvwSource.LoadListViewControl(ListViewType.Source, this.DbConnection, this.DbQueries, true, this.UserPreference, this.DIDataWizard.AutoSelectRecords[DataWizardPanel.PanelType.SourcePanel]);
             }
             else
             {
-                this.lvwSource.LoadListViewControl(ListViewType.Source, this.DbConnection, this.DbQueris, true, this.UserPreference);
+                this.lvwSource.LoadListViewControl(ListViewType.Source, this.DbConnection, this.DbQueries, true, this.UserPreference);
             }
 
             this.lvwSource.ClearFilterString();
@@ -569,7 +569,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
                     this.trvArea.ShowAreaLevelSelector = true;
                     this.trvArea.DITreeControl.AreaTreeDisplay = DI_UCTreeControl.TreeDisplayType.Name;
                     this.trvArea.GlobalColor = ColorTranslator.FromHtml(this.UserPreference.General.GlobalColor);
-                    this.trvArea.LoadTreeSelectionControl(this.DbConnection, this.DbQueris, this._LanguageFilePath, Path.Combine(this._StockFolderPath, "Temp"), this.UserPreference);
+                    this.trvArea.LoadTreeSelectionControl(this.DbConnection, this.DbQueries, this._LanguageFilePath, Path.Combine(this._StockFolderPath, "Temp"), this.UserPreference);
                 }
 
                 this.trvArea.SetItemsIntoSelectedList(this.UserPreference.UserSelection.AreaNIds);
@@ -705,7 +705,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             switch (filters)
             {
                 case DataWizard.Filters.SourceFilter:
-                    this.trvSourceFilter.LoadTreeFilterControl(this.RecommendedSources, this.DbConnection, this.DbQueris, ref this.UserPreference);
+                    this.trvSourceFilter.LoadTreeFilterControl(this.RecommendedSources, this.DbConnection, this.DbQueries, ref this.UserPreference);
                     this.trvSourceFilter.DataFilterType = TreeFilter.FilterType.Source;
                     // An invalid source filter is dropped from history, and its state is stored in
                     // DIDataWizard.IsValidSourceFilter. Data view navigation then runs again with
@@ -1193,15 +1193,15 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         /// </summary>
         private void RenderPanel()
         {
-            if (this.WizardPanels1 != null && WizardPanels1.Count == 5)
+            if (this.WizardPanels != null && WizardPanels.Count == 5)
             {
-                for (int i = 0; i < WizardPanels1.Count; i++)
+                for (int i = 0; i < WizardPanels.Count; i++)
                 {
-                    WizardPanels1[i].IsRTL = this._IsRTL;
+                    WizardPanels[i].IsRTL = this._IsRTL;
                 }
 
                 int ypoint = 0;
-                int height = WizardPanels1[0].Height;
+                int height = WizardPanels[0].Height;
 
                 pnlSelectionHeaders.Size = new Size(this.Width, pnlSelectionHeaders.Height);
                 pnlSelectionHeaders.Location = new Point(0, ypoint);
@@ -1209,18 +1209,18 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
                 for (int i = 0; i < 4; i++)
                 {
-                    this.WizardPanels1[i].Size = new Size(this.Width, height);
-                    this.WizardPanels1[i].Location = new Point(0, ypoint);
+                    this.WizardPanels[i].Size = new Size(this.Width, height);
+                    this.WizardPanels[i].Location = new Point(0, ypoint);
                     // Docking is cleared so the explicit Location takes effect.
-                    this.WizardPanels1[i].Dock = DockStyle.None;
-                    this.pnlWizard.Controls.Add(this.WizardPanels1[i]);
+                    this.WizardPanels[i].Dock = DockStyle.None;
+                    this.pnlWizard.Controls.Add(this.WizardPanels[i]);
                     ypoint += height;
                 }
 
-                WizardPanels1[4].Size = new Size(this.Width, height);
-                WizardPanels1[4].Location = new Point(0, ypoint);
-                WizardPanels1[4].Dock = DockStyle.None;
-                this.pnlWizard.Controls.Add(this.WizardPanels1[4]);
+                WizardPanels[4].Size = new Size(this.Width, height);
+                WizardPanels[4].Location = new Point(0, ypoint);
+                WizardPanels[4].Dock = DockStyle.None;
+                this.pnlWizard.Controls.Add(this.WizardPanels[4]);
                 ypoint += height;
             }
         }

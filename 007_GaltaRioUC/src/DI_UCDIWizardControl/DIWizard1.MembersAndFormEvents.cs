@@ -44,7 +44,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
         DIWizardBAL.DIWizardPanel.PanelType LastVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.Indicator;
         DIWizardBAL.DIWizardPanel.PanelType FirstVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.Data;
-        DIWizardBAL.DIWizardPanel.PanelType PreviewSelectioStep = DIWizardBAL.DIWizardPanel.PanelType.Data;
+        DIWizardBAL.DIWizardPanel.PanelType PreviewSelectionStep = DIWizardBAL.DIWizardPanel.PanelType.Data;
         
         int SelectedICNId = -2;
         List<int> NIdsFullPath = new List<int>();

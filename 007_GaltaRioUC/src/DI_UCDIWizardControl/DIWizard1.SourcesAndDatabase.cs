@@ -680,7 +680,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             lblSelectAll.Enabled = true;
             LastVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.Indicator;
             FirstVisitedPage = DIWizardBAL.DIWizardPanel.PanelType.Preview;
-            PreviewSelectioStep = DIWizardBAL.DIWizardPanel.PanelType.Preview;
+            PreviewSelectionStep = DIWizardBAL.DIWizardPanel.PanelType.Preview;
             IsGallerySelected = false;
             // The arrow images are loaded only if the file exists, so a missing image keeps the
             // current picture instead of throwing.

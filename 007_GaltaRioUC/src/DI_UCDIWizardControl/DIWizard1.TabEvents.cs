@@ -678,7 +678,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         private void lblPreviewSelectAll_Click(object sender, EventArgs e)
         {
             // Acts on the preview's selection step, not on the wizard page.
-            SelectAll(PreviewSelectioStep);
+            SelectAll(PreviewSelectionStep);
         }
 
         /// <summary>
@@ -688,7 +688,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
         /// <param name="e">Args</param>
         private void lblPreviewClearAll_Click(object sender, EventArgs e)
         {
-            ClearAll(PreviewSelectioStep);
+            ClearAll(PreviewSelectionStep);
         }
 
         /// <summary>

@@ -293,7 +293,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             // The presentation step and page are set before the navigation images load, since the
             // image choice below depends on the current step.
-            this.PreviewSelectioStep = DIWizardBAL.DIWizardPanel.PanelType.Presentation;
+            this.PreviewSelectionStep = DIWizardBAL.DIWizardPanel.PanelType.Presentation;
             DIDataWizard.SelectedPage = DIWizardBAL.DIWizardPanel.PanelType.Presentation;
 
            LoadPreviewNavigationImages(true, false);
@@ -323,7 +323,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
 
             LoadPreviewNavigationImages(false, true);
 
-            this.PreviewSelectioStep = DIWizardBAL.DIWizardPanel.PanelType.TimePeriod;
+            this.PreviewSelectionStep = DIWizardBAL.DIWizardPanel.PanelType.TimePeriod;
 
             lblPreviewClearAll.Visible = true;
             lblPreviewSelectAll.Visible = true;
@@ -363,7 +363,7 @@ namespace GaltaRio.UC.DI_UCDIWizardControl
             
             LoadPreviewNavigationImages(false, true);
 
-            this.PreviewSelectioStep = DIWizardBAL.DIWizardPanel.PanelType.SourceTab;
+            this.PreviewSelectionStep = DIWizardBAL.DIWizardPanel.PanelType.SourceTab;
             
             lblPreviewClearAll.Visible = true;
             lblPreviewSelectAll.Visible = true;
