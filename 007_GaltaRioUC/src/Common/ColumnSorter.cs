@@ -28,24 +28,24 @@ namespace GaltaRio.UC.Common
         /// Rows compare by the text of column m_CurrentColumn, using string.Compare's
         /// culture-sensitive ordering.
         /// </summary>
-        int IComparer.Compare(object p_Actual, Object p_Desried)
+        int IComparer.Compare(object p_First, Object p_Second)
         {
-            int m_Result = 0;
+            int result = 0;
             try
             {
                 if (m_SortOrder == SortOrder.Ascending)
                 {
-                    if (p_Actual is ListViewItem)
+                    if (p_First is ListViewItem)
                     {
-                        m_Result = string.Compare(((ListViewItem)p_Actual).SubItems[m_CurrentColumn].Text, ((ListViewItem)p_Desried).SubItems[m_CurrentColumn].Text);
+                        result = string.Compare(((ListViewItem)p_First).SubItems[m_CurrentColumn].Text, ((ListViewItem)p_Second).SubItems[m_CurrentColumn].Text);
                     }
                 }
                 else
                 {
                     // Descending order swaps the operands rather than negating the result.
-                    if (p_Actual is ListViewItem)
+                    if (p_First is ListViewItem)
                     {
-                        m_Result = string.Compare(((ListViewItem)p_Desried).SubItems[m_CurrentColumn].Text, ((ListViewItem)p_Actual).SubItems[m_CurrentColumn].Text);
+                        result = string.Compare(((ListViewItem)p_Second).SubItems[m_CurrentColumn].Text, ((ListViewItem)p_First).SubItems[m_CurrentColumn].Text);
                     }
 
                 }
@@ -56,7 +56,7 @@ namespace GaltaRio.UC.Common
 
             // Zero means equal. It is returned for non-ListViewItem input and whenever a lookup
             // throws, such as a column index past a row's subitems.
-            return m_Result;
+            return result;
         }
     }
 }

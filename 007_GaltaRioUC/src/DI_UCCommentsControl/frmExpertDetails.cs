@@ -17,13 +17,13 @@ namespace GaltaRio.UC.DI_UCCommentsControl
         private static readonly string[] CaptionKeys = { "NOTES_EXPERT", "EMAIL", "COUNTRY", "ORGANIZATION", "ORGANIZATION_TYPE" };
         private static readonly string[] Captions = { "Name", "E-mail", "Country", "Organization", "Organization type" };
 
-        private CommentsControl Owner1;
+        private CommentsControl CommentsOwner;
         private TableLayoutPanel tblDetails;
         private Button btnClose;
 
         public frmExpertDetails(string profileValues, CommentsControl owner)
         {
-            this.Owner1 = owner;
+            this.CommentsOwner = owner;
             this.InitializeComponent();
 
             // The first value is the profile NId, which is not shown.
@@ -53,7 +53,7 @@ namespace GaltaRio.UC.DI_UCCommentsControl
 
         private void frmExpertDetails_FormClosed(object sender, FormClosedEventArgs e)
         {
-            this.Owner1.frmDisposeExpert();
+            this.CommentsOwner.frmDisposeExpert();
         }
 
         private void InitializeComponent()
