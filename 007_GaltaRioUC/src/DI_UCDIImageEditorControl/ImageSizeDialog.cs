@@ -52,7 +52,7 @@ namespace GaltaRio.UC.DI_UCDIImageEditorControl
             // does nothing and the dialog stays open.
             if (this.er != null)
             {
-                this.er((object)this, e);
+                this.er(this, e);
                 this.DialogResult = DialogResult.Cancel;
             }
         }
