@@ -1630,12 +1630,12 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                 IsActivateSelectedValueEvent = false;
                 cmbUnit.Sorted = true;
 
-                DataTable tmpdata = DBDatabase.GetAllUnits(string.Empty);
-                DataRow EmptyRow = tmpdata.NewRow();
+                DataTable dataTable = DBDatabase.GetAllUnits(string.Empty);
+                DataRow EmptyRow = dataTable.NewRow();
                 EmptyRow["Unit_Name"] = "";
-                tmpdata.Rows.Add(EmptyRow);
+                dataTable.Rows.Add(EmptyRow);
 
-                cmbUnit.DataSource = tmpdata;
+                cmbUnit.DataSource = dataTable;
                 cmbUnit.DisplayMember = "Unit_Name";
                 cmbUnit.ValueMember = "Unit_GId";
                 IsActivateSelectedValueEvent = true;
@@ -1655,12 +1655,12 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
             {
                 IsActivateSelectedValueEvent = false;
                 cmbSubgroup.Sorted = true;
-                DataTable tmpdata = DBDatabase.GetAllSubgroupVals(string.Empty);
-                DataRow EmptyRow = tmpdata.NewRow();
+                DataTable dataTable = DBDatabase.GetAllSubgroupVals(string.Empty);
+                DataRow EmptyRow = dataTable.NewRow();
                 EmptyRow["Subgroup_Val"] = "";
-                tmpdata.Rows.Add(EmptyRow);
+                dataTable.Rows.Add(EmptyRow);
 
-                cmbSubgroup.DataSource = tmpdata;
+                cmbSubgroup.DataSource = dataTable;
                 cmbSubgroup.DisplayMember = "Subgroup_Val";
                 cmbSubgroup.ValueMember = "Subgroup_Val_GId";
                 IsActivateSelectedValueEvent = true;
@@ -1720,7 +1720,7 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
             string Text = string.Empty;
 
             e.DrawBackground();
-            ComboBox Cb;
+            ComboBox comboBox;
 
             //Check it's first item in dataview i.e. the empty item that is added
             try
@@ -1734,13 +1734,13 @@ namespace GaltaRio.UC.DI_UCDXCrossTabMappingControl
                 // item. Both keep only the background.
                 if (e.Index > 0)
                 {
-                    Cb = (ComboBox)sender;
+                    comboBox = (ComboBox)sender;
                     Font f = new Font(e.Font.FontFamily, e.Font.Size, FontStyle.Bold);
 
-                    Text = Convert.ToString(((DataRowView)Cb.Items[e.Index]).Row[displayColumnName]);
+                    Text = Convert.ToString(((DataRowView)comboBox.Items[e.Index]).Row[displayColumnName]);
 
                     //if this is a global object :: make it bold
-                    if (Convert.ToBoolean(((DataRowView)Cb.Items[e.Index]).Row[globalColumnName]))
+                    if (Convert.ToBoolean(((DataRowView)comboBox.Items[e.Index]).Row[globalColumnName]))
                     {
                         e.Graphics.FillRectangle(new SolidBrush(Color.White), rect);
 
