@@ -146,10 +146,10 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                 dtCloned = dt.Clone();
                 // An "--ALL--" row with id -1 is placed first. Index 0 therefore means no filter,
                 // and the ProfileNId setter selects index 0 when it is given "-1".
-                DataRow dr2 = dtCloned.NewRow();
-                dr2[0] = -1;
-                dr2[1] ="--"+ DILanguage.GetLanguageString("ALL") + "--";
-                dtCloned.Rows.Add(dr2);
+                DataRow allRow = dtCloned.NewRow();
+                allRow[0] = -1;
+                allRow[1] ="--"+ DILanguage.GetLanguageString("ALL") + "--";
+                dtCloned.Rows.Add(allRow);
 
                 dtCloned.Merge(dt.Copy());
 
@@ -396,7 +396,7 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                             if (iResult == 1)
                             {
                                 strSQL = GaltaRio.Lib.DI_LibDAL.Queries.Notes.Delete.DeleteFrmNotesData((DBQueries.DataPrefix + "Notes_Data"), sNIds);
-                                int iResult1 = DBConnection.ExecuteNonQuery(strSQL);
+                                DBConnection.ExecuteNonQuery(strSQL);
 
                                 if (iResult == 1)
                                 {
