@@ -391,8 +391,7 @@ namespace GaltaRio.UC.DI_UCGridControl
         public static void CheckNSetGlobalItems(UltraGrid grid, Color globalColor)
         {
             //If the active cell is having the "AllowEdit" value set then only set the brithgreen
-            //		color as the forecolor else set it to be black back. Done as a part of fix 
-            //		for issue 1346.
+            //		color as the forecolor else set it to be black back.
             if (grid.ActiveCell.Activation == Activation.AllowEdit)
             {
                 grid.DisplayLayout.Override.ActiveCellAppearance.ForeColor = globalColor;

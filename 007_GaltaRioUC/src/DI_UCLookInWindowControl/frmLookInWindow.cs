@@ -893,7 +893,6 @@ namespace GaltaRio.UC.DI_UCLookInWindowControl
             TooltipObj.SetToolTip(btnApply, DILanguage.GetLanguageString("Apply"));
             TooltipObj.SetToolTip(btnBrouseDatabase, DILanguage.GetLanguageString("BROWSE"));
             TooltipObj.SetToolTip(btn_Indicator_Unit_Subgroup, DILanguage.GetLanguageString("RETRIEVEUNITSUBPOP"));
-            //bug fix for 8821
             TooltipObj.SetToolTip(pictureBox2, DILanguage.GetLanguageString("SEARCH"));
 
             // The spreadsheet-button tooltip depends on the import file type. Other types leave it
