@@ -1018,8 +1018,8 @@ namespace GaltaRio.UC.DI_UCIUS
         {
             bool returnValue = true;
             int int_NId_IM = 0;
+            int int_NId_Unit = 0;
             int int_NId_SG = 0;
-            int int_NId_UnitL = 0;
             int int_NId_IUM = 0;
             IUSBuilder objIUS = new IUSBuilder(this.DBConnection, this.DBQueries);
 
@@ -1035,16 +1035,16 @@ namespace GaltaRio.UC.DI_UCIUS
                         // Convert.ToInt32 throws on a non-numeric field, and the catch below then
                         // reports it and fails the whole apply.
                         int_NId_IM = Convert.ToInt32(item.Split(',')[0]);
-                        int_NId_SG = Convert.ToInt32(item.Split(',')[1]);
-                        int_NId_UnitL = Convert.ToInt32(item.Split(',')[2]);
-                        int_NId_IUM = objIUS.GetIUSNid(int_NId_IM, int_NId_SG, int_NId_UnitL);
+                        int_NId_Unit = Convert.ToInt32(item.Split(',')[1]);
+                        int_NId_SG = Convert.ToInt32(item.Split(',')[2]);
+                        int_NId_IUM = objIUS.GetIUSNid(int_NId_IM, int_NId_Unit, int_NId_SG);
 
                         // A non-positive id means the combination is not yet stored, so it is
                         // inserted and its new id is collected; multi-select mode never adds
                         // already existing ids to the list.
                         if (int_NId_IUM <= 0)
                         {
-                            int_NId_IUM = objIUS.InsertIUS(int_NId_IM, int_NId_SG, int_NId_UnitL, 0L, 0L);
+                            int_NId_IUM = objIUS.InsertIUS(int_NId_IM, int_NId_Unit, int_NId_SG, 0L, 0L);
                             // InsertIUS is given zero for its last two arguments.
                             _SelectedIUSNids.Add(int_NId_IUM.ToString());
                         }
