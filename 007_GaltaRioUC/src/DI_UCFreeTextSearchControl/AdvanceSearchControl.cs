@@ -712,7 +712,7 @@ namespace GaltaRio.UC.DI_UCFreeTextSearchControl
                                 cboFrom.DropDownStyle = ComboBoxStyle.DropDownList;
                                 cboTo.DropDownStyle = ComboBoxStyle.DropDownList;
 
-                                cboFrom.Height = Convert.ToInt32(txt.Height);
+                                cboFrom.Height = txt.Height;
                                 cboTo.Height = cboFrom.Height;
 
                                 cboFrom.Width = Convert.ToInt32(txt.Width * 0.48);
