@@ -673,7 +673,7 @@ namespace GaltaRio.UC.DI_UCImagePagesTrayControl
             // The new pair goes one row below the panels tagged LoadedPageCount - 2 and
             // LoadedPageCount - 1, keeping their left positions so the two columns stay aligned.
             SecondLastPanel = GetPagePanelByTag(LoadedPageCount - 2);
-            top = SecondLastPanel.Top + SecondLastPanel.Height + 3;
+            top = SecondLastPanel.Top + SecondLastPanel.Height + Utility.PagePanelDistance;
             left = SecondLastPanel.Left;
 
             pnl = CreateImagePanel(top, left, LoadedPageCount);
@@ -685,7 +685,7 @@ namespace GaltaRio.UC.DI_UCImagePagesTrayControl
             pnl = CreateImagePanel(top, left, LoadedPageCount + 1);
             pnlPagesContainer.Controls.Add(pnl);
 
-            pnlLastPage.Top = pnl.Top + pnl.Height + 3;
+            pnlLastPage.Top = pnl.Top + pnl.Height + Utility.PagePanelDistance;
             lblLastPageNo.Text = pnlLastPage.Tag.ToString();
 
             if (addPageIntoCollection)
@@ -724,7 +724,7 @@ namespace GaltaRio.UC.DI_UCImagePagesTrayControl
                         this.LoadPage(pnlPage3, _SelectedDIBook.Pages[3]);
                         this.LoadPage(pnlLastPage, _SelectedDIBook.Pages[_SelectedDIBook.Pages.Count]);
                         // Fix for stratification issue
-                        pnlLastPage.Top = GetPagePanelByTag(3).Top + pnlPage3.Height + 3;
+                        pnlLastPage.Top = GetPagePanelByTag(3).Top + pnlPage3.Height + Utility.PagePanelDistance;
                         pnlLastPage.Tag = PageCount;
                         lblLastPageNo.Text = pnlLastPage.Tag.ToString();
 
