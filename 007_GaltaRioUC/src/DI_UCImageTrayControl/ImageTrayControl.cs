@@ -535,7 +535,7 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
 			{
 				string SelectedGalleryFileWPath = _SelectedImageFileName;
 
-				Panel s1 = (Panel)sender;
+				Panel targetPanel = (Panel)sender;
 
 				string _ClientLeftImagePanelTag = string.Empty;
 				string _ClientRightImagePanelTag = string.Empty;
@@ -549,20 +549,20 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
                     _ClientRightImagePanelTag = Convert.ToString(_ClientRightImagePanel.Tag);
                 }
 
-				if (Convert.ToString(s1.Tag) == _ClientLeftImagePanelTag || Convert.ToString(s1.Tag) == _ClientRightImagePanelTag)
+				if (Convert.ToString(targetPanel.Tag) == _ClientLeftImagePanelTag || Convert.ToString(targetPanel.Tag) == _ClientRightImagePanelTag)
 				{
-					foreach (Control cont in s1.Controls)
+					foreach (Control cont in targetPanel.Controls)
 					{
 						cont.Dispose();
 					}
-					if (s1.BackgroundImage != null)
+					if (targetPanel.BackgroundImage != null)
 					{
-						s1.BackgroundImage.Dispose();
+						targetPanel.BackgroundImage.Dispose();
 					}
 
 					if (Path.GetExtension(_SelectedImageFileName).ToLower() == ".swf".ToLower())
 					{
-						Utility.AddShockWaveFile(s1, _SelectedImageFileName);
+						Utility.AddShockWaveFile(targetPanel, _SelectedImageFileName);
 					}
 					else
 					{
@@ -570,15 +570,15 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
 						{
                             // For gallery files, the path reported to the host is the one returned
                             // by the utility and not the .jpg path.
-                            SelectedGalleryFileWPath = Utility.ShowGalleryImageInClientPanel(s1, SelectedGalleryFileList[_SelectedImageFileName], _PaperPageSize);
+                            SelectedGalleryFileWPath = Utility.ShowGalleryImageInClientPanel(targetPanel, SelectedGalleryFileList[_SelectedImageFileName], _PaperPageSize);
 						}
 						else
 						{
-							Utility.ShowImageInClientPanel(s1, _SelectedImageFileName, _PaperPageSize);
+							Utility.ShowImageInClientPanel(targetPanel, _SelectedImageFileName, _PaperPageSize);
 						}
 					}
 
-					RaiseClientPanelUpdatedEvent(Convert.ToInt32(s1.Tag), SelectedGalleryFileWPath);
+					RaiseClientPanelUpdatedEvent(Convert.ToInt32(targetPanel.Tag), SelectedGalleryFileWPath);
 				}
 			}
 		}
