@@ -112,12 +112,12 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
 
         private void AlignControls()
         {
-            // Panel width is the five control widths plus 6 gaps of 4 plus 10. With the designer
+            // Panel width is the five control widths plus 4 gaps of 6 plus 10. With the designer
             // sizes 73*4 + 136 = 428, plus 24 and 10 gives 462.
-            int num = (((this.cmdCancel.Width + this.cmdPrevious.Width) + this.cmbGoto.Width) + this.cmdNext.Width) + this.cmdFinish.Width;
-            int num2 = 4;
-            num += 6 * num2;
-            this.panel_NavigationBar.Width = num + 10;
+            int controlsWidth = (((this.cmdCancel.Width + this.cmdPrevious.Width) + this.cmbGoto.Width) + this.cmdNext.Width) + this.cmdFinish.Width;
+            int gapCount = 4;
+            controlsWidth += SPACE_BETWEEN_CONTROLS * gapCount;
+            this.panel_NavigationBar.Width = controlsWidth + 10;
             // In RTL the panel is pinned 10 pixels from the group box's left edge; otherwise it is
             // right-aligned with a 10-pixel margin. The child offsets below stay left-to-right
             // either way; any mirroring is left to the panel's Mirrored flag.
@@ -136,10 +136,10 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
             // Controls are laid out left to right in fixed order Cancel, Back, Goto, Next, Finish
             // with a 6-pixel gap (SPACE_BETWEEN_CONTROLS).
             this.cmdCancel.Left = 5;
-            this.cmdPrevious.Left = (this.cmdCancel.Left + this.cmdCancel.Width) + 6;
-            this.cmbGoto.Left = (this.cmdPrevious.Left + this.cmdPrevious.Width) + 6;
-            this.cmdNext.Left = (this.cmbGoto.Left + this.cmbGoto.Width) + 6;			
-            this.cmdFinish.Left = (this.cmdNext.Left + this.cmdNext.Width) + 6;
+            this.cmdPrevious.Left = (this.cmdCancel.Left + this.cmdCancel.Width) + SPACE_BETWEEN_CONTROLS;
+            this.cmbGoto.Left = (this.cmdPrevious.Left + this.cmdPrevious.Width) + SPACE_BETWEEN_CONTROLS;
+            this.cmdNext.Left = (this.cmbGoto.Left + this.cmbGoto.Width) + SPACE_BETWEEN_CONTROLS;			
+            this.cmdFinish.Left = (this.cmdNext.Left + this.cmdNext.Width) + SPACE_BETWEEN_CONTROLS;
             base.Refresh();
         }
 
@@ -164,8 +164,8 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
         {
             // All four buttons share this handler and are told apart by control name, so renaming
             // a button in the designer silently stops its event from firing.
-            string str = ((Control) sender).Name.ToLower();
-            switch (str)
+            string buttonName = ((Control) sender).Name.ToLower();
+            switch (buttonName)
             {
                 case "cmdnext":
                     this.ShowNextStep();
@@ -276,7 +276,7 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
         /// </summary>
         private int GetButtonWidth(string text, bool showTextAsToolTip)
         {
-            int num2;
+            int buttonWidth;
             Bitmap image = new Bitmap(1, 1);
             Graphics graphics = Graphics.FromImage(image);
             int width = Convert.ToInt32(graphics.MeasureString(text, this.cmbGoto.Font).Width);
@@ -288,13 +288,13 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
             }
             if ((4 + width) < this._diprop_ButtonWidthMin)
             {
-                num2 = this._diprop_ButtonWidthMin;
+                buttonWidth = this._diprop_ButtonWidthMin;
             }
             else
             {
-                num2 = 4 + width;
+                buttonWidth = 4 + width;
             }
-            return num2;
+            return buttonWidth;
         }
 
         private void InitializeComponent()
@@ -432,7 +432,7 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
         private void SetFomsCollection()
         {
             string parent = string.Empty;
-            int num = 0;
+            int widestWidth = 0;
             int buttonWidth = 0;
             if (this._diprop_SetForms != null)
             {
@@ -446,15 +446,15 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
                 {
                     this.cmbGoto.Items.Add(new ValueDescriptionPair(this._diprop_SetForms[i, 1], this._diprop_SetForms[i, 0]));
                     buttonWidth = this.GetButtonWidth(this._diprop_SetForms[i, 1], false);
-                    if (num < buttonWidth)
+                    if (widestWidth < buttonWidth)
                     {
-                        num = buttonWidth;
+                        widestWidth = buttonWidth;
                     }
                 }
                 // The combo is widened to the widest entry plus 20, e.g. a widest entry of 120
                 // gives 140, so AlignControls must run afterwards to reposition the controls after
                 // it.
-                this.cmbGoto.Width = num + 20;
+                this.cmbGoto.Width = widestWidth + 20;
                 this.AlignControls();
                 foreach (ValueDescriptionPair pair in this.cmbGoto.Items)
                 {
