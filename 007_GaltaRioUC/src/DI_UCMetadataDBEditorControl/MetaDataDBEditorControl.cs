@@ -71,40 +71,34 @@ namespace GaltaRio.UC.DI_UCMetadataDBEditorControl
 
         private int GetAreaCount()
         {
-            int iArea = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Area, string.Empty).ToString());
-            return iArea;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Area, string.Empty));
         }
 
         private int GetIndicatorCount()
         {
-            int iIndicator = (int)DBConnection.ExecuteScalarSqlQuery( DIQueries.GetTableRecordsCount(DBQueries.TablesName.Indicator.ToString(), string.Empty));
-            return iIndicator;
+            return (int)DBConnection.ExecuteScalarSqlQuery( DIQueries.GetTableRecordsCount(DBQueries.TablesName.Indicator, string.Empty));
         }
 
         private int GetIUSCOunt()
         {
-            int IUS = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorUnitSubgroup.ToString(), string.Empty));
-            return IUS;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorUnitSubgroup, string.Empty));
         }
 
         private int GetTimeperiodCount()
         {
-            int iTime = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.TimePeriod.ToString(), string.Empty));
-            return iTime;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.TimePeriod, string.Empty));
         }
 
         private int GetSourceCount()
         {
             // Sources are counted in the classifications table filtered by the source type text,
             // so this total is a subset of the classifications count.
-            int iSource = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorClassifications.ToString(), "IC_Type=" + DIQueries.ICTypeText[ICType.Source]));
-            return iSource;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorClassifications, "IC_Type=" + DIQueries.ICTypeText[ICType.Source]));
         }
 
         private int GetDataCount()
         {
-            int iData = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Data.ToString(), string.Empty));
-            return iData;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Data, string.Empty));
         }
 
         #endregion

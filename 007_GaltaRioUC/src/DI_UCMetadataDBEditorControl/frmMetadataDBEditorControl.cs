@@ -222,52 +222,38 @@ namespace GaltaRio.UC.DI_UCMetadataDBEditorControl
 
         private int GetAreaCount()
         {
-            int _AreaCount = 0;
             // The scalar is unboxed straight to int, so the provider must return an Int32 count,
             // or this throws.
-            _AreaCount = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Area, string.Empty).ToString());
-            return _AreaCount;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Area, string.Empty));
         }
 
         private int GetIndicatorCount()
         {
-            int _IndicatorCount = 0;
-            _IndicatorCount = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Indicator.ToString(), string.Empty));
-            return _IndicatorCount;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Indicator, string.Empty));
 
         }
 
         private int GetIUSCOunt()
         {
-            int _IusCount = 0;
-            _IusCount = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorUnitSubgroup.ToString(), string.Empty));
-            return _IusCount;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorUnitSubgroup, string.Empty));
         }
 
         private int GetTimeperiodCount()
         {
 
-            int _TimeperiodCount = 0;
-            _TimeperiodCount = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.TimePeriod.ToString(), string.Empty));
-            return _TimeperiodCount;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.TimePeriod, string.Empty));
         }
 
         private int GetSourceCount()
         {
-            int _SourceCount = 0;
             // Counts only the classification rows whose IC_Type matches the Source entry of
             // DIQueries.ICTypeText.
-            _SourceCount = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorClassifications.ToString(), "IC_Type=" + DIQueries.ICTypeText[ICType.Source]));
-
-            return _SourceCount;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.IndicatorClassifications, "IC_Type=" + DIQueries.ICTypeText[ICType.Source]));
         }
 
         private int GetDataCount()
         {
-            int _DataCount = 0;
-            _DataCount = (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Data.ToString(), string.Empty));
-
-            return _DataCount;
+            return (int)DBConnection.ExecuteScalarSqlQuery(DIQueries.GetTableRecordsCount(DBQueries.TablesName.Data, string.Empty));
         }
 
 
