@@ -99,11 +99,11 @@ namespace GaltaRio.UC.DI_UCNameDescriptionControl
         {
             if (!string.IsNullOrEmpty(id))
             {
-                foreach (object obj2 in this.uGrid1.Rows.All)
+                foreach (object shownRow in this.uGrid1.Rows.All)
                 {
-                    if (obj2.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridGroupByRow))
+                    if (shownRow.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridGroupByRow))
                     {
-                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in ((Infragistics.Win.UltraWinGrid.UltraGridGroupByRow) obj2).Rows)
+                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in ((Infragistics.Win.UltraWinGrid.UltraGridGroupByRow) shownRow).Rows)
                         {
                             // Column 4 is the hidden ID column. IDs are compared as strings, and
                             // the first match wins.
@@ -117,9 +117,9 @@ namespace GaltaRio.UC.DI_UCNameDescriptionControl
                             }
                         }
                     }
-                    else if (obj2.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridRow))
+                    else if (shownRow.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridRow))
                     {
-                        Infragistics.Win.UltraWinGrid.UltraGridRow gridRow = (Infragistics.Win.UltraWinGrid.UltraGridRow) obj2;
+                        Infragistics.Win.UltraWinGrid.UltraGridRow gridRow = (Infragistics.Win.UltraWinGrid.UltraGridRow) shownRow;
                         if (gridRow.Cells[this.uGrid1.DisplayLayout.Bands[0].Columns[4]].Value.ToString() == id)
                         {
                             gridRow.Selected = true;
@@ -152,24 +152,24 @@ namespace GaltaRio.UC.DI_UCNameDescriptionControl
                 // and sorting they read 1, 2, 3 down the screen. With three items, two under one
                 // heading and one under another, the first heading's rows get 1 and 2 and the
                 // other gets 3.
-                int num = 1;
+                int serialNumber = 1;
                 // Rows.All yields group-by rows when grouping is active and plain data rows
                 // otherwise, so both shapes are handled. Rows nested inside a group are only
                 // reached through the group's own Rows.
-                foreach (object obj2 in this.uGrid1.Rows.All)
+                foreach (object shownRow in this.uGrid1.Rows.All)
                 {
-                    if (obj2.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridGroupByRow))
+                    if (shownRow.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridGroupByRow))
                     {
-                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in ((Infragistics.Win.UltraWinGrid.UltraGridGroupByRow) obj2).Rows)
+                        foreach (Infragistics.Win.UltraWinGrid.UltraGridRow row in ((Infragistics.Win.UltraWinGrid.UltraGridGroupByRow) shownRow).Rows)
                         {
-                            row.Cells[this.uGrid1.DisplayLayout.Bands[0].Columns[0]].Value = num++;
+                            row.Cells[this.uGrid1.DisplayLayout.Bands[0].Columns[0]].Value = serialNumber++;
                             row.Selected = false;
                         }
                     }
-                    else if (obj2.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridRow))
+                    else if (shownRow.GetType() == typeof(Infragistics.Win.UltraWinGrid.UltraGridRow))
                     {
-                        ((Infragistics.Win.UltraWinGrid.UltraGridRow) obj2).Cells[this.uGrid1.DisplayLayout.Bands[0].Columns[0]].Value = num++;
-                        ((Infragistics.Win.UltraWinGrid.UltraGridRow) obj2).Selected = false;
+                        ((Infragistics.Win.UltraWinGrid.UltraGridRow) shownRow).Cells[this.uGrid1.DisplayLayout.Bands[0].Columns[0]].Value = serialNumber++;
+                        ((Infragistics.Win.UltraWinGrid.UltraGridRow) shownRow).Selected = false;
                     }
                 }
                 if (this.uGrid1.ActiveRow != null)
