@@ -599,8 +599,6 @@ namespace GaltaRio.UC.DI_UCOnlineDatabaseBrowserControl
 		/// </summary>
 		private bool ValidateFields()
 		{
-			bool flag = true;
-
 			if (this.txtConnectionName.Text.Trim().Length == 0)
 			{
 				GaltaRio.UC.DI_UCMessageBoxControl.MessageBoxControl.ShowMsg(DIMessage.ENTRY_CANNOT_BE_BLANK, Msg_IconType.INFORMATION, Msg_ButtonType.OK);
@@ -645,7 +643,7 @@ namespace GaltaRio.UC.DI_UCOnlineDatabaseBrowserControl
 						return false;
 					}
 				}
-				return flag;
+				return true;
 			}
 		}
 		/// <summary>
