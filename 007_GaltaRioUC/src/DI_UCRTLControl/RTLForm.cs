@@ -82,9 +82,7 @@ namespace GaltaRio.UC.DI_UCRTLControl
         {
             get
             {
-                CreateParams cp = new CreateParams();
-
-                cp = base.CreateParams;
+                CreateParams cp = base.CreateParams;
 
                 if (Mirrored)
                 {

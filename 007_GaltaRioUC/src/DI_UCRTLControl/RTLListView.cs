@@ -85,9 +85,7 @@ namespace GaltaRio.UC.DI_UCRTLControl
         {
             get
             {
-                CreateParams cp = new
-                CreateParams();
-                cp = base.CreateParams;
+                CreateParams cp = base.CreateParams;
                 if (Mirrored)
                 {
                     cp.ExStyle |= WS_EX_LAYOUTRTL;

@@ -33,8 +33,7 @@ namespace GaltaRio.UC.DI_UCRTLControl
         {
             get
             {
-                CreateParams cp = new CreateParams();
-                cp = base.CreateParams;
+                CreateParams cp = base.CreateParams;
                 if (this.Mirrored)
                 {
                     cp.ExStyle = cp.ExStyle | WS_EX_LAYOUTRTL;

@@ -53,8 +53,7 @@ namespace GaltaRio.UC.DI_UCRTLControl
         {
             get
             {
-                CreateParams cp = new CreateParams();
-                cp = base.CreateParams;
+                CreateParams cp = base.CreateParams;
 
                 if (this.Mirrored)
                 {

@@ -38,9 +38,7 @@ namespace GaltaRio.UC.DI_UCRTLControl
 
     protected override CreateParams CreateParams {
       get {
-        CreateParams cp = new CreateParams();
-        // Replaces the fresh instance, so styles from the base class are kept.
-        cp = base.CreateParams;
+        CreateParams cp = base.CreateParams;
         // when the mirroring is set to true then only set the parameter
         if (Mirrored) {
           // shouldnt not be in the designmode
