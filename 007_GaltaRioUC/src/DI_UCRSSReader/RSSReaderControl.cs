@@ -559,11 +559,11 @@ namespace GaltaRio.UC.DI_UCRSSReader
 
                         if (string.IsNullOrEmpty(PageNumber.ToString()) || PageNumber < 1)
                         {
-                            decimal temp;
+                            decimal pageCount;
                             // The last page is ceil(count / 5). For example, 12 items give 2.4,
                             // which rounds up to page 3.
-                            temp = (Convert.ToDecimal(RSSItemsList.Count) / Convert.ToDecimal(5));
-                            rssPanel.Tag = PageNumber = Convert.ToInt32(Math.Ceiling(temp));
+                            pageCount = (Convert.ToDecimal(RSSItemsList.Count) / Convert.ToDecimal(5));
+                            rssPanel.Tag = PageNumber = Convert.ToInt32(Math.Ceiling(pageCount));
                         }
                         SetRSSNewsItems(PageNumber, rssPanel, RSSItemsList);
                     }
