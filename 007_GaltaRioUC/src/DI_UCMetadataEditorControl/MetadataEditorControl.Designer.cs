@@ -976,7 +976,7 @@ namespace GaltaRio.UC.DI_UCMetadataEditorControl
                 {
                     int c = dom.DocumentElement.Name.IndexOf(':');
                     string attr = dom.DocumentElement.Name.Substring(0, c);
-                    Manager.AddNamespace(attr, dom.DocumentElement.Attributes.GetNamedItem("xmlns:" + attr).Value.ToString());
+                    Manager.AddNamespace(attr, dom.DocumentElement.Attributes.GetNamedItem("xmlns:" + attr).Value);
                 }
                 else
                 {

@@ -186,7 +186,7 @@ namespace GaltaRio.UC.DI_UCRSSReader
             }
             catch (Exception ex)
             {
-                Console.Write(ex.Message.ToString());
+                Console.Write(ex.Message);
             }
         }
 
@@ -299,7 +299,7 @@ namespace GaltaRio.UC.DI_UCRSSReader
                             {
                                 // The thumbnail is optional. Its absence becomes an empty string
                                 // instead of aborting the load.
-                                objRssItem.Thumbnail = rssItem["media:thumbnail"].Attributes["url"].Value.ToString().Trim();
+                                objRssItem.Thumbnail = rssItem["media:thumbnail"].Attributes["url"].Value.Trim();
                             }
                             catch (Exception)
                             {
@@ -500,7 +500,7 @@ namespace GaltaRio.UC.DI_UCRSSReader
 
                 if (((LinkLabel)sender).Links.Count > 0)
                 {
-                    info = ((LinkLabel)sender).Text.ToString();
+                    info = ((LinkLabel)sender).Text;
                     if (RSSItemClicked != null)
                     {
                         // The selected tab's Tag holds that feed's item list, set in AddFeed.
