@@ -61,7 +61,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			this.cmdBut4.Size = new System.Drawing.Size(73, 21);
 			this.cmdBut4.TabIndex = 9;
 			this.cmdBut4.Text = "Button4";
-			this.cmdBut4.Click += new System.EventHandler(this.cmdBut1_Click);
+			this.cmdBut4.Click += new System.EventHandler(this.cmdButton_Click);
 			// 
 			// cmdBut3
 			// 
@@ -71,7 +71,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			this.cmdBut3.Size = new System.Drawing.Size(73, 21);
 			this.cmdBut3.TabIndex = 8;
 			this.cmdBut3.Text = "Button3";
-			this.cmdBut3.Click += new System.EventHandler(this.cmdBut1_Click);
+			this.cmdBut3.Click += new System.EventHandler(this.cmdButton_Click);
 			// 
 			// panelButtons
 			// 
@@ -93,7 +93,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			this.cmdBut2.Size = new System.Drawing.Size(73, 21);
 			this.cmdBut2.TabIndex = 7;
 			this.cmdBut2.Text = "Button2";
-			this.cmdBut2.Click += new System.EventHandler(this.cmdBut1_Click);
+			this.cmdBut2.Click += new System.EventHandler(this.cmdButton_Click);
 			// 
 			// cmdBut1
 			// 
@@ -103,7 +103,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			this.cmdBut1.Size = new System.Drawing.Size(73, 21);
 			this.cmdBut1.TabIndex = 6;
 			this.cmdBut1.Text = "Button1";
-			this.cmdBut1.Click += new System.EventHandler(this.cmdBut1_Click);
+			this.cmdBut1.Click += new System.EventHandler(this.cmdButton_Click);
 			// 
 			// ImageList1
 			// 

@@ -691,7 +691,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 		/// the show method. The meaning of a position depends on meMsgButtonType: position 3 is
 		/// Apply, Retry, Cancel or No, depending on the layout.
 		/// </summary>
-		private void cmdBut1_Click(object sender, System.EventArgs e)
+		private void cmdButton_Click(object sender, System.EventArgs e)
 		{
 			int iButton = 0;
 			// Matches the lower-cased control Name against the CMDBUT constants, so the designer

@@ -160,7 +160,7 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
             }
         }
 
-        private void cmdNext_Click(object sender, EventArgs e)
+        private void cmdNavigation_Click(object sender, EventArgs e)
         {
             // All four buttons share this handler and are told apart by control name, so renaming
             // a button in the designer silently stops its event from firing.
@@ -321,7 +321,7 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
 			this.cmdNext.Size = new System.Drawing.Size(73, 21);
 			this.cmdNext.TabIndex = 22;
 			this.cmdNext.Text = "Next";
-			this.cmdNext.Click += new System.EventHandler(this.cmdNext_Click);
+			this.cmdNext.Click += new System.EventHandler(this.cmdNavigation_Click);
 			// 
 			// cmdPrevious
 			// 
@@ -332,7 +332,7 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
 			this.cmdPrevious.Size = new System.Drawing.Size(73, 21);
 			this.cmdPrevious.TabIndex = 21;
 			this.cmdPrevious.Text = "Previous";
-			this.cmdPrevious.Click += new System.EventHandler(this.cmdNext_Click);
+			this.cmdPrevious.Click += new System.EventHandler(this.cmdNavigation_Click);
 			// 
 			// cmdCancel
 			// 
@@ -343,7 +343,7 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
 			this.cmdCancel.Size = new System.Drawing.Size(73, 21);
 			this.cmdCancel.TabIndex = 20;
 			this.cmdCancel.Text = "Cancel";
-			this.cmdCancel.Click += new System.EventHandler(this.cmdNext_Click);
+			this.cmdCancel.Click += new System.EventHandler(this.cmdNavigation_Click);
 			// 
 			// cmbGoto
 			// 
@@ -389,7 +389,7 @@ namespace GaltaRio.UC.DI_UCNavigationBarControl
 			this.cmdFinish.Size = new System.Drawing.Size(73, 21);
 			this.cmdFinish.TabIndex = 23;
 			this.cmdFinish.Text = "Finish";
-			this.cmdFinish.Click += new System.EventHandler(this.cmdNext_Click);
+			this.cmdFinish.Click += new System.EventHandler(this.cmdNavigation_Click);
 			// 
 			// DI5_NavigationBar
 			// 
