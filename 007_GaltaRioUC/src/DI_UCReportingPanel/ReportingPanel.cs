@@ -487,9 +487,9 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                     string tempBitmapImage = System.IO.Path.Combine(TempFolder, tempPresentationFileNameWithoutExtn + ".bmp");
 
                     //for inline images
-                    for (int kk = 1; kk <= _WordControl.Images().Count; kk++)
+                    for (int imageIndex = 1; imageIndex <= _WordControl.Images().Count; imageIndex++)
                     {
-                        Word.InlineShape imgShapObj = _WordControl.Images().Item(kk);
+                        Word.InlineShape imgShapObj = _WordControl.Images().Item(imageIndex);
 
                         if (!string.IsNullOrEmpty(imgShapObj.AlternativeText))
                         {
@@ -506,7 +506,7 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                                 _WordControl.DeleteImage();
                                 moExcel.CopyPresentationObject(PresentationType == Presentation.PresentationType.Chart ? clsExcel.PresentationType.Graph : (clsExcel.PresentationType)PresentationType, tempPresentationPath);
 
-                                PasteReport(PresentationType, Path.Combine(presentationFolder, basePresentationFileNameWithoutExtn + ".xls"), kk);
+                                PasteReport(PresentationType, Path.Combine(presentationFolder, basePresentationFileNameWithoutExtn + ".xls"), imageIndex);
                                 
                                 // Inline pictures are restored to the stored range start and end
                                 // (columns 1 and 2 of ImageInfo).
