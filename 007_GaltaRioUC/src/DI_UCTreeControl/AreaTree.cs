@@ -50,7 +50,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
 
         protected override string GenerateTagValue(DataRow row)
         {
-            return row["Area_NId"].ToString() + "\\n" + row["Area_Name"].ToString() + "\\n" + row["Area_ID"].ToString() + "\\n" + row["Area_GId"].ToString() + "\\n" + row["Area_Level"].ToString();
+            return row["Area_NId"].ToString() + Constants.NodeTagDelimiter + row["Area_Name"].ToString() + Constants.NodeTagDelimiter + row["Area_ID"].ToString() + Constants.NodeTagDelimiter + row["Area_GId"].ToString() + Constants.NodeTagDelimiter + row["Area_Level"].ToString();
         }
 
        
@@ -106,7 +106,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
         internal override string GetGID(string tagValue)
         {
             string returnValue = String.Empty;
-            string[] delimited = new string[] { "\\n" };
+            string[] delimited = new string[] { Constants.NodeTagDelimiter };
 
             try
             {
@@ -115,7 +115,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
                 // The GId is the fourth field.
                 if (keys.Length >= 4)
                 {
-                    returnValue = keys.GetValue(3).ToString();
+                    returnValue = keys.GetValue(Constants.AreaGIDColumnIndex).ToString();
                 }
             }
             catch (Exception)
@@ -129,7 +129,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
         internal override string GetID(string tagValue)
         {
             string returnValue = string.Empty;
-            string[] delimited = new string[] { "\\n" }; 
+            string[] delimited = new string[] { Constants.NodeTagDelimiter }; 
             
             try
             {
@@ -138,7 +138,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
                 // The ID is the third field.
                 if (keys.Length >= 2)
                 {
-                    returnValue = keys.GetValue(2).ToString();
+                    returnValue = keys.GetValue(Constants.AreaIdColumnIndex).ToString();
                 }
             }
             catch (Exception)
@@ -151,7 +151,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
         internal override string GetLevel(string tagValue)
         {
             string returnValue = string.Empty;
-            string[] delimited = new string[] { "\\n" };
+            string[] delimited = new string[] { Constants.NodeTagDelimiter };
 
             try
             {
@@ -160,7 +160,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
                 // The level is the fifth field.
                 if (keys.Length >= 4)
                 {
-                    returnValue = keys.GetValue(4).ToString();
+                    returnValue = keys.GetValue(Constants.AreaLevelColumnIndex).ToString();
                 }
             }
             catch (Exception)
@@ -173,7 +173,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
         internal override string GetNameValue(string tagValue)
         {
             string returnValue = string.Empty;
-            string[] delimited = new string[] { "\\n" };
+            string[] delimited = new string[] { Constants.NodeTagDelimiter };
 
             try
             {
@@ -181,7 +181,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
 
                 if (keys.Length >= 1)
                 {
-                    returnValue = keys.GetValue(1).ToString();
+                    returnValue = keys.GetValue(Constants.AreaNameColumnIndex).ToString();
                 }
             }
             catch (Exception)

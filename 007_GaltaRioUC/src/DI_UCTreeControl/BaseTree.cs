@@ -580,11 +580,11 @@ namespace GaltaRio.UC.DI_UCTreeControl
 
             try
             {
-                string[] keys = tagValue.Split("\\n".ToCharArray());
+                string[] keys = tagValue.Split(Constants.NodeTagDelimiter.ToCharArray());
 
                 if (keys.Length > 0)
                 {
-                    returnValue = Convert.ToInt32(keys.GetValue(0));
+                    returnValue = Convert.ToInt32(keys.GetValue(Constants.NidColumnIndex));
                 }
             }
             catch (Exception)

@@ -90,7 +90,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
 
         protected override string GenerateTagValue(DataRow row)
         {
-            return row["IC_NId"].ToString() + "\\n" + row["IC_Name"].ToString() + "\\n" + row["IC_GId"].ToString();
+            return row["IC_NId"].ToString() + Constants.NodeTagDelimiter + row["IC_Name"].ToString() + Constants.NodeTagDelimiter + row["IC_GId"].ToString();
         }
                 
         #endregion  Protected Methods
@@ -110,7 +110,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
         internal override string GetGID(string tagValue)
         {
             string returnValue = String.Empty;
-            string[] delimited = new string[] { "\\n" };
+            string[] delimited = new string[] { Constants.NodeTagDelimiter };
 
             try
             {
@@ -120,7 +120,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
                 // string.
                 if (keys.Length >= 3)
                 {
-                    returnValue = keys.GetValue(2).ToString();
+                    returnValue = keys.GetValue(Constants.ICGIDColumnIndex).ToString();
                 }
             }
             catch (Exception)
@@ -143,7 +143,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
         internal override string GetNameValue(string tagValue)
         {
             string returnValue = string.Empty;
-            string[] delimited = new string[] { "\\n" };
+            string[] delimited = new string[] { Constants.NodeTagDelimiter };
 
             try
             {
@@ -151,7 +151,7 @@ namespace GaltaRio.UC.DI_UCTreeControl
 
                 if (keys.Length >= 1)
                 {
-                    returnValue = keys.GetValue(1).ToString();
+                    returnValue = keys.GetValue(Constants.ICNameColumnIndex).ToString();
                 }
             }
             catch (Exception)
