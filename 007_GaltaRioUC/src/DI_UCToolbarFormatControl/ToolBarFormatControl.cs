@@ -196,12 +196,12 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
             {
                 tsAlignCenter.Checked = false;
                 tsAlignRight.Checked = false;
-                tsAlignLeft.Image =(Bitmap)LoadFromResource("Alignleft_checked");
+                tsAlignLeft.Image =LoadFromResource("Alignleft_checked");
                 lblPreview.TextAlign = ContentAlignment.MiddleLeft;
             }
             else
             {
-                tsAlignLeft.Image =(Bitmap)LoadFromResource("Alignleft_normal");
+                tsAlignLeft.Image =LoadFromResource("Alignleft_normal");
             }
         }
 
@@ -223,12 +223,12 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
             {
                 tsAlignLeft.Checked = false;
                 tsAlignRight.Checked = false;
-                tsAlignCenter.Image = (Bitmap)LoadFromResource("CenterAlign_checked");
+                tsAlignCenter.Image = LoadFromResource("CenterAlign_checked");
                 lblPreview.TextAlign = ContentAlignment.MiddleCenter;
             }
             else
             {
-                tsAlignCenter.Image = (Bitmap)LoadFromResource("CenterAlign_normal");
+                tsAlignCenter.Image = LoadFromResource("CenterAlign_normal");
             }
         }
 
@@ -238,12 +238,12 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
             {
                 tsAlignLeft.Checked = false;
                 tsAlignCenter.Checked = false;
-                tsAlignRight.Image = (Bitmap)LoadFromResource("Alignright_checked");
+                tsAlignRight.Image = LoadFromResource("Alignright_checked");
                 lblPreview.TextAlign = ContentAlignment.MiddleRight;
             }
             else
             {
-                tsAlignRight.Image = (Bitmap)LoadFromResource("Alignright_normal");
+                tsAlignRight.Image = LoadFromResource("Alignright_normal");
             }
         }
 
@@ -333,7 +333,7 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
             // sizes from the FontSize setter are not kept here.
             int FontSize = Convert.ToInt32(tsFontSize.Text.ToString());
             _FontSize = FontSize;
-            lblPreview.Font = new Font(lblPreview.Font.FontFamily, (float)_FontSize, lblPreview.Font.Style);
+            lblPreview.Font = new Font(lblPreview.Font.FontFamily, _FontSize, lblPreview.Font.Style);
             if (FontSizeChanged != null)
             {
                 FontSizeChanged();
@@ -507,16 +507,16 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                 switch (_CellBorderStyle)
                 {
                     case CellBorderStyle.None :
-                        tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_normal");
+                        tsBorderStyle.Image = LoadFromResource("Borders_normal");
                         break;
                     case CellBorderStyle.UnderLine :
-                        tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_underline_checked");
+                        tsBorderStyle.Image = LoadFromResource("Borders_underline_checked");
                         break;
                     case CellBorderStyle.TopLine :
-                        tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_topline_checked");
+                        tsBorderStyle.Image = LoadFromResource("Borders_topline_checked");
                         break;
                     case CellBorderStyle.OutLine :
-                        tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_outline_checked");
+                        tsBorderStyle.Image = LoadFromResource("Borders_outline_checked");
                         break;
                 }
             }
@@ -665,25 +665,25 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                     tsAlignCenter.Enabled = true;                    
                     tsAlignRight.Enabled = true;
 
-                    tsAlignRight.Image = (Bitmap)LoadFromResource("Alignright_normal");
-                    tsAlignLeft.Image = (Bitmap)LoadFromResource("Alignleft_normal");
-                    tsAlignCenter.Image = (Bitmap)LoadFromResource("CenterAlign_normal");
+                    tsAlignRight.Image = LoadFromResource("Alignright_normal");
+                    tsAlignLeft.Image = LoadFromResource("Alignleft_normal");
+                    tsAlignCenter.Image = LoadFromResource("CenterAlign_normal");
                     break;
                 case FormatButtonType.FontColor:
                     tsColorPickerFont.Enabled = true;
-                    tsColorPickerFont.Image = (Bitmap)LoadFromResource("Fontcolor_normal");
+                    tsColorPickerFont.Image = LoadFromResource("Fontcolor_normal");
                     break;
                 case FormatButtonType.HightlightColor:
                     tsColorPickerHighlightedColor.Enabled = true;
-                    tsColorPickerHighlightedColor.Image = (Bitmap)LoadFromResource("FillColor_normal");
+                    tsColorPickerHighlightedColor.Image = LoadFromResource("FillColor_normal");
                     break;
                 case FormatButtonType.CellBorderStyle:
                     tsBorderStyle.Enabled = true;
-                    tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_normal");
+                    tsBorderStyle.Image = LoadFromResource("Borders_normal");
                     break;
                 case FormatButtonType.BorderColor:
                     tsColorPickerBorderColor.Enabled = true;
-                    tsColorPickerBorderColor.Image = (Bitmap)LoadFromResource("BorderColor_normal");
+                    tsColorPickerBorderColor.Image = LoadFromResource("BorderColor_normal");
                     break;
                 case FormatButtonType.BorderSize:
                     tsBorderSize.Enabled = true;
@@ -715,25 +715,25 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                     tsAlignCenter.Enabled = false;
                     tsAlignRight.Enabled = false;
 
-                    tsAlignRight.Image = (Bitmap)LoadFromResource("Alignright_disabled");
-                    tsAlignLeft.Image = (Bitmap)LoadFromResource("Alignleft_disabled");
-                    tsAlignCenter.Image = (Bitmap)LoadFromResource("Center_Align_diabled");
+                    tsAlignRight.Image = LoadFromResource("Alignright_disabled");
+                    tsAlignLeft.Image = LoadFromResource("Alignleft_disabled");
+                    tsAlignCenter.Image = LoadFromResource("Center_Align_diabled");
                     break;
                 case FormatButtonType.FontColor:
                     tsColorPickerFont.Enabled = false;
-                    tsColorPickerFont.Image = (Bitmap)LoadFromResource("Fontcolor_disable");
+                    tsColorPickerFont.Image = LoadFromResource("Fontcolor_disable");
                     break;
                 case FormatButtonType.HightlightColor:
                     tsColorPickerHighlightedColor.Enabled = false;
-                    tsColorPickerHighlightedColor.Image = (Bitmap)LoadFromResource("FillColor_disable");
+                    tsColorPickerHighlightedColor.Image = LoadFromResource("FillColor_disable");
                     break;
                 case FormatButtonType.CellBorderStyle:
                     tsBorderStyle.Enabled = false;
-                    tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_disable");
+                    tsBorderStyle.Image = LoadFromResource("Borders_disable");
                     break;
                 case FormatButtonType.BorderColor:
                     tsColorPickerBorderColor.Enabled = false;
-                    tsColorPickerBorderColor.Image =(Bitmap)LoadFromResource("BorderColor_disable");
+                    tsColorPickerBorderColor.Image =LoadFromResource("BorderColor_disable");
                     break;
                 case FormatButtonType.BorderSize:
                     tsBorderSize.Enabled = false;
@@ -777,7 +777,7 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                 tsFontItalic.Checked = false;
                 tsFontUnderline.Checked = false;
                 _FontStyle = FontStyle.Bold;
-                tsFontBold.Image = (Bitmap)LoadFromResource("Bold_checked");
+                tsFontBold.Image = LoadFromResource("Bold_checked");
                 lblPreview.Font = new Font(lblPreview.Font.Name, lblPreview.Font.Size, FontStyle.Bold);
             }
             else
@@ -786,7 +786,7 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                 // at the current family and size.
                 FontFamily TempFontFamily = new FontFamily(lblPreview.Font.Name);
                 lblPreview.Font = new Font(TempFontFamily, lblPreview.Font.Size);
-                tsFontBold.Image = (Bitmap)LoadFromResource("Bold_normal");
+                tsFontBold.Image = LoadFromResource("Bold_normal");
             }
         }
 
@@ -798,13 +798,13 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                 tsFontUnderline.Checked = false;
                 _FontStyle = FontStyle.Italic;
                 lblPreview.Font = new Font(lblPreview.Font.Name, lblPreview.Font.Size, FontStyle.Italic);
-                tsFontItalic.Image = (Bitmap)LoadFromResource("Italics_checked");
+                tsFontItalic.Image = LoadFromResource("Italics_checked");
             }
             else
             {
                 
                 lblPreview.Font = new Font(lblPreview.Font.Name, lblPreview.Font.Size);
-                tsFontItalic.Image = (Bitmap)LoadFromResource("Italics_normal");
+                tsFontItalic.Image = LoadFromResource("Italics_normal");
             }
         }
 
@@ -816,12 +816,12 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                 tsFontItalic.Checked = false;
                 _FontStyle = FontStyle.Underline;
                 lblPreview.Font = new Font(lblPreview.Font.Name, lblPreview.Font.Size, FontStyle.Underline);
-                tsFontUnderline.Image = (Bitmap)LoadFromResource("Underline_checked");
+                tsFontUnderline.Image = LoadFromResource("Underline_checked");
             }
             else
             {                
                 lblPreview.Font = new Font(lblPreview.Font.Name, lblPreview.Font.Size);
-                tsFontUnderline.Image = (Bitmap)LoadFromResource("Underline_normal");
+                tsFontUnderline.Image = LoadFromResource("Underline_normal");
             }
         }
 
@@ -850,19 +850,19 @@ namespace GaltaRio.UC.DI_UCToolbarFormatControl
                     switch (I)
                     {
                         case 0 :
-                            tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_outline_checked");
+                            tsBorderStyle.Image = LoadFromResource("Borders_outline_checked");
                             _CellBorderStyle = CellBorderStyle.OutLine;
                             break;
                         case 1 :
-                            tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_normal");
+                            tsBorderStyle.Image = LoadFromResource("Borders_normal");
                             _CellBorderStyle = CellBorderStyle.None;
                             break;
                         case 2 :
-                            tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_topline_checked");
+                            tsBorderStyle.Image = LoadFromResource("Borders_topline_checked");
                             _CellBorderStyle = CellBorderStyle.TopLine;
                             break;
                         case 3 :
-                            tsBorderStyle.Image = (Bitmap)LoadFromResource("Borders_underline_checked");
+                            tsBorderStyle.Image = LoadFromResource("Borders_underline_checked");
                             _CellBorderStyle = CellBorderStyle.UnderLine;
                             break;
                     }

@@ -2786,7 +2786,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
             tree.DITreeAfterSelectNode += new DITreeControl_AfterSelectDelegate(treeControl1_DITreeAfterSelectNode);
             tree.DITreeNodeDoubleClicked += new DITreeControl_NodeDoubleClickedDelegate(ICTreeControl_DITreeNodeDoubleClicked);
 
-            pnlTree.Controls.Add((Control)tree);
+            pnlTree.Controls.Add(tree);
 
             tree.TreeType = TreeType.IndicatorClassification;
 
@@ -2935,7 +2935,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
             catch (Exception ex)
             {
                 // no trace found, so, just catch it and NORMALIZE it with ApplicationException
-                throw new ApplicationException((string)ex.ToString());
+                throw new ApplicationException(ex.ToString());
             }
         }
 
