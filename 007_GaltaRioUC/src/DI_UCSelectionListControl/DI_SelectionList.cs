@@ -68,7 +68,6 @@ namespace GaltaRio.UC.DI_UCSelectionListControl
 
         private string[] mArrLang;
         private bool mbCreateDFIDTbls = true;
-        private bool m_multiRows = false;
         private bool bisHashTable = false;
 
         private Font moFont;
@@ -465,7 +464,6 @@ namespace GaltaRio.UC.DI_UCSelectionListControl
             {
                 Point toggleLoc;
                 toggleLoc = new Point();
-                m_multiRows = value;
                 lstAvl.MultiSelect = value;
                 if (!value)
                 {
