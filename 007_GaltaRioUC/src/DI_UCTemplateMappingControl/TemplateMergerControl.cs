@@ -81,7 +81,7 @@ namespace GaltaRio.UC.DI_UCTemplateMappingControl
         /// it to hide later rows with the same IC_GId. LoadUnMatchedICGrid clears it so a reload
         /// starts fresh.
         /// </summary>
-        private Dictionary<string, string> UnmatchecdIDS = new Dictionary<string, string>();
+        private Dictionary<string, string> UnmatchedIDS = new Dictionary<string, string>();
         private ToolTip ToolTipObj = new ToolTip();
 
         // This will hold the Unmatched, Available and Mapped table
@@ -245,7 +245,7 @@ namespace GaltaRio.UC.DI_UCTemplateMappingControl
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                UnmatchecdIDS.Clear();
+                UnmatchedIDS.Clear();
 
                 Source.CurrentICType = icType;
                 Source.CurrentTemplateFileNameWPath = sourceFileName;
@@ -1021,14 +1021,14 @@ namespace GaltaRio.UC.DI_UCTemplateMappingControl
                     // The first row for an IC_GId stays visible and records its NewICNId. A later
                     // row with the same IC_GId is hidden unless its NewICNId is already among the
                     // recorded values. Rows that repeat a recorded pair stay visible.
-                    if (!UnmatchecdIDS.ContainsKey(ICNId))
+                    if (!UnmatchedIDS.ContainsKey(ICNId))
                     {
-                        UnmatchecdIDS.Add(ICNId, NewICNId);
+                        UnmatchedIDS.Add(ICNId, NewICNId);
                         e.Row.Hidden = false;
                     }
                     else
                     {
-                        if (!UnmatchecdIDS.ContainsValue(NewICNId))
+                        if (!UnmatchedIDS.ContainsValue(NewICNId))
                         {
                             e.Row.Hidden = true;
                         }

@@ -485,16 +485,16 @@ namespace GaltaRio.UC.DI_UCThumbnailViewerControl
         /// <summary>
         /// Property for show or hide presentation path
         /// </summary>
-        string _PresentaionPath = string.Empty;
+        string _PresentationPath = string.Empty;
         public string PresentaionPath
         {
             get
             {
-                return this._PresentaionPath;
+                return this._PresentationPath;
             }
             set
             {
-                this._PresentaionPath = value;
+                this._PresentationPath = value;
             }
         }
 

@@ -153,7 +153,7 @@ namespace GaltaRio.UC.DI_UCToolbarControl
         public void LoadToolBarControl(DIConnection dBconnection, DIQueries dBqueries, SearchType searchType)
         {
             int miCtr;
-            Control oRefenceObject = null;
+            Control oReferenceObject = null;
 
             // Big toolbar: 39-high buttons at Top 3 or 4 fit in a 45-high control. Small toolbar:
             // 22-high buttons fit in 31.
@@ -185,10 +185,10 @@ namespace GaltaRio.UC.DI_UCToolbarControl
                         // Each control is placed to the right of the previous button or separator.
                         // Example: a big button at Left 8 with width 37 and spacing 12 puts the
                         // next one at Left 57.
-                        oRefenceObject = AddButton(oBut, oRefenceObject);
+                        oReferenceObject = AddButton(oBut, oReferenceObject);
                         if (oBut.Separator == true)
                         {
-                            oRefenceObject = AddSeperator(oRefenceObject, "sep" + miCtr);
+                            oReferenceObject = AddSeperator(oReferenceObject, "sep" + miCtr);
                         }
                     }
                 }
@@ -201,7 +201,7 @@ namespace GaltaRio.UC.DI_UCToolbarControl
             // then ends exactly at the search box's right edge.
             if (searchType != SearchType.None)
             {
-                freeTextSearchControl1.Left = oRefenceObject.Right + BUTTON_WIDTH_SMALL;
+                freeTextSearchControl1.Left = oReferenceObject.Right + BUTTON_WIDTH_SMALL;
                 this.Width = freeTextSearchControl1.Left + freeTextSearchControl1.Width;
 
 
@@ -210,7 +210,7 @@ namespace GaltaRio.UC.DI_UCToolbarControl
                 freeTextSearchControl1.Visible = true;
             }
             else
-                this.Width = oRefenceObject.Left + oRefenceObject.Width;
+                this.Width = oReferenceObject.Left + oReferenceObject.Width;
 
             // Labels are applied after layout. This overwrites the tooltip text AddButton set from
             // the untranslated button text.

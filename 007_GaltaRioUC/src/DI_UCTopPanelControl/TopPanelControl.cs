@@ -741,17 +741,17 @@ namespace GaltaRio.UC.DI_UCTopPanelControl
       }
     }
 
-    private void AddImageToCollection(Dictionary<ButtonType, Image> imageCollcetion, ButtonType buttonType, Image image)
+    private void AddImageToCollection(Dictionary<ButtonType, Image> imageCollection, ButtonType buttonType, Image image)
     {
       // Replacing an existing key lets the collections be filled more than once, from Load and
       // again from LoadTopPanelControl. Dictionary.Add would throw on the repeated key.
-      if (imageCollcetion.ContainsKey(buttonType))
+      if (imageCollection.ContainsKey(buttonType))
       {
-        imageCollcetion[buttonType] = image;
+        imageCollection[buttonType] = image;
       }
       else
       {
-        imageCollcetion.Add(buttonType, image);
+        imageCollection.Add(buttonType, image);
       }
     }
 

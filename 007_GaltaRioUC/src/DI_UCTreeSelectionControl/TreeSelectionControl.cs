@@ -41,7 +41,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
         #region Declarations...
         //Defines the total number of records available for the selected node
         //in the tree. It set and get only when paging is active.
-        private int TotalAvailableRecrods=0;
+        private int TotalAvailableRecords=0;
        
         private System.Windows.Forms.ToolTip TooltipObj;
 
@@ -547,13 +547,13 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
         /// <param name="dbQueries"></param>
         /// <param name="xmlLanguageFileNameWPath"></param>
         /// <param name="tempFolderPath"></param>
-        /// <param name="userPrefernces"></param>
-        public void LoadTreeSelectionControl(DIConnection dbConnection, DIQueries dbQueries, string xmlLanguageFileNameWPath, string tempFolderPath, UserPreference userPrefernces)
+        /// <param name="userPreferences"></param>
+        public void LoadTreeSelectionControl(DIConnection dbConnection, DIQueries dbQueries, string xmlLanguageFileNameWPath, string tempFolderPath, UserPreference userPreferences)
         {
             // The colour is set before loading so list items built during the load already use it.
-            this.GlobalColor = (userPrefernces != null && userPrefernces.General.ShowGlobalColor) ? ColorTranslator.FromHtml(userPrefernces.General.GlobalColor) : Color.Black;
+            this.GlobalColor = (userPreferences != null && userPreferences.General.ShowGlobalColor) ? ColorTranslator.FromHtml(userPreferences.General.GlobalColor) : Color.Black;
             LoadTreeSelectionControl(dbConnection, dbQueries, xmlLanguageFileNameWPath, tempFolderPath);
-            this.UserPrefences = userPrefernces;
+            this.UserPrefences = userPreferences;
         }
 
         /// <summary>
@@ -842,7 +842,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
             this.Cursor = Cursors.WaitCursor;
 
             // if paging is ON and pages are more than one.
-            if ((_Paging) && (Source.TotalPages > 1) && (this.TotalAvailableRecrods > Source.PageSize))
+            if ((_Paging) && (Source.TotalPages > 1) && (this.TotalAvailableRecords > Source.PageSize))
             {
                 try
                 {
@@ -1159,7 +1159,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
             {
                 // With paging on, the caption shows the total record count from the source, not
                 // the rows on the current page.
-                totalrecords = this.TotalAvailableRecrods;
+                totalrecords = this.TotalAvailableRecords;
             }
             else
             {
@@ -1659,7 +1659,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
                 // With no node selected the available list and its paging count are reset so no
                 // stale rows or page bar stay visible.
                 this.lstAvl.Items.Clear();
-                this.TotalAvailableRecrods = 0;
+                this.TotalAvailableRecords = 0;
                 this.pnlPaging.Visible = false;
 
             }
@@ -2195,7 +2195,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
                     // Available-list auto-select ignores the area level combo, so -1 lifts the
                     // level filter and limits the query to the NIds now in lstAvl.
                     this.Source.AreaRequiredLevel = -1;
-                    items = this.GetAllRecordsForAvailableListAutoSelect(this.GetAvaliableNids());
+                    items = this.GetAllRecordsForAvailableListAutoSelect(this.GetAvailableNids());
                 }
 
                 foreach (ListViewItem item in items)
@@ -2247,7 +2247,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
         /// Returns the comma separated NIds of the items in the available list.
         /// </summary>
         /// <returns></returns>
-        private string GetAvaliableNids()
+        private string GetAvailableNids()
         {
             string nids = string.Empty;
             StringBuilder builder = new StringBuilder();
@@ -2416,7 +2416,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
             // re-attached only when there is more than one page.
             this.cmbPages.SelectedIndexChanged -= new EventHandler(cmbPages_SelectedIndexChanged);
 
-            this.TotalAvailableRecrods = totalRecords;
+            this.TotalAvailableRecords = totalRecords;
 
             if (totalPageNo > 1)
             {
@@ -2614,7 +2614,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
             int cmbMinWidth = CmbLevel.Width ;
             string levelName = string.Empty;
             int width = 0;
-            Graphics objgrpahic = CmbLevel.CreateGraphics();
+            Graphics objGraphic = CmbLevel.CreateGraphics();
 
             CmbLevel.Items.Clear();
             CmbLevel.Items.Add(allitem);
@@ -2641,7 +2641,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
                     levelName = Convert.ToString(dt.Rows[0]["Area_Level_Name"]);
                     // The combo is widened to fit its longest level name plus 20 pixels of
                     // padding, but never shrinks below its width at entry.
-                    width = Convert.ToInt32(objgrpahic.MeasureString(levelName, CmbLevel.Font).Width) + 20;
+                    width = Convert.ToInt32(objGraphic.MeasureString(levelName, CmbLevel.Font).Width) + 20;
                     if (width > cmbMinWidth)
                     {
                         cmbMinWidth = width;
@@ -4409,7 +4409,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
         {
 
 
-            this.TotalAvailableRecrods = 0;
+            this.TotalAvailableRecords = 0;
 
             switch (this._TreeType)
             {
@@ -4425,7 +4425,7 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
 
             lstAvl.Focus();
 
-            this.TotalAvailableRecrods = lstAvl.Items.Count;
+            this.TotalAvailableRecords = lstAvl.Items.Count;
             SetAvailableListLabelCaption();
             
 
@@ -4440,10 +4440,10 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
         {
             // The count is saved so a search that enters no NIds restores the previous caption
             // count.
-            int currentRecordsCount = this.TotalAvailableRecrods;
+            int currentRecordsCount = this.TotalAvailableRecords;
             bool isRecordsEntered = false;
             
-            this.TotalAvailableRecrods = 0;
+            this.TotalAvailableRecords = 0;
 
             switch (this._TreeType)
             {
@@ -4467,11 +4467,11 @@ namespace GaltaRio.UC.DI_UCTreeSelectionControl
 
             if (isRecordsEntered)
             {
-                this.TotalAvailableRecrods = lstAvl.Items.Count;
+                this.TotalAvailableRecords = lstAvl.Items.Count;
             }
             else
             {
-                this.TotalAvailableRecrods = currentRecordsCount;
+                this.TotalAvailableRecords = currentRecordsCount;
             }
 
             lstAvl.Focus();

@@ -442,7 +442,7 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
 
                 nudFrameTime.Tag = TotalFrames.ToString();
                 nudFrameTime.Name = FRAME_TIME + ' ' + TotalFrames.ToString();
-                nudFrameTime.ValueChanged += new EventHandler(nudFameTime_ValueChanged);
+                nudFrameTime.ValueChanged += new EventHandler(nudFrameTime_ValueChanged);
             }
         #endregion
         
@@ -1213,7 +1213,7 @@ namespace GaltaRio.UC.DI_UCVideoFrameControl
             #endregion
 
             #region "CONTROL EVENT PROCEDURES"
-                private void nudFameTime_ValueChanged(object sender, EventArgs e)
+                private void nudFrameTime_ValueChanged(object sender, EventArgs e)
                 {
                     // The control's Tag is the frame before the transition. Both that frame and
                     // the one after it must exist in the collection before the time is stored and

@@ -19,7 +19,7 @@ namespace GaltaRio.UC.DI_UCWaitControl
 		/// </summary>
 		private Thread ProgressThread = null;		
 		private frmWait  ofrmProgress = new frmWait();
-		private volatile bool InsatnceRunning = false;
+		private volatile bool InstanceRunning = false;
 
 		/// <Summary>		
 		/// Default constructor
@@ -49,7 +49,7 @@ namespace GaltaRio.UC.DI_UCWaitControl
 		public void ShowWaitAnimator()
 		{
 			// The flag stops a second thread from starting while one is running.
-			if (InsatnceRunning == false)
+			if (InstanceRunning == false)
 			{
 				if (ProgressThread != null)
 				{
@@ -62,7 +62,7 @@ namespace GaltaRio.UC.DI_UCWaitControl
 				ProgressThread.Start();
                 // Gives the new thread a moment to start before returning.
                 Thread.Sleep(1);
-				InsatnceRunning = true;
+				InstanceRunning = true;
 			}
 		}
 
@@ -94,7 +94,7 @@ namespace GaltaRio.UC.DI_UCWaitControl
 					Debug.Print(ex.Message);
 				}
 			}
-			InsatnceRunning = false;
+			InstanceRunning = false;
 		}
 	}
 }
