@@ -23,7 +23,6 @@ namespace GaltaRio.UC.DI_UCTreeControl
                     reader.XmlResolver = null;
                     ds.ReadXml(reader);
                 }
-                dt = new DataTable();
                 // Only the first table of the loaded data set is used; a file with no tables
                 // throws.
                 dt = ds.Tables[0];

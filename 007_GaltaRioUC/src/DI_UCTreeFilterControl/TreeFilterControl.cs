@@ -282,8 +282,7 @@ namespace GaltaRio.UC.DI_UCTreeFilterControl
         /// </summary>
         private void SourceNodes(bool nodeChecked, TreeNode Node)
         {
-            string[] sourceTags = new string[0];
-            sourceTags = DICommon.SplitString(this.Preference.UserSelection.DataViewFilters.DeletedSourceNIds , ",");
+            string[] sourceTags = DICommon.SplitString(this.Preference.UserSelection.DataViewFilters.DeletedSourceNIds , ",");
             // Matched in quoted form, as stored.
             int nodeArrayIndex = System.Array.IndexOf<string>(sourceTags, "'" + Node.Tag.ToString() + "'");
 
@@ -333,8 +332,7 @@ namespace GaltaRio.UC.DI_UCTreeFilterControl
         /// </summary>
         private void IUSNodes(bool nodeChecked, TreeNode Node)
         {
-            string[] IUSTags = new string[0];
-            IUSTags = DICommon.SplitString(this.Preference.UserSelection.IndicatorNIds, ",");
+            string[] IUSTags = DICommon.SplitString(this.Preference.UserSelection.IndicatorNIds, ",");
             int nodeArrayIndex = System.Array.IndexOf<string>(IUSTags, Node.Tag.ToString());
 
             if (nodeChecked)
