@@ -30,13 +30,14 @@ namespace GaltaRio.Tests.UC2
             return parent.Controls.Find(name, true).First();
         }
 
-        [Fact]
-        public void MetadataIsEditedInTheMaskFormAndInTheXmlEditorAndSaved()
+        /// <summary>Opens the editor in a form on a copy (named fileName) of the sample metadata, with the English
+        /// language file, and hands the editor and the copy's path to use.</summary>
+        void WithEditor(string fileName, System.Action<MetadataEditorControl, string> use)
         {
             string data = Path.Combine(Path.GetDirectoryName(typeof(MetadataEditorTests).Assembly.Location), "Data");
             string folder = Path.Combine(Path.GetTempPath(), "uc2-metadata-editor");
             Directory.CreateDirectory(folder);
-            string xml = Path.Combine(folder, "IndicatorMetadata.xml");
+            string xml = Path.Combine(folder, fileName);
             File.Copy(Path.Combine(data, "UC2", "IndicatorMetadata.xml"), xml, true);
             string languageFile = DICommon.LangaugeFileNameWithPath;
             DICommon.LangaugeFileNameWithPath = Path.Combine(data, "Bal", "Language", "DI_English [en].xml");
@@ -51,7 +52,21 @@ namespace GaltaRio.Tests.UC2
                 editor.LoadMetadataEditorControl(db, queries);
                 editor.di_prp_Mask = Path.Combine(data, "UC2", "MetadataMask.xml");
                 editor.di_prp_XMLFile = xml;
+                use(editor, xml);
+            }
+            }
+            finally
+            {
+                DICommon.LangaugeFileNameWithPath = languageFile;
+            }
+        }
 
+        [Fact]
+        public void MetadataIsEditedInTheMaskFormAndInTheXmlEditorAndSaved()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "uc2-metadata-editor");
+            WithEditor("IndicatorMetadata.xml", (editor, xml) =>
+            {
                 Assert.Equal("Definition", Find(editor, "lblDataName0").Text);
                 Assert.Equal("People counted on census night", Find(editor, "rtbDataValue0").Text);
                 Assert.Equal("census", Find(editor, "rtbDataValue2").Text);
@@ -75,12 +90,7 @@ namespace GaltaRio.Tests.UC2
                 Assert.Equal("Everyone present", Find(editor, "rtbDataValue0").Text);
                 saved.Load(xml);
                 Assert.Equal("Everyone present", saved.SelectSingleNode("/Metadata/Definition").InnerText);
-            }
-            }
-            finally
-            {
-                DICommon.LangaugeFileNameWithPath = languageFile;
-            }
+            });
 
             // A picture for the metadata is kept in the database.
             string picture = Path.Combine(folder, "dot.png");
@@ -98,39 +108,17 @@ namespace GaltaRio.Tests.UC2
         [Fact]
         public void AFieldThatIsNotWellFormedXmlLeavesTheOtherFieldsTheirOwnValues()
         {
-            string data = Path.Combine(Path.GetDirectoryName(typeof(MetadataEditorTests).Assembly.Location), "Data");
-            string folder = Path.Combine(Path.GetTempPath(), "uc2-metadata-editor");
-            Directory.CreateDirectory(folder);
-            string xml = Path.Combine(folder, "IndicatorMetadataRefused.xml");
-            File.Copy(Path.Combine(data, "UC2", "IndicatorMetadata.xml"), xml, true);
-            string languageFile = DICommon.LangaugeFileNameWithPath;
-            DICommon.LangaugeFileNameWithPath = Path.Combine(data, "Bal", "Language", "DI_English [en].xml");
-
-            try
+            WithEditor("IndicatorMetadataRefused.xml", (editor, xml) =>
             {
-                using (Form form = new Form { Width = 800, Height = 600 })
-                {
-                    MetadataEditorControl editor = new MetadataEditorControl { Dock = DockStyle.Fill };
-                    form.Controls.Add(editor);
-                    form.Show();
-                    editor.LoadMetadataEditorControl(db, queries);
-                    editor.di_prp_Mask = Path.Combine(data, "UC2", "MetadataMask.xml");
-                    editor.di_prp_XMLFile = xml;
-
-                    // The definition's text is kept as XML, so "<" alone is refused; the fields after it keep their own text.
-                    Find(editor, "rtbDataValue0").Text = "People counted < 1 year ago";
-                    Find(editor, "rtbDataValue2").Text = "register";
-                    editor.di_met_Save();
-                    XmlDocument saved = new XmlDocument();
-                    saved.Load(xml);
-                    Assert.Equal("Counted every ten years", saved.SelectSingleNode("/Metadata/Method").InnerText);
-                    Assert.Equal("register", saved.SelectSingleNode("/Metadata/Method/@type").Value);
-                }
-            }
-            finally
-            {
-                DICommon.LangaugeFileNameWithPath = languageFile;
-            }
+                // The definition's text is kept as XML, so "<" alone is refused; the fields after it keep their own text.
+                Find(editor, "rtbDataValue0").Text = "People counted < 1 year ago";
+                Find(editor, "rtbDataValue2").Text = "register";
+                editor.di_met_Save();
+                XmlDocument saved = new XmlDocument();
+                saved.Load(xml);
+                Assert.Equal("Counted every ten years", saved.SelectSingleNode("/Metadata/Method").InnerText);
+                Assert.Equal("register", saved.SelectSingleNode("/Metadata/Method/@type").Value);
+            });
         }
     }
 }
