@@ -576,7 +576,7 @@ WHERE (((IC1.IC_Type)='GL')  and  IC2.IC_NId= IC1.IC_Parent_NId and IC2.IC_Paren
                     parentGId = "";
                     // Single quotes in the GId are doubled so the value stays one SQL string
                     // literal.
-                    qry = "Select IC1.IC_GId  as GID  from  UT_Indicator_Classifications_en  IC1, UT_Indicator_Classifications_en IC2 where IC1.IC_NId=IC2.IC_Parent_NId and IC2.IC_GId='" + dr["IC_GId"].ToString().Replace("'", "''") + "'";
+                    qry = "Select IC1.IC_GId  as GID  from  " + dIQueries.TablesName.IndicatorClassifications + "  IC1, " + dIQueries.TablesName.IndicatorClassifications + " IC2 where IC1.IC_NId=IC2.IC_Parent_NId and IC2.IC_GId='" + dr["IC_GId"].ToString().Replace("'", "''") + "'";
                     try
                     {
                         // A missing parent makes ExecuteScalarSqlQuery return null and ToString
@@ -622,7 +622,7 @@ WHERE (((IC1.IC_Type)='GL')  and  IC2.IC_NId= IC1.IC_Parent_NId and IC2.IC_Paren
                 {
                     parentGId = "";
                     // Quotes doubled for the same reason as in the unfiltered overload.
-                    qry = "Select IC1.IC_GId  as GID  from  UT_Indicator_Classifications_en  IC1, UT_Indicator_Classifications_en IC2 where IC1.IC_NId=IC2.IC_Parent_NId and IC2.IC_GId='" + dr["IC_GId"].ToString().Replace("'", "''") + "'";
+                    qry = "Select IC1.IC_GId  as GID  from  " + dIQueries.TablesName.IndicatorClassifications + "  IC1, " + dIQueries.TablesName.IndicatorClassifications + " IC2 where IC1.IC_NId=IC2.IC_Parent_NId and IC2.IC_GId='" + dr["IC_GId"].ToString().Replace("'", "''") + "'";
                     try
                     {
                         // No row means an exception caught below and an empty parent.

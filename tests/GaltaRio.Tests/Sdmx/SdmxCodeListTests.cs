@@ -69,6 +69,28 @@ namespace GaltaRio.Tests.Sdmx
         }
 
         [Fact]
+        public void SourceCodeListOfAnotherDatasetKeepsThePublishers()
+        {
+            // A second dataset, XX_, with its own classifications: each source's parent is its
+            // publisher in that dataset's table.
+            db.ExecuteNonQuery("CREATE TABLE XX_Indicator_Classifications_en LIKE UT_Indicator_Classifications_en");
+            try
+            {
+                db.ExecuteNonQuery("INSERT INTO XX_Indicator_Classifications_en SELECT * FROM UT_Indicator_Classifications_en WHERE IC_Type = 'SR'");
+                db.ExecuteNonQuery("UPDATE XX_Indicator_Classifications_en SET IC_GId = CONCAT('XX_', IC_GId)");
+                DIQueries other = new DIQueries("XX_", "_en");
+                string file = new SDMXGenerator().GenerateCodeList(db, other, CodeListType.Source, Path.Combine(folder, "SourceXX.xml"));
+                Assert.Equal(new[] { "XX_CENSUS_2010(XX_CENSUS) en:Census Office_Census_2010", "XX_SURVEY_2011(XX_SURVEY) en:Survey Office_Household Survey_2011" }, Codes(file));
+                new Utility(db, other).GenerateCodeList(CodeListType.Source, "7", folder, "SourceXXNIds.xml");
+                Assert.Equal(new[] { "XX_SURVEY_2011(XX_SURVEY) en:Survey Office_Household Survey_2011" }, Codes(Path.Combine(folder, "SourceXXNIds.xml")));
+            }
+            finally
+            {
+                db.ExecuteNonQuery("DROP TABLE XX_Indicator_Classifications_en");
+            }
+        }
+
+        [Fact]
         public void LanguageCodeListHasANameInEveryLanguage()
         {
             Utility utility = new Utility(db, queries);
