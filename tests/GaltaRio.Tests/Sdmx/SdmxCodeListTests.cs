@@ -69,6 +69,16 @@ namespace GaltaRio.Tests.Sdmx
         }
 
         [Fact]
+        public void TableOfSomeNIdsOnACodeListMadeWithoutAConnection()
+        {
+            // The NId tables of a CodeList made without a connection come through the one passed in,
+            // with the indicators' domains and the areas' parents.
+            CodeList codeList = new CodeList();
+            Assert.Equal(new[] { "POP|SOCIAL" }, codeList.GetDataTable(db, queries, CodeListType.Indicator, "1").Rows.Cast<DataRow>().Select(r => r["Indicator_GId"] + "|" + r["DomainGIds"]));
+            Assert.Equal(new[] { "TST001|TST", "TST001001|TST001" }, codeList.GetDataTable(db, queries, CodeListType.Area, "2,4").Rows.Cast<DataRow>().Select(r => r["Area_ID"] + "|" + r["ParentAreaId"]));
+        }
+
+        [Fact]
         public void SourceCodeListOfAnotherDatasetKeepsThePublishers()
         {
             // A second dataset, XX_, with its own classifications: each source's parent is its
