@@ -75,6 +75,8 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
 
         private Mapping _DefaultCellMap;
         private DICellMapping _CurrentCellMapping;
+        // The caller's mapping while Clear shows an empty one in its place; OK hands it the values.
+        private DICellMapping _ClearedCellMapping;
         private Database _DIDatabase = null;
 
         private frmIUS IUSForm;
@@ -136,6 +138,7 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             set
             {
                 this._CurrentCellMapping = value;
+                this._ClearedCellMapping = null;
                 this.ShowLastMappedValues();
             }
             get
@@ -642,6 +645,12 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
             this.CurrentCellMapping.CellMap.Denominator = this.txtDenominator.Text;
             this.CurrentCellMapping.CellMap.DenominatorType = this.DenominatorType;
 
+            // After Clear the values went into the empty mapping shown; the caller's takes them now.
+            if (this._ClearedCellMapping != null)
+            {
+                this._ClearedCellMapping.CellMap = this._CurrentCellMapping.CellMap;
+                this._CurrentCellMapping = this._ClearedCellMapping;
+            }
 
             // New source and time values are added to the shared lists so the picker forms offer
             // them next time. Empty values and values already in a list are skipped.
@@ -975,11 +984,14 @@ namespace GaltaRio.UC.DI_UCDXMappingControls
         }
  
         /// <summary>
-        /// Clear all mapped values and rest forms
+        /// Clear all mapped values and rest forms. An empty mapping is shown in place of the
+        /// caller's, which is left as it was until OK.
         /// </summary>
         private void btnClearAll_Click(object sender, EventArgs e)
         {
-            this._CurrentCellMapping.CellMap.ClearMappedValues();
+            if (this._ClearedCellMapping == null)
+                this._ClearedCellMapping = this._CurrentCellMapping;
+            this._CurrentCellMapping = new DICellMapping();
             this.ShowLastMappedValues();
         }
 

@@ -149,6 +149,46 @@ namespace GaltaRio.Tests.UC5Linking
         }
 
         [Fact]
+        public void ClearThenCancelLeavesTheCellAsItWasAndClearThenOKEmptiesIt()
+        {
+            DICellMapping cell = Cell("Population", "POP", "Number", "NUM", "Total", "T");
+            cell.CellMap.AreaID = "TST";
+            cell.CellMap.Timeperiod = "2010";
+            cell.CellMap.Source = "Census Office_Census_2010";
+            ModalDialogs dialogs = new ModalDialogs();
+            foreach (string button in new[] { "btnCancel", "btnOK" })
+            {
+                DICellMapping handed = null;
+                using (LinkingWindow window = new LinkingWindow(LinkingWindowType.Normal))
+                {
+                    window.DIDatabase = database;
+                    window.DefaultCellMap = new Mapping();
+                    window.CurrentCellMapping = cell;
+                    window.MappedValues += delegate(Mapping defaultCellMap, DICellMapping current) { handed = current; };
+                    dialogs.Answer(delegate
+                    {
+                        window.Show();
+                        Find<Button>(window, "btnClearAll").PerformClick();
+                        Assert.Equal(new[] { "", "", "" }, new[] { Find<TextBox>(window, "txtTime").Text, Find<TextBox>(window, "txtAreaID").Text, Find<ComboBox>(First<NormalLinkIUSControl>(window), "cmbIndicator").Text });
+                        Find<Button>(window, button).PerformClick();
+                    });
+                }
+                if (button == "btnCancel")
+                {
+                    Assert.Null(handed);
+                    Assert.Equal(new[] { "TST", "2010", "Census Office_Census_2010", "POP", "NUM", "T" },
+                        new[] { cell.CellMap.AreaID, cell.CellMap.Timeperiod, cell.CellMap.Source, cell.CellMap.IndicatorGID, cell.CellMap.UnitGID, cell.CellMap.SubgroupValGID });
+                }
+                else
+                {
+                    Assert.Same(cell, handed);
+                    Assert.Equal(string.Empty, cell.CellMap.AreaID + cell.CellMap.Timeperiod + cell.CellMap.Source + cell.CellMap.IndicatorGID + cell.CellMap.UnitGID + cell.CellMap.SubgroupValGID);
+                }
+            }
+            Assert.Equal(0, dialogs.Messages);
+        }
+
+        [Fact]
         public void TheNormalIUSControlOffersTheUnitsAndSubgroupValuesOfThePickedIndicator()
         {
             Mapping defaults = new Mapping();
