@@ -714,6 +714,9 @@ namespace GaltaRio.UC.DI_UCFileSelectionControl
                                     IsDBUpdateSuccessful = DICommon.UpdateDBSchemaToLatestDI6(selectedDatabase);
 
                                     selectedFileNames.Add(Path.GetFileName(selectedDatabase));
+                                    // The copy's folder becomes the MRU folder, which the reload
+                                    // below lists and GetSelectedFiles joins to the name.
+                                    MruControl1.SetNewFolderPath(Path.GetDirectoryName(selectedDatabase));
                                     // Passing false keeps the existing radio buttons and their
                                     // Click handlers; true would add the buttons and attach
                                     // RadioButton1_Click again, so one click would then run the
@@ -722,7 +725,7 @@ namespace GaltaRio.UC.DI_UCFileSelectionControl
                                     ShowCounts();
                                     // The selection is rebuilt from the file name only, because
                                     // the selection list holds names relative to the MRU folder
-                                    // and GetSelectedFiles adds the folder back.
+                                    // (now the copy's) and GetSelectedFiles adds the folder back.
                                     SetSelectedItems(selectedFileNames);
                                 }
                                 catch (Exception)

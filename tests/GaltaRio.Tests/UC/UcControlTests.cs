@@ -8,6 +8,7 @@ using System.Xml;
 using GaltaRio.Lib.DI_LibBAL.Controls.TimeperiodBAL;
 using GaltaRio.Lib.DI_LibBAL.Utility;
 using GaltaRio.Lib.DI_LibBAL.Utility.MRU;
+using GaltaRio.Lib.DI_LibDAL.Connection;
 using GaltaRio.UC.Common;
 using GaltaRio.UC.DI_UCFileOpenDialogControl;
 using GaltaRio.UC.DI_UCFileSaveAsDialogControl;
@@ -466,6 +467,42 @@ namespace GaltaRio.Tests.UC
                 files.SelectionListControl.btnTrSelAll_Click(null, EventArgs.Empty);
                 Assert.True(files.ISFileSelected());
                 Assert.Equal(new[] { folder + "\\survey.xls" }, files.GetSelectedFiles());
+            }
+        }
+
+        [Fact]
+        public void AnOlderDatabaseSavedUpgradedIntoAnotherFolderIsSelectedThere()
+        {
+            string old = Directory.CreateDirectory(Path.Combine(folder, "old")).FullName;
+            string upgraded = Directory.CreateDirectory(Path.Combine(folder, "upgraded")).FullName;
+            // An older database: it lists no dataset, so the control offers to upgrade a copy of it.
+            File.WriteAllBytes(Path.Combine(old, "census.mdb"), new byte[0]);
+            using (DIConnection db = new DIConnection(DIServerType.MsAccess, string.Empty, string.Empty, Path.Combine(old, "census.mdb"), string.Empty, string.Empty))
+            {
+                db.ExecuteNonQuery("CREATE TABLE DB_Available_Databases (AvlDB_NId INTEGER PRIMARY KEY, AvlDB_Prefix TEXT, AvlDB_Name TEXT, AvlDB_Default INT)");
+                db.ExecuteNonQuery("CREATE TABLE _Language (Language_NId INTEGER PRIMARY KEY, Language_Name TEXT, Language_Code TEXT, Language_Default INT)");
+                db.ExecuteNonQuery("INSERT INTO _Language (Language_Name, Language_Code, Language_Default) VALUES ('English', 'en', 1)");
+            }
+            string pref = Path.Combine(folder, "pref.ini");
+            File.WriteAllText(pref, "[mru_databases]\r\n");
+            FileSelectionControl files = new FileSelectionControl();
+            files.PrefFilePath = pref;
+            // No language file open, so the messages show (as "#MSG_n").
+            DILanguage.Open(string.Empty);
+            files.FileSelectionTypes = new Dictionary<MRUKey, DIFileInfo> { { MRUKey.Database, new DIFileInfo("Database", ".mdb", MRUKey.Database) } };
+            using (Form form = Shown(files))
+            {
+                files.LoadFileSelectionControl();
+                files.MRUControl.SetNewFolderPath(old);
+                files.SelectionListControl.btnTrSelAll_Click(null, EventArgs.Empty);
+                BrowsedLocation.SetBrowsedLocation(MRUKey.Database, upgraded);
+                bool updated = false;
+                GaltaRio.Tests.UC2.ModalDialogs dialogs = new GaltaRio.Tests.UC2.ModalDialogs { MessageButton = "OK" }
+                    .Answer(delegate { updated = files.CheckNUpdateDatabaseSchema(); }, f => PickInFileDialog(f, "DI6_census.mdb"));
+                Assert.Equal(1, dialogs.Messages);
+                Assert.True(updated);
+                Assert.Equal(upgraded, files.MRUControl.SelectedPath);
+                Assert.Equal(new[] { upgraded + "\\DI6_census.mdb" }, files.GetSelectedFiles());
             }
         }
 
