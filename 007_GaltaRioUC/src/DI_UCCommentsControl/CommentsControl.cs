@@ -811,9 +811,10 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                     DataTable dtClasses = DBConnection.ExecuteDataTable(DBQueries.Notes.GetAllNotesClassification(string.Empty));
                     foreach (DataRow dr in dtClasses.Rows)
                     {
-                        // Only the table for the current language receives the text as typed. The
-                        // tables for the other languages get the same text prefixed with "#".
-                        if (sLangCode == DBQueries.LanguageCode)
+                        // Only the table of the language in effect before the loop (sLang) receives
+                        // the text as typed. The tables for the other languages get the same text
+                        // prefixed with "#".
+                        if (sLangCode == sLang)
                         {
                             sSQL = GaltaRio.Lib.DI_LibDAL.Queries.Notes.Insert.InsertNotes(DBQueries.TablesName.Notes, GaltaRio.Lib.DI_LibBAL.Utility.DICommon.RemoveQuotes(content), Convert.ToString(dr["Classification_NId"]), profile_NId, modified_Date, iApproved);
                         }
@@ -822,14 +823,16 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                             sSQL = GaltaRio.Lib.DI_LibDAL.Queries.Notes.Insert.InsertNotes(DBQueries.TablesName.Notes.Replace(DBQueries.LanguageCode, sLangCode), "#" + GaltaRio.Lib.DI_LibBAL.Utility.DICommon.RemoveQuotes(content), Convert.ToString(dr["Classification_NId"]), profile_NId, modified_Date, iApproved);
                         }
                         iResult = DBConnection.ExecuteNonQuery(sSQL);
-                        // Each new id is collected so that UpdateNote can link it to the data
-                        // records listed in the DVNIdspath file.
-                        IDList.Add(DBConnection.GetNewId().ToString());
+                        // The note has the same NId in every language table, so its new id is
+                        // collected once, from the sLang insert, so that UpdateNote can link it to
+                        // the data records listed in the DVNIdspath file.
+                        if (sLangCode == sLang)
+                            IDList.Add(DBConnection.GetNewId().ToString());
                     }
                 }
                 else
                 {
-                    if (sLangCode == DBQueries.LanguageCode)
+                    if (sLangCode == sLang)
                     {
                         sSQL = GaltaRio.Lib.DI_LibDAL.Queries.Notes.Insert.InsertNotes(DBQueries.TablesName.Notes, GaltaRio.Lib.DI_LibBAL.Utility.DICommon.RemoveQuotes(content), type, profile_NId, modified_Date, iApproved);
                     }
@@ -838,7 +841,8 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                         sSQL = GaltaRio.Lib.DI_LibDAL.Queries.Notes.Insert.InsertNotes(DBQueries.TablesName.Notes.Replace(DBQueries.LanguageCode, sLangCode), "#" + GaltaRio.Lib.DI_LibBAL.Utility.DICommon.RemoveQuotes(content), type, profile_NId, modified_Date, iApproved);
                     }
                     iResult = DBConnection.ExecuteNonQuery(sSQL);
-                    IDList.Add(DBConnection.GetNewId().ToString());
+                    if (sLangCode == sLang)
+                        IDList.Add(DBConnection.GetNewId().ToString());
                 }
             }
             // This restores the DBQueries language that was in effect before the loop.
@@ -1239,8 +1243,9 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                                 dsXml.Tables[0].Columns.Add("Notes_NId", dt.Columns["Notes_NId"].DataType);
                             }
 
-                            // IDList holds one id for each row that InsertComments inserted,
-                            // across all languages, classifications and profiles.
+                            // IDList holds one id for each note that InsertComments inserted
+                            // (the NId it has in every language), across classifications and
+                            // profiles.
                             foreach (string sID in IDList)
                             {
                                 // Setting the column Expression to a single id gives every data

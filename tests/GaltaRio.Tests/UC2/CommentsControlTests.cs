@@ -11,13 +11,13 @@ using Xunit;
 
 namespace GaltaRio.Tests.UC2
 {
-    /// <summary>The notes of data values (CommentsControl, frmNotes, frmExpertDetails) on the test database.</summary>
-    public class CommentsControlTests : IClassFixture<DIDatabaseFixture>
+    /// <summary>The notes of data values (CommentsControl, frmNotes, frmExpertDetails) on the test database, with French as a second language.</summary>
+    public class CommentsControlTests : IClassFixture<TwoLanguageDatabaseFixture>
     {
         readonly DIConnection db;
         readonly DIQueries queries;
 
-        public CommentsControlTests(DIDatabaseFixture fixture)
+        public CommentsControlTests(TwoLanguageDatabaseFixture fixture)
         {
             // No language file open (another test may have left one): messages show as "#MSG_n".
             GaltaRio.Lib.DI_LibBAL.Utility.DILanguage.Open(string.Empty);
@@ -84,6 +84,8 @@ namespace GaltaRio.Tests.UC2
                 Assert.Equal("Estimate's from the survey", added["Notes"]);
                 Assert.Equal(1, added["Profile_NId"]);
                 Assert.Equal(2, added["Classification_NId"]);
+                // The other language gets the note with the same NId, marked "#" as not yet translated.
+                Assert.Equal("#Estimate's from the survey", db.ExecuteScalarSqlQuery("SELECT Notes FROM UT_Notes_fr WHERE Notes_NId = 3"));
                 // Stamped with the time it was written (24-hour: an afternoon note is not put in the morning).
                 Assert.InRange((System.DateTime.Now - (System.DateTime)added["Notes_DateTime"]).TotalMinutes, 0, 1);
                 Assert.Equal(new[] { 5, 6 }, db.ExecuteDataTable("SELECT Data_NId FROM " + queries.TablesName.NotesData + " WHERE Notes_NId = 3 ORDER BY Data_NId").Rows.Cast<DataRow>().Select(r => (int)r[0]).ToArray());
@@ -106,6 +108,7 @@ namespace GaltaRio.Tests.UC2
                 ModalDialogs dialogs = new ModalDialogs { MessageButton = "OK" }.Answer(() => comments.di_prp_Action = 3);
                 Assert.Equal(1, dialogs.Messages);
                 Assert.Equal(0, db.ExecuteDataTable("SELECT * FROM " + queries.TablesName.Notes + " WHERE Notes_NId = 3").Rows.Count);
+                Assert.Equal(0, db.ExecuteDataTable("SELECT * FROM UT_Notes_fr WHERE Notes_NId = 3").Rows.Count);
                 Assert.Equal(0, db.ExecuteDataTable("SELECT * FROM " + queries.TablesName.NotesData + " WHERE Notes_NId = 3").Rows.Count);
                 Assert.Equal(0, grid.Rows.Count);
             }
