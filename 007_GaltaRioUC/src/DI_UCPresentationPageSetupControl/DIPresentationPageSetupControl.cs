@@ -246,10 +246,11 @@ namespace GaltaRio.UC.DI_UCPresentationPageSetupControl
                 case DIPageSize.Custom:
                     txtHeight.Enabled = true;
                     txtWidth.Enabled = true;
-                    // Choosing Custom always restores the 800 x 800 default and drops any custom
-                    // size set earlier through CustomSize.
-                    txtHeight.Text = DefaulSize.Height.ToString();
-                    txtWidth.Text = DefaulSize.Width.ToString();
+                    // Loading with Custom (_PageSize still Custom) shows the size set through
+                    // CustomSize; choosing Custom after another size restores the 800 x 800 default.
+                    Size customSize = _PageSize == DIPageSize.Custom ? _CustomSize : DefaulSize;
+                    txtHeight.Text = customSize.Height.ToString();
+                    txtWidth.Text = customSize.Width.ToString();
                     lblHeight.Enabled = true;
                     lblWidth.Enabled = true;
                     _DIPageSetupSize = 0;

@@ -262,6 +262,22 @@ namespace GaltaRio.Tests.UC
         }
 
         [Fact]
+        public void PageSetupLoadedOnCustomKeepsTheCustomSizeSet()
+        {
+            DIPresentationPageSetupControl setup = new DIPresentationPageSetupControl();
+            setup.CustomSize = new Size(1024, 600);
+            setup.PageSize = DIPageSize.Custom;
+            using (Form form = Shown(setup))
+            {
+                setup.LoadDIPresentationPageSetupControl();
+                Assert.Equal(new Size(1024, 600), setup.CustomSize);
+                Assert.Equal("1024", Find<TextBox>(setup, "txtWidth").Text);
+                Assert.Equal("600", Find<TextBox>(setup, "txtHeight").Text);
+                Assert.True(Find<TextBox>(setup, "txtWidth").Enabled);
+            }
+        }
+
+        [Fact]
         public void PageSetupOnA3ShowsTheA3Size()
         {
             DIPresentationPageSetupControl setup = new DIPresentationPageSetupControl();
