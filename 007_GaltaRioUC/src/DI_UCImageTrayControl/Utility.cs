@@ -181,14 +181,16 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
                                     break;
                                 case PresentationType.Profile:
                                     // Profile leaves resizedImage null, so Save throws and the
-                                    // empty catch below swallows it; the panel then gets a null
-                                    // image while the path is still returned.
+                                    // catch below returns an empty path; the panel then gets a
+                                    // null image.
                                     break;
                             }
                             resizedImage.Save(imgFileNameWPath);
                         }
                         catch (Exception)
                         {                            
+                            // No file was written: the empty path tells the caller nothing was rendered.
+                            imgFileNameWPath = string.Empty;
                         }                        
                         
                         if (targetPanel != null)
@@ -211,7 +213,7 @@ namespace GaltaRio.UC.DI_UCImageTrayControl
                     frmCurrentForm.Cursor = Cursors.Default;
                 }
             }
-            // The path is returned even when saving failed, so the file it names may not exist.
+            // The path is empty when rendering or saving failed.
             return imgFileNameWPath;
         }
 

@@ -136,6 +136,27 @@ namespace GaltaRio.Tests.UC4
         }
 
         [Fact]
+        public void APresentationThatDrawsNoPictureGivesNoPathAndTheEditorKeepsItsPicture()
+        {
+            string picture = Picture(NewFolder("profile-in"), "wide.png", 200, 100, Color.Red);
+            // A profile presentation has no picture of its own to draw.
+            string profile = Path.Combine(NewFolder("profile-gallery"), "Health - Profile.xls");
+            File.WriteAllText(profile, string.Empty);
+            Directory.CreateDirectory(SubApplicationInfo.GetTempFolderPath(Application.StartupPath));
+            Assert.Equal(string.Empty, Utility.ShowGalleryImageInClientPanel(profile, new Size(100, 100)));
+            using (Form form = new Form { Width = 500, Height = 400 })
+            {
+                DIImageEditorControl editor = Editor(form, NewFolder("profile-out"));
+                editor.LoadImage(picture, true);
+                editor.ImagesTrayControl.SelectedGalleryFileList[profile] = profile;
+                editor.LoadImage(profile, true);
+                Assert.Equal(picture, editor.ImageFileNameWPath);
+                Bitmap shown = (Bitmap)editor.Controls.Find("picPanel", true).Single().BackgroundImage;
+                Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(5, 5).ToArgb());
+            }
+        }
+
+        [Fact]
         public void VideoOpensItsSavedFramesForEditing()
         {
             string folder = NewFolder("video");
