@@ -8,6 +8,7 @@ using GaltaRio.Lib.DI_LibDAL.Queries;
 using GaltaRio.Lib.DI_LibBAL.DA.Reports.DatabaseSummaryReport;
 using System.Threading;
 using GaltaRio.UC.Common;
+using GaltaRio.UC.DI_UCMessageBoxControl;
 
 namespace GaltaRio.UC.DI_UCSummaryReportControl
 {
@@ -126,29 +127,38 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         {
             bool isDone = false; ;
             this.Cursor = Cursors.WaitCursor;
-            lock (locker)
+            try
             {
-                if(Done==false  )
+                lock (locker)
                 {
-                    // Reads the radio button from the worker thread. Load turns off cross-thread
-                    // checks, so this does not throw.
-                    CurrentSheetType = (optBasic.Checked == true) ? SummarySheetType.Basic : SummarySheetType.Detailed;
-                    if (!string.IsNullOrEmpty(SourceDataBaseFileNameWPath))
+                    if(Done==false  )
                     {
-                        DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(SourceDataBaseFileNameWPath, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
-                        AddEvents();
-                        DBSummaryReportGenerator.GenerateSummaryReport();
-                        isDone = true;
+                        // Reads the radio button from the worker thread. Load turns off cross-thread
+                        // checks, so this does not throw.
+                        CurrentSheetType = (optBasic.Checked == true) ? SummarySheetType.Basic : SummarySheetType.Detailed;
+                        if (!string.IsNullOrEmpty(SourceDataBaseFileNameWPath))
+                        {
+                            DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(SourceDataBaseFileNameWPath, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
+                            AddEvents();
+                            DBSummaryReportGenerator.GenerateSummaryReport();
+                            isDone = true;
+                        }
+                        else
+                        {
+                            DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(DBConnection, DBQueries, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
+                            AddEvents();
+                            DBSummaryReportGenerator.GenerateSummaryReport();
+                            isDone = true;
+                        }
+                        Done = true;
                     }
-                    else
-                    {
-                        DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(DBConnection, DBQueries, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
-                        AddEvents();
-                        DBSummaryReportGenerator.GenerateSummaryReport();
-                        isDone = true;
-                    }
-                    Done = true;
                 }
+            }
+            catch (Exception ex) when (!(ex is ThreadAbortException))
+            {
+                // The error is shown on the window's thread and the dialog stays open, so a failed
+                // report is not taken for a written one.
+                this.BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.Default; MessageBoxControl.ShowErrorMessage(ex); });
             }
             // The dialog closes by setting DialogResult. The thread then aborts itself, so no code
             // after Abort runs.

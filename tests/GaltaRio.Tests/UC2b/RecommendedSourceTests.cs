@@ -137,5 +137,33 @@ namespace GaltaRio.Tests.UC2b
             }
             Assert.Equal(3, Factory.GetWorkbook(file).Worksheets.Count);
         }
+
+        [Fact]
+        public void SummaryDialogThatCannotWriteItsWorkbookShowsTheErrorAndStaysOpen()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "uc2b_summary_no_folder", "summary.xls");
+            if (Directory.Exists(Path.GetDirectoryName(file)))
+            {
+                Directory.Delete(Path.GetDirectoryName(file), true);
+            }
+            UC2.ModalDialogs dialogs = new UC2.ModalDialogs();
+            using (DI_UCDatabaseSummaryReport form = new DI_UCDatabaseSummaryReport(db, queries, file, "Arial", 8))
+            {
+                form.Show();
+                dialogs.Answer(() =>
+                {
+                    Find<Button>(form, "btnOK").PerformClick();
+                    DateTime until = DateTime.Now.AddSeconds(20);
+                    while (dialogs.Messages == 0 && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                });
+                Assert.Equal(1, dialogs.Messages);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+            Assert.False(File.Exists(file));
+        }
     }
 }
