@@ -85,8 +85,8 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         }
 
         /// <summary>
-        /// Generation runs on a separate thread. The cursor is restored right after Start, not when
-        /// the work ends.
+        /// Generation runs on a separate thread. The cursor is restored right after Start; the worker
+        /// then sets the wait cursor again through the window's thread.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -126,15 +126,15 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         private void GenerateSummaryReport()
         {
             bool isDone = false; ;
-            this.Cursor = Cursors.WaitCursor;
+            this.BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.WaitCursor; });
             try
             {
                 lock (locker)
                 {
                     if(Done==false  )
                     {
-                        // Reads the radio button from the worker thread. Load turns off cross-thread
-                        // checks, so this does not throw.
+                        // Reads the radio button from the worker thread; reading Checked does not
+                        // touch the window, so it needs no Invoke.
                         CurrentSheetType = (optBasic.Checked == true) ? SummarySheetType.Basic : SummarySheetType.Detailed;
                         if (!string.IsNullOrEmpty(SourceDataBaseFileNameWPath))
                         {
@@ -164,7 +164,7 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
             // after Abort runs.
             if (isDone)
             {
-                DialogResult = DialogResult.OK;
+                this.BeginInvoke((MethodInvoker)delegate { DialogResult = DialogResult.OK; });
                 SummaryThread.Abort();
                 
             }
@@ -172,8 +172,6 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
 
         private void DI_UCDatabaseSummaryReport_Load(object sender, EventArgs e)
         {
-            // Lets the worker thread update the progress bar and DialogResult without Invoke.
-            CheckForIllegalCrossThreadCalls = false;
             IsRTL = DILanguage.IsRTL;
         }
 
@@ -186,8 +184,11 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
 
         void DBSummaryReportGenerator_ProgressBar_Initialize(int maxValue)
         {
-            PrgSummaryReport.Visible = true;
-            PrgSummaryReport.Maximum = maxValue;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                PrgSummaryReport.Visible = true;
+                PrgSummaryReport.Maximum = maxValue;
+            });
         }
                     
         /// <summary>
@@ -196,13 +197,16 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         /// </summary>
         void DBSummaryReportGenerator_ProgressBar_Increment(int value)
         {
-            try
+            this.BeginInvoke((MethodInvoker)delegate
             {
-                PrgSummaryReport.Value = value;
-            }
-            catch
-            {
-            }
+                try
+                {
+                    PrgSummaryReport.Value = value;
+                }
+                catch
+                {
+                }
+            });
         }
 
         /// <summary>
@@ -210,8 +214,11 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         /// </summary>
         void DBSummaryReportGenerator_ProgressBar_Close()
         {
-            PrgSummaryReport.Value = 0;
-            PrgSummaryReport.Visible = false;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                PrgSummaryReport.Value = 0;
+                PrgSummaryReport.Visible = false;
+            });
         }
         
         #endregion

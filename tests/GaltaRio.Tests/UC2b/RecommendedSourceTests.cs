@@ -1,6 +1,7 @@
 // Pending: these controls need GaltaRio.UC.Common.CommonUtility, which waits on ToolBarControl (part 1).
 // Rename to RecommendedSourceTests.cs once src/Common/CommonUtility.cs builds.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -136,6 +137,29 @@ namespace GaltaRio.Tests.UC2b
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
             Assert.Equal(3, Factory.GetWorkbook(file).Worksheets.Count);
+        }
+
+        [Fact]
+        public void SummaryDialogChangesItsWindowOnlyOnTheWindowThread()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "uc2b_summary_thread.xls");
+            List<int> threads = new List<int>();
+            using (DI_UCDatabaseSummaryReport form = new DI_UCDatabaseSummaryReport(db, queries, file, "Arial", 8))
+            {
+                form.CursorChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+                Find<ProgressBar>(form, "PrgSummaryReport").VisibleChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+                form.Show();
+                Find<Button>(form, "btnOK").PerformClick();
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (form.DialogResult != DialogResult.OK && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+            Assert.NotEmpty(threads);
+            Assert.All(threads, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));
         }
 
         [Fact]
