@@ -81,6 +81,13 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         #region Events
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            // A report still being generated is stopped, and waited for, before the dialog closes,
+            // so the worker no longer touches the form or the caller's connection.
+            if (SummaryThread != null && SummaryThread.IsAlive)
+            {
+                SummaryThread.Abort();
+                SummaryThread.Join();
+            }
             DialogResult = DialogResult.Cancel;
         }
 
