@@ -1719,12 +1719,12 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                                 RefreshEnabled = ValidateField(shp.AlternativeText, ref field_NId, field);
                                 count++;
                             }
-                        }
-                        else
-                        {
-                            RefreshEnabled = false;
-                            cmbArea.Enabled = false;
-                            break;
+                            else
+                            {
+                                RefreshEnabled = false;
+                                cmbArea.Enabled = false;
+                                break;
+                            }
                         }
                     }
                 }

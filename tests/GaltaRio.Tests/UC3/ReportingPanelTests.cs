@@ -110,6 +110,54 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void AFloatingPictureThatIsNoPresentationLeavesTheReportRefreshableForItsArea()
+        {
+            string folder = Uc3.NewFolder("validate");
+            string presentation = SavedTable(folder, "1");
+            string report = Path.Combine(folder, "Report.docx");
+            string picture = Path.Combine(folder, "Logo.png");
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
+            {
+                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                object missing = System.Reflection.Missing.Value;
+                excel.ExcelApp.Workbooks.Open(presentation, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
+                excel.CopyPresentationObject(clsExcel.PresentationType.Table, presentation);
+                excel.CloseWorkbook();
+                word.PasteOLEObject();
+                word.AddInlineShapeAlternateText(presentation);
+                word.AddImage(picture);
+                word.ConvertToShape(2);
+                word.Save(report);
+                Assert.Equal(1, word.Images().Count);
+                Assert.Equal(1, word.Shapes().Count);
+
+                ReportingPanel panel = new ReportingPanel(false);
+                form.Controls.Add(word);
+                form.Controls.Add(panel);
+                form.Show();
+                panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder("validatetemp"), string.Empty);
+                panel.WordControl = word;
+                panel.moExcel = excel;
+                panel.ReportingPanelView = ViewType.ReportView;
+                panel.SelectedReport = report;
+                panel.ValidateDynamicReport(report);
+
+                ComboBox area = Find<ComboBox>(panel, "cmbArea");
+                Assert.True(area.Enabled);
+                Assert.Equal("Testland", area.Text);
+                Assert.True(Find<Button>(panel, "btnSingle").Enabled);
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
         public void InPresentationViewSeveralAreasGiveOnePresentationEachAndOneAreaOverwritesTheOriginal()
         {
             string folder = Uc3.NewFolder("presentationview");
