@@ -419,7 +419,7 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                 {
                     if (!string.IsNullOrEmpty(imgShapObj.AlternativeText) && Path.GetFileNameWithoutExtension(imgShapObj.AlternativeText.ToLower()) == presentationFileName.ToLower())
                     {
-                        ImageInfo[0, 0] = SelectedPresentationPath;
+                        ImageInfo[0, 0] = imgShapObj.AlternativeText;
                         ImageInfo[0, 1] = Convert.ToString(imgShapObj.Range.Start);
                         ImageInfo[0, 2] = Convert.ToString(imgShapObj.Range.End);
                         ImageInfo[0, 3] = "0";

@@ -158,6 +158,52 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void RefreshingTheImagesOfAPresentationReplacesItsPictureNotTheSelectedOnes()
+        {
+            string folder = Uc3.NewFolder("refreshimages");
+            string selected = SavedTable(folder, "1");
+            string other = Path.Combine(folder, "North - Population - Table.xls");
+            File.Copy(SavedTable(Uc3.NewFolder("refreshimagesnorth"), "2"), other);
+            string updated = Path.Combine(Uc3.NewFolder("refreshimagestemp"), "North - Population - Table.xls");
+            File.Copy(SavedTable(Uc3.NewFolder("refreshimagesall"), "1,2,3,4,5,6"), updated);
+            string report = Path.Combine(folder, "Report.docx");
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                object missing = System.Reflection.Missing.Value;
+                foreach (string presentation in new[] { selected, other })
+                {
+                    excel.ExcelApp.Workbooks.Open(presentation, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
+                    excel.CopyPresentationObject(clsExcel.PresentationType.Table, presentation);
+                    excel.CloseWorkbook();
+                    word.PasteOLEObject();
+                    word.AddInlineShapeAlternateText(presentation);
+                }
+                float selectedHeight = word.Images().Item(1).Height, otherHeight = word.Images().Item(2).Height;
+
+                ReportingPanel panel = new ReportingPanel(false);
+                form.Controls.Add(word);
+                form.Controls.Add(panel);
+                form.Show();
+                panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder("refreshimagespanel"), string.Empty);
+                panel.WordControl = word;
+                panel.moExcel = excel;
+                panel.ReportingPanelView = ViewType.ReportView;
+                panel.SelectedReport = report;
+                panel.AddPresentation(selected);
+                panel.RefreshDynamicReportImages(updated, Presentation.PresentationType.Table, folder, "North - Population - Table");
+
+                Assert.Equal(new[] { selected, other }, word.ImagesPath());
+                Assert.Equal(selectedHeight, word.Images().Item(1).Height);
+                Assert.True(word.Images().Item(2).Height > otherHeight);
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
         public void InPresentationViewSeveralAreasGiveOnePresentationEachAndOneAreaOverwritesTheOriginal()
         {
             string folder = Uc3.NewFolder("presentationview");
