@@ -8,6 +8,7 @@ using GaltaRio.Lib.DI_LibDAL.Queries;
 using GaltaRio.Lib.DI_LibBAL.DA.Reports.DatabaseSummaryReport;
 using System.Threading;
 using GaltaRio.UC.Common;
+using GaltaRio.UC.DI_UCMessageBoxControl;
 
 namespace GaltaRio.UC.DI_UCSummaryReportControl
 {
@@ -80,12 +81,19 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         #region Events
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            // A report still being generated is stopped, and waited for, before the dialog closes,
+            // so the worker no longer touches the form or the caller's connection.
+            if (SummaryThread != null && SummaryThread.IsAlive)
+            {
+                SummaryThread.Abort();
+                SummaryThread.Join();
+            }
             DialogResult = DialogResult.Cancel;
         }
 
         /// <summary>
-        /// Generation runs on a separate thread. The cursor is restored right after Start, not when
-        /// the work ends.
+        /// Generation runs on a separate thread. The cursor is restored right after Start; the worker
+        /// then sets the wait cursor again through the window's thread.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -125,36 +133,45 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         private void GenerateSummaryReport()
         {
             bool isDone = false; ;
-            this.Cursor = Cursors.WaitCursor;
-            lock (locker)
+            this.BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.WaitCursor; });
+            try
             {
-                if(Done==false  )
+                lock (locker)
                 {
-                    // Reads the radio button from the worker thread. Load turns off cross-thread
-                    // checks, so this does not throw.
-                    CurrentSheetType = (optBasic.Checked == true) ? SummarySheetType.Basic : SummarySheetType.Detailed;
-                    if (!string.IsNullOrEmpty(SourceDataBaseFileNameWPath))
+                    if(Done==false  )
                     {
-                        DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(SourceDataBaseFileNameWPath, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
-                        AddEvents();
-                        DBSummaryReportGenerator.GenerateSummaryReport();
-                        isDone = true;
+                        // Reads the radio button from the worker thread; reading Checked does not
+                        // touch the window, so it needs no Invoke.
+                        CurrentSheetType = (optBasic.Checked == true) ? SummarySheetType.Basic : SummarySheetType.Detailed;
+                        if (!string.IsNullOrEmpty(SourceDataBaseFileNameWPath))
+                        {
+                            DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(SourceDataBaseFileNameWPath, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
+                            AddEvents();
+                            DBSummaryReportGenerator.GenerateSummaryReport();
+                            isDone = true;
+                        }
+                        else
+                        {
+                            DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(DBConnection, DBQueries, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
+                            AddEvents();
+                            DBSummaryReportGenerator.GenerateSummaryReport();
+                            isDone = true;
+                        }
+                        Done = true;
                     }
-                    else
-                    {
-                        DBSummaryReportGenerator = new DatabaseSummaryReportGenerator(DBConnection, DBQueries, ReportDatabaseFileNameWPath, FontName, FontSize, CurrentSheetType);
-                        AddEvents();
-                        DBSummaryReportGenerator.GenerateSummaryReport();
-                        isDone = true;
-                    }
-                    Done = true;
                 }
+            }
+            catch (Exception ex) when (!(ex is ThreadAbortException))
+            {
+                // The error is shown on the window's thread and the dialog stays open, so a failed
+                // report is not taken for a written one.
+                this.BeginInvoke((MethodInvoker)delegate { this.Cursor = Cursors.Default; MessageBoxControl.ShowErrorMessage(ex); });
             }
             // The dialog closes by setting DialogResult. The thread then aborts itself, so no code
             // after Abort runs.
             if (isDone)
             {
-                DialogResult = DialogResult.OK;
+                this.BeginInvoke((MethodInvoker)delegate { DialogResult = DialogResult.OK; });
                 SummaryThread.Abort();
                 
             }
@@ -162,8 +179,6 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
 
         private void DI_UCDatabaseSummaryReport_Load(object sender, EventArgs e)
         {
-            // Lets the worker thread update the progress bar and DialogResult without Invoke.
-            CheckForIllegalCrossThreadCalls = false;
             IsRTL = DILanguage.IsRTL;
         }
 
@@ -176,8 +191,11 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
 
         void DBSummaryReportGenerator_ProgressBar_Initialize(int maxValue)
         {
-            PrgSummaryReport.Visible = true;
-            PrgSummaryReport.Maximum = maxValue;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                PrgSummaryReport.Visible = true;
+                PrgSummaryReport.Maximum = maxValue;
+            });
         }
                     
         /// <summary>
@@ -186,13 +204,16 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         /// </summary>
         void DBSummaryReportGenerator_ProgressBar_Increment(int value)
         {
-            try
+            this.BeginInvoke((MethodInvoker)delegate
             {
-                PrgSummaryReport.Value = value;
-            }
-            catch
-            {
-            }
+                try
+                {
+                    PrgSummaryReport.Value = value;
+                }
+                catch
+                {
+                }
+            });
         }
 
         /// <summary>
@@ -200,8 +221,11 @@ namespace GaltaRio.UC.DI_UCSummaryReportControl
         /// </summary>
         void DBSummaryReportGenerator_ProgressBar_Close()
         {
-            PrgSummaryReport.Value = 0;
-            PrgSummaryReport.Visible = false;
+            this.BeginInvoke((MethodInvoker)delegate
+            {
+                PrgSummaryReport.Value = 0;
+                PrgSummaryReport.Visible = false;
+            });
         }
         
         #endregion
