@@ -1590,15 +1590,17 @@ namespace GaltaRio.Lib.DI_LibProfiles
                         }
                         displayNames = new string[removableSeriesColumns];
 
-                        for (int j = 0; j < removableSeriesColumns; j++)
+                        // As for the select columns below: the next free slot, one for all SRC variants.
+                        for (int j = 0; j < seriesSelectColumns.Length; j++)
                         {
+                            int slot = Array.IndexOf(displayNames, null);
                             if (seriesSelectColumns[j].ToString().Trim() == TP)
                             {
                                 if (!lstRetrive.Contains("TimePeriod"))
                                 {
                                     lstRetrive.Add("TimePeriod");
                                 }
-                                displayNames[j] = "TimePeriod";
+                                displayNames[slot] = "TimePeriod";
                             }
                             else if (seriesSelectColumns[j].ToString().Trim() == SGV)
                             {
@@ -1606,7 +1608,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                                 {
                                     lstRetrive.Add("Subgroup_Val");
                                 }
-                                displayNames[j] = "Subgroup_Val";
+                                displayNames[slot] = "Subgroup_Val";
                             }
                             else if (seriesSelectColumns[j].ToString().Trim() == Ind)
                             {
@@ -1614,7 +1616,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                                 {
                                     lstRetrive.Add("Indicator_Name");
                                 }
-                                displayNames[j] = "Indicator_Name";
+                                displayNames[slot] = "Indicator_Name";
                             }
                             else if (seriesSelectColumns[j].ToString().Trim() == Unit)
                             {
@@ -1622,7 +1624,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                                 {
                                     lstRetrive.Add("Unit_Name");
                                 }
-                                displayNames[j] = "Unit_Name";
+                                displayNames[slot] = "Unit_Name";
                             }
                             else if (seriesSelectColumns[j].ToString().Trim() == Area)
                             {
@@ -1630,7 +1632,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                                 {
                                     lstRetrive.Add("Area_Name");
                                 }
-                                displayNames[j] = "Area_Name";
+                                displayNames[slot] = "Area_Name";
                             }
                             else if (seriesSelectColumns.ToString().Trim() == SGV)
                             {
@@ -1638,7 +1640,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                                 {
                                     lstRetrive.Add("Subgroup_Val");
                                 }
-                                displayNames[j] = "Subgroup_Val";
+                                displayNames[slot] = "Subgroup_Val";
                             }
                             else if (seriesSelectColumns[j].ToString().Trim() == SRC || seriesSelectColumns[j].ToString().Trim() == SRC_Part1 ||
                                 seriesSelectColumns[j].ToString().Trim() == SRC_Part2 || seriesSelectColumns[j].ToString().Trim() == SRC_Part3)
@@ -1647,20 +1649,23 @@ namespace GaltaRio.Lib.DI_LibProfiles
                                 {
                                     lstRetrive.Add("IC_Name");
                                 }
-                                displayNames[j] = "IC_Name";
+                                if (Array.IndexOf(displayNames, "IC_Name") < 0) displayNames[slot] = "IC_Name";
                             }
                         }
                     }
 
-                    for (int i = 0; i < removableColumns; i++)
+                    // Each column takes the next free slot. The SRC variants share the one IC_Name slot, so
+                    // a column after them, such as DV in "SRC_Part1,SRC_Part2,DV", still gets its own.
+                    for (int i = 0; i < columnList.Length; i++)
                     {
+                        int slot = Array.IndexOf(replicator, null);
                         if (columnList[i].ToString() == TP)
                         {
                             if (!lstRetrive.Contains("TimePeriod"))
                             {
                                 lstRetrive.Add("TimePeriod");
                             }
-                            replicator[i] = "TimePeriod";
+                            replicator[slot] = "TimePeriod";
                         }
                         if (columnList[i].ToString() == DV)
                         {
@@ -1668,7 +1673,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             {
                                 lstRetrive.Add("Data_Value");
                             }
-                            replicator[i] = "Data_Value";
+                            replicator[slot] = "Data_Value";
                         }
                         if (columnList[i].ToString() == Ind)
                         {
@@ -1676,7 +1681,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             {
                                 lstRetrive.Add("Indicator_Name");
                             }
-                            replicator[i] = "Indicator_Name";
+                            replicator[slot] = "Indicator_Name";
                         }
                         if (columnList[i].ToString() == Area)
                         {
@@ -1684,7 +1689,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             {
                                 lstRetrive.Add("Area_Name");
                             }
-                            replicator[i] = "Area_Name";
+                            replicator[slot] = "Area_Name";
                         }
                         if (columnList[i].ToString() == Unit)
                         {
@@ -1692,7 +1697,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             {
                                 lstRetrive.Add("Unit_Name");
                             }
-                            replicator[i] = "Unit_Name";
+                            replicator[slot] = "Unit_Name";
                         }
                         if (columnList[i].ToString() == SGV)
                         {
@@ -1700,7 +1705,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             {
                                 lstRetrive.Add("Subgroup_Val");
                             }
-                            replicator[i] = "Subgroup_Val";
+                            replicator[slot] = "Subgroup_Val";
                         }
                         if (columnList[i].ToString() == SRC || columnList[i].ToString() == SRC_Part1 ||
                             columnList[i].ToString() == SRC_Part2 || columnList[i].ToString() == SRC_Part3)
@@ -1709,7 +1714,7 @@ namespace GaltaRio.Lib.DI_LibProfiles
                             {
                                 lstRetrive.Add("IC_Name");
                             }
-                            replicator[i] = "IC_Name";
+                            if (Array.IndexOf(replicator, "IC_Name") < 0) replicator[slot] = "IC_Name";
                         }
                     }
 
