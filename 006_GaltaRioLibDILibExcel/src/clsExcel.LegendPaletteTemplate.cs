@@ -469,7 +469,7 @@ namespace GaltaRio.Lib.DI_LibExcel
         #region saveTemplate
 
         /// <summary>
-        /// Saves the Template as Chart Template
+        /// Saves the Template as Chart Template. A failure is passed on to the caller.
         /// </summary>
         public static void SaveTemplate(ref clsExcel goExcel, string fileNameWPath, string excelFileWPath)
         {
@@ -504,7 +504,7 @@ namespace GaltaRio.Lib.DI_LibExcel
 
             catch (Exception ex)
             {
-                ;
+                throw;
             }
             finally
             {
@@ -514,6 +514,7 @@ namespace GaltaRio.Lib.DI_LibExcel
 
         /// <summary>
         /// Opens the workbook (when no workbook is open) and applies the chart template to its first chart.
+        /// A failure is passed on to the caller.
         /// </summary>
         public static void LoadTemplate(ref clsExcel goExcel, string fileNameWPath, string excelFileWPath)
         {
@@ -543,7 +544,7 @@ namespace GaltaRio.Lib.DI_LibExcel
 
             catch (Exception ex)
             {
-                ;
+                throw;
             }
             finally
             {

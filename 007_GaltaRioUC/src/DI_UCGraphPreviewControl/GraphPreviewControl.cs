@@ -550,7 +550,13 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
                                     // The chart template is applied before the culture switch;
                                     // only the range, legend and colour calls that follow run
                                     // under en-US.
-                                    clsExcel.LoadTemplate(ref _GraphExcel, Path.Combine(_ExcelTemplateFolder, "Chart.crtx"), Path.Combine(TempFolder, tempTemplatePath));
+                                    // A template that can't be applied leaves the chart as generated; its range,
+                                    // legend and colours are still set below.
+                                    try
+                                    {
+                                        clsExcel.LoadTemplate(ref _GraphExcel, Path.Combine(_ExcelTemplateFolder, "Chart.crtx"), Path.Combine(TempFolder, tempTemplatePath));
+                                    }
+                                    catch (Exception) { }
 
                                     System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
 
@@ -668,8 +674,15 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
                 File.Copy(_TemplateFilePath, retFilePath, true);
                 if (UserPreference.General.ShowExcel)
                 {
-                    clsExcel.SaveTemplate(ref _GraphExcel, Path.Combine(_ExcelTemplateFolder, "Chart.crtx"), retFilePath);
-                    _GraphExcel.CloseWorkbook();
+                    // A template that can't be saved throws; the workbook is closed all the same.
+                    try
+                    {
+                        clsExcel.SaveTemplate(ref _GraphExcel, Path.Combine(_ExcelTemplateFolder, "Chart.crtx"), retFilePath);
+                    }
+                    finally
+                    {
+                        _GraphExcel.CloseWorkbook();
+                    }
                 }
             }
             catch (Exception) { }

@@ -101,17 +101,35 @@ namespace GaltaRio.Example.Jobs
             string graphPath = Path.GetFullPath(args[0]), template = Path.GetFullPath(args[1]), other = Path.GetFullPath(args[2]);
             clsExcel excel = clsExcel.GetInstance();
             excel.CloseWorkbook();
-            clsExcel.SaveTemplate(ref excel, template, graphPath);
+            try
+            {
+                clsExcel.SaveTemplate(ref excel, template, graphPath);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("no template written from " + graphPath + " (" + (ex.InnerException ?? ex).Message + "): nothing applied");
+                excel.Close();
+                return 1;
+            }
             excel.CloseWorkbook();
-            // SaveTemplate and LoadTemplate return nothing and swallow their errors: what they did is read from
-            // the template file and the workbook Excel has open.
+            // SaveTemplate and LoadTemplate return nothing and throw when they fail; what they did is also read
+            // from the template file and the workbook Excel has open.
             if (!File.Exists(template))
             {
                 Console.WriteLine("no template written from " + graphPath + ": nothing applied");
                 excel.Close();
                 return 1;
             }
-            clsExcel.LoadTemplate(ref excel, template, other);
+            try
+            {
+                clsExcel.LoadTemplate(ref excel, template, other);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(other + " not opened, without a chart or not formatted (" + (ex.InnerException ?? ex).Message + "): nothing applied");
+                excel.Close();
+                return 1;
+            }
             if (excel.ExcelApp.ActiveWorkbook == null || excel.ExcelApp.ActiveChart == null)
             {
                 Console.WriteLine(other + " not opened or without a chart: nothing applied");

@@ -194,6 +194,25 @@ namespace GaltaRio.Tests.Excel
         }
 
         [Fact]
+        public void ChartTemplateOfAWorkbookWithoutAChartFailsToTheCaller()
+        {
+            clsExcel excel = clsExcel.GetInstance();
+            string table = MakeTableWorkbook(excel, "table.xls");
+            string template = Path.Combine(folder, "chart.crtx");
+
+            Assert.ThrowsAny<Exception>(() => clsExcel.SaveTemplate(ref excel, template, table));
+            Assert.False(File.Exists(template));
+            excel.CloseWorkbook();
+
+            string graph = FormattedChartWorkbook(excel, "graph.xls", Graph());
+            excel.ExcelApp.ActiveWorkbook.Save();
+            excel.CloseWorkbook();
+            clsExcel.SaveTemplate(ref excel, template, graph);
+            excel.CloseWorkbook();
+            Assert.ThrowsAny<Exception>(() => clsExcel.LoadTemplate(ref excel, template, table));
+        }
+
+        [Fact]
         public void ChartTypesMapBetweenSpreadsheetAndExcelNumbers()
         {
             Assert.Equal((int)Xl.XlChartType.xlColumnClustered, GraphPresentation.GetXlChartTypeFromSpreadsheetChartType(ChartType.Column));
