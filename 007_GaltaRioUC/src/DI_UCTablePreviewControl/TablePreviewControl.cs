@@ -55,6 +55,9 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         //To store temp excel file name
         private string TempExcelFileName = string.Empty;
 
+        //To store the file name the last table generation wrote; unlike TempExcelFileName the timer does not clear it
+        private string GeneratedExcelFileName = string.Empty;
+
         //To store thumbnail image size
         private Size ThumbnailImageSize = new Size(350, 350);
 
@@ -318,13 +321,15 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         //This function will Initialize the user interface
         private void InitializeTable()
         {
-            // SetTableSpreadsheet leaves TempExcelFileName empty when the record count is above
+            // SetTableSpreadsheet leaves GeneratedExcelFileName empty when the record count is above
             // TablePreviewLimit or generation fails, so the branch below chooses between the table
-            // and the default picture.
+            // and the default picture. TempExcelFileName is not checked: the timer may already have
+            // loaded and cleared it.
+            GeneratedExcelFileName = string.Empty;
             SetTableSpreadsheet();
 
             //Thread to display image
-            if (!string.IsNullOrEmpty(TempExcelFileName))
+            if (!string.IsNullOrEmpty(GeneratedExcelFileName))
             {
                 pnlDefault.Visible = false;
 
@@ -921,7 +926,8 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
 
                     // The file is only written here; timerToolbar_Tick loads it on the UI thread.
                     // Rotating and saving both depend on that.
-                    TempExcelFileName = _TablePresentation.GeneratePresentation(TempFolder);
+                    GeneratedExcelFileName = _TablePresentation.GeneratePresentation(TempFolder);
+                    TempExcelFileName = GeneratedExcelFileName;
 
                     toolStripButtonSaveAs.Visible = UserPreference.General.ShowExcel;
 
