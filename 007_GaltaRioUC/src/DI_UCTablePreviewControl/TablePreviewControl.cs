@@ -664,38 +664,42 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
                         TablePresentation.UserPreference.UserSelection.UpdateGIdsFromNIds(DBConnection, DBQueries);
 
                         moSpreadsheet.GetLock();
-
-                        // Tabs are turned on only while saving so the saved file shows them, then
-                        // turned off again below for the preview.
-                        moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = true;
                         try
                         {
-                            // LoadExcel protects the active sheet, so the protection is removed
-                            // before saving; if that fails, the sheet is saved as it is.
-                            moSpreadsheet.ActiveWorksheet.Unprotect("galtario");
+                            // Tabs are turned on only while saving so the saved file shows them, then
+                            // turned off again below for the preview; a failed save still unlocks the
+                            // view and reaches the caller.
+                            moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = true;
+                            try
+                            {
+                                // LoadExcel protects the active sheet, so the protection is removed
+                                // before saving; if that fails, the sheet is saved as it is.
+                                moSpreadsheet.ActiveWorksheet.Unprotect("galtario");
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            moSpreadsheet.ActiveWorkbook.SaveAs(OSaveFileDialog.FileName, SpreadsheetGear.FileFormat.Excel8);
+
+                            //To Update database for gallery search.
+                            if (!string.IsNullOrEmpty(GalleryDatabasePath) && File.Exists(GalleryDatabasePath))
+                            {
+                                GalleryDBBuild dbGalleryBuild = new GalleryDBBuild(GalleryDatabasePath);
+                                dbGalleryBuild.AddPresentationToGalleryDatabase(Presentation.PresentationType.Excel, string.Empty, string.Empty, this.TablePresentation.PresentationData.ToTable(), OSaveFileDialog.FileName);
+                            }
+
+                            //To save jpeg thumbnail images.
+                            SaveThumbnailImage(OSaveFileDialog.FileName, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(OSaveFileDialog.FileName), System.IO.Path.GetFileNameWithoutExtension(OSaveFileDialog.FileName) + ".jpg"), ImageFormat.Jpeg, new Size(350, 350));
+
+                            // Insert selection sheet for excel file
+                            Presentation.InsertSelectionSheet(TablePresentation, OSaveFileDialog.FileName, Presentation.PresentationType.Excel);
                         }
-                        catch (Exception)
+                        finally
                         {
+                            moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = false;
+
+                            moSpreadsheet.ReleaseLock();
                         }
-                        moSpreadsheet.ActiveWorkbook.SaveAs(OSaveFileDialog.FileName, SpreadsheetGear.FileFormat.Excel8);
-
-                        //To Update database for gallery search.
-                        if (!string.IsNullOrEmpty(GalleryDatabasePath) && File.Exists(GalleryDatabasePath))
-                        {
-                            GalleryDBBuild dbGalleryBuild = new GalleryDBBuild(GalleryDatabasePath);
-                            dbGalleryBuild.AddPresentationToGalleryDatabase(Presentation.PresentationType.Excel, string.Empty, string.Empty, this.TablePresentation.PresentationData.ToTable(), OSaveFileDialog.FileName);
-                        }
-
-                        //To save jpeg thumbnail images.
-                        SaveThumbnailImage(OSaveFileDialog.FileName, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(OSaveFileDialog.FileName), System.IO.Path.GetFileNameWithoutExtension(OSaveFileDialog.FileName) + ".jpg"), ImageFormat.Jpeg, new Size(350, 350));
-
-                        // Insert selection sheet for excel file
-                        Presentation.InsertSelectionSheet(TablePresentation, OSaveFileDialog.FileName, Presentation.PresentationType.Excel);
-
-
-                        moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = false;
-
-                        moSpreadsheet.ReleaseLock();
 
                         // Reloading the temp workbook through LoadExcel protects it again and
                         // brings back the preview settings that the save changed.

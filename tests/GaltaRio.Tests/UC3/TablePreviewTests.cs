@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibBAL.UI.Presentations;
 using GaltaRio.Lib.DI_LibBAL.UI.Presentations.Table;
@@ -68,6 +71,68 @@ namespace GaltaRio.Tests.UC3
                 reopened.SetTablePreview(saved);
                 Assert.StartsWith(Table, Preview(reopened, temp));
                 Assert.Equal("Population", reopened.TablePresentation.Title);
+            }
+        }
+
+        [Fact]
+        public void SavingAsOntoALockedFileFailsAndLeavesTheViewUnlocked()
+        {
+            string temp = Uc3.NewFolder("locked");
+            UserPreference preference = Uc3.Preference("1", "1,2,4");
+            using (Form form = new Form())
+            {
+                TablePreviewControl control = new TablePreviewControl();
+                form.Controls.Add(control);
+                form.Show();
+                control.LoadTablePreviewControl(temp, false, 2000, string.Empty, new Size(350, 350));
+                control.SetTablePreview(Uc3.DataView(preference, db, queries), db, queries, preference, temp);
+                Preview(control, temp);
+
+                // The Save As button, its dialog answered with a new file that another stream creates and
+                // holds locked as the dialog closes (Mono's dialog itself refuses a file locked before); the
+                // dialog opens in the temp folder.
+                string target = Path.Combine(temp, "Population - Table.xls");
+                FileStream locked = null;
+                control.LastSavedPresentationLocation = temp;
+                ToolStrip toolbar = (ToolStrip)control.Controls.Find("tsTablePreview", true).Single();
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 50 };
+                int ticks = 0;
+                answer.Tick += delegate
+                {
+                    // The click is queued, not made in the tick: a message the dialog shows would run its
+                    // loop inside the tick and stop the timer. After 10 s every window is closed, so that
+                    // the test fails instead of waiting.
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == "Save As");
+                    if (++ticks > 200)
+                    {
+                        foreach (Form window in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
+                            window.BeginInvoke((MethodInvoker)window.Close);
+                    }
+                    else if (dialog != null && dialog.Tag == null)
+                    {
+                        dialog.Tag = "answered";
+                        dialog.FormClosed += delegate { locked = new FileStream(target, FileMode.CreateNew, FileAccess.ReadWrite, FileShare.None); };
+                        Label label = dialog.Controls.OfType<Label>().Single(l => l.Text == "File name:");
+                        dialog.Controls.OfType<ComboBox>().OrderBy(b => Math.Abs(b.Top - label.Top)).First().Text = Path.GetFileName(target);
+                        dialog.BeginInvoke((MethodInvoker)dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick);
+                    }
+                };
+                answer.Start();
+                try
+                {
+                    Assert.ThrowsAny<IOException>(() => toolbar.Items["toolStripButtonSaveAs"].PerformClick());
+                }
+                finally
+                {
+                    answer.Stop();
+                    if (locked != null) locked.Dispose();
+                }
+
+                // Another thread can take the view's lock: the failed save released it.
+                SpreadsheetGear.Windows.Forms.WorkbookView view = (SpreadsheetGear.Windows.Forms.WorkbookView)control.Controls.Find("moSpreadsheet", true).Single();
+                Thread other = new Thread(() => { view.GetLock(); view.ReleaseLock(); }) { IsBackground = true };
+                other.Start();
+                Assert.True(other.Join(5000));
             }
         }
 
