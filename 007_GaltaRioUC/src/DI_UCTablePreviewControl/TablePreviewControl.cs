@@ -443,11 +443,27 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
 
                 // The rounded clip is applied only in auto-hide mode; LoadTablePreviewControl
                 // clears the regions otherwise. pnlMain's clip is 4 px shorter than the panel.
-                pnlMain.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0,
-                           pnlMain.Width, pnlMain.Height - 4, 30, 25));
+                // FromHrgn copies the handle, so it is deleted right after (ReleaseHrgn, DeleteObject
+                // on Windows), and the regions the two controls had before are disposed.
+                Region oldMainRegion = pnlMain.Region, oldPictureRegion = picTable.Region;
+                IntPtr roundHrgn = CreateRoundRectRgn(0, 0,
+                           pnlMain.Width, pnlMain.Height - 4, 30, 25);
+                pnlMain.Region = Region.FromHrgn(roundHrgn);
+                RoundRegion.ReleaseHrgn(roundHrgn);
 
-                picTable.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0,
-                           picTable.Width, picTable.Height, 30, 25));
+                roundHrgn = CreateRoundRectRgn(0, 0,
+                           picTable.Width, picTable.Height, 30, 25);
+                picTable.Region = Region.FromHrgn(roundHrgn);
+                RoundRegion.ReleaseHrgn(roundHrgn);
+
+                if (oldMainRegion != null)
+                {
+                    oldMainRegion.Dispose();
+                }
+                if (oldPictureRegion != null)
+                {
+                    oldPictureRegion.Dispose();
+                }
 
             }
 
@@ -1055,7 +1071,8 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
            int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse)
         {
             // Made with System.Drawing: Gdi32 is not there under Mono, and a region's handle goes back
-            // through Region.FromHrgn on both (under Mono the handle is the region itself, kept alive here).
+            // through Region.FromHrgn on both (under Mono the handle is a copy of the region). The caller
+            // deletes the handle with RoundRegion.ReleaseHrgn; each call disposes the previous call's region.
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             path.AddArc(nLeftRect, nTopRect, nWidthEllipse, nHeightEllipse, 180, 90);
             path.AddArc(nRightRect - nWidthEllipse, nTopRect, nWidthEllipse, nHeightEllipse, 270, 90);
@@ -1064,7 +1081,13 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
             path.CloseFigure();
             using (Bitmap bitmap = new Bitmap(1, 1))
             using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                if (RoundRegion != null)
+                {
+                    RoundRegion.Dispose();
+                }
                 return (RoundRegion = new Region(path)).GetHrgn(graphics);
+            }
         }
 
         [ThreadStatic]
