@@ -55,6 +55,9 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         //To store temp excel file name
         private string TempExcelFileName = string.Empty;
 
+        //To store the file name the last table generation wrote; unlike TempExcelFileName the timer does not clear it
+        private string GeneratedExcelFileName = string.Empty;
+
         //To store thumbnail image size
         private Size ThumbnailImageSize = new Size(350, 350);
 
@@ -318,13 +321,15 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         //This function will Initialize the user interface
         private void InitializeTable()
         {
-            // SetTableSpreadsheet leaves TempExcelFileName empty when the record count is above
+            // SetTableSpreadsheet leaves GeneratedExcelFileName empty when the record count is above
             // TablePreviewLimit or generation fails, so the branch below chooses between the table
-            // and the default picture.
+            // and the default picture. TempExcelFileName is not checked: the timer may already have
+            // loaded and cleared it.
+            GeneratedExcelFileName = string.Empty;
             SetTableSpreadsheet();
 
             //Thread to display image
-            if (!string.IsNullOrEmpty(TempExcelFileName))
+            if (!string.IsNullOrEmpty(GeneratedExcelFileName))
             {
                 pnlDefault.Visible = false;
 
@@ -438,11 +443,27 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
 
                 // The rounded clip is applied only in auto-hide mode; LoadTablePreviewControl
                 // clears the regions otherwise. pnlMain's clip is 4 px shorter than the panel.
-                pnlMain.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0,
-                           pnlMain.Width, pnlMain.Height - 4, 30, 25));
+                // FromHrgn copies the handle, so it is deleted right after (ReleaseHrgn, DeleteObject
+                // on Windows), and the regions the two controls had before are disposed.
+                Region oldMainRegion = pnlMain.Region, oldPictureRegion = picTable.Region;
+                IntPtr roundHrgn = CreateRoundRectRgn(0, 0,
+                           pnlMain.Width, pnlMain.Height - 4, 30, 25);
+                pnlMain.Region = Region.FromHrgn(roundHrgn);
+                RoundRegion.ReleaseHrgn(roundHrgn);
 
-                picTable.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0,
-                           picTable.Width, picTable.Height, 30, 25));
+                roundHrgn = CreateRoundRectRgn(0, 0,
+                           picTable.Width, picTable.Height, 30, 25);
+                picTable.Region = Region.FromHrgn(roundHrgn);
+                RoundRegion.ReleaseHrgn(roundHrgn);
+
+                if (oldMainRegion != null)
+                {
+                    oldMainRegion.Dispose();
+                }
+                if (oldPictureRegion != null)
+                {
+                    oldPictureRegion.Dispose();
+                }
 
             }
 
@@ -659,38 +680,42 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
                         TablePresentation.UserPreference.UserSelection.UpdateGIdsFromNIds(DBConnection, DBQueries);
 
                         moSpreadsheet.GetLock();
-
-                        // Tabs are turned on only while saving so the saved file shows them, then
-                        // turned off again below for the preview.
-                        moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = true;
                         try
                         {
-                            // LoadExcel protects the active sheet, so the protection is removed
-                            // before saving; if that fails, the sheet is saved as it is.
-                            moSpreadsheet.ActiveWorksheet.Unprotect("galtario");
+                            // Tabs are turned on only while saving so the saved file shows them, then
+                            // turned off again below for the preview; a failed save still unlocks the
+                            // view and reaches the caller.
+                            moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = true;
+                            try
+                            {
+                                // LoadExcel protects the active sheet, so the protection is removed
+                                // before saving; if that fails, the sheet is saved as it is.
+                                moSpreadsheet.ActiveWorksheet.Unprotect("galtario");
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            moSpreadsheet.ActiveWorkbook.SaveAs(OSaveFileDialog.FileName, SpreadsheetGear.FileFormat.Excel8);
+
+                            //To Update database for gallery search.
+                            if (!string.IsNullOrEmpty(GalleryDatabasePath) && File.Exists(GalleryDatabasePath))
+                            {
+                                GalleryDBBuild dbGalleryBuild = new GalleryDBBuild(GalleryDatabasePath);
+                                dbGalleryBuild.AddPresentationToGalleryDatabase(Presentation.PresentationType.Excel, string.Empty, string.Empty, this.TablePresentation.PresentationData.ToTable(), OSaveFileDialog.FileName);
+                            }
+
+                            //To save jpeg thumbnail images.
+                            SaveThumbnailImage(OSaveFileDialog.FileName, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(OSaveFileDialog.FileName), System.IO.Path.GetFileNameWithoutExtension(OSaveFileDialog.FileName) + ".jpg"), ImageFormat.Jpeg, new Size(350, 350));
+
+                            // Insert selection sheet for excel file
+                            Presentation.InsertSelectionSheet(TablePresentation, OSaveFileDialog.FileName, Presentation.PresentationType.Excel);
                         }
-                        catch (Exception)
+                        finally
                         {
+                            moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = false;
+
+                            moSpreadsheet.ReleaseLock();
                         }
-                        moSpreadsheet.ActiveWorkbook.SaveAs(OSaveFileDialog.FileName, SpreadsheetGear.FileFormat.Excel8);
-
-                        //To Update database for gallery search.
-                        if (!string.IsNullOrEmpty(GalleryDatabasePath) && File.Exists(GalleryDatabasePath))
-                        {
-                            GalleryDBBuild dbGalleryBuild = new GalleryDBBuild(GalleryDatabasePath);
-                            dbGalleryBuild.AddPresentationToGalleryDatabase(Presentation.PresentationType.Excel, string.Empty, string.Empty, this.TablePresentation.PresentationData.ToTable(), OSaveFileDialog.FileName);
-                        }
-
-                        //To save jpeg thumbnail images.
-                        SaveThumbnailImage(OSaveFileDialog.FileName, System.IO.Path.Combine(System.IO.Path.GetDirectoryName(OSaveFileDialog.FileName), System.IO.Path.GetFileNameWithoutExtension(OSaveFileDialog.FileName) + ".jpg"), ImageFormat.Jpeg, new Size(350, 350));
-
-                        // Insert selection sheet for excel file
-                        Presentation.InsertSelectionSheet(TablePresentation, OSaveFileDialog.FileName, Presentation.PresentationType.Excel);
-
-
-                        moSpreadsheet.ActiveWorkbookWindowInfo.DisplayWorkbookTabs = false;
-
-                        moSpreadsheet.ReleaseLock();
 
                         // Reloading the temp workbook through LoadExcel protects it again and
                         // brings back the preview settings that the save changed.
@@ -921,7 +946,8 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
 
                     // The file is only written here; timerToolbar_Tick loads it on the UI thread.
                     // Rotating and saving both depend on that.
-                    TempExcelFileName = _TablePresentation.GeneratePresentation(TempFolder);
+                    GeneratedExcelFileName = _TablePresentation.GeneratePresentation(TempFolder);
+                    TempExcelFileName = GeneratedExcelFileName;
 
                     toolStripButtonSaveAs.Visible = UserPreference.General.ShowExcel;
 
@@ -1045,7 +1071,8 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
            int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse)
         {
             // Made with System.Drawing: Gdi32 is not there under Mono, and a region's handle goes back
-            // through Region.FromHrgn on both (under Mono the handle is the region itself, kept alive here).
+            // through Region.FromHrgn on both (under Mono the handle is a copy of the region). The caller
+            // deletes the handle with RoundRegion.ReleaseHrgn; each call disposes the previous call's region.
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             path.AddArc(nLeftRect, nTopRect, nWidthEllipse, nHeightEllipse, 180, 90);
             path.AddArc(nRightRect - nWidthEllipse, nTopRect, nWidthEllipse, nHeightEllipse, 270, 90);
@@ -1054,7 +1081,13 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
             path.CloseFigure();
             using (Bitmap bitmap = new Bitmap(1, 1))
             using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                if (RoundRegion != null)
+                {
+                    RoundRegion.Dispose();
+                }
                 return (RoundRegion = new Region(path)).GetHrgn(graphics);
+            }
         }
 
         [ThreadStatic]
