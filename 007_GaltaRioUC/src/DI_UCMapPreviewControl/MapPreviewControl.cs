@@ -1619,7 +1619,9 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
                             switch (SaveDlg.FilterIndex)
                             {
                                 case 1:
-                                    if (System.IO.File.Exists(SaveDlg.FileName))
+                                    // Only a chosen map presentation name is written over; any
+                                    // other workbook the user picked is kept.
+                                    if (System.IO.File.Exists(SaveDlg.FileName) && Presentation.GetPresentationType(SaveDlg.FileName) == Presentation.PresentationType.Map)
                                     {
                                         try
                                         {
@@ -1634,9 +1636,9 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
                                     {
                                         SaveDlg.FileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(SaveDlg.FileName), System.IO.Path.GetFileNameWithoutExtension(SaveDlg.FileName) + " - Map" + System.IO.Path.GetExtension(SaveDlg.FileName));
                                     }
-                                    // The renamed file may already exist, because only the name
-                                    // the user first chose was deleted. In that case nothing is
-                                    // saved and the user is told.
+                                    // The renamed file may already exist, because only a chosen
+                                    // map presentation name is written over. In that case nothing
+                                    // is saved and the user is told.
                                     if (System.IO.File.Exists(SaveDlg.FileName))
                                     {
                                         MessageBoxControl.ShowMsg(GaltaRio.UC.DI_UCMessageBoxControl.DIMessage.ENTRY_ALREADY_EXISTS, Msg_IconType.INFORMATION, Msg_ButtonType.OK);
@@ -1704,8 +1706,9 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
             {
                 System.Console.Write(xlEx.Message);
             }
-            // Overwriting is allowed here because SaveAsMap has already deleted any existing file
-            // of the chosen name, or has refused to save when the renamed target exists.
+            // Overwriting is allowed here because SaveAsMap has already deleted an existing file
+            // of the chosen map presentation name, or has refused to save when the renamed target
+            // exists.
             File.Copy(TempFilePath, PresentationOutputFilePath, true);
 
             // The presentation is only recorded in the gallery when the gallery database file

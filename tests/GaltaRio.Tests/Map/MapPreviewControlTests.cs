@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibBAL.UI.DataViewPage;
 using GaltaRio.Lib.DI_LibBAL.UI.UserPreference;
@@ -63,6 +65,67 @@ namespace GaltaRio.Tests.Map
                 Assert.Equal(Color.DarkBlue.ToArgb(), picture.GetPixel(north.X, north.Y).ToArgb());
                 Assert.Equal(Color.LightBlue.ToArgb(), picture.GetPixel(south.X, south.Y).ToArgb());
             }
+        }
+
+        /// <summary>A click on a tool strip button as the tool strip reports it (Mono's PerformClick raises
+        /// only the button's own Click).</summary>
+        static void Click(ToolStrip toolbar, string button)
+        {
+            typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(toolbar, new object[] { new ToolStripItemClickedEventArgs(toolbar.Items[button]) });
+        }
+
+        [Fact]
+        public void SavingAsSpreadsheetUnderTheNameOfAnotherWorkbookKeepsThatWorkbook()
+        {
+            UserPreference preference = new UserPreference();
+            preference.UserSelection.ShowIUS = true;
+            preference.UserSelection.IndicatorNIds = "1";
+            preference.UserSelection.AreaNIds = "2,3";
+            preference.UserSelection.TimePeriodNIds = "1";
+            string folder = Path.Combine(db.Folder, "saved");
+            Directory.CreateDirectory(folder);
+            string workbook = Path.Combine(folder, "Health.xls");
+            File.WriteAllText(workbook, "the user's own workbook");
+            using (Form form = new Form { Width = 500, Height = 400 })
+            {
+                MapPreviewControl preview = new MapPreviewControl { Dock = DockStyle.Fill };
+                form.Controls.Add(preview);
+                form.Show();
+                bool generated = false;
+                preview.PreviewGenerated += delegate { generated = true; };
+                preview.LoadMapPreviewControl(db.Folder, db.Folder, db.Folder, db.Folder);
+                preview.SetMapPreview(new DIDataView(preference, db.Connection, db.Queries, string.Empty, string.Empty), db.Connection, db.Queries, preference);
+                Stopwatch wait = Stopwatch.StartNew();
+                while (!generated && wait.ElapsedMilliseconds < 30000)
+                {
+                    Application.DoEvents();
+                }
+                Assert.True(generated);
+
+                // Save As, the spreadsheet kind, the name of the workbook already there, and OK to
+                // the dialog's question whether to replace it.
+                preview.LastSavedPresentationLocation = folder;
+                ToolStrip toolbar = (ToolStrip)preview.Controls.Find("toolStripMap", true)[0];
+                new GaltaRio.Tests.UC2.ModalDialogs().Answer(() => Click(toolbar, "toolStripSaveAsButton1"),
+                    dialog =>
+                    {
+                        Label label = dialog.Controls.OfType<Label>().Single(l => l.Text == "File name:");
+                        dialog.Controls.OfType<ComboBox>().OrderBy(b => Math.Abs(b.Top - label.Top)).First().Text = "Health.xls";
+                        dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                    },
+                    question => AllButtons(question).First(b => b.Text == "OK").PerformClick());
+
+                // A name that is not a map presentation's gets " - Map": the map goes there, and the
+                // workbook of the name chosen stays as it was.
+                Assert.True(File.Exists(Path.Combine(folder, "Health - Map.xls")));
+                Assert.Equal("the user's own workbook", File.ReadAllText(workbook));
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Button> AllButtons(Control parent)
+        {
+            return parent.Controls.OfType<Button>().Concat(parent.Controls.Cast<Control>().SelectMany(AllButtons));
         }
     }
 }
