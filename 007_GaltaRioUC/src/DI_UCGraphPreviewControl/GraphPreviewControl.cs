@@ -876,9 +876,14 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
             {
                 this.BackColor = Color.Transparent;
                 // Clips the panel and picture to rounded rectangles with 30 by 25 px corners; the
-                // panel region stops 4 px short of its bottom.
-                pnlMain.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pnlMain.Width, pnlMain.Height - 4, 30, 25));
-                picGraph.Region = Region.FromHrgn(CreateRoundRectRgn(1, 1, picGraph.Width, picGraph.Height, 30, 25));
+                // panel region stops 4 px short of its bottom. Each handle is released once its
+                // region is made from it.
+                IntPtr hrgn = CreateRoundRectRgn(0, 0, pnlMain.Width, pnlMain.Height - 4, 30, 25);
+                pnlMain.Region = Region.FromHrgn(hrgn);
+                pnlMain.Region.ReleaseHrgn(hrgn);
+                hrgn = CreateRoundRectRgn(1, 1, picGraph.Width, picGraph.Height, 30, 25);
+                picGraph.Region = Region.FromHrgn(hrgn);
+                picGraph.Region.ReleaseHrgn(hrgn);
                 DefaultImageLocation();
             }
         }
@@ -899,7 +904,8 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         )
         {
             // Made with System.Drawing: Gdi32 is not there under Mono, and a region's handle goes back
-            // through Region.FromHrgn on both (under Mono the handle is the region itself, kept alive here).
+            // through Region.FromHrgn on both. The handle is a copy of the region (a GDI region on
+            // Windows), which the caller releases with Region.ReleaseHrgn once FromHrgn has made its own.
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             path.AddArc(nLeftRect, nTopRect, nWidthEllipse, nHeightEllipse, 180, 90);
             path.AddArc(nRightRect - nWidthEllipse, nTopRect, nWidthEllipse, nHeightEllipse, 270, 90);

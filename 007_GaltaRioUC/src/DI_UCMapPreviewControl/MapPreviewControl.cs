@@ -1165,9 +1165,13 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
                 this.BackColor = Color.Transparent;
                 // Rounded regions are only used in auto-hide mode. The panel's height is 4 pixels
                 // shorter than the panel so its bottom edge stays clear. The corner ellipses are
-                // 30x25.
-                pnlMain.Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0, pnlMain.Width, pnlMain.Height - 4, 30, 25));
-                picBoxMap.Region = System.Drawing.Region.FromHrgn(CreateRoundRectRgn(0, 0, picBoxMap.Width, picBoxMap.Height, 30, 25));
+                // 30x25. Each handle is released once its region is made from it.
+                IntPtr hrgn = CreateRoundRectRgn(0, 0, pnlMain.Width, pnlMain.Height - 4, 30, 25);
+                pnlMain.Region = System.Drawing.Region.FromHrgn(hrgn);
+                pnlMain.Region.ReleaseHrgn(hrgn);
+                hrgn = CreateRoundRectRgn(0, 0, picBoxMap.Width, picBoxMap.Height, 30, 25);
+                picBoxMap.Region = System.Drawing.Region.FromHrgn(hrgn);
+                picBoxMap.Region.ReleaseHrgn(hrgn);
             }
             else
             {
@@ -1188,7 +1192,8 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
         )
         {
             // Made with System.Drawing, as in the table and graph previews: Gdi32 is not there
-            // under Mono (under Mono the handle is the region itself, kept alive here).
+            // under Mono. The handle is a copy of the region (a GDI region on Windows), which the
+            // caller releases with Region.ReleaseHrgn once Region.FromHrgn has made its own.
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
             path.AddArc(nLeftRect, nTopRect, nWidthEllipse, nHeightEllipse, 180, 90);
             path.AddArc(nRightRect - nWidthEllipse, nTopRect, nWidthEllipse, nHeightEllipse, 270, 90);
