@@ -68,8 +68,8 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
             this.BorderStyle = BorderStyle.None;
 
             this.ResizeControl();
-            // This is turned off process-wide so the background preview threads can update
-            // controls directly.
+            // This is turned off process-wide. This control's preview threads hand what they do
+            // to the controls to the UI thread (OnUIThread).
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -126,6 +126,7 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
         private UserPreference UserPreference;
         private Thread MapPreviewThread1;
         private Thread MapPreviewThread2;
+        private readonly object MapPreviewLock = new object();
 
         private string _MapIconsFolder = string.Empty;
         private string _MaskFolderPath = string.Empty;
@@ -813,42 +814,52 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
             {
                 // A new map starts in FullExtent mode with zoom, pan and labels unchecked, so no
                 // earlier tool state carries over to it.
-                eMapFunction = MapFunction.FullExtent;
-                ResetMapAction();
-                toolStripLabelButton.Checked = false;
-
-                _Map = new Map(DIDataView, DBConnection, DBQueries, UserPreference);
-                _Map.Width = picBoxMap.Width;
-                _Map.Height = picBoxMap.Height;
-
-
-                if (_Map != null)
+                OnUIThread(delegate
                 {
-                    _Map.FirstColor = _MapFirstColor;
-                    _Map.SecondColor = _MapSecondColor;
-                    _Map.ThirdColor = _MapThirdColor;
-                    _Map.FourthColor = _MapFourthColor;
-                    _Map.Disclaimer = DILanguage.GetLanguageString("MAPDISCLAIMER");
-                    _Map.ScaleUnitText = DILanguage.GetLanguageString("KM");
-                    _Map.MissingValue = DILanguage.GetLanguageString("MISSINGVALUE");
-                    _Map.DIBFolderPath = _DIBFolderPath;
-                    _Map.Initialize(TempImageFolder, SpatialMapFolder, this.CFLFolder);
-                    try
+                    eMapFunction = MapFunction.FullExtent;
+                    ResetMapAction();
+                    toolStripLabelButton.Checked = false;
+                });
+
+                // The map is built here, off the UI thread, and becomes _Map on the UI thread only
+                // once whole, so the mouse, resize and toolbar handlers never work on a map half
+                // built.
+                Map map = new Map(DIDataView, DBConnection, DBQueries, UserPreference);
+                map.Width = picBoxMap.Width;
+                map.Height = picBoxMap.Height;
+
+
+                if (map != null)
+                {
+                    map.FirstColor = _MapFirstColor;
+                    map.SecondColor = _MapSecondColor;
+                    map.ThirdColor = _MapThirdColor;
+                    map.FourthColor = _MapFourthColor;
+                    map.Disclaimer = DILanguage.GetLanguageString("MAPDISCLAIMER");
+                    map.ScaleUnitText = DILanguage.GetLanguageString("KM");
+                    map.MissingValue = DILanguage.GetLanguageString("MISSINGVALUE");
+                    map.DIBFolderPath = _DIBFolderPath;
+                    map.Initialize(TempImageFolder, SpatialMapFolder, this.CFLFolder);
+                    OnUIThread(delegate
                     {
-                        // An image is only drawn when the data produced at least one theme. Either
-                        // way the save button follows the user's ShowExcel preference.
-                        if (_Map.Themes.Count > 0)
+                        _Map = map;
+                        try
                         {
-                            SetMapImage();
+                            // An image is only drawn when the data produced at least one theme.
+                            // Either way the save button follows the user's ShowExcel preference.
+                            if (_Map.Themes.Count > 0)
+                            {
+                                SetMapImage();
+                            }
+                            DisplaySaveButton = _Map.UserPreference.General.ShowExcel;
                         }
-                        DisplaySaveButton = _Map.UserPreference.General.ShowExcel;
-                    }
-                    catch (Exception ex)
-                    {
-                        picBoxMap.SizeMode = PictureBoxSizeMode.CenterImage;
-                        picBoxMap.Image = null;
-                        Debug.Print(ex.Message);
-                    }
+                        catch (Exception ex)
+                        {
+                            picBoxMap.SizeMode = PictureBoxSizeMode.CenterImage;
+                            picBoxMap.Image = null;
+                            Debug.Print(ex.Message);
+                        }
+                    });
                 }
                 else
                 {
@@ -861,10 +872,13 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
             }
             // The title, the refresh and the PreviewGenerated event run even after a failed build,
             // so listeners always hear about the attempt.
-            this.SetMapTitle();
-            this.picBoxMap.Refresh();
-            if (previewGeneratedHandler != null) previewGeneratedHandler(this);
-            IsPreviewGenerated = true;
+            OnUIThread(delegate
+            {
+                this.SetMapTitle();
+                this.picBoxMap.Refresh();
+                if (previewGeneratedHandler != null) previewGeneratedHandler(this);
+                IsPreviewGenerated = true;
+            });
 
         }
 
@@ -883,31 +897,43 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
                     // The text is encoded as UTF-16 to match Encoding.Unicode, which the
                     // serializer reads from the stream.
                     ms = new MemoryStream(Encoding.Unicode.GetBytes(MapXmlSerializedText));
-                    _Map = (Map)thisSerializer.Deserialize(ms);
+                    // Built as in InitializeMap: _Map only once whole, on the UI thread.
+                    Map map = (Map)thisSerializer.Deserialize(ms);
 
-                    if (_Map != null)
+                    if (map != null)
                     {
-                        UserPreference = _Map.UserPreference;
+                        UserPreference = map.UserPreference;
                         // The mask, spatial map and connection settings are all rebuilt from the
                         // preferences stored in the map, because the XML path receives no
                         // connection from the caller.
                         this.MaskFolderPath = Path.Combine(this.UserPreference.General.AdaptationPath, "Bin\\Templates\\Metadata\\Mask");
 
-                        DBConnection = new DIConnection(_Map.UserPreference.Database.SelectedConnectionDetail);
-                        DBQueries = new DIQueries(_Map.UserPreference.Database.SelectedDatasetPrefix, _Map.UserPreference.Database.DatabaseLanguage);
+                        DBConnection = new DIConnection(map.UserPreference.Database.SelectedConnectionDetail);
+                        DBQueries = new DIQueries(map.UserPreference.Database.SelectedDatasetPrefix, map.UserPreference.Database.DatabaseLanguage);
 
                         SpatialMapFolder = Path.Combine(UserPreference.General.AdaptationPath, @"Bin\Stock\Map\SpatialMaps\" + DBConnection.ConnectionStringParameters.DbName);
-                        DIDataView = new DIDataView(_Map.UserPreference, DBConnection, DBQueries, this._MaskFolderPath, string.Empty);
+                        DIDataView = new DIDataView(map.UserPreference, DBConnection, DBQueries, this._MaskFolderPath, string.Empty);
                         // The data has to be loaded before Initialize, so the map can build its
                         // themes from the rows.
                         DIDataView.GetAllDataByUserSelection();
-                        _Map.SetDBConnection(DBConnection, DBQueries);
-                        _Map.DIDataView = DIDataView;
-                        _Map.Initialize(TempImageFolder, SpatialMapFolder, this.CFLFolder);
-                        SetMapImage();
-                        SetMapTitle();
-                        if (previewGeneratedHandler != null) previewGeneratedHandler(this);
-                        IsPreviewGenerated = true;
+                        map.SetDBConnection(DBConnection, DBQueries);
+                        map.DIDataView = DIDataView;
+                        map.Initialize(TempImageFolder, SpatialMapFolder, this.CFLFolder);
+                        OnUIThread(delegate
+                        {
+                            try
+                            {
+                                _Map = map;
+                                SetMapImage();
+                                SetMapTitle();
+                                if (previewGeneratedHandler != null) previewGeneratedHandler(this);
+                                IsPreviewGenerated = true;
+                            }
+                            catch (Exception ex)
+                            {
+                                Debug.Print(ex.Message);
+                            }
+                        });
                     }
                 }
             }
@@ -1062,8 +1088,8 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
         /// </summary>
         private void StartThread1()
         {
-            // Starting a new preview aborts any build still running from an earlier call, so only
-            // the latest request writes _Map and the picture.
+            // Starting a new preview aborts any build still running from an earlier call, so the
+            // latest request is the one left in _Map and the picture.
             if (MapPreviewThread1 != null)
             {
                 try
@@ -1076,9 +1102,9 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
                     Debug.Print(ex.Message);
                 }
             }
-            // The map is built off the UI thread. It touches controls directly, which works only
-            // because cross-thread checks are turned off in the constructor.
-            MapPreviewThread1 = new Thread(new ThreadStart(this.InitializeMap));
+            // The map is built off the UI thread, which shows it (OnUIThread). An aborted build may
+            // still be running: the lock keeps one build at a time.
+            MapPreviewThread1 = new Thread(delegate() { lock (MapPreviewLock) { this.InitializeMap(); } });
             MapPreviewThread1.Priority = ThreadPriority.Lowest;
             MapPreviewThread1.Start();
             // This briefly yields so the new low-priority thread can start before the caller
@@ -1103,10 +1129,28 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
                     Debug.Print(ex.Message);
                 }
             }
-            MapPreviewThread2 = new Thread(new ThreadStart(this.InitializeMapFromXml));
+            MapPreviewThread2 = new Thread(delegate() { lock (MapPreviewLock) { this.InitializeMapFromXml(); } });
             MapPreviewThread2.Priority = ThreadPriority.Lowest;
             MapPreviewThread2.Start();
             Thread.Sleep(1);
+        }
+
+        /// <summary>
+        /// Hands the work to the UI thread, where the controls and _Map are worked on: the preview
+        /// and toolbar threads post their part there, in order, and go on (a thread waiting for
+        /// it could wait for ever once the window stops reading its messages). Without a window
+        /// there is nothing to post to, and the work runs here.
+        /// </summary>
+        private void OnUIThread(MethodInvoker work)
+        {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                this.BeginInvoke(work);
+            }
+            else
+            {
+                work();
+            }
         }
 
         /// <summary>
@@ -1526,6 +1570,11 @@ namespace GaltaRio.UC.DI_UCMapPreviewControl
         /// </summary>
         private void HideToolbar()
         {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                this.BeginInvoke(new MethodInvoker(HideToolbar));
+                return;
+            }
             // The toolbar is hidden only if it was showing and the mouse has left. ShowToolbar is
             // always cleared, so the next mouse move shows it again.
             if (ShowToolbar == true && IsMouseLeftFromControl)

@@ -67,6 +67,39 @@ namespace GaltaRio.Tests.Map
             }
         }
 
+        [Fact]
+        public void PreviewWritesItsControlsAndRaisesItsEventOnTheUIThread()
+        {
+            UserPreference preference = new UserPreference();
+            preference.UserSelection.ShowIUS = true;
+            preference.UserSelection.IndicatorNIds = "1";
+            preference.UserSelection.AreaNIds = "2,3";
+            preference.UserSelection.TimePeriodNIds = "1";
+            using (Form form = new Form { Width = 500, Height = 400 })
+            {
+                MapPreviewControl preview = new MapPreviewControl { Dock = DockStyle.Fill };
+                form.Controls.Add(preview);
+                form.Show();
+                // The threads the title is written and the event raised on.
+                System.Collections.Generic.List<int> threads = new System.Collections.Generic.List<int>();
+                preview.Controls.Find("lblTitle", true)[0].TextChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+                bool generated = false;
+                preview.PreviewGenerated += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); generated = true; };
+                preview.LoadMapPreviewControl(db.Folder, db.Folder, db.Folder, db.Folder);
+                preview.SetMapPreview(new DIDataView(preference, db.Connection, db.Queries, string.Empty, string.Empty), db.Connection, db.Queries, preference);
+                Stopwatch wait = Stopwatch.StartNew();
+                while (!generated && wait.ElapsedMilliseconds < 30000)
+                {
+                    Application.DoEvents();
+                }
+
+                Assert.True(generated);
+                Assert.Equal("Population - Number Total", preview.Title);
+                Assert.NotEmpty(threads);
+                Assert.All(threads, thread => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, thread));
+            }
+        }
+
         /// <summary>A click on a tool strip button as the tool strip reports it (Mono's PerformClick raises
         /// only the button's own Click).</summary>
         static void Click(ToolStrip toolbar, string button)
