@@ -42,6 +42,7 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         private Size ThumbnailImageSize = new Size(350, 350);
         Thread GraphPreviewThread2 = null;
         Thread GraphPreviewThread3 = null;
+        private readonly object GraphPreviewLock = new object();
         private bool ToolbarVisible = false;
         private bool MouseLeft = false;
         private bool IsPreviewGenerated = false;
@@ -119,9 +120,9 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
             this.BorderStyle = BorderStyle.None;
             this.pnlMain.BackColor = this.BackColor;
             ResizeControl();
-            // Cross-thread checks are switched off because the preview is built on background
-            // threads (StartThread1/2/3) that set picGraph, lblTitle and toolbar state directly
-            // instead of marshalling back to the UI thread.
+            // Cross-thread checks are switched off process-wide. The preview is built on
+            // background threads (StartThread1/2/3), which hand what they do to the controls and
+            // the graph workbook to the UI thread (OnUIThread).
             CheckForIllegalCrossThreadCalls = false;
             ApplyLanguageSettings();
         }
@@ -432,12 +433,17 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         /// Builds or refreshes the preview image for the current _Graph and _ChartType. Three paths
         /// exist: with Excel, an existing workbook is re-typed in place when GraphTypeChange is set
         /// and the file is still present; otherwise a new workbook is generated from the template;
-        /// without Excel the image is drawn through DrawInfragisiticImage. Runs on worker threads
-        /// as well as the UI thread. IsPreviewGenerated is forced true in finally, whatever the
-        /// outcome.
+        /// without Excel the image is drawn through DrawInfragisiticImage. Called on worker threads
+        /// too, it runs on the UI thread, so the controls and the shared workbook are worked on by
+        /// one call at a time. IsPreviewGenerated is forced true in finally, whatever the outcome.
         /// </summary>
         public void SetGraphImage()
         {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                this.BeginInvoke(new MethodInvoker(SetGraphImage));
+                return;
+            }
             // The panel fills the space right of the toolbar; picGraph keeps a 3 px margin inside
             // it.
             pnlMain.Width = this.Width - this.tsGraphPreview.Right - 2;
@@ -921,7 +927,7 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         private static Region RoundRegion;
         /// <summary>
         /// Runs every 200 ms on the UI thread. It shows or hides the toolbar from the mouse flags,
-        /// and it completes a pending Excel preview: when a worker thread has left a file name in
+        /// and it completes a pending Excel preview: when SetGraphImage has left a file name in
         /// TempExcelFileName, the image is loaded here. The name is then moved into _ExcelFilePath
         /// and cleared, so each generated workbook is drawn once per tick cycle.
         /// </summary>
@@ -994,56 +1000,73 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
             IsPreviewGenerated = false;
             if (!ShowExcel && DIDataView != null && DIDataView.PresentationRecordCount > GraphPreviewLimit)
             {
-                ResetPreview();
+                OnUIThread(ResetPreview);
             }
             else
             {
                 try
                 {
-                    pnlDefault.Visible = false;
-                    _Graph = new GraphPresentation(DIDataView, DBConnection, DBQueries, UserPreference, TempFolder, PresentationOutputType.File);
+                    OnUIThread(delegate { pnlDefault.Visible = false; });
+                    // The graph is built here, off the UI thread, and becomes _Graph on the UI
+                    // thread only once whole, so the resize and toolbar handlers never work on a
+                    // graph half built.
+                    GraphPresentation graph = new GraphPresentation(DIDataView, DBConnection, DBQueries, UserPreference, TempFolder, PresentationOutputType.File);
 
                     if (!string.IsNullOrEmpty(FormatFolderPath)
-                        && File.Exists(Path.Combine(FormatFolderPath, _Graph.TablePresentation.TemplateFileName + ".xml")))
+                        && File.Exists(Path.Combine(FormatFolderPath, graph.TablePresentation.TemplateFileName + ".xml")))
                     {
-                        _Graph.GraphAppearence = StyleTemplate.LoadStyleTemplate(Path.Combine(FormatFolderPath, _Graph.TablePresentation.TemplateFileName + ".xml"));
+                        graph.GraphAppearence = StyleTemplate.LoadStyleTemplate(Path.Combine(FormatFolderPath, graph.TablePresentation.TemplateFileName + ".xml"));
                         // The table style is a clone so later changes to one style do not alter
                         // the other.
-                        _Graph.TablePresentation.TemplateStyle = (StyleTemplate)_Graph.GraphAppearence.Clone();
+                        graph.TablePresentation.TemplateStyle = (StyleTemplate)graph.GraphAppearence.Clone();
                     }
 
-                    _Graph.TablePresentation.SetMetadataInfo(UserPreference.DataView.MetadataIndicatorField, UserPreference.DataView.MetadataAreaField, UserPreference.DataView.MetadataSourceField);
-                    _Graph.TablePresentation.SetICInfo(UserPreference.DataView.ICFields);
+                    graph.TablePresentation.SetMetadataInfo(UserPreference.DataView.MetadataIndicatorField, UserPreference.DataView.MetadataAreaField, UserPreference.DataView.MetadataSourceField);
+                    graph.TablePresentation.SetICInfo(UserPreference.DataView.ICFields);
 
-                    _Graph.GraphAppearence.Footnotes.Show = false;
-                    _Graph.TablePresentation.TemplateStyle.Footnotes.Show = false;
+                    graph.GraphAppearence.Footnotes.Show = false;
+                    graph.TablePresentation.TemplateStyle.Footnotes.Show = false;
 
-                    _Graph.GraphAppearence.Comments.Show = false;
-                    _Graph.TablePresentation.TemplateStyle.Comments.Show = false;
+                    graph.GraphAppearence.Comments.Show = false;
+                    graph.TablePresentation.TemplateStyle.Comments.Show = false;
 
-                    SetChartType();
+                    OnUIThread(delegate
+                    {
+                        try
+                        {
+                            _Graph = graph;
+                            SetChartType();
 
-                    lblTitle.Font = new Font("Arial", 7, FontStyle.Bold);
-                    lblTitle.BackColor = Color.Transparent;
-                    lblTitle.Width = pnlMain.Width - 8;
-                    lblTitle.AutoSize = false;
-                    lblTitle.AutoEllipsis = true;
-                    lblTitle.Text = _Graph.TablePresentation.Title.ToString();
+                            lblTitle.Font = new Font("Arial", 7, FontStyle.Bold);
+                            lblTitle.BackColor = Color.Transparent;
+                            lblTitle.Width = pnlMain.Width - 8;
+                            lblTitle.AutoSize = false;
+                            lblTitle.AutoEllipsis = true;
+                            lblTitle.Text = _Graph.TablePresentation.Title.ToString();
 
-                    SetGraphImage();
-                    ResizeControl();
+                            SetGraphImage();
+                            ResizeControl();
+                        }
+                        catch (Exception ex)
+                        {
+                            System.Diagnostics.Debug.Print(ex.Message);
+                        }
+                    });
                 }
                 catch (Exception ex)
                 {
                     System.Diagnostics.Debug.Print(ex.Message);
                 }
             }
-            if (_PreviewGenerated != null) { _PreviewGenerated(this); }
-            IsPreviewGenerated = true;
-            if (_Graph != null)
+            OnUIThread(delegate
             {
-                toolTip1.SetToolTip(lblTitle, _Graph.TablePresentation.Title.ToString());
-            }
+                if (_PreviewGenerated != null) { _PreviewGenerated(this); }
+                IsPreviewGenerated = true;
+                if (_Graph != null)
+                {
+                    toolTip1.SetToolTip(lblTitle, _Graph.TablePresentation.Title.ToString());
+                }
+            });
             
         }
         /// <summary>
@@ -1056,7 +1079,7 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         {
             if (!string.IsNullOrEmpty(_ExcelFilePath))
             {
-                pnlDefault.Visible = false;
+                OnUIThread(delegate { pnlDefault.Visible = false; });
                 string XmlText = Presentation.GetSerializedPresentationText(_ExcelFilePath, Presentation.PresentationType.GraphPresentation, false);
                 if (string.IsNullOrEmpty(XmlText))
                 {
@@ -1064,9 +1087,10 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
                 }
                 try
                 {
-                    this._Graph = GraphPresentation.LoadFromSerializeText(XmlText, string.Empty, string.Empty, string.Empty);
-                    this.DIDataView = this._Graph.TablePresentation.DIDataView;
-                    this.UserPreference = this._Graph.TablePresentation.UserPreference;
+                    // Built as in InitializeGraph: _Graph only once whole, on the UI thread.
+                    GraphPresentation graph = GraphPresentation.LoadFromSerializeText(XmlText, string.Empty, string.Empty, string.Empty);
+                    this.DIDataView = graph.TablePresentation.DIDataView;
+                    this.UserPreference = graph.TablePresentation.UserPreference;
                     this.DBConnection = new DIConnection(this.UserPreference.Database.SelectedConnectionDetail);
                     this.DBQueries = new DIQueries(UserPreference.Database.SelectedDatasetPrefix, UserPreference.Database.DatabaseLanguage);
                     // These settings come from the file's own preferences, not from
@@ -1083,25 +1107,36 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
                         _TemplateFilePath = Path.Combine(Path.GetDirectoryName(_TemplateFilePath), "GraphNonExcelTemplate.xls");
                     }
                    
-                    SetChartToolBar(_Graph.SpreadsheetGearChartType);
-                    _Graph.GraphAppearence.XAxis.Show = true;
-                    _Graph.GraphAppearence.YAxis.Show = true;
-                    _Graph.GraphAppearence.XAxis.ShowLabel = false;
-                    _Graph.GraphAppearence.YAxis.ShowLabel = false;
-                    _Graph.GraphAppearence.Grid.Show = true;
-                    _Graph.GraphAppearence.Legends.Show = true;
-                    _Graph.GraphAppearence.Legends.LineWidth = 0;
-                    _Graph.GraphAppearence.TitleSetting.Show = false;
-                    _Graph.BgColor = "#ffffff";
-                    lblTitle.Font = new Font("Arial", 7, FontStyle.Bold);
-                    lblTitle.BackColor = Color.Transparent;
-                    lblTitle.Width = pnlMain.Width - 8;
-                    lblTitle.AutoSize = false;
-                    lblTitle.AutoEllipsis = true;
-                    lblTitle.Text = _Graph.TablePresentation.Title.ToString();
-                    SetGraphImage();
-                    if (_PreviewGenerated != null) { _PreviewGenerated(this); }
-                    IsPreviewGenerated = true;
+                    graph.GraphAppearence.XAxis.Show = true;
+                    graph.GraphAppearence.YAxis.Show = true;
+                    graph.GraphAppearence.XAxis.ShowLabel = false;
+                    graph.GraphAppearence.YAxis.ShowLabel = false;
+                    graph.GraphAppearence.Grid.Show = true;
+                    graph.GraphAppearence.Legends.Show = true;
+                    graph.GraphAppearence.Legends.LineWidth = 0;
+                    graph.GraphAppearence.TitleSetting.Show = false;
+                    graph.BgColor = "#ffffff";
+                    OnUIThread(delegate
+                    {
+                        try
+                        {
+                            _Graph = graph;
+                            SetChartToolBar(_Graph.SpreadsheetGearChartType);
+                            lblTitle.Font = new Font("Arial", 7, FontStyle.Bold);
+                            lblTitle.BackColor = Color.Transparent;
+                            lblTitle.Width = pnlMain.Width - 8;
+                            lblTitle.AutoSize = false;
+                            lblTitle.AutoEllipsis = true;
+                            lblTitle.Text = _Graph.TablePresentation.Title.ToString();
+                            SetGraphImage();
+                            if (_PreviewGenerated != null) { _PreviewGenerated(this); }
+                            IsPreviewGenerated = true;
+                        }
+                        catch (Exception ex)
+                        {
+                            System.Diagnostics.Debug.Print(ex.Message);
+                        }
+                    });
                 }
                 catch(Exception ex)
                 {
@@ -1113,8 +1148,8 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         #region thread methods
         /// <summary>
         /// Restarts preview generation from the data view on a fresh low-priority thread. A running
-        /// generation is aborted first and its workbook closed, so only the latest request reaches
-        /// the preview. The 1 ms sleeps yield to the other threads.
+        /// generation is aborted first and its workbook closed, so the latest request is the one
+        /// left in the preview. The 1 ms sleeps yield to the other threads.
         /// </summary>
         private void StartThread1()
         {
@@ -1134,7 +1169,8 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
                     System.Diagnostics.Debug.Print(ex.Message);
                 }
             }
-            GraphPreviewThread1 = new Thread(new ThreadStart(InitializeGraph));
+            // An aborted build may still be running: the lock keeps one build at a time.
+            GraphPreviewThread1 = new Thread(delegate() { lock (GraphPreviewLock) { InitializeGraph(); } });
             GraphPreviewThread1.Priority = ThreadPriority.Lowest;
             GraphPreviewThread1.Start();
             Thread.Sleep(1);
@@ -1158,15 +1194,15 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
                     System.Diagnostics.Debug.Print(ex.Message);
                 }
             }
-            GraphPreviewThread2 = new Thread(new ThreadStart(InitializeGraphFromXml));
+            GraphPreviewThread2 = new Thread(delegate() { lock (GraphPreviewLock) { InitializeGraphFromXml(); } });
             GraphPreviewThread2.Priority = ThreadPriority.Lowest;
             GraphPreviewThread2.Start();
             Thread.Sleep(1);
 
         }
         /// <summary>
-        /// Same pattern for redrawing after a resize; a new resize aborts the redraw still in
-        /// progress.
+        /// Same pattern for redrawing after a resize; the thread hands the redraw to the UI thread
+        /// (SetGraphImage), where the redraws of several resizes run one after another.
         /// </summary>
         private void StartThread3()
         {
@@ -1187,6 +1223,24 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
             GraphPreviewThread3.Start();
             Thread.Sleep(1);
 
+        }
+
+        /// <summary>
+        /// Hands the work to the UI thread, where the controls, _Graph and the graph workbook are
+        /// worked on: the preview threads post their part there, in order, and go on (a thread
+        /// waiting for it could wait for ever once the window stops reading its messages).
+        /// Without a window there is nothing to post to, and the work runs here.
+        /// </summary>
+        private void OnUIThread(MethodInvoker work)
+        {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                this.BeginInvoke(work);
+            }
+            else
+            {
+                work();
+            }
         }
         
         #endregion

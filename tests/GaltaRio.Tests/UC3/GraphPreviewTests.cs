@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using GaltaRio.Lib.DI_LibBAL.UI.UserPreference;
 using GaltaRio.Lib.DI_LibDAL.Connection;
@@ -33,7 +36,7 @@ namespace GaltaRio.Tests.UC3
         }
 
         /// <summary>Opens the control as the data wizard does and waits for its picture.</summary>
-        GraphPreviewControl Preview(Form form, string temp, bool showExcel)
+        GraphPreviewControl Preview(Form form, string temp, bool showExcel, Action<GraphPreviewControl> beforePreview = null)
         {
             UserPreference preference = Uc3.Preference("1", "1,2,4");
             preference.General.ShowExcel = showExcel;
@@ -54,6 +57,10 @@ namespace GaltaRio.Tests.UC3
                 control.TemplateFilePath = Path.GetFullPath(Path.Combine(Templates, "GraphNonExcelTemplate.xls"));
             }
             control.ChartType = ChartType.Column;
+            if (beforePreview != null)
+            {
+                beforePreview(control);
+            }
             control.SetGraphPreview(Uc3.DataView(preference, db, queries), db, queries, preference);
             PictureBox picture = (PictureBox)control.Controls.Find("picGraph", true)[0];
             // Under Mono the clipboard does not give pictures back, so with Excel the picture that clsExcel
@@ -122,6 +129,27 @@ namespace GaltaRio.Tests.UC3
                 Assert.True(Uc3.WaitFor(() => again.Image != null && reopened.ExcelFilePath.Length > 0));
                 Assert.Equal("Population", reopened.Title);
                 Assert.Equal("Bar: Female - 2010, Total - 2010, Total - 2011", Chart(Path.Combine(temp, reopened.ExcelFilePath)));
+            }
+        }
+
+        [Fact]
+        public void PreviewWritesItsControlsAndRaisesItsEventOnTheUIThread()
+        {
+            string temp = Uc3.NewFolder("graphthread");
+            using (Form form = new Form { Width = 500, Height = 400 })
+            {
+                // The threads the title is written and the event raised on.
+                List<int> threads = new List<int>();
+                bool generated = false;
+                GraphPreviewControl control = Preview(form, temp, false, preview =>
+                {
+                    preview.Controls.Find("lblTitle", true)[0].TextChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                    preview.PreviewGenerated += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); generated = true; };
+                });
+                Assert.True(Uc3.WaitFor(() => generated));
+                Assert.Equal("Population", control.Title);
+                Assert.NotEmpty(threads);
+                Assert.All(threads, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
             }
         }
 
