@@ -1307,10 +1307,10 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
         /// <summary>
         /// Save As is offered only when Excel is in use. English databases default the file name to
         /// title and subtitle plus " - Graph"; other languages use "Graph". Every saved name that
-        /// is not recognised as a table gets " - Graph" appended, so the " - Graph" default can end
-        /// up doubled. PNG and JPEG export an image from the temp workbook; XLS copies it,
-        /// registers it in the gallery database when one exists, writes a JPEG thumbnail beside it
-        /// and adds the selection sheet.
+        /// is not recognised as a graph's gets " - Graph" appended; when a file of that name is
+        /// there already, the user is told and nothing is saved. PNG and JPEG export an image from
+        /// the temp workbook; XLS copies it, registers it in the gallery database when one exists,
+        /// writes a JPEG thumbnail beside it and adds the selection sheet.
         /// </summary>
         private void SaveGraph()
         {
@@ -1344,10 +1344,16 @@ namespace GaltaRio.UC.DI_UCGraphPreviewControl
                 if (SFD.ShowDialog() == DialogResult.OK)
                 {
                     _LastSavedPresentationLocation = System.IO.Path.GetDirectoryName(SFD.FileName);
-                    if (Presentation.GetPresentationType(SFD.FileName) != Presentation.PresentationType.Table)
+                    if (Presentation.GetPresentationType(SFD.FileName) != Presentation.PresentationType.Graph)
                     {
                         SFD.FileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(SFD.FileName)
                             , System.IO.Path.GetFileNameWithoutExtension(SFD.FileName) + " - Graph" + System.IO.Path.GetExtension(SFD.FileName));
+                        // The user chose another name, so a file of this one is not written over.
+                        if (File.Exists(SFD.FileName))
+                        {
+                            GaltaRio.UC.DI_UCMessageBoxControl.MessageBoxControl.ShowMsg(GaltaRio.UC.DI_UCMessageBoxControl.DIMessage.ENTRY_ALREADY_EXISTS, GaltaRio.UC.DI_UCMessageBoxControl.Msg_IconType.INFORMATION, GaltaRio.UC.DI_UCMessageBoxControl.Msg_ButtonType.OK);
+                            return;
+                        }
                     }
                     if (System.IO.Path.GetExtension(SFD.FileName).ToLower() == ".png")
                     {

@@ -153,6 +153,45 @@ namespace GaltaRio.Tests.UC3
             }
         }
 
+        /// <summary>Save As on the tool strip, the file name typed in the save dialog and Save.</summary>
+        static GaltaRio.Tests.UC2.ModalDialogs SaveAs(ToolStrip toolbar, string name)
+        {
+            return new GaltaRio.Tests.UC2.ModalDialogs().Answer(() => Click(toolbar, "toolStripButtonSaveAs"), dialog =>
+            {
+                Label label = dialog.Controls.OfType<Label>().Single(l => l.Text == "File name:");
+                dialog.Controls.OfType<ComboBox>().OrderBy(b => Math.Abs(b.Top - label.Top)).First().Text = name;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            });
+        }
+
+        [Fact]
+        public void SavingAsAddsGraphOnceToANameThatIsNotAGraphsAndWritesNoOtherGraphOver()
+        {
+            string temp = Uc3.NewFolder("graphsave");
+            string folder = Path.Combine(temp, "saved");
+            Directory.CreateDirectory(folder);
+            using (Form form = new Form { Width = 500, Height = 400 })
+            {
+                GraphPreviewControl control = Preview(form, temp, true);
+                control.LastSavedPresentationLocation = folder;
+                ToolStrip toolbar = (ToolStrip)control.Controls.Find("tsGraphPreview", true)[0];
+
+                // A plain name gets " - Graph"; a graph's name is kept as it is.
+                SaveAs(toolbar, "Population");
+                Assert.True(File.Exists(Path.Combine(folder, "Population - Graph.xls")));
+                Assert.False(File.Exists(Path.Combine(folder, "Population.xls")));
+                SaveAs(toolbar, "Literacy - Graph");
+                Assert.True(File.Exists(Path.Combine(folder, "Literacy - Graph.xls")));
+                Assert.False(File.Exists(Path.Combine(folder, "Literacy - Graph - Graph.xls")));
+
+                // The plain name again: the graph of the name it becomes is there already, and as
+                // the user chose another name it is not written over (the user is told).
+                File.WriteAllText(Path.Combine(folder, "Population - Graph.xls"), "an earlier graph");
+                SaveAs(toolbar, "Population");
+                Assert.Equal("an earlier graph", File.ReadAllText(Path.Combine(folder, "Population - Graph.xls")));
+            }
+        }
+
         [Fact]
         public void WithExcelTheGraphWorkbookIsMadeByClsExcel()
         {
