@@ -31,30 +31,42 @@ namespace GaltaRio.Tests.Map
             return null;
         }
 
-        [Fact]
-        public void PreviewShowsTheThematicMapOfTheSelectionWithItsTitle()
+        /// <summary>A map preview filling a Form that is shown.</summary>
+        static MapPreviewControl Shown(Form form)
+        {
+            MapPreviewControl preview = new MapPreviewControl { Dock = DockStyle.Fill };
+            form.Controls.Add(preview);
+            form.Show();
+            return preview;
+        }
+
+        /// <summary>Previews the population of North and South in 2010 and waits for PreviewGenerated.</summary>
+        void Generate(MapPreviewControl preview)
         {
             UserPreference preference = new UserPreference();
             preference.UserSelection.ShowIUS = true;
             preference.UserSelection.IndicatorNIds = "1";
             preference.UserSelection.AreaNIds = "2,3";
             preference.UserSelection.TimePeriodNIds = "1";
+            bool generated = false;
+            preview.PreviewGenerated += delegate { generated = true; };
+            preview.LoadMapPreviewControl(db.Folder, db.Folder, db.Folder, db.Folder);
+            preview.SetMapPreview(new DIDataView(preference, db.Connection, db.Queries, string.Empty, string.Empty), db.Connection, db.Queries, preference);
+            Stopwatch wait = Stopwatch.StartNew();
+            while (!generated && wait.ElapsedMilliseconds < 30000)
+            {
+                Application.DoEvents();
+            }
+            Assert.True(generated);
+        }
+
+        [Fact]
+        public void PreviewShowsTheThematicMapOfTheSelectionWithItsTitle()
+        {
             using (Form form = new Form { Width = 500, Height = 400 })
             {
-                MapPreviewControl preview = new MapPreviewControl { Dock = DockStyle.Fill };
-                form.Controls.Add(preview);
-                form.Show();
-                bool generated = false;
-                preview.PreviewGenerated += delegate { generated = true; };
-                preview.LoadMapPreviewControl(db.Folder, db.Folder, db.Folder, db.Folder);
-                preview.SetMapPreview(new DIDataView(preference, db.Connection, db.Queries, string.Empty, string.Empty), db.Connection, db.Queries, preference);
-                Stopwatch wait = Stopwatch.StartNew();
-                while (!generated && wait.ElapsedMilliseconds < 30000)
-                {
-                    Application.DoEvents();
-                }
-
-                Assert.True(generated);
+                MapPreviewControl preview = Shown(form);
+                Generate(preview);
                 Assert.Equal("Population - Number Total", preview.Title);
                 Assert.Equal(1, preview.Map.Themes.GetActiveTheme().IUSNid);
                 // The picture is the map drawn at the picture box's size: North (the larger value)
@@ -70,30 +82,14 @@ namespace GaltaRio.Tests.Map
         [Fact]
         public void PreviewWritesItsControlsAndRaisesItsEventOnTheUIThread()
         {
-            UserPreference preference = new UserPreference();
-            preference.UserSelection.ShowIUS = true;
-            preference.UserSelection.IndicatorNIds = "1";
-            preference.UserSelection.AreaNIds = "2,3";
-            preference.UserSelection.TimePeriodNIds = "1";
             using (Form form = new Form { Width = 500, Height = 400 })
             {
-                MapPreviewControl preview = new MapPreviewControl { Dock = DockStyle.Fill };
-                form.Controls.Add(preview);
-                form.Show();
+                MapPreviewControl preview = Shown(form);
                 // The threads the title is written and the event raised on.
                 System.Collections.Generic.List<int> threads = new System.Collections.Generic.List<int>();
                 preview.Controls.Find("lblTitle", true)[0].TextChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
-                bool generated = false;
-                preview.PreviewGenerated += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); generated = true; };
-                preview.LoadMapPreviewControl(db.Folder, db.Folder, db.Folder, db.Folder);
-                preview.SetMapPreview(new DIDataView(preference, db.Connection, db.Queries, string.Empty, string.Empty), db.Connection, db.Queries, preference);
-                Stopwatch wait = Stopwatch.StartNew();
-                while (!generated && wait.ElapsedMilliseconds < 30000)
-                {
-                    Application.DoEvents();
-                }
-
-                Assert.True(generated);
+                preview.PreviewGenerated += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
+                Generate(preview);
                 Assert.Equal("Population - Number Total", preview.Title);
                 Assert.NotEmpty(threads);
                 Assert.All(threads, thread => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, thread));
@@ -111,30 +107,14 @@ namespace GaltaRio.Tests.Map
         [Fact]
         public void SavingAsSpreadsheetUnderTheNameOfAnotherWorkbookKeepsThatWorkbook()
         {
-            UserPreference preference = new UserPreference();
-            preference.UserSelection.ShowIUS = true;
-            preference.UserSelection.IndicatorNIds = "1";
-            preference.UserSelection.AreaNIds = "2,3";
-            preference.UserSelection.TimePeriodNIds = "1";
             string folder = Path.Combine(db.Folder, "saved");
             Directory.CreateDirectory(folder);
             string workbook = Path.Combine(folder, "Health.xls");
             File.WriteAllText(workbook, "the user's own workbook");
             using (Form form = new Form { Width = 500, Height = 400 })
             {
-                MapPreviewControl preview = new MapPreviewControl { Dock = DockStyle.Fill };
-                form.Controls.Add(preview);
-                form.Show();
-                bool generated = false;
-                preview.PreviewGenerated += delegate { generated = true; };
-                preview.LoadMapPreviewControl(db.Folder, db.Folder, db.Folder, db.Folder);
-                preview.SetMapPreview(new DIDataView(preference, db.Connection, db.Queries, string.Empty, string.Empty), db.Connection, db.Queries, preference);
-                Stopwatch wait = Stopwatch.StartNew();
-                while (!generated && wait.ElapsedMilliseconds < 30000)
-                {
-                    Application.DoEvents();
-                }
-                Assert.True(generated);
+                MapPreviewControl preview = Shown(form);
+                Generate(preview);
 
                 // Save As, the spreadsheet kind, the name of the workbook already there, and OK to
                 // the dialog's question whether to replace it.

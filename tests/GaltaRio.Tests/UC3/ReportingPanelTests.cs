@@ -47,6 +47,35 @@ namespace GaltaRio.Tests.UC3
             return (T)parent.Controls.Find(name, true)[0];
         }
 
+        /// <summary>Pastes the table of each presentation into the report, as an inline picture named by its path.</summary>
+        static void PasteTables(DI_UCWordControl word, clsExcel excel, params string[] presentations)
+        {
+            object missing = System.Reflection.Missing.Value;
+            foreach (string presentation in presentations)
+            {
+                excel.ExcelApp.Workbooks.Open(presentation, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
+                excel.CopyPresentationObject(clsExcel.PresentationType.Table, presentation);
+                excel.CloseWorkbook();
+                word.PasteOLEObject();
+                word.AddInlineShapeAlternateText(presentation);
+            }
+        }
+
+        /// <summary>A reporting panel shown in report view beside the Word control that holds the report.</summary>
+        ReportingPanel ReportView(Form form, DI_UCWordControl word, clsExcel excel, string report, string tempFolder)
+        {
+            ReportingPanel panel = new ReportingPanel(false);
+            form.Controls.Add(word);
+            form.Controls.Add(panel);
+            form.Show();
+            panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder(tempFolder), string.Empty);
+            panel.WordControl = word;
+            panel.moExcel = excel;
+            panel.ReportingPanelView = ViewType.ReportView;
+            panel.SelectedReport = report;
+            return panel;
+        }
+
         [Fact]
         public void ReportingPanelRefreshesTheReportForTheAreaAndYearChosen()
         {
@@ -58,23 +87,10 @@ namespace GaltaRio.Tests.UC3
                 DI_UCWordControl word = new DI_UCWordControl();
                 word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                object missing = System.Reflection.Missing.Value;
-                excel.ExcelApp.Workbooks.Open(presentation, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
-                excel.CopyPresentationObject(clsExcel.PresentationType.Table, presentation);
-                excel.CloseWorkbook();
-                word.PasteOLEObject();
-                word.AddInlineShapeAlternateText(presentation);
+                PasteTables(word, excel, presentation);
                 Assert.Equal(1, word.Images().Count);
 
-                ReportingPanel panel = new ReportingPanel(false);
-                form.Controls.Add(word);
-                form.Controls.Add(panel);
-                form.Show();
-                panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder("reporttemp"), string.Empty);
-                panel.WordControl = word;
-                panel.moExcel = excel;
-                panel.ReportingPanelView = ViewType.ReportView;
-                panel.SelectedReport = report;
+                ReportingPanel panel = ReportView(form, word, excel, report, "reporttemp");
                 List<string> refreshed = new List<string>();
                 panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
                 panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
@@ -125,27 +141,14 @@ namespace GaltaRio.Tests.UC3
                 DI_UCWordControl word = new DI_UCWordControl();
                 word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                object missing = System.Reflection.Missing.Value;
-                excel.ExcelApp.Workbooks.Open(presentation, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
-                excel.CopyPresentationObject(clsExcel.PresentationType.Table, presentation);
-                excel.CloseWorkbook();
-                word.PasteOLEObject();
-                word.AddInlineShapeAlternateText(presentation);
+                PasteTables(word, excel, presentation);
                 word.AddImage(picture);
                 word.ConvertToShape(2);
                 word.Save(report);
                 Assert.Equal(1, word.Images().Count);
                 Assert.Equal(1, word.Shapes().Count);
 
-                ReportingPanel panel = new ReportingPanel(false);
-                form.Controls.Add(word);
-                form.Controls.Add(panel);
-                form.Show();
-                panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder("validatetemp"), string.Empty);
-                panel.WordControl = word;
-                panel.moExcel = excel;
-                panel.ReportingPanelView = ViewType.ReportView;
-                panel.SelectedReport = report;
+                ReportingPanel panel = ReportView(form, word, excel, report, "validatetemp");
                 panel.ValidateDynamicReport(report);
 
                 ComboBox area = Find<ComboBox>(panel, "cmbArea");
@@ -172,26 +175,10 @@ namespace GaltaRio.Tests.UC3
                 DI_UCWordControl word = new DI_UCWordControl();
                 word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                object missing = System.Reflection.Missing.Value;
-                foreach (string presentation in new[] { selected, other })
-                {
-                    excel.ExcelApp.Workbooks.Open(presentation, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing, missing);
-                    excel.CopyPresentationObject(clsExcel.PresentationType.Table, presentation);
-                    excel.CloseWorkbook();
-                    word.PasteOLEObject();
-                    word.AddInlineShapeAlternateText(presentation);
-                }
+                PasteTables(word, excel, selected, other);
                 float selectedHeight = word.Images().Item(1).Height, otherHeight = word.Images().Item(2).Height;
 
-                ReportingPanel panel = new ReportingPanel(false);
-                form.Controls.Add(word);
-                form.Controls.Add(panel);
-                form.Show();
-                panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder("refreshimagespanel"), string.Empty);
-                panel.WordControl = word;
-                panel.moExcel = excel;
-                panel.ReportingPanelView = ViewType.ReportView;
-                panel.SelectedReport = report;
+                ReportingPanel panel = ReportView(form, word, excel, report, "refreshimagespanel");
                 panel.AddPresentation(selected);
                 panel.RefreshDynamicReportImages(updated, Presentation.PresentationType.Table, folder, "North - Population - Table");
 
