@@ -56,6 +56,18 @@ namespace GaltaRio.Tests.Profiles
             return book.Worksheets[sheet].Cells[address].Text;
         }
 
+        /// <summary>Generates the profile of one area into folder/out and gives the workbook's path.</summary>
+        string GenerateOne(string template, string areaNId)
+        {
+            string output = Path.Combine(folder, "out");
+            Directory.CreateDirectory(output);
+            Lib.DI_LibProfiles.Profiles profiles = new Lib.DI_LibProfiles.Profiles(db.Connection, db.Queries);
+            List<string> generated = new List<string>();
+            profiles.profileGenerated += path => generated.Add(path);
+            profiles.GenerateProfiles(template, areaNId, output, false);
+            return generated[0];
+        }
+
         [Fact]
         public void GenerateProfiles_FillsOneWorkbookPerArea()
         {
@@ -115,15 +127,7 @@ namespace GaltaRio.Tests.Profiles
             string template = CopyTemplate(folder);
             AddRule(template, "Layout", "B14", "SRC_Part1,SRC_Part2,DV - TP=TPH_2011|IUS=POP~NUM~T");
             AddRule(template, "Layout", "B15", "DV,SRC_Part1,SRC_Part2 - TP=TPH_2011|IUS=POP~NUM~T");
-            string output = Path.Combine(folder, "out");
-            Directory.CreateDirectory(output);
-            Lib.DI_LibProfiles.Profiles profiles = new Lib.DI_LibProfiles.Profiles(db.Connection, db.Queries);
-            List<string> generated = new List<string>();
-            profiles.profileGenerated += path => generated.Add(path);
-
-            profiles.GenerateProfiles(template, "1", output, false);
-
-            SpreadsheetGear.IWorkbook testland = SpreadsheetGear.Factory.GetWorkbook(generated[0]);
+            SpreadsheetGear.IWorkbook testland = SpreadsheetGear.Factory.GetWorkbook(GenerateOne(template, "1"));
             Assert.Equal("Survey Office,Household Survey" + Environment.NewLine + "1100", Cell(testland, "Layout", "B14"));
             Assert.Equal("1100" + Environment.NewLine + "Survey Office,Household Survey", Cell(testland, "Layout", "B15"));
             testland.Close();
@@ -140,15 +144,7 @@ namespace GaltaRio.Tests.Profiles
             file.UpdateRulesSheet();
             AddRule(template, "Data", "A2*", "SRC_Part1,SRC_Part2,TP - TP=TPA");
             AddRule(template, "Data", "B2*", "DV - TP=$A2*");
-            string output = Path.Combine(folder, "out");
-            Directory.CreateDirectory(output);
-            Lib.DI_LibProfiles.Profiles profiles = new Lib.DI_LibProfiles.Profiles(db.Connection, db.Queries);
-            List<string> generated = new List<string>();
-            profiles.profileGenerated += path => generated.Add(path);
-
-            profiles.GenerateProfiles(template, "2", output, false);
-
-            SpreadsheetGear.IWorkbook north = SpreadsheetGear.Factory.GetWorkbook(generated[0]);
+            SpreadsheetGear.IWorkbook north = SpreadsheetGear.Factory.GetWorkbook(GenerateOne(template, "2"));
             Assert.Equal(new[] { "Census Office,Census" + Environment.NewLine + "2010", "600" }, new[] { Cell(north, "Data", "A2"), Cell(north, "Data", "B2") });
             Assert.Equal(new[] { "Survey Office,Household Survey" + Environment.NewLine + "2011", "75.5" }, new[] { Cell(north, "Data", "A3"), Cell(north, "Data", "B3") });
             north.Close();

@@ -118,6 +118,19 @@ namespace GaltaRio.Tests.UC2b
             }
         }
 
+        /// <summary>Clicks OK and lets the dialog's messages run until the report is written and it closes with OK.</summary>
+        static void ClickOKAndWaitForTheReport(DI_UCDatabaseSummaryReport form)
+        {
+            Find<Button>(form, "btnOK").PerformClick();
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (form.DialogResult != DialogResult.OK && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+
         [Fact]
         public void SummaryDialogWritesTheDetailedWorkbook()
         {
@@ -127,14 +140,7 @@ namespace GaltaRio.Tests.UC2b
             {
                 form.Show();
                 Find<RadioButton>(form, "optDetailed").Checked = true;
-                Find<Button>(form, "btnOK").PerformClick();
-                DateTime until = DateTime.Now.AddSeconds(20);
-                while (form.DialogResult != DialogResult.OK && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                Assert.Equal(DialogResult.OK, form.DialogResult);
+                ClickOKAndWaitForTheReport(form);
             }
             Assert.Equal(3, Factory.GetWorkbook(file).Worksheets.Count);
         }
@@ -149,14 +155,7 @@ namespace GaltaRio.Tests.UC2b
                 form.CursorChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
                 Find<ProgressBar>(form, "PrgSummaryReport").VisibleChanged += delegate { threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId); };
                 form.Show();
-                Find<Button>(form, "btnOK").PerformClick();
-                DateTime until = DateTime.Now.AddSeconds(20);
-                while (form.DialogResult != DialogResult.OK && DateTime.Now < until)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                Assert.Equal(DialogResult.OK, form.DialogResult);
+                ClickOKAndWaitForTheReport(form);
             }
             Assert.NotEmpty(threads);
             Assert.All(threads, id => Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, id));

@@ -42,18 +42,25 @@ namespace GaltaRio.Tests.UC3
             return Uc3.Cells(Path.Combine(tempFolder, control.ExcelFileName), 0, TablePresentation.TitleSubtitleMargin);
         }
 
+        /// <summary>A table preview in a shown Form, previewing the population of areas 1, 2 and 4.</summary>
+        TablePreviewControl Previewing(Form form, string temp)
+        {
+            UserPreference preference = Uc3.Preference("1", "1,2,4");
+            TablePreviewControl control = new TablePreviewControl();
+            form.Controls.Add(control);
+            form.Show();
+            control.LoadTablePreviewControl(temp, false, 2000, string.Empty, new Size(350, 350));
+            control.SetTablePreview(Uc3.DataView(preference, db, queries), db, queries, preference, temp);
+            return control;
+        }
+
         [Fact]
         public void TablePreviewShowsTheSelectionAndASavedTableOpensAgain()
         {
             string temp = Uc3.NewFolder("table");
-            UserPreference preference = Uc3.Preference("1", "1,2,4");
             using (Form form = new Form())
             {
-                TablePreviewControl control = new TablePreviewControl();
-                form.Controls.Add(control);
-                form.Show();
-                control.LoadTablePreviewControl(temp, false, 2000, string.Empty, new Size(350, 350));
-                control.SetTablePreview(Uc3.DataView(preference, db, queries), db, queries, preference, temp);
+                TablePreviewControl control = Previewing(form, temp);
 
                 string cells = Preview(control, temp);
                 Assert.Equal("Population", control.Title);
@@ -78,14 +85,9 @@ namespace GaltaRio.Tests.UC3
         public void SavingAsOntoALockedFileFailsAndLeavesTheViewUnlocked()
         {
             string temp = Uc3.NewFolder("locked");
-            UserPreference preference = Uc3.Preference("1", "1,2,4");
             using (Form form = new Form())
             {
-                TablePreviewControl control = new TablePreviewControl();
-                form.Controls.Add(control);
-                form.Show();
-                control.LoadTablePreviewControl(temp, false, 2000, string.Empty, new Size(350, 350));
-                control.SetTablePreview(Uc3.DataView(preference, db, queries), db, queries, preference, temp);
+                TablePreviewControl control = Previewing(form, temp);
                 Preview(control, temp);
 
                 // The Save As button, its dialog answered with a new file that another stream creates and
