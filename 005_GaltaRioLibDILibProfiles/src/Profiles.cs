@@ -911,10 +911,11 @@ namespace GaltaRio.Lib.DI_LibProfiles
                     {
                         SQLQuery = GetSqlQuery(objectInfo, kvp.Value, profileId, ExlWorkBook);
 
+                        // A rule whose query cannot be built finds no data, so its cell is left
+                        // as it is rather than given the previous rule's result.
+                        dT = null;
                         if (!string.IsNullOrEmpty(SQLQuery))
                         {
-                            // dT stays from the previous rule when no query is built. A rule with
-                            // an empty query can therefore write the last result again.
                             dT = dIConnection.ExecuteDataTable(SQLQuery).DefaultView;
                         }
 

@@ -151,6 +151,18 @@ namespace GaltaRio.Tests.Profiles
         }
 
         [Fact]
+        public void GenerateProfiles_RuleWhoseQueryCannotBeBuilt_LeavesItsCellEmpty()
+        {
+            string template = CopyTemplate(folder);
+            // A range without its end year can't be read; the rule before it finds 1100.
+            AddRule(template, "Layout", "B14", "DV - TP=TPH_2011|IUS=POP~NUM~T");
+            AddRule(template, "Layout", "B15", "DV - TP=TR_2011|IUS=POP~NUM~T");
+            SpreadsheetGear.IWorkbook testland = SpreadsheetGear.Factory.GetWorkbook(GenerateOne(template, "1"));
+            Assert.Equal(new[] { "1100", "" }, new[] { Cell(testland, "Layout", "B14"), Cell(testland, "Layout", "B15") });
+            testland.Close();
+        }
+
+        [Fact]
         public void GenerateProfiles_MissingTemplate_ThrowsFileNotFound()
         {
             Lib.DI_LibProfiles.Profiles profiles = new Lib.DI_LibProfiles.Profiles(db.Connection, db.Queries);
