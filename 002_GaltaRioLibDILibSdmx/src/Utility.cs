@@ -731,6 +731,12 @@ namespace GaltaRio.Lib.DI_LibSdmx
                 case Enum.CodeListType.Timeperiod:
                     codelistCollection.Add(CodeList.GetTimeperiodCodeList(dataTable, LanguageCode));
                     break;
+
+                case Enum.CodeListType.Age:
+                case Enum.CodeListType.Sex:
+                case Enum.CodeListType.Location:
+                    codelistCollection.Add(CodeList.GetMultiLangCodeList(codeListType, dataTable, LanguageCode));
+                    break;
             }
             // assign Code Lists to Structure.
             structure.CodeLists = codeLists;
@@ -781,6 +787,12 @@ namespace GaltaRio.Lib.DI_LibSdmx
 
                 case Enum.CodeListType.Timeperiod:
                     codelist = CodeList.GetTimeperiodCodeList(dataTable, LanguageCode);
+                    break;
+
+                case Enum.CodeListType.Age:
+                case Enum.CodeListType.Sex:
+                case Enum.CodeListType.Location:
+                    codelist = CodeList.GetMultiLangCodeList(codeListType, dataTable, LanguageCode);
                     break;
             }
             return codelist;

@@ -51,6 +51,18 @@ namespace GaltaRio.Tests.Sdmx
         }
 
         [Fact]
+        public void CodeListOfADimensionHoldsTheSubgroupsOfItsType()
+        {
+            string file = Path.Combine(folder, "Age.xml");
+            Assert.Equal(file, new SDMXGenerator().GenerateCodeList(db, queries, CodeListType.Age, file));
+            Assert.Equal("CL_AGE", (string)XDocument.Load(file).Descendants().First(e => e.Name.LocalName == "CodeList").Attribute("id"));
+            Assert.Equal(new[] { "A0_14 en:0-14 yr", "A15P en:15+ yr" }, Codes(file));
+
+            DataTable sex = new CodeList().GetDataTable(db, queries, CodeListType.Sex, "");
+            Assert.Equal("CL_SEX", new Utility().GetCodeList(CodeListType.Sex, sex, "en").Id);
+        }
+
+        [Fact]
         public void CodeListOfSomeNIdsUsesTheConnectionPassedIn()
         {
             // Utility makes its CodeList without a connection: the NId tables and the domains of
