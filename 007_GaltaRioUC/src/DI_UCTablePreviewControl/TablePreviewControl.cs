@@ -85,6 +85,9 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         //Thread to generate table preview from presentation file
         private Thread TablePreviewThread2;
 
+        //Keeps one table generation at a time
+        private readonly object TablePreviewLock = new object();
+
         //To store previewed presentation file path
         private string _PreviewTablePresentation;
 
@@ -117,9 +120,9 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
 
             //Set controls
             ResizeControl();
-            // Both preview threads set control properties directly (panels, labels, buttons), so
-            // this switch has to stay off for that to work; the loaded workbook itself is only
-            // shown from timerToolbar_Tick, which runs on the UI thread.
+            // This is turned off process-wide. Both preview threads hand what they do to the
+            // controls to the UI thread (OnUIThread); the loaded workbook itself is only shown
+            // from timerToolbar_Tick, which runs on the UI thread.
             CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -273,8 +276,8 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
         //Start Thread 1
         private void StartThread1()
         {
-            // Any earlier generation thread of this kind is aborted first, so only the latest
-            // request writes TempExcelFileName and the title.
+            // Any earlier generation thread of this kind is aborted first, so the latest request
+            // is the one left in TempExcelFileName and the title.
             if (TablePreviewThread1 != null)
             {
                 try
@@ -287,7 +290,8 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
                     System.Diagnostics.Debug.Print(ex.Message);
                 }
             }
-            TablePreviewThread1 = new Thread(new ThreadStart(InitializeTable));
+            // An aborted generation may still be running: the lock keeps one at a time.
+            TablePreviewThread1 = new Thread(delegate() { lock (TablePreviewLock) { InitializeTable(); } });
             // Lowest priority keeps table generation from slowing the UI thread; the short sleep
             // gives the new thread a chance to start before the caller goes on.
             TablePreviewThread1.Priority = System.Threading.ThreadPriority.Lowest;
@@ -312,10 +316,25 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
                     System.Diagnostics.Debug.Print(ex.Message);
                 }
             }
-            TablePreviewThread2 = new Thread(new ThreadStart(InitializeTableFromXml));
+            TablePreviewThread2 = new Thread(delegate() { lock (TablePreviewLock) { InitializeTableFromXml(); } });
             TablePreviewThread2.Priority = System.Threading.ThreadPriority.Lowest;
             TablePreviewThread2.Start();
             Thread.Sleep(1);
+        }
+
+        //Hands the work to the UI thread, where the controls are worked on: the preview threads
+        //post their part there, in order, and go on (a thread waiting for it could wait for ever
+        //once the window stops reading its messages). Without a window the work runs here.
+        private void OnUIThread(MethodInvoker work)
+        {
+            if (this.InvokeRequired && this.IsHandleCreated)
+            {
+                this.BeginInvoke(work);
+            }
+            else
+            {
+                work();
+            }
         }
 
         //This function will Initialize the user interface
@@ -331,41 +350,50 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
             //Thread to display image
             if (!string.IsNullOrEmpty(GeneratedExcelFileName))
             {
-                pnlDefault.Visible = false;
-
-                if (_TablePresentation != null)
+                OnUIThread(delegate
                 {
-                    string Title = _TablePresentation.Title.ToString();
-                    toolTip1.SetToolTip(lblTitle, Title);
-                }
+                    pnlDefault.Visible = false;
 
-                IsPreviewGenerated = true;
-                // IsPreviewGenerated is set on both branches, so the full view can be opened even
-                // when only the default picture is shown.
-                toolStripButtonSaveAs.Visible = UserPreference.General.ShowExcel;
+                    if (_TablePresentation != null)
+                    {
+                        string Title = _TablePresentation.Title.ToString();
+                        toolTip1.SetToolTip(lblTitle, Title);
+                    }
+
+                    IsPreviewGenerated = true;
+                    // IsPreviewGenerated is set on both branches, so the full view can be opened even
+                    // when only the default picture is shown.
+                    toolStripButtonSaveAs.Visible = UserPreference.General.ShowExcel;
+                });
             }
             else
             {
-                pnlDefault.BringToFront();
-                pnlDefault.Visible = true;
-                DefaultImageLocation();
-                moSpreadsheet.Visible = false;
-                toolStripButtonSaveAs.Visible = false;
-
-                lblTitle.Text = string.Empty;
-
                 _ExcelFileName = string.Empty;
                 TempExcelFileName = string.Empty;
 
-                IsPreviewGenerated = true;
+                OnUIThread(delegate
+                {
+                    pnlDefault.BringToFront();
+                    pnlDefault.Visible = true;
+                    DefaultImageLocation();
+                    moSpreadsheet.Visible = false;
+                    toolStripButtonSaveAs.Visible = false;
+
+                    lblTitle.Text = string.Empty;
+
+                    IsPreviewGenerated = true;
+                });
             }
 
 
             //Fire event
-            if (PreviewGenerated != null)
+            OnUIThread(delegate
             {
-                PreviewGenerated(this);
-            }
+                if (PreviewGenerated != null)
+                {
+                    PreviewGenerated(this);
+                }
+            });
 
         }
 
@@ -383,7 +411,7 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
 
                 try
                 {
-                    pnlDefault.Visible = false;
+                    OnUIThread(delegate { pnlDefault.Visible = false; });
 
                     _TablePresentation = TablePresentation.LoadFromSerializeText(xmlText);
                     UserPreference = _TablePresentation.UserPreference;
@@ -399,25 +427,32 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
                     //To Initialize Table Presnetation.
                     _TablePresentation.IntializeTablePresentation(DBConnection, DBQueries, string.Empty, DIDataView);
 
-                    lblTitle.Font = new Font("Arial", 7, FontStyle.Bold);
+                    string title = _TablePresentation.Title.ToString();
+                    OnUIThread(delegate
+                    {
+                        lblTitle.Font = new Font("Arial", 7, FontStyle.Bold);
 
-                    lblTitle.BackColor = Color.Transparent;
-                    lblTitle.Width = pnlMain.Width - 8;
-                    lblTitle.AutoSize = false;
-                    lblTitle.AutoEllipsis = true;
-                    lblTitle.Text = _TablePresentation.Title.ToString();
+                        lblTitle.BackColor = Color.Transparent;
+                        lblTitle.Width = pnlMain.Width - 8;
+                        lblTitle.AutoSize = false;
+                        lblTitle.AutoEllipsis = true;
+                        lblTitle.Text = title;
 
-                    moSpreadsheet.Visible = true;
+                        moSpreadsheet.Visible = true;
+                    });
                     SetTableSpreadsheet();
 
                     // PreviewGenerated is raised before IsPreviewGenerated is set, so handlers
                     // that check the state through this control may still see it as not generated.
-                    if (PreviewGenerated != null)
+                    OnUIThread(delegate
                     {
-                        PreviewGenerated(this);
-                    }
+                        if (PreviewGenerated != null)
+                        {
+                            PreviewGenerated(this);
+                        }
 
-                    IsPreviewGenerated = true;
+                        IsPreviewGenerated = true;
+                    });
                 }
                 catch (Exception ex)
                 {
@@ -925,12 +960,15 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
                 if ((DIDataView != null) && (DIDataView.PresentationRecordCount > this.TablePreviewLimit))
                 {
 
-                    pnlDefault.BringToFront();
-                    pnlDefault.Visible = true;
-                    DefaultImageLocation();
-                    moSpreadsheet.Visible = false;
-                    lblTitle.Text = string.Empty;
-                    toolStripButtonSaveAs.Visible = false;
+                    OnUIThread(delegate
+                    {
+                        pnlDefault.BringToFront();
+                        pnlDefault.Visible = true;
+                        DefaultImageLocation();
+                        moSpreadsheet.Visible = false;
+                        lblTitle.Text = string.Empty;
+                        toolStripButtonSaveAs.Visible = false;
+                    });
 
                     _ExcelFileName = string.Empty;
                     TempExcelFileName = string.Empty;
@@ -949,9 +987,12 @@ namespace GaltaRio.UC.DI_UCTablePreviewControl
                     GeneratedExcelFileName = _TablePresentation.GeneratePresentation(TempFolder);
                     TempExcelFileName = GeneratedExcelFileName;
 
-                    toolStripButtonSaveAs.Visible = UserPreference.General.ShowExcel;
+                    OnUIThread(delegate
+                    {
+                        toolStripButtonSaveAs.Visible = UserPreference.General.ShowExcel;
 
-                    ResizeControl();
+                        ResizeControl();
+                    });
                 }
             }
             catch (Exception ex)

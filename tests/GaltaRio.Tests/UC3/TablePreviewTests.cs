@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -43,13 +44,17 @@ namespace GaltaRio.Tests.UC3
         }
 
         /// <summary>A table preview in a shown Form, previewing the population of areas 1, 2 and 4.</summary>
-        TablePreviewControl Previewing(Form form, string temp)
+        TablePreviewControl Previewing(Form form, string temp, Action<TablePreviewControl> beforePreview = null)
         {
             UserPreference preference = Uc3.Preference("1", "1,2,4");
             TablePreviewControl control = new TablePreviewControl();
             form.Controls.Add(control);
             form.Show();
             control.LoadTablePreviewControl(temp, false, 2000, string.Empty, new Size(350, 350));
+            if (beforePreview != null)
+            {
+                beforePreview(control);
+            }
             control.SetTablePreview(Uc3.DataView(preference, db, queries), db, queries, preference, temp);
             return control;
         }
@@ -78,6 +83,27 @@ namespace GaltaRio.Tests.UC3
                 reopened.SetTablePreview(saved);
                 Assert.StartsWith(Table, Preview(reopened, temp));
                 Assert.Equal("Population", reopened.TablePresentation.Title);
+            }
+        }
+
+        [Fact]
+        public void PreviewWritesItsControlsAndRaisesItsEventOnTheUIThread()
+        {
+            string temp = Uc3.NewFolder("tablethread");
+            using (Form form = new Form())
+            {
+                // The threads the default picture's panel is hidden and the event raised on.
+                List<int> threads = new List<int>();
+                bool generated = false;
+                TablePreviewControl control = Previewing(form, temp, preview =>
+                {
+                    preview.Controls.Find("pnlDefault", true)[0].VisibleChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+                    preview.PreviewGenerated += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); generated = true; };
+                });
+                Assert.True(Uc3.WaitFor(() => generated));
+                Assert.Equal("Population", control.Title);
+                Assert.NotEmpty(threads);
+                Assert.All(threads, thread => Assert.Equal(Thread.CurrentThread.ManagedThreadId, thread));
             }
         }
 
