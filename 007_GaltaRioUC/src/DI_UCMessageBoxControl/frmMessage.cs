@@ -194,12 +194,18 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			}
 			this.Width = iFormWidth;			
 			
-			// The label fills the space down to 5 px above the docked button panel. Extra lines
-			// beyond that height are cut off, because the form height is not changed here.
+			// The label fills the space down to 5 px above the docked button panel; the form grows
+			// below when the wrapped text needs more lines than that height holds.
 			this.lblMessage.Height = this.panelButtons.Top - this.lblMessage.Top - 5;
 			// This is set after the form width so the label always keeps the 50 px right margin,
 			// whether or not the cap applied.
 			this.lblMessage.Width = iFormWidth - this.lblMessage.Left - 50;
+			int iTextHeight = this.lblMessage.GetPreferredSize(new Size(this.lblMessage.Width, 0)).Height;
+			if (iTextHeight > this.lblMessage.Height)
+			{
+				this.Height += iTextHeight - this.lblMessage.Height;
+				this.lblMessage.Height = iTextHeight;
+			}
 			
 			switch (iButtons)
 			{
@@ -406,6 +412,12 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			
 			this.lblMessage.Height = this.panelButtons.Top - this.lblMessage.Top - 5;
 			this.lblMessage.Width = iFormWidth - this.lblMessage.Left - 50;
+			int iTextHeight = this.lblMessage.GetPreferredSize(new Size(this.lblMessage.Width, 0)).Height;
+			if (iTextHeight > this.lblMessage.Height)
+			{
+				this.Height += iTextHeight - this.lblMessage.Height;
+				this.lblMessage.Height = iTextHeight;
+			}
 			
 			switch (iButtons)
 			{
@@ -628,6 +640,12 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			
 			this.lblMessage.Height = this.panelButtons.Top - this.lblMessage.Top - 5;
 			this.lblMessage.Width = iFormWidth - this.lblMessage.Left - 50;
+			int iTextHeight = this.lblMessage.GetPreferredSize(new Size(this.lblMessage.Width, 0)).Height;
+			if (iTextHeight > this.lblMessage.Height)
+			{
+				this.Height += iTextHeight - this.lblMessage.Height;
+				this.lblMessage.Height = iTextHeight;
+			}
 			
 			switch (iButtons)
 			{

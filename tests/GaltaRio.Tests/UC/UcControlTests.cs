@@ -237,6 +237,28 @@ namespace GaltaRio.Tests.UC
         }
 
         [Fact]
+        public void MessageBoxGrowsToShowTheWholeOfALongMessage()
+        {
+            // Wider than the form's cap, so it wraps into more lines than the label's first height holds.
+            string text = string.Join(" ", Enumerable.Repeat("The values of this indicator could not be saved.", 20));
+            int labelHeight = 0, textHeight = 0, labelBottom = 0, buttonsTop = 0;
+            Answer(f => f is frmMessage, delegate(Form window)
+            {
+                Label label = Find<Label>(window, "lblMessage");
+                using (Graphics graphics = label.CreateGraphics())
+                {
+                    textHeight = (int)graphics.MeasureString(label.Text, label.Font, label.Width).Height;
+                }
+                labelHeight = label.Height;
+                labelBottom = label.Bottom;
+                buttonsTop = Find<Panel>(window, "panelButtons").Top;
+                Find<Button>(window, "cmdBut1").PerformClick();
+            }, delegate { MessageBoxControl.ShowCustomMsg(text, Msg_IconType.INFORMATION, Msg_ButtonType.OK); });
+            Assert.InRange(labelHeight, textHeight, int.MaxValue);
+            Assert.InRange(labelBottom, 0, buttonsTop);
+        }
+
+        [Fact]
         public void PageSetupShowsTheSizeOfThePageChosenAndRaisesPreview()
         {
             DIPresentationPageSetupControl setup = new DIPresentationPageSetupControl();
