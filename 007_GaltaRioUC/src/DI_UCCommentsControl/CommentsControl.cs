@@ -1261,8 +1261,12 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                             dbAdapter.InsertCommand = dbBuilder.GetInsertCommand();
                             dbAdapter.Update(dt);
                         }
-                        catch (Exception )
+                        catch (Exception ex)
                         {
+                            // The notes are not linked to the data: the user is told, and
+                            // UpdateNote is not raised as for an added note.
+                            DI_UCMessageBoxControl.MessageBoxControl.ShowErrorMessage(ex);
+                            return;
                         }
                         finally
                         {
@@ -1293,8 +1297,8 @@ namespace GaltaRio.UC.DI_UCCommentsControl
                     }
                 }
 
-                // The grid is reloaded after an edit or an insert. UpdateNote is raised only for
-                // inserts.
+                // The grid is reloaded after an edit or an insert (unless linking the new notes to
+                // the data failed, above). UpdateNote is raised only for inserts.
                 this.GetNotes();
                 if (miaction == 2)
                 {

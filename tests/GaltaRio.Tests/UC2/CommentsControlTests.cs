@@ -115,6 +115,43 @@ namespace GaltaRio.Tests.UC2
         }
 
         [Fact]
+        public void ANewNoteWhoseDataCannotBeLinkedIsReportedNotAnnouncedAsAdded()
+        {
+            string dataView = Path.Combine(Path.GetTempPath(), "uc2-dataview-gone.xml");
+            DataTable nIds = new DataTable("Data");
+            nIds.Columns.Add("Data_NId", typeof(int));
+            nIds.Rows.Add(5);
+            nIds.WriteXml(dataView, XmlWriteMode.WriteSchema);
+
+            using (Form form = new Form())
+            {
+                CommentsControl comments = new CommentsControl();
+                form.Controls.Add(comments);
+                form.Show();
+                comments.LoadCommentsControl(db, queries, Mode.DIUserInterface);
+                SetFonts(comments);
+                int added = 0;
+                comments.uctNotes1_UpdateNote += delegate { added++; };
+                ((ComboBox)form.Controls.Find("cmbAuthors", true).Single()).SelectedValue = 1;
+                comments.di_prp_DVNIdspath = dataView;
+                comments.di_prp_Action = 2;
+                frmNotes notes = OpenNotesForm();
+                notes.Controls["txtNotes"].Text = "Not linked";
+                // The data view file is gone by the time the note is saved.
+                File.Delete(dataView);
+                ModalDialogs dialogs = new ModalDialogs().Answer(() => notes.btnOK_Click(null, null));
+                // The other cases count on the notes' NIds: the unlinked note is taken out again.
+                foreach (string table in new[] { queries.TablesName.Notes, "UT_Notes_fr" })
+                {
+                    db.ExecuteNonQuery("DELETE FROM " + table + " WHERE Notes LIKE '%Not linked'");
+                    db.ExecuteNonQuery("ALTER TABLE " + table + " AUTO_INCREMENT = 1");
+                }
+                Assert.Equal(1, dialogs.Messages);
+                Assert.Equal(0, added);
+            }
+        }
+
+        [Fact]
         public void NotesAreFilteredByAuthorAndClassificationAndOnlyApprovedOnesOutsideTheUserInterface()
         {
             using (Form form = new Form())
