@@ -2666,7 +2666,8 @@ namespace GaltaRio.UC.DI_UCReportingPanel
         /// <summary>
         /// Where the title or subtitle equals the stored indicator, unit or subgroup text, it is
         /// replaced with the text from the selected indicator row. Each of the three is checked on
-        /// the title first, then on the subtitle. Returns null if the lookup throws.
+        /// the title first, then on the subtitle. If the lookup throws, the presentation is returned
+        /// unchanged.
         /// </summary>
         private TablePresentation ChangeTitleSubtitleForTableGraph(TablePresentation tablePresentation)
         {
@@ -2710,14 +2711,14 @@ namespace GaltaRio.UC.DI_UCReportingPanel
             }
             catch (Exception ex)
             {
-                tablePre = null;
+                tablePre = tablePresentation;
             }
             return tablePre;
         }
 
         /// <summary>
         /// Map version of the title and subtitle swap. The rules match
-        /// ChangeTitleSubtitleForTableGraph, and it also returns null on failure.
+        /// ChangeTitleSubtitleForTableGraph, and on failure it also returns the map unchanged.
         /// </summary>
         private Map ChangeTitleSubtitleForMap(Map mapPresentation)
         {
@@ -2762,7 +2763,7 @@ namespace GaltaRio.UC.DI_UCReportingPanel
             }
             catch (Exception ex)
             {
-                mp = null;
+                mp = mapPresentation;
             }
             return mp;
         }

@@ -34,7 +34,11 @@ namespace GaltaRio.Tests.UC3
         /// <summary>A table presentation saved as the table preview saves one.</summary>
         string SavedTable(string folder, string areaNIds)
         {
-            UserPreference preference = Uc3.Preference("1", areaNIds);
+            return SavedTable(folder, Uc3.Preference("1", areaNIds));
+        }
+
+        string SavedTable(string folder, UserPreference preference)
+        {
             TablePresentation table = new TablePresentation(Uc3.DataView(preference, db, queries), db, queries, preference, string.Empty);
             string file = Path.Combine(folder, table.GeneratePresentation(folder, "Population - Table.xls"));
             table.UserPreference.UserSelection.UpdateGIdsFromNIds(db, queries);
@@ -73,6 +77,18 @@ namespace GaltaRio.Tests.UC3
             panel.moExcel = excel;
             panel.ReportingPanelView = ViewType.ReportView;
             panel.SelectedReport = report;
+            return panel;
+        }
+
+        /// <summary>A reporting panel shown in presentation view; the refreshed presentations' temp files are listed.</summary>
+        ReportingPanel PresentationView(Form form, string tempFolder, List<string> refreshed)
+        {
+            ReportingPanel panel = new ReportingPanel(false);
+            form.Controls.Add(panel);
+            form.Show();
+            panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder(tempFolder), string.Empty);
+            panel.moExcel = clsExcel.GetInstance();
+            panel.PresentationRefreshed += (original, updated) => refreshed.Add(updated);
             return panel;
         }
 
@@ -187,6 +203,27 @@ namespace GaltaRio.Tests.UC3
                 Assert.True(word.Images().Item(2).Height > otherHeight);
                 word.Exit();
                 excel.Close();
+            }
+        }
+
+        [Fact]
+        public void APresentationOfSeveralIndicatorsRefreshesAfterOneOfASingleIndicator()
+        {
+            UserPreference byIUS = Uc3.Preference("1", "1");
+            byIUS.UserSelection.ShowIUS = true;
+            string single = SavedTable(Uc3.NewFolder("singleius"), byIUS);
+            string several = SavedTable(Uc3.NewFolder("severalindicators"), Uc3.Preference("1,2", "2"));
+            using (Form form = new Form())
+            {
+                List<string> refreshed = new List<string>();
+                ReportingPanel panel = PresentationView(form, "indicatorstemp", refreshed);
+                panel.AddPresentation(single);
+                panel.AddPresentation(several);
+
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+                Assert.Single(refreshed);
+                Assert.StartsWith("Area|Literacy rate - Percent - 2011|Population - Number - 2010\nNorth|75.5|600\n", Uc3.Cells(refreshed[0], 0, TablePresentation.TitleSubtitleMargin));
+                panel.moExcel.Close();
             }
         }
 
