@@ -1604,12 +1604,16 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                 }
 
                 // Every linked presentation gets a fresh PNG thumbnail. The old PNG is deleted
-                // first so a stale cached image is not reused.
+                // first so a stale cached image is not reused. Rows of pictures without a link
+                // are null and are skipped.
                 foreach (string tempFileName in baseReportFilePath)
                 {
-                    string tempImgFile = Path.Combine(Path.GetDirectoryName(tempFileName), Path.GetFileNameWithoutExtension(tempFileName) + ".png");
-                    File.Delete(tempImgFile);
-                    GetPresentationThumbnail(tempFileName, Presentation.GetPresentationType(tempFileName), tempFileName, true);
+                    if (!string.IsNullOrEmpty(tempFileName))
+                    {
+                        string tempImgFile = Path.Combine(Path.GetDirectoryName(tempFileName), Path.GetFileNameWithoutExtension(tempFileName) + ".png");
+                        File.Delete(tempImgFile);
+                        GetPresentationThumbnail(tempFileName, Presentation.GetPresentationType(tempFileName), tempFileName, true);
+                    }
                 }
             }
             catch (Exception ex)

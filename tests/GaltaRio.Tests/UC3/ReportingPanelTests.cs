@@ -177,6 +177,41 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void AReportWithAPictureThatIsNoPresentationIsRefreshed()
+        {
+            string folder = Uc3.NewFolder("refreshlogo");
+            string presentation = SavedTable(folder, "1");
+            string report = Path.Combine(folder, "Report.docx");
+            string picture = Path.Combine(folder, "Logo.png");
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
+            {
+                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                PasteTables(word, excel, presentation);
+                word.AddImage(picture);
+
+                ReportingPanel panel = ReportView(form, word, excel, report, "refreshlogotemp");
+                List<string> refreshed = new List<string>();
+                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
+                panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
+                panel.AddPresentation(presentation);
+                Find<Button>(panel, "btnSingle").PerformClick();
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                Assert.Equal(new[] { report }, refreshed);
+                Assert.Equal(2, word.Images().Count);
+                Assert.Contains(Path.Combine(folder, "North - Population - Table.xls"), word.ImagesPath());
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
         public void RefreshingTheImagesOfAPresentationReplacesItsPictureNotTheSelectedOnes()
         {
             string folder = Uc3.NewFolder("refreshimages");
