@@ -559,12 +559,13 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                     }
 
                     // The workbook is closed on both paths so Excel does not keep the temp file
-                    // locked.
+                    // locked. A failure is passed on, as the old picture may already be deleted.
                     _moExcel.CloseWorkbook();
                 }
                 catch (Exception ex)
                 {                    
                     _moExcel.CloseWorkbook();
+                    throw;
                 }
             }
         }

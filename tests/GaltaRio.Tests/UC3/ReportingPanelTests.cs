@@ -212,6 +212,44 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void AFloatingTableWhoseRefreshedPictureCannotBeLinkedIsReportedAsNotRefreshed()
+        {
+            string folder = Uc3.NewFolder("floating");
+            string presentation = SavedTable(folder, "1");
+            string report = Path.Combine(folder, "Report.docx");
+            string picture = Path.Combine(folder, "Logo.png");
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
+            {
+                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                PasteTables(word, excel, presentation);
+                word.AddImage(picture);
+                word.ConvertToShape(2);
+                word.ConvertToShape(1);
+
+                ReportingPanel panel = ReportView(form, word, excel, report, "floatingtemp");
+                List<string> refreshed = new List<string>();
+                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
+                panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
+                panel.AddPresentation(presentation);
+                Find<Button>(panel, "btnSingle").PerformClick();
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                // The refreshed table is pasted in as a picture, but it can't be given its link (the
+                // second picture of a report that holds one).
+                Assert.Equal(new[] { picture }, word.ImagesPath());
+                Assert.Equal(new[] { string.Empty }, refreshed);
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
         public void RefreshingTheImagesOfAPresentationReplacesItsPictureNotTheSelectedOnes()
         {
             string folder = Uc3.NewFolder("refreshimages");
