@@ -2375,6 +2375,7 @@ namespace GaltaRio.UC.DI_UCReportingPanel
             {
                 if (cmbYearFrom.DataSource != null)
                 {
+                    TimePeriods = string.Empty;
                     for (int index = Math.Min(cmbYearFrom.SelectedIndex, cmbYearTo.SelectedIndex);
                         index <= Math.Max(cmbYearFrom.SelectedIndex, cmbYearTo.SelectedIndex);
                         index++)

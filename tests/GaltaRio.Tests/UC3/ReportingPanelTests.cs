@@ -301,6 +301,30 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void ARefreshForARangeOfYearsAfterOneForOneYearNamesTheYearsOfTheRange()
+        {
+            string presentation = SavedTable(Uc3.NewFolder("years"), "1");
+            using (Form form = new Form())
+            {
+                List<string> refreshed = new List<string>();
+                ReportingPanel panel = PresentationView(form, "yearstemp", refreshed);
+                panel.AddPresentation(presentation);
+                ComboBox from = Find<ComboBox>(panel, "cmbYearFrom"), to = Find<ComboBox>(panel, "cmbYearTo");
+
+                from.SelectedIndex = 1;
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+                from.SelectedIndex = 1;
+                to.SelectedIndex = 2;
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                Assert.Equal(2, refreshed.Count);
+                Assert.Contains("Time Period|2010\n", Uc3.Cells(refreshed[0], 2, 0));
+                Assert.Contains("Time Period|2010,2011\n", Uc3.Cells(refreshed[1], 2, 0));
+                panel.moExcel.Close();
+            }
+        }
+
+        [Fact]
         public void InPresentationViewSeveralAreasGiveOnePresentationEachAndOneAreaOverwritesTheOriginal()
         {
             string folder = Uc3.NewFolder("presentationview");
