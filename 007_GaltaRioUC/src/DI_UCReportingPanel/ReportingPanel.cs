@@ -1077,16 +1077,17 @@ namespace GaltaRio.UC.DI_UCReportingPanel
 
         /// <summary>
         /// Copies a regenerated temp file next to the selected presentation under an area-specific
-        /// name. If the base name contains the previously cached area name, that part is replaced;
-        /// the match is case-insensitive and the result is lowercased. Otherwise "&lt;area&gt; - "
-        /// is prefixed. If the name is taken, "Copy Of " is prefixed until it is free. A new PNG
-        /// thumbnail is written for the copy. Returns the full path of the copy.
+        /// name. If the base name contains the previously cached area name (none is cached until an
+        /// area is chosen), that part is replaced; the match is case-insensitive and the result is
+        /// lowercased. Otherwise "&lt;area&gt; - " is prefixed. If the name is taken, "Copy Of " is
+        /// prefixed until it is free. A new PNG thumbnail is written for the copy. Returns the full
+        /// path of the copy.
         /// </summary>
         private string GeneratePresentation(string areaName, string tempPresentationPath, string basePresentation)
         {
             string GenerateFileName = Path.GetFileNameWithoutExtension(basePresentation);
 
-            if (GenerateFileName.ToLower().Contains(RefreshedPresentationAreaName.ToLower()))
+            if (RefreshedPresentationAreaName.Length > 0 && GenerateFileName.ToLower().Contains(RefreshedPresentationAreaName.ToLower()))
             {
                 GenerateFileName = GenerateFileName.ToLower().Replace(RefreshedPresentationAreaName.ToLower(), areaName);
             }

@@ -142,6 +142,35 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void ReportingPanelRefreshesTheReportForAYearWithoutAnAreaChosen()
+        {
+            string folder = Uc3.NewFolder("reportyear");
+            string presentation = SavedTable(folder, "1");
+            string report = Path.Combine(folder, "Report.docx");
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                PasteTables(word, excel, presentation);
+
+                ReportingPanel panel = ReportView(form, word, excel, report, "reportyeartemp");
+                List<string> refreshed = new List<string>();
+                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
+                panel.AddPresentation(presentation);
+                Find<ComboBox>(panel, "cmbYearFrom").SelectedIndex = 2;
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                string testland = Path.Combine(folder, "Testland - Population - Table.xls");
+                Assert.Equal(new[] { report }, refreshed);
+                Assert.Equal(new[] { testland }, word.ImagesPath());
+                Assert.StartsWith("Area|2011\nTestland|1100\n", Uc3.Cells(testland, 0, TablePresentation.TitleSubtitleMargin));
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
         public void AFloatingPictureThatIsNoPresentationLeavesTheReportRefreshableForItsArea()
         {
             string folder = Uc3.NewFolder("validate");
