@@ -269,8 +269,8 @@ namespace GaltaRio.Tests.UC3
                 Find<Button>(panel, "btnSingle").PerformClick();
                 Find<Button>(panel, "btnPresentationRefresh").PerformClick();
 
-                // The refreshed table is pasted in as a picture, but it can't be given its link (the
-                // second picture of a report that holds one).
+                // The refreshed table comes back as the report's only inline picture, but its link is
+                // set by the floating shape's number (2), so it is left without one.
                 Assert.Equal(new[] { picture }, word.ImagesPath());
                 Assert.Equal(new[] { string.Empty }, refreshed);
                 word.Exit();
