@@ -559,12 +559,13 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                     }
 
                     // The workbook is closed on both paths so Excel does not keep the temp file
-                    // locked.
+                    // locked. A failure is passed on, as the old picture may already be deleted.
                     _moExcel.CloseWorkbook();
                 }
                 catch (Exception ex)
                 {                    
                     _moExcel.CloseWorkbook();
+                    throw;
                 }
             }
         }
@@ -1076,16 +1077,17 @@ namespace GaltaRio.UC.DI_UCReportingPanel
 
         /// <summary>
         /// Copies a regenerated temp file next to the selected presentation under an area-specific
-        /// name. If the base name contains the previously cached area name, that part is replaced;
-        /// the match is case-insensitive and the result is lowercased. Otherwise "&lt;area&gt; - "
-        /// is prefixed. If the name is taken, "Copy Of " is prefixed until it is free. A new PNG
-        /// thumbnail is written for the copy. Returns the full path of the copy.
+        /// name. If the base name contains the previously cached area name (none is cached until an
+        /// area is chosen), that part is replaced; the match is case-insensitive and the result is
+        /// lowercased. Otherwise "&lt;area&gt; - " is prefixed. If the name is taken, "Copy Of " is
+        /// prefixed until it is free. A new PNG thumbnail is written for the copy. Returns the full
+        /// path of the copy.
         /// </summary>
         private string GeneratePresentation(string areaName, string tempPresentationPath, string basePresentation)
         {
             string GenerateFileName = Path.GetFileNameWithoutExtension(basePresentation);
 
-            if (GenerateFileName.ToLower().Contains(RefreshedPresentationAreaName.ToLower()))
+            if (RefreshedPresentationAreaName.Length > 0 && GenerateFileName.ToLower().Contains(RefreshedPresentationAreaName.ToLower()))
             {
                 GenerateFileName = GenerateFileName.ToLower().Replace(RefreshedPresentationAreaName.ToLower(), areaName);
             }
@@ -1604,12 +1606,16 @@ namespace GaltaRio.UC.DI_UCReportingPanel
                 }
 
                 // Every linked presentation gets a fresh PNG thumbnail. The old PNG is deleted
-                // first so a stale cached image is not reused.
+                // first so a stale cached image is not reused. Rows of pictures without a link
+                // are null and are skipped.
                 foreach (string tempFileName in baseReportFilePath)
                 {
-                    string tempImgFile = Path.Combine(Path.GetDirectoryName(tempFileName), Path.GetFileNameWithoutExtension(tempFileName) + ".png");
-                    File.Delete(tempImgFile);
-                    GetPresentationThumbnail(tempFileName, Presentation.GetPresentationType(tempFileName), tempFileName, true);
+                    if (!string.IsNullOrEmpty(tempFileName))
+                    {
+                        string tempImgFile = Path.Combine(Path.GetDirectoryName(tempFileName), Path.GetFileNameWithoutExtension(tempFileName) + ".png");
+                        File.Delete(tempImgFile);
+                        GetPresentationThumbnail(tempFileName, Presentation.GetPresentationType(tempFileName), tempFileName, true);
+                    }
                 }
             }
             catch (Exception ex)
@@ -2370,6 +2376,7 @@ namespace GaltaRio.UC.DI_UCReportingPanel
             {
                 if (cmbYearFrom.DataSource != null)
                 {
+                    TimePeriods = string.Empty;
                     for (int index = Math.Min(cmbYearFrom.SelectedIndex, cmbYearTo.SelectedIndex);
                         index <= Math.Max(cmbYearFrom.SelectedIndex, cmbYearTo.SelectedIndex);
                         index++)
@@ -2666,7 +2673,8 @@ namespace GaltaRio.UC.DI_UCReportingPanel
         /// <summary>
         /// Where the title or subtitle equals the stored indicator, unit or subgroup text, it is
         /// replaced with the text from the selected indicator row. Each of the three is checked on
-        /// the title first, then on the subtitle. Returns null if the lookup throws.
+        /// the title first, then on the subtitle. If the lookup throws, the presentation is returned
+        /// unchanged.
         /// </summary>
         private TablePresentation ChangeTitleSubtitleForTableGraph(TablePresentation tablePresentation)
         {
@@ -2710,14 +2718,14 @@ namespace GaltaRio.UC.DI_UCReportingPanel
             }
             catch (Exception ex)
             {
-                tablePre = null;
+                tablePre = tablePresentation;
             }
             return tablePre;
         }
 
         /// <summary>
         /// Map version of the title and subtitle swap. The rules match
-        /// ChangeTitleSubtitleForTableGraph, and it also returns null on failure.
+        /// ChangeTitleSubtitleForTableGraph, and on failure it also returns the map unchanged.
         /// </summary>
         private Map ChangeTitleSubtitleForMap(Map mapPresentation)
         {
@@ -2762,7 +2770,7 @@ namespace GaltaRio.UC.DI_UCReportingPanel
             }
             catch (Exception ex)
             {
-                mp = null;
+                mp = mapPresentation;
             }
             return mp;
         }

@@ -34,7 +34,11 @@ namespace GaltaRio.Tests.UC3
         /// <summary>A table presentation saved as the table preview saves one.</summary>
         string SavedTable(string folder, string areaNIds)
         {
-            UserPreference preference = Uc3.Preference("1", areaNIds);
+            return SavedTable(folder, Uc3.Preference("1", areaNIds));
+        }
+
+        string SavedTable(string folder, UserPreference preference)
+        {
             TablePresentation table = new TablePresentation(Uc3.DataView(preference, db, queries), db, queries, preference, string.Empty);
             string file = Path.Combine(folder, table.GeneratePresentation(folder, "Population - Table.xls"));
             table.UserPreference.UserSelection.UpdateGIdsFromNIds(db, queries);
@@ -73,6 +77,18 @@ namespace GaltaRio.Tests.UC3
             panel.moExcel = excel;
             panel.ReportingPanelView = ViewType.ReportView;
             panel.SelectedReport = report;
+            return panel;
+        }
+
+        /// <summary>A reporting panel shown in presentation view; the refreshed presentations' temp files are listed.</summary>
+        ReportingPanel PresentationView(Form form, string tempFolder, List<string> refreshed)
+        {
+            ReportingPanel panel = new ReportingPanel(false);
+            form.Controls.Add(panel);
+            form.Show();
+            panel.InitializeReportingPanel(db, queries, LanguageFile, Uc3.NewFolder(tempFolder), string.Empty);
+            panel.moExcel = clsExcel.GetInstance();
+            panel.PresentationRefreshed += (original, updated) => refreshed.Add(updated);
             return panel;
         }
 
@@ -126,6 +142,35 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void ReportingPanelRefreshesTheReportForAYearWithoutAnAreaChosen()
+        {
+            string folder = Uc3.NewFolder("reportyear");
+            string presentation = SavedTable(folder, "1");
+            string report = Path.Combine(folder, "Report.docx");
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                PasteTables(word, excel, presentation);
+
+                ReportingPanel panel = ReportView(form, word, excel, report, "reportyeartemp");
+                List<string> refreshed = new List<string>();
+                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
+                panel.AddPresentation(presentation);
+                Find<ComboBox>(panel, "cmbYearFrom").SelectedIndex = 2;
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                string testland = Path.Combine(folder, "Testland - Population - Table.xls");
+                Assert.Equal(new[] { report }, refreshed);
+                Assert.Equal(new[] { testland }, word.ImagesPath());
+                Assert.StartsWith("Area|2011\nTestland|1100\n", Uc3.Cells(testland, 0, TablePresentation.TitleSubtitleMargin));
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
         public void AFloatingPictureThatIsNoPresentationLeavesTheReportRefreshableForItsArea()
         {
             string folder = Uc3.NewFolder("validate");
@@ -161,6 +206,79 @@ namespace GaltaRio.Tests.UC3
         }
 
         [Fact]
+        public void AReportWithAPictureThatIsNoPresentationIsRefreshed()
+        {
+            string folder = Uc3.NewFolder("refreshlogo");
+            string presentation = SavedTable(folder, "1");
+            string report = Path.Combine(folder, "Report.docx");
+            string picture = Path.Combine(folder, "Logo.png");
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
+            {
+                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                PasteTables(word, excel, presentation);
+                word.AddImage(picture);
+
+                ReportingPanel panel = ReportView(form, word, excel, report, "refreshlogotemp");
+                List<string> refreshed = new List<string>();
+                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
+                panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
+                panel.AddPresentation(presentation);
+                Find<Button>(panel, "btnSingle").PerformClick();
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                Assert.Equal(new[] { report }, refreshed);
+                Assert.Equal(2, word.Images().Count);
+                Assert.Contains(Path.Combine(folder, "North - Population - Table.xls"), word.ImagesPath());
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
+        public void AFloatingTableWhoseRefreshedPictureCannotBeLinkedIsReportedAsNotRefreshed()
+        {
+            string folder = Uc3.NewFolder("floating");
+            string presentation = SavedTable(folder, "1");
+            string report = Path.Combine(folder, "Report.docx");
+            string picture = Path.Combine(folder, "Logo.png");
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
+            {
+                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (Form form = new Form { Width = 900, Height = 600 })
+            {
+                DI_UCWordControl word = new DI_UCWordControl();
+                word.Open(report);
+                clsExcel excel = clsExcel.GetInstance();
+                PasteTables(word, excel, presentation);
+                word.AddImage(picture);
+                word.ConvertToShape(2);
+                word.ConvertToShape(1);
+
+                ReportingPanel panel = ReportView(form, word, excel, report, "floatingtemp");
+                List<string> refreshed = new List<string>();
+                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
+                panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
+                panel.AddPresentation(presentation);
+                Find<Button>(panel, "btnSingle").PerformClick();
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                // The refreshed table comes back as the report's only inline picture, but its link is
+                // set by the floating shape's number (2), so it is left without one.
+                Assert.Equal(new[] { picture }, word.ImagesPath());
+                Assert.Equal(new[] { string.Empty }, refreshed);
+                word.Exit();
+                excel.Close();
+            }
+        }
+
+        [Fact]
         public void RefreshingTheImagesOfAPresentationReplacesItsPictureNotTheSelectedOnes()
         {
             string folder = Uc3.NewFolder("refreshimages");
@@ -187,6 +305,51 @@ namespace GaltaRio.Tests.UC3
                 Assert.True(word.Images().Item(2).Height > otherHeight);
                 word.Exit();
                 excel.Close();
+            }
+        }
+
+        [Fact]
+        public void APresentationOfSeveralIndicatorsRefreshesAfterOneOfASingleIndicator()
+        {
+            UserPreference byIUS = Uc3.Preference("1", "1");
+            byIUS.UserSelection.ShowIUS = true;
+            string single = SavedTable(Uc3.NewFolder("singleius"), byIUS);
+            string several = SavedTable(Uc3.NewFolder("severalindicators"), Uc3.Preference("1,2", "2"));
+            using (Form form = new Form())
+            {
+                List<string> refreshed = new List<string>();
+                ReportingPanel panel = PresentationView(form, "indicatorstemp", refreshed);
+                panel.AddPresentation(single);
+                panel.AddPresentation(several);
+
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+                Assert.Single(refreshed);
+                Assert.StartsWith("Area|Literacy rate - Percent - 2011|Population - Number - 2010\nNorth|75.5|600\n", Uc3.Cells(refreshed[0], 0, TablePresentation.TitleSubtitleMargin));
+                panel.moExcel.Close();
+            }
+        }
+
+        [Fact]
+        public void ARefreshForARangeOfYearsAfterOneForOneYearNamesTheYearsOfTheRange()
+        {
+            string presentation = SavedTable(Uc3.NewFolder("years"), "1");
+            using (Form form = new Form())
+            {
+                List<string> refreshed = new List<string>();
+                ReportingPanel panel = PresentationView(form, "yearstemp", refreshed);
+                panel.AddPresentation(presentation);
+                ComboBox from = Find<ComboBox>(panel, "cmbYearFrom"), to = Find<ComboBox>(panel, "cmbYearTo");
+
+                from.SelectedIndex = 1;
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+                from.SelectedIndex = 1;
+                to.SelectedIndex = 2;
+                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+
+                Assert.Equal(2, refreshed.Count);
+                Assert.Contains("Time Period|2010\n", Uc3.Cells(refreshed[0], 2, 0));
+                Assert.Contains("Time Period|2010,2011\n", Uc3.Cells(refreshed[1], 2, 0));
+                panel.moExcel.Close();
             }
         }
 
