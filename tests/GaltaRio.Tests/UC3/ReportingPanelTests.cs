@@ -80,6 +80,29 @@ namespace GaltaRio.Tests.UC3
             return panel;
         }
 
+        /// <summary>A picture that is no presentation, as a logo in a report.</summary>
+        static string Logo(string folder)
+        {
+            string picture = Path.Combine(folder, "Logo.png");
+            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
+            {
+                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return picture;
+        }
+
+        /// <summary>Adds the presentation to the panel and refreshes it for North, chosen as a single area; lists the reports refreshed.</summary>
+        static List<string> RefreshForNorth(ReportingPanel panel, string presentation)
+        {
+            List<string> refreshed = new List<string>();
+            panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
+            panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
+            panel.AddPresentation(presentation);
+            Find<Button>(panel, "btnSingle").PerformClick();
+            Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+            return refreshed;
+        }
+
         /// <summary>A reporting panel shown in presentation view; the refreshed presentations' temp files are listed.</summary>
         ReportingPanel PresentationView(Form form, string tempFolder, List<string> refreshed)
         {
@@ -176,11 +199,7 @@ namespace GaltaRio.Tests.UC3
             string folder = Uc3.NewFolder("validate");
             string presentation = SavedTable(folder, "1");
             string report = Path.Combine(folder, "Report.docx");
-            string picture = Path.Combine(folder, "Logo.png");
-            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
-            {
-                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
-            }
+            string picture = Logo(folder);
             using (Form form = new Form { Width = 900, Height = 600 })
             {
                 DI_UCWordControl word = new DI_UCWordControl();
@@ -211,11 +230,7 @@ namespace GaltaRio.Tests.UC3
             string folder = Uc3.NewFolder("refreshlogo");
             string presentation = SavedTable(folder, "1");
             string report = Path.Combine(folder, "Report.docx");
-            string picture = Path.Combine(folder, "Logo.png");
-            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
-            {
-                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
-            }
+            string picture = Logo(folder);
             using (Form form = new Form { Width = 900, Height = 600 })
             {
                 DI_UCWordControl word = new DI_UCWordControl();
@@ -225,12 +240,7 @@ namespace GaltaRio.Tests.UC3
                 word.AddImage(picture);
 
                 ReportingPanel panel = ReportView(form, word, excel, report, "refreshlogotemp");
-                List<string> refreshed = new List<string>();
-                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
-                panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
-                panel.AddPresentation(presentation);
-                Find<Button>(panel, "btnSingle").PerformClick();
-                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+                List<string> refreshed = RefreshForNorth(panel, presentation);
 
                 Assert.Equal(new[] { report }, refreshed);
                 Assert.Equal(2, word.Images().Count);
@@ -246,11 +256,7 @@ namespace GaltaRio.Tests.UC3
             string folder = Uc3.NewFolder("floating");
             string presentation = SavedTable(folder, "1");
             string report = Path.Combine(folder, "Report.docx");
-            string picture = Path.Combine(folder, "Logo.png");
-            using (System.Drawing.Bitmap logo = new System.Drawing.Bitmap(20, 20))
-            {
-                logo.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
-            }
+            string picture = Logo(folder);
             using (Form form = new Form { Width = 900, Height = 600 })
             {
                 DI_UCWordControl word = new DI_UCWordControl();
@@ -262,12 +268,7 @@ namespace GaltaRio.Tests.UC3
                 word.ConvertToShape(1);
 
                 ReportingPanel panel = ReportView(form, word, excel, report, "floatingtemp");
-                List<string> refreshed = new List<string>();
-                panel.ReportRefreshed += (path, fillTree) => refreshed.Add(path);
-                panel.SelectAreaEvent += () => new Dictionary<int, string> { { 2, "North" } };
-                panel.AddPresentation(presentation);
-                Find<Button>(panel, "btnSingle").PerformClick();
-                Find<Button>(panel, "btnPresentationRefresh").PerformClick();
+                List<string> refreshed = RefreshForNorth(panel, presentation);
 
                 // The refreshed table comes back as the report's only inline picture, but its link is
                 // set by the floating shape's number (2), so it is left without one.
