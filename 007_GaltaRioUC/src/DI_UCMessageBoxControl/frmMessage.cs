@@ -200,12 +200,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			// This is set after the form width so the label always keeps the 50 px right margin,
 			// whether or not the cap applied.
 			this.lblMessage.Width = iFormWidth - this.lblMessage.Left - 50;
-			int iTextHeight = this.lblMessage.GetPreferredSize(new Size(this.lblMessage.Width, 0)).Height;
-			if (iTextHeight > this.lblMessage.Height)
-			{
-				this.Height += iTextHeight - this.lblMessage.Height;
-				this.lblMessage.Height = iTextHeight;
-			}
+			this.GrowToFitMessage();
 			
 			switch (iButtons)
 			{
@@ -412,12 +407,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			
 			this.lblMessage.Height = this.panelButtons.Top - this.lblMessage.Top - 5;
 			this.lblMessage.Width = iFormWidth - this.lblMessage.Left - 50;
-			int iTextHeight = this.lblMessage.GetPreferredSize(new Size(this.lblMessage.Width, 0)).Height;
-			if (iTextHeight > this.lblMessage.Height)
-			{
-				this.Height += iTextHeight - this.lblMessage.Height;
-				this.lblMessage.Height = iTextHeight;
-			}
+			this.GrowToFitMessage();
 			
 			switch (iButtons)
 			{
@@ -640,12 +630,7 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
 			
 			this.lblMessage.Height = this.panelButtons.Top - this.lblMessage.Top - 5;
 			this.lblMessage.Width = iFormWidth - this.lblMessage.Left - 50;
-			int iTextHeight = this.lblMessage.GetPreferredSize(new Size(this.lblMessage.Width, 0)).Height;
-			if (iTextHeight > this.lblMessage.Height)
-			{
-				this.Height += iTextHeight - this.lblMessage.Height;
-				this.lblMessage.Height = iTextHeight;
-			}
+			this.GrowToFitMessage();
 			
 			switch (iButtons)
 			{
@@ -699,6 +684,18 @@ namespace GaltaRio.UC.DI_UCMessageBoxControl
                 meMsgReturn = Msg_Buttons.CANCEL;
             }
 			return meMsgReturn;
+		}
+
+		// The form and the label grow when the message, wrapped at the label's width, needs more
+		// lines than the label's height holds.
+		private void GrowToFitMessage()
+		{
+			int iTextHeight = this.lblMessage.GetPreferredSize(new Size(this.lblMessage.Width, 0)).Height;
+			if (iTextHeight > this.lblMessage.Height)
+			{
+				this.Height += iTextHeight - this.lblMessage.Height;
+				this.lblMessage.Height = iTextHeight;
+			}
 		}
 		#endregion --- Class Public Methods ---
 
