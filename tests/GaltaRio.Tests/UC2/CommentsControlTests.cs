@@ -41,6 +41,31 @@ namespace GaltaRio.Tests.UC2
             comments.di_prp_gsButtonFont = "Arial";
         }
 
+        /// <summary>The data view the host hands over: the Data_NIds of its rows, as an XML file with schema.</summary>
+        static string DataViewFile(string name, params int[] dataNIds)
+        {
+            string dataView = Path.Combine(Path.GetTempPath(), name);
+            DataTable nIds = new DataTable("Data");
+            nIds.Columns.Add("Data_NId", typeof(int));
+            foreach (int nId in dataNIds)
+            {
+                nIds.Rows.Add(nId);
+            }
+            nIds.WriteXml(dataView, XmlWriteMode.WriteSchema);
+            return dataView;
+        }
+
+        /// <summary>The notes control shown in the form, loaded for the user interface, with the host's fonts set.</summary>
+        CommentsControl UserInterfaceNotes(Form form)
+        {
+            CommentsControl comments = new CommentsControl();
+            form.Controls.Add(comments);
+            form.Show();
+            comments.LoadCommentsControl(db, queries, Mode.DIUserInterface);
+            SetFonts(comments);
+            return comments;
+        }
+
         static frmNotes OpenNotesForm()
         {
             return Application.OpenForms.OfType<frmNotes>().Single();
@@ -49,21 +74,11 @@ namespace GaltaRio.Tests.UC2
         [Fact]
         public void NotesOfTheDataAreShownAddedEditedAndDeleted()
         {
-            // The data view the host hands over: the Data_NIds of its rows, as an XML file with schema.
-            string dataView = Path.Combine(Path.GetTempPath(), "uc2-dataview-nids.xml");
-            DataTable nIds = new DataTable("Data");
-            nIds.Columns.Add("Data_NId", typeof(int));
-            nIds.Rows.Add(5);
-            nIds.Rows.Add(6);
-            nIds.WriteXml(dataView, XmlWriteMode.WriteSchema);
+            string dataView = DataViewFile("uc2-dataview-nids.xml", 5, 6);
 
             using (Form form = new Form())
             {
-                CommentsControl comments = new CommentsControl();
-                form.Controls.Add(comments);
-                form.Show();
-                comments.LoadCommentsControl(db, queries, Mode.DIUserInterface);
-                SetFonts(comments);
+                CommentsControl comments = UserInterfaceNotes(form);
                 UltraGrid grid = (UltraGrid)form.Controls.Find("dgNotes", true).Single();
 
                 comments.di_prp_NIds = "1";
@@ -117,19 +132,11 @@ namespace GaltaRio.Tests.UC2
         [Fact]
         public void ANewNoteWhoseDataCannotBeLinkedIsReportedNotAnnouncedAsAdded()
         {
-            string dataView = Path.Combine(Path.GetTempPath(), "uc2-dataview-gone.xml");
-            DataTable nIds = new DataTable("Data");
-            nIds.Columns.Add("Data_NId", typeof(int));
-            nIds.Rows.Add(5);
-            nIds.WriteXml(dataView, XmlWriteMode.WriteSchema);
+            string dataView = DataViewFile("uc2-dataview-gone.xml", 5);
 
             using (Form form = new Form())
             {
-                CommentsControl comments = new CommentsControl();
-                form.Controls.Add(comments);
-                form.Show();
-                comments.LoadCommentsControl(db, queries, Mode.DIUserInterface);
-                SetFonts(comments);
+                CommentsControl comments = UserInterfaceNotes(form);
                 int added = 0;
                 comments.uctNotes1_UpdateNote += delegate { added++; };
                 ((ComboBox)form.Controls.Find("cmbAuthors", true).Single()).SelectedValue = 1;

@@ -51,6 +51,15 @@ namespace GaltaRio.Tests.UC3
             return (T)parent.Controls.Find(name, true)[0];
         }
 
+        /// <summary>The report opened in a Word control, with the table of each presentation pasted in.</summary>
+        static DI_UCWordControl ReportWithTables(string report, clsExcel excel, params string[] presentations)
+        {
+            DI_UCWordControl word = new DI_UCWordControl();
+            word.Open(report);
+            PasteTables(word, excel, presentations);
+            return word;
+        }
+
         /// <summary>Pastes the table of each presentation into the report, as an inline picture named by its path.</summary>
         static void PasteTables(DI_UCWordControl word, clsExcel excel, params string[] presentations)
         {
@@ -123,10 +132,8 @@ namespace GaltaRio.Tests.UC3
             string report = Path.Combine(folder, "Report.docx");
             using (Form form = new Form { Width = 900, Height = 600 })
             {
-                DI_UCWordControl word = new DI_UCWordControl();
-                word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                PasteTables(word, excel, presentation);
+                DI_UCWordControl word = ReportWithTables(report, excel, presentation);
                 Assert.Equal(1, word.Images().Count);
 
                 ReportingPanel panel = ReportView(form, word, excel, report, "reporttemp");
@@ -172,10 +179,8 @@ namespace GaltaRio.Tests.UC3
             string report = Path.Combine(folder, "Report.docx");
             using (Form form = new Form { Width = 900, Height = 600 })
             {
-                DI_UCWordControl word = new DI_UCWordControl();
-                word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                PasteTables(word, excel, presentation);
+                DI_UCWordControl word = ReportWithTables(report, excel, presentation);
 
                 ReportingPanel panel = ReportView(form, word, excel, report, "reportyeartemp");
                 List<string> refreshed = new List<string>();
@@ -202,10 +207,8 @@ namespace GaltaRio.Tests.UC3
             string picture = Logo(folder);
             using (Form form = new Form { Width = 900, Height = 600 })
             {
-                DI_UCWordControl word = new DI_UCWordControl();
-                word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                PasteTables(word, excel, presentation);
+                DI_UCWordControl word = ReportWithTables(report, excel, presentation);
                 word.AddImage(picture);
                 word.ConvertToShape(2);
                 word.Save(report);
@@ -233,10 +236,8 @@ namespace GaltaRio.Tests.UC3
             string picture = Logo(folder);
             using (Form form = new Form { Width = 900, Height = 600 })
             {
-                DI_UCWordControl word = new DI_UCWordControl();
-                word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                PasteTables(word, excel, presentation);
+                DI_UCWordControl word = ReportWithTables(report, excel, presentation);
                 word.AddImage(picture);
 
                 ReportingPanel panel = ReportView(form, word, excel, report, "refreshlogotemp");
@@ -259,10 +260,8 @@ namespace GaltaRio.Tests.UC3
             string picture = Logo(folder);
             using (Form form = new Form { Width = 900, Height = 600 })
             {
-                DI_UCWordControl word = new DI_UCWordControl();
-                word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                PasteTables(word, excel, presentation);
+                DI_UCWordControl word = ReportWithTables(report, excel, presentation);
                 word.AddImage(picture);
                 word.ConvertToShape(2);
                 word.ConvertToShape(1);
@@ -291,10 +290,8 @@ namespace GaltaRio.Tests.UC3
             string report = Path.Combine(folder, "Report.docx");
             using (Form form = new Form { Width = 900, Height = 600 })
             {
-                DI_UCWordControl word = new DI_UCWordControl();
-                word.Open(report);
                 clsExcel excel = clsExcel.GetInstance();
-                PasteTables(word, excel, selected, other);
+                DI_UCWordControl word = ReportWithTables(report, excel, selected, other);
                 float selectedHeight = word.Images().Item(1).Height, otherHeight = word.Images().Item(2).Height;
 
                 ReportingPanel panel = ReportView(form, word, excel, report, "refreshimagespanel");
